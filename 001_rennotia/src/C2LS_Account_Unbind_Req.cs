@@ -1,0 +1,43 @@
+using System;
+using ProtoBuf;
+				
+namespace rennotia
+{
+	/// <summary>
+	/// Has the same required fields as the bind request minus the password; all three must be
+	/// non-null.
+	/// </summary>
+	[Serializable, ProtoContract(Name=@"C2LS_Account_Unbind_Req")]
+	public class C2LS_Account_Unbind_Req : IExtensible
+	{
+		private string _accountName;
+		private string _deviceUniqueID;
+		private string _cooperateID;
+		
+		public C2LS_Account_Unbind_Req() {}
+		
+		[ProtoMember(1, IsRequired = true, Name=@"accountName", DataFormat = DataFormat.Default)]
+		public string accountName
+		{
+			get { return _accountName; }
+			set { _accountName = value; }
+		}
+		
+		[ProtoMember(2, IsRequired = true, Name=@"deviceUniqueID", DataFormat = DataFormat.Default)]
+		public string deviceUniqueID
+		{
+			get { return _deviceUniqueID; }
+			set { _deviceUniqueID = value; }
+		}
+		
+		[ProtoMember(3, IsRequired = true, Name=@"cooperateID", DataFormat = DataFormat.Default)]
+		public string cooperateID
+		{
+			get { return _cooperateID; }
+			set { _cooperateID = value; }
+		}
+		IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return null; }
+	}
+			
+}

@@ -1,0 +1,28 @@
+	using System;
+	
+	namespace rennotia
+	{
+		/// <summary>
+		/// Reply to a start request; it carries only the error code.
+		/// </summary>
+		[Serializable]
+		[ProtoBuf.ProtoContract(Name = "Copy_Blood_Start_Res")]
+		public class Copy_Blood_Start_Res : ProtoBuf.IExtensible
+		{
+			private int _errorCode;
+			public Copy_Blood_Start_Res() {
+			}
+			
+			/// <summary>
+			/// Required, so a zero code is still written and always present on read.
+			/// </summary>
+			[ProtoBuf.ProtoMember(1, IsRequired = true, Name="errorCode", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
+			public int errorCode
+			{
+				get { return _errorCode; }
+				set { _errorCode = value; }
+			}
+			ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return null; }
+		}
+	}

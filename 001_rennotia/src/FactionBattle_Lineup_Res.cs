@@ -1,0 +1,21 @@
+namespace rennotia
+{
+	/// <summary>
+	/// Reply to setting a lineup, holding only the required error code.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name="FactionBattle_Lineup_Res")]
+	public class FactionBattle_Lineup_Res : global::ProtoBuf.IExtensible
+	{
+		
+		private int _errorCode;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"errorCode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int errorCode
+		{
+			get { return _errorCode; }
+			set { _errorCode = value; }
+		}
+
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return null; }
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+namespace rennotia {
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GM_Gag_Res")]
+	public partial class GM_Gag_Res : global::ProtoBuf.IExtensible {
+		private int _errorCode;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"errorCode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int errorCode {
+			get { return _errorCode; }
+			set { _errorCode = value; }
+		}
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) { return null; }
+	}
+}

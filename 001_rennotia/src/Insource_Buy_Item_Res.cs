@@ -1,0 +1,27 @@
+using System;
+using ProtoBuf;
+
+namespace rennotia
+{
+    [Serializable, ProtoContract(Name=@"Insource_Buy_Item_Res")]
+    public partial class Insource_Buy_Item_Res : IExtensible
+    {
+        private int _errorCode;
+
+        public Insource_Buy_Item_Res()
+        {
+        }
+        
+        [ProtoMember(1, IsRequired = true, Name=@"errorCode", DataFormat = DataFormat.TwosComplement)]
+        public int errorCode
+        {
+            get { return _errorCode; }
+            set { _errorCode = value; }
+        }
+        IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return null;
+        }
+    }
+    
+}

@@ -1,0 +1,37 @@
+using System;
+using ProtoBuf;
+
+namespace rennotia
+{
+	/// <summary>
+	/// Result of a flag shop purchase. The only content is the required error code.
+	/// </summary>
+	[Serializable]
+	[ProtoContract(Name = "Mall_Flag_Buy_Res")]
+	public class Mall_Flag_Buy_Res : IExtensible
+	{
+		public Mall_Flag_Buy_Res()
+		{
+		}
+
+		[ProtoMember(1, IsRequired = true, Name = "errorCode", DataFormat = DataFormat.TwosComplement)]
+		public int errorCode
+		{
+			get
+			{
+				return this._errorCode;
+			}
+			set
+			{
+				this._errorCode = value;
+			}
+		}
+
+		IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return null;
+		}
+
+		private int _errorCode;
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using ProtoBuf;
+
+namespace rennotia
+{
+	/// <summary>
+	/// Has no fields; the message type alone is the request.
+	/// </summary>
+	[Serializable]
+	[ProtoContract(Name = "Mall_Flag_Refresh_Req")]
+	public class Mall_Flag_Refresh_Req : IExtensible
+	{
+		public Mall_Flag_Refresh_Req()
+		{
+		}
+
+		IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return null;
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using System;
+using global::System.Collections.Generic;
+using global::ProtoBuf;
+using global::System.ComponentModel;
+
+namespace rennotia
+{
+	/// <summary>
+	/// Requests the Ranking_Copy_Japan leaderboard for the given role.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name="Ranking_Copy_Japan_Req")]
+	public class Ranking_Copy_Japan_Req : global::ProtoBuf.IExtensible
+	{
+		
+		public Ranking_Copy_Japan_Req() {}
+		
+		private int _roleId;
+		/// <summary>
+		/// The role id is required, so it is always written, even when it is zero.
+		/// </summary>
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"roleId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int roleId
+		{
+			get { return _roleId; }
+			set { _roleId = value; }
+		}
+
+		/// <summary>
+		/// Fields outside the declared tags are dropped on read.
+		/// </summary>
+		global::ProtoBuf.IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return null; }
+	}
+	
+}

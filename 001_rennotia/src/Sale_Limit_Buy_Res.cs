@@ -1,0 +1,25 @@
+using System;
+using ProtoBuf;
+
+namespace rennotia
+{
+	/// <summary>
+	/// Result of a limited-time sale purchase.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Sale_Limit_Buy_Res")]
+	public class Sale_Limit_Buy_Res : global::ProtoBuf.IExtensible
+	{
+		[ProtoMember(1, IsRequired = true, Name=@"errorCode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int errorCode
+		{
+			get { return _errorCode;}
+			set { _errorCode = value; }
+		}
+		private int _errorCode;
+
+		#region IExtensible Members
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return null; }
+		#endregion
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using ProtoBuf;
+using System.Runtime.Remoting.Metadata.W3cXsd2001;
+
+namespace rennotia
+{
+    /// <summary>
+    /// Reply holding only the required result code.
+    /// </summary>
+    [Serializable, ProtoContract(Name = @"Strategic_Empty_Res")]
+    public class Strategic_Empty_Res : IExtensible
+    {
+        public Strategic_Empty_Res() {}
+        
+        private int _errorCode;
+        [ProtoMember(1, IsRequired = true, Name = @"errorCode", DataFormat = DataFormat.TwosComplement)]
+        public int errorCode
+        {
+            get { return _errorCode; }
+            set { _errorCode = value; }
+        }
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return null;
+        }
+    }
+}

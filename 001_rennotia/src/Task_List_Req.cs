@@ -1,0 +1,25 @@
+using ProtoBuf;
+using System;
+namespace rennotia
+{
+	/// <summary>
+	/// Required field; roleId is written even when it is zero.
+	/// </summary>
+	[Serializable, ProtoContract(Name = @"Task_List_Req")]
+	public class Task_List_Req : global::ProtoBuf.IExtensible
+	{
+		
+		private int _roleId;
+		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = true, Name=@"roleId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int roleId
+		{
+			get { return _roleId; }
+			set { _roleId = value; }
+		}
+
+		#region IExtensible
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			=> null;
+		#endregion
+	}
+}

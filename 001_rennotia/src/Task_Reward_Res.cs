@@ -1,0 +1,28 @@
+using ProtoBuf;
+using System;
+namespace rennotia
+{
+	/// <summary>
+	/// The reply carries only a result code; any reward data is not part of this message.
+	/// </summary>
+	[Serializable, ProtoContract(Name = @"Task_Reward_Res")]
+	public class Task_Reward_Res : global::ProtoBuf.IExtensible
+	{
+		
+		/// <summary>
+		/// The code is always written, even when it is zero.
+		/// </summary>
+		private int _errorCode;
+		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = true, Name=@"errorCode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int errorCode
+		{
+			get { return _errorCode; }
+			set { _errorCode = value; }
+		}
+
+		#region IExtensible
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			=> null;
+		#endregion
+	}
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+using rennotia;
+
+/// <summary>
+/// Adds batch use once at least 5 are held.
+/// </summary>
+public class DepotItemPlaneCanBeUse : DepotItemPlane, IDepotGroupUse
+{
+	private int _num;
+	public DepotItemPlaneCanBeUse(DicItem itemId, int num) : base(itemId, num){}
+	/// <summary>
+	/// The num argument is ignored and 0 is passed, so this overload always starts at count 0.
+	/// </summary>
+	public DepotItemPlaneCanBeUse(int itemId, int num = 0) : base(itemId, 0){}
+	public bool CanBeUseByNum { get; set; }
+	public override int Num 
+	{ 
+		get
+		{
+			return _num;
+		} 
+		set 
+		{
+			_num = value;
+			CanBeUseByNum = _num >= 5 ? true : false;
+		}
+	}
+}
