@@ -102,6 +102,22 @@ namespace rennotia
 			}
 		}
 
+		private string _info = "";
+
+		[ProtoMember(5, IsRequired=false, Name="info", DataFormat=DataFormat.Default)]
+		[System.ComponentModel.DefaultValue("")]
+		public string info
+		{
+			get
+			{
+				return this._info;
+			}
+			set
+			{
+				this._info = value;
+			}
+		}
+
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
 			return null;
