@@ -134,7 +134,7 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
     /// Key comes from GetKeyImpl. A key outside 0 to 149 writes nothing and raises no error, so a
     /// type added to knownTypes without a case here is silently lost.
     /// </summary>
-    protected internal override void Serialize(int key, object value, ProtoWriter dest)
+    protected override void Serialize(int key, object value, ProtoWriter dest)
     {
         switch(key)
         {
@@ -299,7 +299,7 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
     /// value may be null, in which case each Read builds a new object; otherwise fields are merged
     /// into the given one.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoReader source)
     {
         switch(key)
         {

@@ -3,7 +3,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using rennotia;
 
-public sealed partial class norveNix_config_proto_serializer_0 : TypeModel
+public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
 {
 	/// <summary>
 	/// Reads one DicBattleUnitStarInfo row; fields 1 to 22 map to fixed members, and fields 16 and

@@ -1,4 +1,4 @@
-public sealed partial class norveNix_config_proto_serializer_0 : global::ProtoBuf.Meta.TypeModel
+public sealed partial class pocketMagic_config_proto_serializer_0 : global::ProtoBuf.Meta.TypeModel
 {
     /// <summary>
     /// Writes one city row in ascending field-number order, 1 to 10. Integer fields are always

@@ -1,4 +1,4 @@
-public sealed partial class norveNix_config_proto_serializer_0 : ProtoBuf.Meta.TypeModel {
+public sealed partial class pocketMagic_config_proto_serializer_0 : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Writes one DicItemMall_en as protobuf fields 1 to 14. Field numbers and wire types must
     /// match the Read below and any data already saved; renumbering a field makes old files load

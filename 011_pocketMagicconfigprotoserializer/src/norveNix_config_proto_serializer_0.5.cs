@@ -1,4 +1,4 @@
-public sealed partial class norveNix_config_proto_serializer_0 : global::ProtoBuf.Meta.TypeModel
+public sealed partial class pocketMagic_config_proto_serializer_0 : global::ProtoBuf.Meta.TypeModel
 {
     /// <summary>
     /// Reads one DicJapanAttack message field by field until ReadFieldHeader returns zero or less,

@@ -1,7 +1,7 @@
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-  public sealed partial class norveNix_config_proto_serializer_0 : TypeModel {
+  public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel {
   private static void Write(rennotia.DicMallFlagItem obj, ProtoWriter writer) {
     // Only the exact type is written; a subclass would carry members this writer never emits, so
     // it throws rather than silently dropping them.
@@ -10,15 +10,15 @@ using ProtoBuf.Meta;
     field = obj.id;
     // Numeric fields are written even when zero, so a reader always sees every field; only null
     // strings are left out.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.itemId;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.num;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     // A null name is omitted entirely, while an empty string is written as a zero-length field, so
@@ -108,15 +108,15 @@ using ProtoBuf.Meta;
     if(obj.GetType() != typeof(rennotia.DicMallLadderItem)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.DicMallLadderItem), obj.GetType());
     int field = default(int);
     field = obj.id;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.itemId;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.num;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -175,41 +175,41 @@ using ProtoBuf.Meta;
     if(obj.GetType() != typeof(rennotia.DicMallMedal)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.DicMallMedal), obj.GetType());
     int field = default(int);
     field = obj.level;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.goldStorage;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.stoneStorage;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     // The member name is capitalized unlike its neighbours; it must stay as written because the
     // code refers to it by that exact name.
     field = obj.IronStorage;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.oilStorage;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.goldProduce;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.stoneProduce;
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.ironProduce;
-    ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.oilProduce;
-    ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     // The bonus values are floats and go out as fixed 32-bit fields, so each always takes four
@@ -229,27 +229,27 @@ using ProtoBuf.Meta;
     // From here the fields switch back to varint; the wire type here must match the read side,
     // which uses ReadInt32 for these.
     field = obj.troopsAdd;
-    ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.tacticAdd;
-    ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.strengthAdd;
-    ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.needDiamond;
-    ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.needKill;
-    ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.fighting;
-    ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -428,15 +428,15 @@ using ProtoBuf.Meta;
     if(obj.GetType() != typeof(rennotia.DicMallPvpItem)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.DicMallPvpItem), obj.GetType());
     int field = default(int);
     field = obj.id;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.itemId;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.num;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     string str = obj.name;
@@ -511,47 +511,47 @@ using ProtoBuf.Meta;
     if(obj.GetType() != typeof(rennotia.DicMedal)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.DicMedal), obj.GetType());
     int field = default(int);
     field = obj.medalID;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.campID;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.type;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.medalName;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.icon;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.medalDesc;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.effectID;
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.effectValueType;
-    ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.effectValue;
-    ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.openRatings;
-    ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.consumeIron;
-    ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     // cancelReturnPercent is the only float in this type and is the only field here written as
@@ -561,19 +561,19 @@ using ProtoBuf.Meta;
     ProtoWriter.WriteSingle(fixedValue, writer);
 
     field = obj.consumeTime;
-    ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.rewardExp;
-    ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.effectTime;
-    ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.fighting;
-    ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     ProtoWriter.AppendExtensionData(obj, writer);
@@ -736,33 +736,33 @@ using ProtoBuf.Meta;
     if(obj.GetType() != typeof(rennotia.DicMineBuilding)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.DicMineBuilding), obj.GetType());
     int field = default(int);
     field = obj.mineBuildingID;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.mineBuildingLevel;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.health;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.produceResType;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.producePerHour;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     field = obj.storageLimit;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     // buildingName is an int32 varint even though buildingModel and buildingIcon that follow are
     // strings.
     field = obj.buildingName;
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
     ProtoWriter.WriteInt32(field, writer);
 
     // The one local variable is reused for each string field, so each null check applies only to

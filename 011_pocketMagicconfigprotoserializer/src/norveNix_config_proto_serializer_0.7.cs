@@ -3,7 +3,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using ProtoBuf.Serializers;
 
-public sealed partial class norveNix_config_proto_serializer_0 : TypeModel
+public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
 {
     /// <summary>
     /// Merges a DicMineBuilding from the reader into obj, creating one only when obj is null;

@@ -1,4 +1,4 @@
-public sealed partial class norveNix_config_proto_serializer_0 : ProtoBuf.Meta.TypeModel
+public sealed partial class pocketMagic_config_proto_serializer_0 : ProtoBuf.Meta.TypeModel
 {
 #pragma warning disable CS1591
 #pragma warning restore CS1591

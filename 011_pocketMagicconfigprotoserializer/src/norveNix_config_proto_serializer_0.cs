@@ -2,7 +2,7 @@ using System;
 using rennotia;
 using ProtoBuf.Meta;
 
-public sealed partial class norveNix_config_proto_serializer_0 : ProtoBuf.Meta.TypeModel
+public sealed partial class pocketMagic_config_proto_serializer_0 : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
     /// Writes every field of one DicBattleUnit in ascending field-number order, then appends any

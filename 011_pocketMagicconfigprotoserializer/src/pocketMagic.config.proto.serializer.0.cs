@@ -19,12 +19,12 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         // Numeric fields are written even when they are zero, so a reader always sees fields 1 and
         // 2. The tag byte is (field << 3) | wire type: field 1 as Varint gives 0x08, and field 2
         // gives 0x10.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // A negative int32 is sign-extended to 64 bits as a varint, so -1 costs ten bytes. A small
         // positive value such as 300 costs only two.
         ProtoWriter.WriteInt32(val, dest);
         val = obj.chargeAmount;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         string s = obj.giftInfo;
         // A null string writes no field at all, and the reader then leaves giftInfo untouched. An
@@ -93,10 +93,10 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         if (obj.GetType() != typeof(rennotia.DicAccumulChargeGiftTime)) ThrowUnexpectedSubtype(typeof(rennotia.DicAccumulChargeGiftTime), obj.GetType());
         int val;
         val = obj.stepID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.chargeAmount;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         string s = obj.giftInfo;
         if (s != null)
@@ -107,13 +107,13 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         // Fields 4 to 6 are always written, including zeros, in the same order as their field
         // numbers. Reordering them changes the bytes but not what Read produces.
         val = obj.startTime;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.endTime;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.isOpen;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -172,10 +172,10 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         if (obj.GetType() != typeof(rennotia.DicAccumulConsumeGift)) ThrowUnexpectedSubtype(typeof(rennotia.DicAccumulConsumeGift), obj.GetType());
         int val;
         val = obj.stepID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.consumeAmount;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         // giftInfo is the only optional field. Every int field is emitted unconditionally.
         string s = obj.giftInfo;
@@ -187,13 +187,13 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         // The field numbers 4 to 6 must match the cases in the Read below. Renumbering either side
         // alone would map the values into the wrong members.
         val = obj.startTime;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.endTime;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.isOpen;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -253,16 +253,16 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         int val;
         // All four fields are plain Varint ints and are always written, zero included.
         val = obj.step;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.itemID;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.num;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.needActive;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -308,16 +308,16 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         // Field numbers 1 to 4 are always written, even when the value is zero. They must match
         // the cases in the Read below.
         val = obj.taskId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.num;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.rewardActive;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -363,25 +363,25 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         // The three item and count pairs sit at adjacent field numbers: (2, 3), (4, 5) and (6, 7).
         // Each pair is always written, including unused zero slots.
         val = obj.level;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.itemId1;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.num1;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.itemId2;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.num2;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.itemId3;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.num3;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -438,19 +438,19 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         int val;
         // Every field is a Varint int and is written even when zero.
         val = obj.copyID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.camp;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.difficult;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.itemId;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.num;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -497,15 +497,15 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         if (obj.GetType() != typeof(rennotia.DicActivityCreate)) ThrowUnexpectedSubtype(typeof(rennotia.DicActivityCreate), obj.GetType());
         int val;
         val = obj.day;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         // The member is ItemId here, while sibling types use itemID or itemId. Only field number 2
         // on the wire ties it to the Read below.
         val = obj.ItemId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.num;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -545,19 +545,19 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         if (obj.GetType() != typeof(rennotia.DicActivityItem)) ThrowUnexpectedSubtype(typeof(rennotia.DicActivityItem), obj.GetType());
         int val;
         val = obj.itemID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.rare;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.campID;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.type;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         val = obj.num;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         // The string local s is reused for desc and then icon. Each is written only when it is
         // non-null, so either one can be absent on the wire.
@@ -576,7 +576,7 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         // Field 8 comes after the two optional strings. It is always written, even when both
         // strings are absent, so the field numbers have gaps only when the strings are null.
         val = obj.wordConfig;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         // Preserved unknown fields are appended after field 8.
         ProtoWriter.AppendExtensionData(obj, dest);

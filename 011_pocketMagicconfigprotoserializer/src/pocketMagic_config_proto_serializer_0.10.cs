@@ -99,10 +99,10 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         // The key byte for field 1 with wire type Varint is (1 << 3) | 0 = 8. WriteInt32 encodes
         // 300 as two bytes, 0xAC 0x02. A negative value such as -1 is sign-extended and takes ten
         // bytes.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_remainsID, writer);
         int __val_remainsName = obj.remainsName;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_remainsName, writer);
         {
             string __val_icon = obj.icon;
@@ -118,20 +118,20 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
             }
         }
         int __val_remainsDesc = obj.remainsDesc;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_remainsDesc, writer);
         int __val_effectType = obj.effectType;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_effectType, writer);
         // Booleans travel as varint 0 or 1, one byte each after the key.
         bool __val_isUnlock = obj.isUnlock;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_isUnlock, writer);
         int __val_frontRemains = obj.frontRemains;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_frontRemains, writer);
         int __val_frontLevel = obj.frontLevel;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_frontLevel, writer);
         // Extension data goes last, after the known fields, so any unknown field numbers appear
         // after field 8 in the output.
@@ -252,13 +252,13 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
     {
         if (((object)obj).GetType() != typeof(global::rennotia.DicFactionRemainsLevel)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.DicFactionRemainsLevel), ((object)obj).GetType());
         int __val_remainsId = obj.remainsId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_remainsId, writer);
         int __val_level = obj.level;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_level, writer);
         int __val_effectValue = obj.effectValue;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_effectValue, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -331,13 +331,13 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         // written with lost members.
         if (((object)obj).GetType() != typeof(global::rennotia.DicFactionRemainsPart)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.DicFactionRemainsPart), ((object)obj).GetType());
         int __val_partID = obj.partID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_partID, writer);
         int __val_remainsID = obj.remainsID;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_remainsID, writer);
         int __val_pos = obj.pos;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_pos, writer);
         {
             string __val_icon = obj.icon;
@@ -348,19 +348,19 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
             }
         }
         int __val_desc = obj.desc;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_desc, writer);
         int __val_needResource1 = obj.needResource1;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_needResource1, writer);
         int __val_needNum1 = obj.needNum1;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_needNum1, writer);
         int __val_needResource2 = obj.needResource2;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_needResource2, writer);
         int __val_needNum2 = obj.needNum2;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_needNum2, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -485,13 +485,13 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
     {
         if (((object)obj).GetType() != typeof(global::rennotia.DicFactionRemainsPartLevel)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.DicFactionRemainsPartLevel), ((object)obj).GetType());
         int __val_partId = obj.partId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_partId, writer);
         int __val_level = obj.level;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_level, writer);
         int __val_exp = obj.exp;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_exp, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -561,7 +561,7 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         // Only an exact DicFactionRole may be written. Subclasses throw.
         if (((object)obj).GetType() != typeof(global::rennotia.DicFactionRole)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.DicFactionRole), ((object)obj).GetType());
         int __val_factionRole = obj.factionRole;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_factionRole, writer);
         {
             string __val_stageName = obj.stageName;
@@ -574,51 +574,51 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
             }
         }
         bool __val_changeStageName = obj.changeStageName;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_changeStageName, writer);
         bool __val_changeFactionName = obj.changeFactionName;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_changeFactionName, writer);
         bool __val_changeFactionIcon = obj.changeFactionIcon;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_changeFactionIcon, writer);
         bool __val_bulletinModify = obj.bulletinModify;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_bulletinModify, writer);
         bool __val_changeApplyCondition = obj.changeApplyCondition;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_changeApplyCondition, writer);
         bool __val_sendMail = obj.sendMail;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_sendMail, writer);
         bool __val_agreeApplyAdd = obj.agreeApplyAdd;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_agreeApplyAdd, writer);
         bool __val_expelStage2 = obj.expelStage2;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_expelStage2, writer);
         bool __val_expelStage3 = obj.expelStage3;
-        ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_expelStage3, writer);
         bool __val_expelStage4 = obj.expelStage4;
-        ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_expelStage4, writer);
         bool __val_expelStage5 = obj.expelStage5;
-        ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_expelStage5, writer);
         bool __val_upgradeStage2 = obj.upgradeStage2;
         // From field 16 up, the key no longer fits in one byte. (16 << 3) | 0 = 128 needs two
         // varint bytes, and so does field 17 (136).
-        ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_upgradeStage2, writer);
         bool __val_upgradeStage3 = obj.upgradeStage3;
-        ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_upgradeStage3, writer);
         bool __val_upgradeStage4 = obj.upgradeStage4;
-        ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_upgradeStage4, writer);
         bool __val_upgradeStage5 = obj.upgradeStage5;
-        ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(__val_upgradeStage5, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -819,19 +819,19 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         // Rejects subclasses so no members are silently dropped.
         if (((object)obj).GetType() != typeof(global::rennotia.DicFactionTech)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.DicFactionTech), ((object)obj).GetType());
         int __val_techId = obj.techId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_techId, writer);
         int __val_stage = obj.stage;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_stage, writer);
         int __val_techType = obj.techType;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_techType, writer);
         int __val_techname = obj.techname;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_techname, writer);
         int __val_techTip = obj.techTip;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(__val_techTip, writer);
         {
             string __val_icon = obj.icon;

@@ -12,7 +12,7 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : global::Prot
 
         {
             var field = obj.trenchID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(field, writer);
         }
         {

@@ -116,27 +116,27 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         int buildingID = obj.buildingID;
         // The header packs the field number and wire type into one varint, (1 << 3) | 0 = 8, a
         // single byte. Numbers from 16 upward need two header bytes.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // Int32 values go out as plain varints, not zigzag. A value of 300 takes 2 bytes, but any
         // negative value, such as -1, takes 10 bytes.
         ProtoWriter.WriteInt32(buildingID, writer);
         int buildingLevel = obj.buildingLevel;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(buildingLevel, writer);
         int consumeGold = obj.consumeGold;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(consumeGold, writer);
         int consumeStone = obj.consumeStone;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(consumeStone, writer);
         int consumeIron = obj.consumeIron;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(consumeIron, writer);
         int consumeTime = obj.consumeTime;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(consumeTime, writer);
         int getExp = obj.getExp;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(getExp, writer);
         float cancelReturnPercent = obj.cancelReturnPercent;
         // The float uses wire type Fixed32, so it always costs 4 bytes plus its header, whatever
@@ -145,13 +145,13 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         ProtoWriter.WriteFieldHeader(8, WireType.Fixed32, writer);
         ProtoWriter.WriteSingle(cancelReturnPercent, writer);
         int producePerHour = obj.producePerHour;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
         ProtoWriter.WriteInt32(producePerHour, writer);
         int storageLimit = obj.storageLimit;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
         ProtoWriter.WriteInt32(storageLimit, writer);
         int fighting = obj.fighting;
-        ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
         ProtoWriter.WriteInt32(fighting, writer);
         // Extension data is appended after all known fields. Unknown fields kept from an earlier
         // read are re-emitted at this point, after the known ones, whatever their original order.
@@ -345,22 +345,22 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         }
         // Field numbers here must stay in step with the cases in Read for this type.
         int buildingID = obj.buildingID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(buildingID, writer);
         int type = obj.type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(type, writer);
         int campID = obj.campID;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(campID, writer);
         int functionID = obj.functionID;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(functionID, writer);
         int unlockRequireLevel = obj.unlockRequireLevel;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(unlockRequireLevel, writer);
         int buildingName = obj.buildingName;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(buildingName, writer);
         string buildingModel = obj.buildingModel;
         // Skipping null keeps the field absent. On read, its member then keeps whatever value the
@@ -519,18 +519,18 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         	TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.DicCarnivalTask), ((object)obj).GetType());
         }
         int taskID = obj.taskID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(taskID, writer);
         int type = obj.type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(type, writer);
         // This local is named num, like the loop variable in Read. The two are separate methods
         // and do not interact.
         int num = obj.num;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         int day = obj.day;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(day, writer);
         string rewardItem = obj.rewardItem;
         // A null rewardItem is omitted entirely, not written as an empty string.
@@ -539,10 +539,10 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         	ProtoWriter.WriteString(rewardItem, writer);
         }
         int defaultNum = obj.defaultNum;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(defaultNum, writer);
         int indexID = obj.indexID;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(indexID, writer);
         string activityDesc = obj.activityDesc;
         if(activityDesc != null) {
@@ -556,7 +556,7 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         }
         // isShow is a plain Int32 varint, not a bool, so any integer value round-trips unchanged.
         int isShow = obj.isShow;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
         ProtoWriter.WriteInt32(isShow, writer);
         // Unknown fields are re-emitted last.
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
@@ -703,38 +703,38 @@ public sealed partial class pocketMagic_config_proto_serializer_0 : TypeModel
         	TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.DicCheckpoint), ((object)obj).GetType());
         }
         int checkPointID = obj.checkPointID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(checkPointID, writer);
         int rewardGoldLimit = obj.rewardGoldLimit;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(rewardGoldLimit, writer);
         int rewardGoldLowerLimit = obj.rewardGoldLowerLimit;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(rewardGoldLowerLimit, writer);
         int rewardDiamondLimit = obj.rewardDiamondLimit;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(rewardDiamondLimit, writer);
         int rewardDiamondLowerLimit = obj.rewardDiamondLowerLimit;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(rewardDiamondLowerLimit, writer);
         int rewardRankExpLimit = obj.rewardRankExpLimit;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(rewardRankExpLimit, writer);
         int rewardRankExpLowerLimit = obj.rewardRankExpLowerLimit;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(rewardRankExpLowerLimit, writer);
         float enemyAddition = obj.enemyAddition;
         // The float takes 4 bytes regardless of its value, and its header is (8 << 3) | 5 = 69.
         ProtoWriter.WriteFieldHeader(8, WireType.Fixed32, writer);
         ProtoWriter.WriteSingle(enemyAddition, writer);
         int chestType = obj.chestType;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
         ProtoWriter.WriteInt32(chestType, writer);
         int chestPosition = obj.chestPosition;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
         ProtoWriter.WriteInt32(chestPosition, writer);
         int boxFactor = obj.boxFactor;
-        ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
         ProtoWriter.WriteInt32(boxFactor, writer);
         // Extension data follows the known fields.
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);

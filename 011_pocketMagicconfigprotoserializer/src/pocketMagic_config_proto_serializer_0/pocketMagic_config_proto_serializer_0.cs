@@ -6,8 +6,6 @@ using st = global::System;
 using scg = global::System.Collections.Generic;
 using pbio = global::System.IO;
 
-namespace pocketMagic_config_proto_serializer_0
-{
   public sealed partial class pocketMagic_config_proto_serializer_0 : pbm::TypeModel
   {
     /// <summary>
@@ -630,6 +628,5 @@ namespace pocketMagic_config_proto_serializer_0
       return obj;
     }
   }
-}
 
 #pragma warning restore CS1591, CS0612, CS0618, CS3021
