@@ -1,0 +1,121 @@
+// Stand-in for Unity's engine (part: assets — TextAsset, Texture, Texture2D, RenderTexture, Material,
+// Shader, Font, AudioClip, Mesh, AnimationClip; art is a blank placeholder), written from the game's callers.
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+namespace UnityEngine
+{
+    public class TextAsset : Object
+    {
+        internal byte[] m_Bytes = new byte[0];
+
+        public byte[] bytes { get { return m_Bytes; } }
+
+        /// <summary>The bytes as UTF-8 text (a byte-order mark dropped).</summary>
+        public string text
+        {
+            get
+            {
+                int start = m_Bytes.Length >= 3 && m_Bytes[0] == 0xEF && m_Bytes[1] == 0xBB && m_Bytes[2] == 0xBF ? 3 : 0;
+                return Encoding.UTF8.GetString(m_Bytes, start, m_Bytes.Length - start);
+            }
+        }
+
+        public override string ToString() { return text; }
+    }
+
+    public class Texture : Object
+    {
+        public virtual int width { get; set; } = 2;
+        public virtual int height { get; set; } = 2;
+    }
+
+    public class Texture2D : Texture
+    {
+        public Texture2D(int width, int height)
+        {
+            this.width = width;
+            this.height = height;
+        }
+        internal Texture2D() { }
+    }
+
+    public class RenderTexture : Texture
+    {
+        public int antiAliasing { get; set; } = 1;
+    }
+
+    public class Shader : Object
+    {    }
+
+    public class Material : Object
+    {
+        private readonly Dictionary<string, Color> m_Colors = new Dictionary<string, Color>();
+
+        public Material(Shader shader) { this.shader = shader; }
+        public Material(Material source)
+        {
+            shader = source.shader;
+            renderQueue = source.renderQueue;
+            mainTexture = source.mainTexture;
+            foreach (KeyValuePair<string, Color> p in source.m_Colors) m_Colors[p.Key] = p.Value;
+            name = source.name;
+        }
+        internal Material() { shader = new Shader(); }
+
+        public Shader shader { get; set; }
+        public int renderQueue { get; set; } = 2000;
+        public Texture mainTexture { get; set; }
+
+        public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
+
+        public Color GetColor(string propertyName)
+        {
+            Color c;
+            return m_Colors.TryGetValue(propertyName, out c) ? c : Color.white;
+        }
+        public void SetColor(string propertyName, Color color) { m_Colors[propertyName] = color; }
+
+        /// <summary>Nothing is drawn, so the offset has no effect.</summary>
+        public void SetTextureOffset(string propertyName, Vector2 offset) { }
+
+        internal override Object CloneAsset() { return new Material(this); }
+    }
+
+    public class Font : Object
+    {
+    }
+
+    public class AudioClip : Object
+    {
+        public float length { get { return 0f; } }
+    }
+
+    public class Mesh : Object
+    {
+        public Bounds bounds { get; set; }
+    }
+
+    public class AnimationClip : Object
+    {
+        internal readonly List<AnimationEvent> m_Events = new List<AnimationEvent>();
+
+        public float length { get; set; }
+        public float frameRate { get; set; } = 30f;
+        public WrapMode wrapMode { get; set; }
+
+        /// <summary>Kept; nothing plays, so it never fires.</summary>
+        public void AddEvent(AnimationEvent evt) { m_Events.Add(evt); }
+    }
+
+    public sealed class AnimationEvent
+    {
+        public string functionName { get; set; }
+        public Object objectReferenceParameter { get; set; }
+        public float time { get; set; }
+        public string stringParameter { get; set; }
+        public int intParameter { get; set; }
+        public float floatParameter { get; set; }
+    }
+}
