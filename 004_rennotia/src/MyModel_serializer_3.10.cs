@@ -6,7 +6,7 @@
 public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeModel
 {
     #nullable disable
-    protected internal override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
+    protected override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
     {
         switch(key)
         {
@@ -294,7 +294,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
         }
     }
 
-    protected internal override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
+    protected override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
     {
         switch(key)
         {

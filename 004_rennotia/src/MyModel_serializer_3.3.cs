@@ -266,22 +266,22 @@ public sealed partial class MyModel_serializer_3 : ProtoBuf.Meta.TypeModel {
         if (value.GetType() != typeof(rennotia.Chat_List_Req)) {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Chat_List_Req), value.GetType());
         }
-        // CHAT_TYPE_COMMON is the default and is left off the wire. The reader starts from the
-        // same default, so an absent field reads back as COMMON.
-        if (value.chatTypeEnum != rennotia.ChatTypeEnum.CHAT_TYPE_COMMON) {
+        // WORLD is the default and is left off the wire. The reader starts from the
+        // same default, so an absent field reads back as WORLD.
+        if (value.chatTypeEnum != rennotia.ChatTypeEnum.WORLD) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-            // Enum members map to fixed wire numbers: COMMON 1, GUILD 2, CLIQUE 3. Renumbering the
+            // Enum members map to fixed wire numbers: WORLD 1, FACTION 2, FRIEND 3. Renumbering the
             // enum in code must not change these, or old data will be misread.
             switch (value.chatTypeEnum) {
-                // Unreachable under the outer check, which excludes COMMON. It is kept so the
+                // Unreachable under the outer check, which excludes WORLD. It is kept so the
                 // mapping table stays complete.
-                case rennotia.ChatTypeEnum.CHAT_TYPE_COMMON:
+                case rennotia.ChatTypeEnum.WORLD:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case rennotia.ChatTypeEnum.CHAT_TYPE_GUILD:
+                case rennotia.ChatTypeEnum.FACTION:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case rennotia.ChatTypeEnum.CHAT_TYPE_CLIQUE:
+                case rennotia.ChatTypeEnum.FRIEND:
                     ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:
@@ -296,7 +296,7 @@ public sealed partial class MyModel_serializer_3 : ProtoBuf.Meta.TypeModel {
     private static rennotia.Chat_List_Req Read(rennotia.Chat_List_Req value, ProtoBuf.ProtoReader source) {
         // Starts as the default. If field 1 never appears, the object keeps whatever chatTypeEnum
         // it had; with a fresh object, that is the constructor's value.
-        rennotia.ChatTypeEnum chatTypeEnum = rennotia.ChatTypeEnum.CHAT_TYPE_COMMON;
+        rennotia.ChatTypeEnum chatTypeEnum = rennotia.ChatTypeEnum.WORLD;
         int num;
         while ((num = source.ReadFieldHeader()) > 0) {
             switch (num) {
@@ -319,13 +319,13 @@ public sealed partial class MyModel_serializer_3 : ProtoBuf.Meta.TypeModel {
                     // A newer sender adding a channel number would therefore break this reader.
                     switch (enumValue) {
                         case 1:
-                            chatTypeEnum = rennotia.ChatTypeEnum.CHAT_TYPE_COMMON;
+                            chatTypeEnum = rennotia.ChatTypeEnum.WORLD;
                             break;
                         case 2:
-                            chatTypeEnum = rennotia.ChatTypeEnum.CHAT_TYPE_GUILD;
+                            chatTypeEnum = rennotia.ChatTypeEnum.FACTION;
                             break;
                         case 3:
-                            chatTypeEnum = rennotia.ChatTypeEnum.CHAT_TYPE_CLIQUE;
+                            chatTypeEnum = rennotia.ChatTypeEnum.FRIEND;
                             break;
                         default:
                             source.ThrowEnumException(typeof(rennotia.ChatTypeEnum), enumValue);
@@ -368,16 +368,16 @@ public sealed partial class MyModel_serializer_3 : ProtoBuf.Meta.TypeModel {
             }
         }
         // Same default-omission rule as the request. Here the channel is field 3, after the list.
-        if (value.chatTypeEnum != rennotia.ChatTypeEnum.CHAT_TYPE_COMMON) {
+        if (value.chatTypeEnum != rennotia.ChatTypeEnum.WORLD) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             switch (value.chatTypeEnum) {
-                case rennotia.ChatTypeEnum.CHAT_TYPE_COMMON:
+                case rennotia.ChatTypeEnum.WORLD:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case rennotia.ChatTypeEnum.CHAT_TYPE_GUILD:
+                case rennotia.ChatTypeEnum.FACTION:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case rennotia.ChatTypeEnum.CHAT_TYPE_CLIQUE:
+                case rennotia.ChatTypeEnum.FRIEND:
                     ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:
@@ -395,7 +395,7 @@ public sealed partial class MyModel_serializer_3 : ProtoBuf.Meta.TypeModel {
         ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }
     private static rennotia.Chat_List_Res Read(rennotia.Chat_List_Res value, ProtoBuf.ProtoReader source) {
-        rennotia.ChatTypeEnum chatTypeEnum = rennotia.ChatTypeEnum.CHAT_TYPE_COMMON;
+        rennotia.ChatTypeEnum chatTypeEnum = rennotia.ChatTypeEnum.WORLD;
         int num;
         while ((num = source.ReadFieldHeader()) > 0) {
             switch (num) {
@@ -458,13 +458,13 @@ public sealed partial class MyModel_serializer_3 : ProtoBuf.Meta.TypeModel {
                     int enumValue = source.ReadInt32();
                     switch (enumValue) {
                         case 1:
-                            chatTypeEnum = rennotia.ChatTypeEnum.CHAT_TYPE_COMMON;
+                            chatTypeEnum = rennotia.ChatTypeEnum.WORLD;
                             break;
                         case 2:
-                            chatTypeEnum = rennotia.ChatTypeEnum.CHAT_TYPE_GUILD;
+                            chatTypeEnum = rennotia.ChatTypeEnum.FACTION;
                             break;
                         case 3:
-                            chatTypeEnum = rennotia.ChatTypeEnum.CHAT_TYPE_CLIQUE;
+                            chatTypeEnum = rennotia.ChatTypeEnum.FRIEND;
                             break;
                         default:
                             source.ThrowEnumException(typeof(rennotia.ChatTypeEnum), enumValue);

@@ -20,7 +20,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
                         // In this request stepId travels as field 2, while in Consume_Gift it is
                         // field 1. The numbers are the wire contract and must match the peer's
                         // definition.
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                     }
                 }
@@ -66,7 +66,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
                     // carries an explicit code. Int32 varints sign-extend, so a code of 5 takes
                     // one byte while -1 takes ten.
                     int val = obj.errorCode;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                 }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -124,7 +124,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
                     int val = obj.stepId;
                     if (val != default(int))
                     {
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                     }
                 }
@@ -144,7 +144,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
                     // false is omitted and reads back as the bool default, false.
                     if (val != default(bool))
                     {
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
                     }
                 }
@@ -154,7 +154,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
                     // as 0.
                     if (val != default(long))
                     {
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteInt64(val, writer);
                     }
                 }
@@ -207,7 +207,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
                     // errorCode is sent unconditionally, even 0. totalConsume below is omitted
                     // when 0.
                     int val = obj.errorCode;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                 }
                 {
@@ -235,7 +235,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
                     int val = obj.totalConsume;
                     if (val != default(int))
                     {
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                     }
                 }
@@ -324,7 +324,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
             
                 {
                     int val = obj.errorCode;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                 }
                 {
@@ -332,7 +332,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
                     int val = obj.roleSand;
                     if (val != default(int))
                     {
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                     }
                 }
@@ -340,7 +340,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
                     int val = obj.roleGnpwdr;
                     if (val != default(int))
                     {
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                     }
                 }
@@ -419,12 +419,12 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
                     int val = obj.id;
                     // id and targetLevel are always written, even when 0. A zero target is sent
                     // explicitly rather than left absent.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                 }
                 {
                     int val = obj.targetLevel;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                 }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -459,7 +459,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
             
                 {
                     int val = obj.errorCode;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                 }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -490,12 +490,12 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
                     // level and result are always written, including 0. The death list after them
                     // is optional.
                     int val = obj.level;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                 }
                 {
                     int val = obj.result;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                 }
                 {
@@ -566,7 +566,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
             
                 {
                     int val = obj.errorCode;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                 }
                 {
@@ -575,7 +575,7 @@ public sealed partial class MyModel_serializer_3 : global::ProtoBuf.Meta.TypeMod
                     int val = obj.level;
                     if (val != default(int))
                     {
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                     }
                 }

@@ -14,12 +14,12 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         // writers, which skip zero values. Switching one style to the other changes the bytes sent
         // but not the decoded values, since a missing varint field reads back as 0. For example,
         // roleId 150 is written as header byte 0x08 followed by the varint bytes 0x96 0x01.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // WriteInt32 writes a negative value as a ten-byte varint, because the int is
         // sign-extended to 64 bits. A roleId of -1 therefore costs 11 bytes with its header.
         ProtoWriter.WriteInt32(tmp, dest);
         tmp = obj.typeId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         // Extension data is appended after the known fields, so unknown fields read earlier go
         // back out unchanged. Field order on the wire does not matter to a protobuf reader, so
@@ -82,7 +82,7 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         if (obj.GetType() != typeof(global::rennotia.Daily_Award_Reward_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Daily_Award_Reward_Res), obj.GetType());
         int tmp;
         tmp = obj.errorCode;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -117,7 +117,7 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         if (obj.GetType() != typeof(global::rennotia.Daily_Award_Type_Req)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Daily_Award_Type_Req), obj.GetType());
         int tmp;
         tmp = obj.roleId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -158,13 +158,13 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         int tmp;
         bool tmpB;
         tmp = obj.errorCode;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         tmpB = obj.isReward;
         // The bool is written only when true. A false value and a missing field both read back as
         // false, so the receiver cannot tell them apart.
         if (tmpB) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(tmpB, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -211,7 +211,7 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         if (obj.GetType() != typeof(global::rennotia.Daily_Exchange_Interface_Req)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Daily_Exchange_Interface_Req), obj.GetType());
         int tmp;
         tmp = obj.roleId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -249,12 +249,12 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         // A zero handselType or handselValue is left off the wire, so zero reads back as the
         // member's default only if that default is 0.
         if (tmp != 0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp, dest);
         }
         tmp = obj.handselValue;
         if (tmp != 0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -301,12 +301,12 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         // itemId and num are skipped when zero. An Item with both at zero serializes to no bytes
         // other than any stored extension data.
         if (tmp != 0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp, dest);
         }
         tmp = obj.num;
         if (tmp != 0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -348,15 +348,15 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
     }
     private static void Write(rennotia.ChatTypeEnum obj, ProtoWriter dest)
     {
-        // The enum is written as field 1 with a fixed mapping: ChatNone is 1, Public is 2 and
-        // Private is 3. These are wire numbers set by this switch, not the enum's own underlying
+        // The enum is written as field 1 with a fixed mapping: WORLD is 1, FACTION is 2 and
+        // FRIEND is 3. These are wire numbers set by this switch, not the enum's own underlying
         // values.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (obj)
         {
-            case rennotia.ChatTypeEnum.ChatNone: ProtoWriter.WriteInt32(1, dest); break;
-            case rennotia.ChatTypeEnum.Public: ProtoWriter.WriteInt32(2, dest); break;
-            case rennotia.ChatTypeEnum.Private: ProtoWriter.WriteInt32(3, dest); break;
+            case rennotia.ChatTypeEnum.WORLD: ProtoWriter.WriteInt32(1, dest); break;
+            case rennotia.ChatTypeEnum.FACTION: ProtoWriter.WriteInt32(2, dest); break;
+            case rennotia.ChatTypeEnum.FRIEND: ProtoWriter.WriteInt32(3, dest); break;
             // Any enum value outside the three listed members throws here instead of writing a
             // number, so a new member must also get a case in this writer and in the reader.
             default: ProtoWriter.ThrowEnumException(dest, obj); break;
@@ -369,9 +369,9 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         int num = source.ReadInt32();
         switch (num)
         {
-            case 1: return rennotia.ChatTypeEnum.ChatNone;
-            case 2: return rennotia.ChatTypeEnum.Public;
-            case 3: return rennotia.ChatTypeEnum.Private;
+            case 1: return rennotia.ChatTypeEnum.WORLD;
+            case 2: return rennotia.ChatTypeEnum.FACTION;
+            case 3: return rennotia.ChatTypeEnum.FRIEND;
             // An unknown wire number throws instead of being kept as extension data. For example,
             // a peer sending 4 fails the whole read. The return after the throw only satisfies the
             // compiler.
@@ -384,7 +384,7 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         string str;
         tmp = obj.roleId;
         if (tmp != 0) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp, dest);
         }
         str = obj.roleName;
@@ -396,7 +396,7 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         }
         tmp = obj.campId;
         if (tmp != 0) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp, dest);
         }
         str = obj.avatar;
@@ -406,7 +406,7 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         }
         tmp = obj.generalDegree;
         if (tmp != 0) {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp, dest);
         }
         str = obj.message;
@@ -418,7 +418,7 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         // skipped like the other numeric fields.
         tmp = obj.isFriend;
         if (tmp != 0) {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp, dest);
         }
         // chatTime travels as a string. No parsing or format check happens in this writer or in
@@ -430,7 +430,7 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         }
         tmp = obj.vipLevel;
         if (tmp != 0) {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -544,7 +544,7 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         if (obj.GetType() != typeof(global::rennotia.CBlood_Cono_Info)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.CBlood_Cono_Info), obj.GetType());
         int tmp;
         tmp = obj.index;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         // A null unit is omitted entirely. After a read it stays null unless field 2 is present.
         global::rennotia.CBlood_Unit_Info tmpU;
@@ -619,13 +619,13 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         // id, level and num are always written, zero included. The same applies to index in
         // CBlood_Cono_Info and CBlood_Select_Info, and to all three CBlood_Box_Info fields.
         tmp = obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         tmp = obj.level;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         tmp = obj.num;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -680,15 +680,15 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         if (obj.GetType() != typeof(global::rennotia.CBlood_Box_Info)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.CBlood_Box_Info), obj.GetType());
         int tmp;
         tmp = obj.rewardType;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         tmp = obj.rewardNum;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         // value is sent as a plain int32 varint like the reward fields, so negatives cost ten
         // bytes each.
         tmp = obj.value;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -742,7 +742,7 @@ public sealed partial class MyModel_serializer_3 : TypeModel {
         if (obj.GetType() != typeof(global::rennotia.CBlood_Select_Info)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.CBlood_Select_Info), obj.GetType());
         int tmp;
         tmp = obj.index;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         // Each list element becomes its own field-2 entry, the usual repeated-message encoding
         // with no packing and no count. A null list and an empty list both emit nothing and cannot

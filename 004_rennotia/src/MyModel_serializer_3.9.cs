@@ -16,7 +16,7 @@ public sealed partial class MyModel_serializer_3 : TypeModel
         int num = a.campId;
         // campId, gender and buildQueueNum are always written, even when zero, so the reader
         // always receives them.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(num, b);
         string name = a.name;
         // A null string is left out entirely, so the reader keeps whatever the object already
@@ -33,10 +33,10 @@ public sealed partial class MyModel_serializer_3 : TypeModel
             ProtoWriter.WriteString(avatar, b);
         }
         int gender = a.gender;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
         ProtoWriter.WriteInt32(gender, b);
         int buildQueueNum = a.buildQueueNum;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
         ProtoWriter.WriteInt32(buildQueueNum, b);
         // Unknown fields kept from an earlier read are re-emitted after the known ones, so a round
         // trip does not drop data this model does not know about.
@@ -145,32 +145,32 @@ public sealed partial class MyModel_serializer_3 : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Player_Role.Player_Role_Wealth), a.GetType());
         // Fields 1 to 7 are always written, even when zero.
         int roleDiamond = a.roleDiamond;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(roleDiamond, b);
         int roleGold = a.roleGold;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(roleGold, b);
         int roleIron = a.roleIron;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(roleIron, b);
         int roleOil = a.roleOil;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
         ProtoWriter.WriteInt32(roleOil, b);
         int roleStone = a.roleStone;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
         ProtoWriter.WriteInt32(roleStone, b);
         int roleTon = a.roleTon;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
         ProtoWriter.WriteInt32(roleTon, b);
         int rolePower = a.rolePower;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
         ProtoWriter.WriteInt32(rolePower, b);
         int cambatValue = a.cambatValue;
         // cambatValue is written only when it is non-zero. On read, a missing field 8 leaves the
         // member at whatever value the object already had, so a zero round-trips as "absent".
         if (cambatValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
             ProtoWriter.WriteInt32(cambatValue, b);
         }
         // Unknown fields read earlier are appended after the known ones.
@@ -293,13 +293,13 @@ public sealed partial class MyModel_serializer_3 : TypeModel
         // generalDegree, generalExp and nextLevelExp are field numbers 1 to 3, always written even
         // when zero.
         int generalDegree = a.generalDegree;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(generalDegree, b);
         int generalExp = a.generalExp;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(generalExp, b);
         int nextLevelExp = a.nextLevelExp;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(nextLevelExp, b);
         // Preserved unknown fields go last.
         ProtoWriter.AppendExtensionData(a, b);
@@ -370,17 +370,17 @@ public sealed partial class MyModel_serializer_3 : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Player_Role.Player_Role_Building), a.GetType());
         // buildingID and buildingLevel are always written; harvestResource is optional.
         int buildingId = a.buildingID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(buildingId, b);
         int buildingLevel = a.buildingLevel;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(buildingLevel, b);
         int harvestResource = a.harvestResource;
         // A zero harvestResource is omitted, so the reader only sets field 3 when the sender had a
         // non-zero value.
         if (harvestResource != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(harvestResource, b);
         }
         ProtoWriter.AppendExtensionData(a, b);
@@ -451,19 +451,19 @@ public sealed partial class MyModel_serializer_3 : TypeModel
         // All five limits (troops, gold, iron, stone, oil as fields 1 to 5) are always written,
         // zero included.
         int troopsLimit = a.troopsLimit;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(troopsLimit, b);
         int goldStorageLimit = a.goldStorageLimit;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(goldStorageLimit, b);
         int ironStorageLimit = a.ironStorageLimit;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(ironStorageLimit, b);
         int stoneStorageLimit = a.stoneStorageLimit;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
         ProtoWriter.WriteInt32(stoneStorageLimit, b);
         int oilStorageLimit = a.oilStorageLimit;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
         ProtoWriter.WriteInt32(oilStorageLimit, b);
         // Preserved unknown fields go last.
         ProtoWriter.AppendExtensionData(a, b);
@@ -552,14 +552,14 @@ public sealed partial class MyModel_serializer_3 : TypeModel
         if ((object)a.GetType() != (object)typeof(rennotia.Player_Role.Player_Role_Vip))
             TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Player_Role.Player_Role_Vip), a.GetType());
         int vipDegree = a.vipDegree;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(vipDegree, b);
         int rechargeIngot = a.rechargeIngot;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(rechargeIngot, b);
         // The member nextLevelRequireIngot travels as field 3.
         int requireIngot = a.nextLevelRequireIngot;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(requireIngot, b);
         // Preserved unknown fields go last.
         ProtoWriter.AppendExtensionData(a, b);
@@ -629,13 +629,13 @@ public sealed partial class MyModel_serializer_3 : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Player_Role.Player_Rank_Degree), a.GetType());
         // rankLevel, rankExp and nextLevelExp are fields 1 to 3, always written.
         int rankLevel = a.rankLevel;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(rankLevel, b);
         int rankExp = a.rankExp;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(rankExp, b);
         int nextLevelExp = a.nextLevelExp;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(nextLevelExp, b);
         // Preserved unknown fields go last.
         ProtoWriter.AppendExtensionData(a, b);
@@ -794,10 +794,10 @@ public sealed partial class MyModel_serializer_3 : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Player_Role.Building_Resource_Productivity), a.GetType());
         // buildingID and the Productivity property are fields 1 and 2, both always written.
         int buildingID = a.buildingID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(buildingID, b);
         int productivity = a.Productivity;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(productivity, b);
         // Preserved unknown fields go last.
         ProtoWriter.AppendExtensionData(a, b);

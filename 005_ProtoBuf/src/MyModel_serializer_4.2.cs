@@ -69,7 +69,7 @@ private static void Write(rennotia.Elite_Pic_Part_Convert_Res obj, ProtoBuf.Prot
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Elite_Pic_Part_Convert_Res), obj.GetType());
     }
     int num = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         // Unknown fields captured by Read are appended after the known fields, so their relative
         // order on the wire changes on a round trip, but their content does not.
@@ -118,10 +118,10 @@ private static void Write(rennotia.Enter_Game_Req obj, ProtoBuf.ProtoWriter writ
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Enter_Game_Req), obj.GetType());
     }
     int num = obj.roleId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(num, writer);
     int num2 = obj.deviceModel;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -176,7 +176,7 @@ private static void Write(rennotia.Enter_Game_Res obj, ProtoBuf.ProtoWriter writ
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Enter_Game_Res), obj.GetType());
     }
     int num = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(num, writer);
     // Optional fields are written only when they differ from their default: false, zero or null.
     // Read leaves absent fields at their default, so a zero or false value and an absent one
@@ -184,7 +184,7 @@ private static void Write(rennotia.Enter_Game_Res obj, ProtoBuf.ProtoWriter writ
     bool flag = obj.isFirst;
     if (flag)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteBoolean(flag, writer);
     }
     rennotia.Player_Role playerRole = obj.playerRole;
@@ -203,7 +203,7 @@ private static void Write(rennotia.Enter_Game_Res obj, ProtoBuf.ProtoWriter writ
     int num2 = obj.recommendCampId;
     if (num2 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
     }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -284,44 +284,44 @@ private static rennotia.Enter_Game_Res Read(rennotia.Enter_Game_Res obj, ProtoBu
 /// Any other numeric value, including zero, makes ThrowEnumException throw instead of writing.
 /// </summary>
 private static void Write(rennotia.BattlBuffEnum obj, ProtoBuf.ProtoWriter writer)
-{    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+{    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
     switch (obj)
     {
-        case rennotia.BattlBuffEnum.battle_buff_attack:
-        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.battle_buff_attack, writer);
+        case rennotia.BattlBuffEnum.MILITARY_HEALTH:
+        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.MILITARY_HEALTH, writer);
         break;
-        case rennotia.BattlBuffEnum.battle_buff_max_hp:
-        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.battle_buff_max_hp, writer);
+        case rennotia.BattlBuffEnum.MILITARY_ATTACK:
+        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.MILITARY_ATTACK, writer);
         break;
-        case rennotia.BattlBuffEnum.battle_buff_speed:
-        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.battle_buff_speed, writer);
+        case rennotia.BattlBuffEnum.MILITARY_ARMOR:
+        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.MILITARY_ARMOR, writer);
         break;
-        case rennotia.BattlBuffEnum.battle_buff_attack_speed:
-        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.battle_buff_attack_speed, writer);
+        case rennotia.BattlBuffEnum.CANNON_HEALTH:
+        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.CANNON_HEALTH, writer);
         break;
-        case rennotia.BattlBuffEnum.battle_buff_block:
-        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.battle_buff_block, writer);
+        case rennotia.BattlBuffEnum.CANNON_ATTACK:
+        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.CANNON_ATTACK, writer);
         break;
-        case rennotia.BattlBuffEnum.battle_buff_pierce:
-        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.battle_buff_pierce, writer);
+        case rennotia.BattlBuffEnum.CANNON_ARMOR:
+        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.CANNON_ARMOR, writer);
         break;
-        case rennotia.BattlBuffEnum.battle_buff_suck_blood:
-        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.battle_buff_suck_blood, writer);
+        case rennotia.BattlBuffEnum.TANK_HEALTH:
+        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.TANK_HEALTH, writer);
         break;
-        case rennotia.BattlBuffEnum.battle_buff_combo:
-        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.battle_buff_combo, writer);
+        case rennotia.BattlBuffEnum.TANK_ATTACK:
+        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.TANK_ATTACK, writer);
         break;
-        case rennotia.BattlBuffEnum.battle_buff_thunder:
-        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.battle_buff_thunder, writer);
+        case rennotia.BattlBuffEnum.TANK_ARMOR:
+        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.TANK_ARMOR, writer);
         break;
-        case rennotia.BattlBuffEnum.battle_buff_fire:
-        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.battle_buff_fire, writer);
+        case rennotia.BattlBuffEnum.ALL_HEALTH:
+        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.ALL_HEALTH, writer);
         break;
-        case rennotia.BattlBuffEnum.battle_buff_magic:
-        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.battle_buff_magic, writer);
+        case rennotia.BattlBuffEnum.ALL_ATTACK:
+        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.ALL_ATTACK, writer);
         break;
-        case rennotia.BattlBuffEnum.battle_buff_light:
-        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.battle_buff_light, writer);
+        case rennotia.BattlBuffEnum.ALL_ARMOR:
+        ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.BattlBuffEnum.ALL_ARMOR, writer);
         break;
         default:
         ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
@@ -341,40 +341,40 @@ private static rennotia.BattlBuffEnum Read(rennotia.BattlBuffEnum obj, ProtoBuf.
         {
 
             case 1:
-                newObject = rennotia.BattlBuffEnum.battle_buff_attack;
+                newObject = rennotia.BattlBuffEnum.MILITARY_HEALTH;
                 break;
             case 2:
-                newObject = rennotia.BattlBuffEnum.battle_buff_max_hp;
+                newObject = rennotia.BattlBuffEnum.MILITARY_ATTACK;
                 break;
             case 3:
-                newObject = rennotia.BattlBuffEnum.battle_buff_speed;
+                newObject = rennotia.BattlBuffEnum.MILITARY_ARMOR;
                 break;
             case 4:
-                newObject = rennotia.BattlBuffEnum.battle_buff_attack_speed;
+                newObject = rennotia.BattlBuffEnum.CANNON_HEALTH;
                 break;
             case 5:
-                newObject = rennotia.BattlBuffEnum.battle_buff_block;
+                newObject = rennotia.BattlBuffEnum.CANNON_ATTACK;
                 break;
             case 6:
-                newObject = rennotia.BattlBuffEnum.battle_buff_pierce;
+                newObject = rennotia.BattlBuffEnum.CANNON_ARMOR;
                 break;
             case 7:
-                newObject = rennotia.BattlBuffEnum.battle_buff_suck_blood;
+                newObject = rennotia.BattlBuffEnum.TANK_HEALTH;
                 break;
             case 8:
-                newObject = rennotia.BattlBuffEnum.battle_buff_combo;
+                newObject = rennotia.BattlBuffEnum.TANK_ATTACK;
                 break;
             case 9:
-                newObject = rennotia.BattlBuffEnum.battle_buff_thunder;
+                newObject = rennotia.BattlBuffEnum.TANK_ARMOR;
                 break;
             case 10:
-                newObject = rennotia.BattlBuffEnum.battle_buff_fire;
+                newObject = rennotia.BattlBuffEnum.ALL_HEALTH;
                 break;
             case 11:
-                newObject = rennotia.BattlBuffEnum.battle_buff_magic;
+                newObject = rennotia.BattlBuffEnum.ALL_ATTACK;
                 break;
             case 12:
-                newObject = rennotia.BattlBuffEnum.battle_buff_light;
+                newObject = rennotia.BattlBuffEnum.ALL_ARMOR;
                 break;
             default:
                 reader.ThrowEnumException(typeof(rennotia.BattlBuffEnum), num);
@@ -391,7 +391,7 @@ private static void Write(rennotia.Equipment_Advanced_Unit_Req obj, ProtoBuf.Pro
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Equipment_Advanced_Unit_Req), obj.GetType());
     }
     int num = obj.unitId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -434,7 +434,7 @@ private static void Write(rennotia.Equipment_Advanced_Unit_Res obj, ProtoBuf.Pro
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Equipment_Advanced_Unit_Res), obj.GetType());
     }
     int num = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -551,7 +551,7 @@ private static void Write(rennotia.Exchange_Code_Res obj, ProtoBuf.ProtoWriter w
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Exchange_Code_Res), obj.GetType());
     }
     int num = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -596,18 +596,18 @@ private static void Write(rennotia.FactionBattle_Battle_End_Req obj, ProtoBuf.Pr
     // battleRes is always written. otherRoleId and battleNormalEnd are omitted at zero and false,
     // so a reader cannot tell them apart from absent fields.
     int num = obj.battleRes;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(num, writer);
     int num2 = obj.otherRoleId;
     if (num2 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
     }
     bool flag = obj.battleNormalEnd;
     if (flag)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteBoolean(flag, writer);
     }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -667,12 +667,12 @@ private static void Write(rennotia.FactionBattle_Battle_End_Res obj, ProtoBuf.Pr
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.FactionBattle_Battle_End_Res), obj.GetType());
     }
     int num = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(num, writer);
     int num2 = obj.battleRes;
     if (num2 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
     }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -732,7 +732,7 @@ private static void Write(rennotia.FactionBattle_Board_Req obj, ProtoBuf.ProtoWr
     int num = obj.cityID;
     if (num != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num, writer);
     }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -778,54 +778,54 @@ private static void Write(rennotia.FactionBattle_Board_Res obj, ProtoBuf.ProtoWr
     // errorCode is always written. Fields 2 to 9 are each skipped when zero, so a response
     // carrying only an error code stays two bytes plus any records.
     int num = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(num, writer);
     int num2 = obj.ownCampId;
     if (num2 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
     }
     int num3 = obj.enemyCampId;
     if (num3 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
     }
     int num4 = obj.ownCampRecord;
     if (num4 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
     }
     int num5 = obj.enemyCampRecord;
     if (num5 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num5, writer);
     }
     int num6 = obj.remainSecond;
     if (num6 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num6, writer);
     }
     int num7 = obj.winNumber;
     if (num7 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num7, writer);
     }
     int num8 = obj.ownRankId;
     if (num8 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num8, writer);
     }
     int num9 = obj.ownRecord;
     if (num9 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num9, writer);
     }
     // A null list and an empty list both write nothing. On reading, neither can be told apart from

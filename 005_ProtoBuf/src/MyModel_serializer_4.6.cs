@@ -82,42 +82,42 @@ public sealed partial class MyModel_serializer_4 : TypeModel {
             ProtoWriter.WriteInt32(num, dest);
         }
         global::rennotia.ResourceEnum r;
-        // None is treated as the default and leaves out field 3 entirely. A reader that sees no
+        // GOLD is treated as the default and leaves out field 3 entirely. A reader that sees no
         // field 3 keeps whatever resource the instance already had.
-        if ((r = instance.resource) != global::rennotia.ResourceEnum.None) {
+        if ((r = instance.resource) != global::rennotia.ResourceEnum.GOLD) {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             switch(r) {
-                // This case cannot be reached, because the guard above skips None. A None resource
+                // This case cannot be reached, because the guard above skips GOLD. A GOLD resource
                 // is omitted, not sent as 1.
-                case global::rennotia.ResourceEnum.None: ProtoWriter.WriteInt32(1, dest); break;
-                case global::rennotia.ResourceEnum.Gold: ProtoWriter.WriteInt32(2, dest); break;
-                case global::rennotia.ResourceEnum.Oil: ProtoWriter.WriteInt32(3, dest); break;
-                case global::rennotia.ResourceEnum.Steel: ProtoWriter.WriteInt32(4, dest); break;
-                case global::rennotia.ResourceEnum.Pop: ProtoWriter.WriteInt32(5, dest); break;
-                case global::rennotia.ResourceEnum.RoleExp: ProtoWriter.WriteInt32(6, dest); break;
-                case global::rennotia.ResourceEnum.TechExp: ProtoWriter.WriteInt32(7, dest); break;
-                case global::rennotia.ResourceEnum.Honor: ProtoWriter.WriteInt32(8, dest); break;
-                case global::rennotia.ResourceEnum.Diamond: ProtoWriter.WriteInt32(9, dest); break;
-                case global::rennotia.ResourceEnum.RoleVit: ProtoWriter.WriteInt32(10, dest); break;
-                case global::rennotia.ResourceEnum.BuildingTime: ProtoWriter.WriteInt32(11, dest); break;
-                case global::rennotia.ResourceEnum.TechTime: ProtoWriter.WriteInt32(12, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_1: ProtoWriter.WriteInt32(13, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_2: ProtoWriter.WriteInt32(14, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_3: ProtoWriter.WriteInt32(15, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_4: ProtoWriter.WriteInt32(16, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_5: ProtoWriter.WriteInt32(17, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_6: ProtoWriter.WriteInt32(18, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_7: ProtoWriter.WriteInt32(19, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_8: ProtoWriter.WriteInt32(20, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_9: ProtoWriter.WriteInt32(21, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_10: ProtoWriter.WriteInt32(22, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_11: ProtoWriter.WriteInt32(23, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_12: ProtoWriter.WriteInt32(24, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_13: ProtoWriter.WriteInt32(25, dest); break;
-                case global::rennotia.ResourceEnum.Weapon_14: ProtoWriter.WriteInt32(26, dest); break;
-                // Weapon_15 goes out as 50, not 27, so the wire numbers are not contiguous. Read
-                // maps 50 back to Weapon_15, and both switches must change together.
-                case global::rennotia.ResourceEnum.Weapon_15: ProtoWriter.WriteInt32(50, dest); break;
+                case global::rennotia.ResourceEnum.GOLD: ProtoWriter.WriteInt32(1, dest); break;
+                case global::rennotia.ResourceEnum.STONE: ProtoWriter.WriteInt32(2, dest); break;
+                case global::rennotia.ResourceEnum.OIL: ProtoWriter.WriteInt32(3, dest); break;
+                case global::rennotia.ResourceEnum.IRON: ProtoWriter.WriteInt32(4, dest); break;
+                case global::rennotia.ResourceEnum.DIAMOND: ProtoWriter.WriteInt32(5, dest); break;
+                case global::rennotia.ResourceEnum.UNIT: ProtoWriter.WriteInt32(6, dest); break;
+                case global::rennotia.ResourceEnum.BUFF: ProtoWriter.WriteInt32(7, dest); break;
+                case global::rennotia.ResourceEnum.PARTS: ProtoWriter.WriteInt32(8, dest); break;
+                case global::rennotia.ResourceEnum.PARTS_ASSIGN: ProtoWriter.WriteInt32(9, dest); break;
+                case global::rennotia.ResourceEnum.RANK: ProtoWriter.WriteInt32(10, dest); break;
+                case global::rennotia.ResourceEnum.EQUIPMENT: ProtoWriter.WriteInt32(11, dest); break;
+                case global::rennotia.ResourceEnum.EQUIPMENT_PART: ProtoWriter.WriteInt32(12, dest); break;
+                case global::rennotia.ResourceEnum.GIFT: ProtoWriter.WriteInt32(13, dest); break;
+                case global::rennotia.ResourceEnum.KEY: ProtoWriter.WriteInt32(14, dest); break;
+                case global::rennotia.ResourceEnum.RAID_TOKEN: ProtoWriter.WriteInt32(15, dest); break;
+                case global::rennotia.ResourceEnum.FLAG_TOKEN: ProtoWriter.WriteInt32(16, dest); break;
+                case global::rennotia.ResourceEnum.HONOR_TOKEN: ProtoWriter.WriteInt32(17, dest); break;
+                case global::rennotia.ResourceEnum.RANDOM_BOX: ProtoWriter.WriteInt32(18, dest); break;
+                case global::rennotia.ResourceEnum.SIMPLE_ITEM: ProtoWriter.WriteInt32(19, dest); break;
+                case global::rennotia.ResourceEnum.UNIT_PIC_PART: ProtoWriter.WriteInt32(20, dest); break;
+                case global::rennotia.ResourceEnum.TREASURE_MAP: ProtoWriter.WriteInt32(21, dest); break;
+                case global::rennotia.ResourceEnum.STAR_MATERIAL: ProtoWriter.WriteInt32(22, dest); break;
+                case global::rennotia.ResourceEnum.UNIT_PIC: ProtoWriter.WriteInt32(23, dest); break;
+                case global::rennotia.ResourceEnum.RESOURCE: ProtoWriter.WriteInt32(24, dest); break;
+                case global::rennotia.ResourceEnum.STRENGTH: ProtoWriter.WriteInt32(25, dest); break;
+                case global::rennotia.ResourceEnum.LADDER_TOKEN: ProtoWriter.WriteInt32(26, dest); break;
+                // ITEM goes out as 50, not 27, so the wire numbers are not contiguous. Read
+                // maps 50 back to ITEM, and both switches must change together.
+                case global::rennotia.ResourceEnum.ITEM: ProtoWriter.WriteInt32(50, dest); break;
                 default: ProtoWriter.ThrowEnumException(dest, r); break;
             }
         }
@@ -152,39 +152,39 @@ public sealed partial class MyModel_serializer_4 : TypeModel {
                     }
                     var target = instance;
                     int raw = source.ReadInt32();
-                    // Wire values are shifted by one from the enum order: 1 is None, 2 is Gold,
-                    // and so on up to 26, which is Weapon_14. The value is translated case by
+                    // Wire values follow the declared numbers: 1 is GOLD, 2 is STONE,
+                    // and so on up to 26, which is LADDER_TOKEN. The value is translated case by
                     // case, never cast, so reordering the enum leaves the wire format unchanged.
                     switch(raw) {
-                        case 1: tmp = global::rennotia.ResourceEnum.None; break;
-                        case 2: tmp = global::rennotia.ResourceEnum.Gold; break;
-                        case 3: tmp = global::rennotia.ResourceEnum.Oil; break;
-                        case 4: tmp = global::rennotia.ResourceEnum.Steel; break;
-                        case 5: tmp = global::rennotia.ResourceEnum.Pop; break;
-                        case 6: tmp = global::rennotia.ResourceEnum.RoleExp; break;
-                        case 7: tmp = global::rennotia.ResourceEnum.TechExp; break;
-                        case 8: tmp = global::rennotia.ResourceEnum.Honor; break;
-                        case 9: tmp = global::rennotia.ResourceEnum.Diamond; break;
-                        case 10: tmp = global::rennotia.ResourceEnum.RoleVit; break;
-                        case 11: tmp = global::rennotia.ResourceEnum.BuildingTime; break;
-                        case 12: tmp = global::rennotia.ResourceEnum.TechTime; break;
-                        case 13: tmp = global::rennotia.ResourceEnum.Weapon_1; break;
-                        case 14: tmp = global::rennotia.ResourceEnum.Weapon_2; break;
-                        case 15: tmp = global::rennotia.ResourceEnum.Weapon_3; break;
-                        case 16: tmp = global::rennotia.ResourceEnum.Weapon_4; break;
-                        case 17: tmp = global::rennotia.ResourceEnum.Weapon_5; break;
-                        case 18: tmp = global::rennotia.ResourceEnum.Weapon_6; break;
-                        case 19: tmp = global::rennotia.ResourceEnum.Weapon_7; break;
-                        case 20: tmp = global::rennotia.ResourceEnum.Weapon_8; break;
-                        case 21: tmp = global::rennotia.ResourceEnum.Weapon_9; break;
-                        case 22: tmp = global::rennotia.ResourceEnum.Weapon_10; break;
-                        case 23: tmp = global::rennotia.ResourceEnum.Weapon_11; break;
-                        case 24: tmp = global::rennotia.ResourceEnum.Weapon_12; break;
-                        case 25: tmp = global::rennotia.ResourceEnum.Weapon_13; break;
-                        case 26: tmp = global::rennotia.ResourceEnum.Weapon_14; break;
+                        case 1: tmp = global::rennotia.ResourceEnum.GOLD; break;
+                        case 2: tmp = global::rennotia.ResourceEnum.STONE; break;
+                        case 3: tmp = global::rennotia.ResourceEnum.OIL; break;
+                        case 4: tmp = global::rennotia.ResourceEnum.IRON; break;
+                        case 5: tmp = global::rennotia.ResourceEnum.DIAMOND; break;
+                        case 6: tmp = global::rennotia.ResourceEnum.UNIT; break;
+                        case 7: tmp = global::rennotia.ResourceEnum.BUFF; break;
+                        case 8: tmp = global::rennotia.ResourceEnum.PARTS; break;
+                        case 9: tmp = global::rennotia.ResourceEnum.PARTS_ASSIGN; break;
+                        case 10: tmp = global::rennotia.ResourceEnum.RANK; break;
+                        case 11: tmp = global::rennotia.ResourceEnum.EQUIPMENT; break;
+                        case 12: tmp = global::rennotia.ResourceEnum.EQUIPMENT_PART; break;
+                        case 13: tmp = global::rennotia.ResourceEnum.GIFT; break;
+                        case 14: tmp = global::rennotia.ResourceEnum.KEY; break;
+                        case 15: tmp = global::rennotia.ResourceEnum.RAID_TOKEN; break;
+                        case 16: tmp = global::rennotia.ResourceEnum.FLAG_TOKEN; break;
+                        case 17: tmp = global::rennotia.ResourceEnum.HONOR_TOKEN; break;
+                        case 18: tmp = global::rennotia.ResourceEnum.RANDOM_BOX; break;
+                        case 19: tmp = global::rennotia.ResourceEnum.SIMPLE_ITEM; break;
+                        case 20: tmp = global::rennotia.ResourceEnum.UNIT_PIC_PART; break;
+                        case 21: tmp = global::rennotia.ResourceEnum.TREASURE_MAP; break;
+                        case 22: tmp = global::rennotia.ResourceEnum.STAR_MATERIAL; break;
+                        case 23: tmp = global::rennotia.ResourceEnum.UNIT_PIC; break;
+                        case 24: tmp = global::rennotia.ResourceEnum.RESOURCE; break;
+                        case 25: tmp = global::rennotia.ResourceEnum.STRENGTH; break;
+                        case 26: tmp = global::rennotia.ResourceEnum.LADDER_TOKEN; break;
                         // This pairs with the writer's 50. Any wire value not listed here raises
                         // an enum exception instead of being stored as a raw cast.
-                        case 50: tmp = global::rennotia.ResourceEnum.Weapon_15; break;
+                        case 50: tmp = global::rennotia.ResourceEnum.ITEM; break;
                         default: source.ThrowEnumException(typeof(global::rennotia.ResourceEnum), raw); break;
                     }
                     target.resource = tmp;

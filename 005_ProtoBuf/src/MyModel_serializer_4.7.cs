@@ -21,7 +21,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 			// starts with. For example, unitLevel 0 writes nothing, while unitLevel 1 writes two
 			// bytes: header 0x10 ((2 << 3) | 0) and then 0x01.
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, writer);
 				// Int32 is written as a plain varint, so a negative value such as -1 is
 				// sign-extended and takes ten bytes. Field numbers from 16 up need a two-byte
 				// header: field 16 is (16 << 3) | 0 = 128.
@@ -33,7 +33,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.unitLevel;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -42,7 +42,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.storageNum;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)3, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)3, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -51,7 +51,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.campID;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)4, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -60,7 +60,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.type;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)5, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)5, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -69,7 +69,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.subType;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)6, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)6, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -78,7 +78,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.cannonType;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)7, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)7, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -87,7 +87,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.modelAmount;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)8, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)8, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -96,7 +96,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.effectID;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)9, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)9, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -105,7 +105,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.nameInCh;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)10, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)10, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -114,7 +114,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.nameInEn;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)11, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)11, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -143,7 +143,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.health;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)14, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)14, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -152,7 +152,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.attackDamage;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)15, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)15, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -161,7 +161,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.frontArmor;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)16, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)16, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -170,7 +170,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.sideArmor;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)17, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)17, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -363,7 +363,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.rewardPower;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)38, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)38, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -390,7 +390,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.classLevel;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)41, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)41, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -399,7 +399,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 		{
 			int fieldVal = (int)obj.starLevel;
 			if(fieldVal != default(int)) {
-				ProtoWriter.WriteFieldHeader((int)42, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)42, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(fieldVal, writer);
 			}
 			else {
@@ -410,7 +410,7 @@ public sealed partial class MyModel_serializer_4 : global::ProtoBuf.Meta.TypeMod
 			// The flag is written only when true. A reader that sees no field 43 keeps the
 			// object's initial value.
 			if(fieldVal) {
-				ProtoWriter.WriteFieldHeader((int)43, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader((int)43, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(fieldVal, writer);
 			}
 			else {

@@ -144,7 +144,7 @@ public sealed partial class MyModel_serializer_4 : TypeModel
 					List<Player_Role.Building_Resource_Productivity> target = list;
 					SubItemToken token = ProtoReader.StartSubItem(source);
 					// Passing null makes each element a new instance rather than reusing one.
-					Player_Role.Building_Resource_Productivity item = Read(null, source);
+					Player_Role.Building_Resource_Productivity item = Read(default(Player_Role.Building_Resource_Productivity), source);
 					ProtoReader.EndSubItem(token, source);
 					target.Add(item);
 				}

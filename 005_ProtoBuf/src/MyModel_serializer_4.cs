@@ -51,7 +51,7 @@ public sealed partial class MyModel_serializer_4 : TypeModel {
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         // Null is passed so each list entry is a fresh Award_Mes, never a merge
                         // into the previous one.
-                        rennotia.Daily_Sign_List_Res.Award_Mes instance = Read(null, reader);
+                        rennotia.Daily_Sign_List_Res.Award_Mes instance = Read(default(rennotia.Daily_Sign_List_Res.Award_Mes), reader);
                         // EndSubItem must pair with the token from StartSubItem. Skipping it
                         // leaves the reader's bounds wrong for every later field of the parent.
                         ProtoReader.EndSubItem(token, reader);
@@ -324,7 +324,7 @@ public sealed partial class MyModel_serializer_4 : TypeModel {
                     do {
                         List<rennotia.Battle_Unit_Start_Mes> list = list2;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        rennotia.Battle_Unit_Start_Mes instance = Read(null, reader);
+                        rennotia.Battle_Unit_Start_Mes instance = Read(default(rennotia.Battle_Unit_Start_Mes), reader);
                         ProtoReader.EndSubItem(token, reader);
                         list.Add(instance);
                     }

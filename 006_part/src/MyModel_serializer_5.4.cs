@@ -47,7 +47,7 @@ public sealed partial class MyModel_serializer_5 : TypeModel
         if(obj.GetType() != typeof(Faction_Dynamic_Info_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(Faction_Dynamic_Info_Res), obj.GetType());
         // errorCode is always written, including zero, so the peer always sees it on the wire.
         var val = obj.errorCode;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         var list = obj.infos;
         if(list != null)
@@ -151,10 +151,10 @@ public sealed partial class MyModel_serializer_5 : TypeModel
         // recordTime is a 64-bit varint and typeId a 32-bit varint. Both are always written, even
         // when zero.
         var val = obj.recordTime;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(val, dest);
         var val2 = obj.typeId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val2, dest);
         var val3 = obj.parm;
         // parm is skipped when null and also when empty. Both therefore read back as the type's
@@ -244,7 +244,7 @@ public sealed partial class MyModel_serializer_5 : TypeModel
         // expelRoleId is always sent, even when zero. The reader cannot tell zero from an omitted
         // field.
         var val = obj.expelRoleId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -294,7 +294,7 @@ public sealed partial class MyModel_serializer_5 : TypeModel
     {
         if(obj.GetType() != typeof(Faction_Expel_Member_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(Faction_Expel_Member_Res), obj.GetType());
         var val = obj.errorCode;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -349,10 +349,10 @@ public sealed partial class MyModel_serializer_5 : TypeModel
         // The paging values are always written, zero included. Their meaning and ranges are not
         // checked here, so any int passes through unchanged.
         var val = obj.startRecordNO;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         var val2 = obj.limitRecordNum;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val2, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -410,7 +410,7 @@ public sealed partial class MyModel_serializer_5 : TypeModel
     {
         if(obj.GetType() != typeof(Faction_Get_All_Apply_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(Faction_Get_All_Apply_Res), obj.GetType());
         var val = obj.errorCode;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         var list = obj.factionMember;
         if(list != null)
@@ -505,7 +505,7 @@ public sealed partial class MyModel_serializer_5 : TypeModel
         // isRandom is only written when true. False is omitted and reads back as the default.
         if(val2)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(val2, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -568,7 +568,7 @@ public sealed partial class MyModel_serializer_5 : TypeModel
     {
         if(obj.GetType() != typeof(Faction_Get_All_Faction_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(Faction_Get_All_Faction_Res), obj.GetType());
         var val = obj.errorCode;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         var list = obj.factionByCombat;
         if(list != null)
@@ -597,7 +597,7 @@ public sealed partial class MyModel_serializer_5 : TypeModel
                     // Each value is written as a varint int. Negative values take the full
                     // ten-byte varint form.
                     var val2 = value2.Current;
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(val2, dest);
                 }
             }
@@ -674,7 +674,7 @@ public sealed partial class MyModel_serializer_5 : TypeModel
                     SubItemToken _2 = ProtoReader.StartSubItem(source);
                     // HasSubValue stops at the end of the packed block, so an empty block adds
                     // nothing and leaves the reader just past it.
-                    while(ProtoReader.HasSubValue(WireType.Varint, source))
+                    while(ProtoReader.HasSubValue(WireType.Variant, source))
                     {
                         list2.Add(source.ReadInt32());
                     }
@@ -708,7 +708,7 @@ public sealed partial class MyModel_serializer_5 : TypeModel
         if(obj.GetType() != typeof(Faction_Get_All_Member_Req)) TypeModel.ThrowUnexpectedSubtype(typeof(Faction_Get_All_Member_Req), obj.GetType());
         // factionId is always written, even when zero.
         var val = obj.factionId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -756,7 +756,7 @@ public sealed partial class MyModel_serializer_5 : TypeModel
     {
         if(obj.GetType() != typeof(Faction_Get_All_Member_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(Faction_Get_All_Member_Res), obj.GetType());
         var val = obj.errorCode;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         var list = obj.factionMember;
         if(list != null)

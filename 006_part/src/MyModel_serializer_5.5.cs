@@ -5,7 +5,7 @@ public sealed partial class MyModel_serializer_5 : global::ProtoBuf.Meta.TypeMod
 		if(value.GetType() != typeof(global::rennotia.Faction_Help_Info_Res)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Faction_Help_Info_Res), value.GetType());
 		global::rennotia.Faction_Help_Info_Res obj = value; global::System.Collections.Generic.List<global::rennotia.Help_Info> seq;
         // field 1 (int errorCode)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_errorCode = obj.errorCode; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_errorCode, dest);
 
         // field 2 (List<Help_Info> info)
@@ -78,22 +78,22 @@ break; }
 		// enum sg.Help_Enum helpType
         // field 1 type=Help_Enum
         schedItem_obj_helpType = obj.helpType;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		// Each enum member maps to a fixed wire number. The mapping is explicit, so renumbering
 		// the C# enum does not change the bytes as long as these cases stay. Any value outside the
 		// four members throws, so an unmapped helpType cannot be sent.
 		switch(schedItem_obj_helpType)
 		{
-			case global::rennotia.Help_Enum.Info:
+			case global::rennotia.Help_Enum.BUILDING:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case global::rennotia.Help_Enum.World_Boss:
+			case global::rennotia.Help_Enum.TECHT:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case global::rennotia.Help_Enum.Kill_Boss:
+			case global::rennotia.Help_Enum.TACTIC:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
-			case global::rennotia.Help_Enum.Kill_Boss_Activity:
+			case global::rennotia.Help_Enum.UNIT_UPDATE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
 			default:
@@ -105,21 +105,21 @@ break; }
 		// end enum (sg.Help_Enum helpType)
 
         // field 2 (long helpId)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		// helpId is a 64-bit value and is written with WriteInt64. The reader must keep using
 		// ReadInt64, because a 32-bit read would truncate large ids.
 		long schedItem_obj_helpId = obj.helpId; global::ProtoBuf.ProtoWriter.WriteInt64(schedItem_obj_helpId, dest);
 
         // field 3 (int level)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_level = obj.level; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_level, dest);
 
         // field 4 (int helpNum)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_helpNum = obj.helpNum; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_helpNum, dest);
 
         // field 5 (int helpLimit)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_helpLimit = obj.helpLimit; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_helpLimit, dest);
 
         // field 6 (string name)
@@ -135,11 +135,11 @@ break; }
 		string schedItem_obj_avatar = obj.avatar; global::ProtoBuf.ProtoWriter.WriteString(schedItem_obj_avatar, dest);
 		}
 		// field 8 (int valueId)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_valueId = obj.valueId; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_valueId, dest);
 
         // field 9 (int roleId)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_roleId = obj.roleId; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_roleId, dest);
 
 		
@@ -161,10 +161,10 @@ break; }
 				int read_obj_helpType_raw = source.ReadInt32();
 				switch(read_obj_helpType_raw)
 				{
-					case 1: read_obj_helpType = global::rennotia.Help_Enum.Info; break;
-					case 2: read_obj_helpType = global::rennotia.Help_Enum.World_Boss; break;
-					case 3: read_obj_helpType = global::rennotia.Help_Enum.Kill_Boss; break;
-					case 4: read_obj_helpType = global::rennotia.Help_Enum.Kill_Boss_Activity; break;
+					case 1: read_obj_helpType = global::rennotia.Help_Enum.BUILDING; break;
+					case 2: read_obj_helpType = global::rennotia.Help_Enum.TECHT; break;
+					case 3: read_obj_helpType = global::rennotia.Help_Enum.TACTIC; break;
+					case 4: read_obj_helpType = global::rennotia.Help_Enum.UNIT_UPDATE; break;
 					default:
 						source.ThrowEnumException(typeof(global::rennotia.Help_Enum), read_obj_helpType_raw);
 						break;
@@ -199,19 +199,19 @@ break; }
 		global::rennotia.Help_Enum val = value;
 		// The standalone enum is written as field 1, with the same number table and the same
 		// rejection of unmapped values as the embedded helpType fields.
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch(val)
 		{
-			case global::rennotia.Help_Enum.Info:
+			case global::rennotia.Help_Enum.BUILDING:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case global::rennotia.Help_Enum.World_Boss:
+			case global::rennotia.Help_Enum.TECHT:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case global::rennotia.Help_Enum.Kill_Boss:
+			case global::rennotia.Help_Enum.TACTIC:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
-			case global::rennotia.Help_Enum.Kill_Boss_Activity:
+			case global::rennotia.Help_Enum.UNIT_UPDATE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
 			default:
@@ -227,10 +227,10 @@ break; }
 		int read_obj = source.ReadInt32();
 				switch(read_obj)
 				{
-					case 1: read_obj = (int)global::rennotia.Help_Enum.Info; break;
-					case 2: read_obj = (int)global::rennotia.Help_Enum.World_Boss; break;
-					case 3: read_obj = (int)global::rennotia.Help_Enum.Kill_Boss; break;
-					case 4: read_obj = (int)global::rennotia.Help_Enum.Kill_Boss_Activity; break;
+					case 1: read_obj = (int)global::rennotia.Help_Enum.BUILDING; break;
+					case 2: read_obj = (int)global::rennotia.Help_Enum.TECHT; break;
+					case 3: read_obj = (int)global::rennotia.Help_Enum.TACTIC; break;
+					case 4: read_obj = (int)global::rennotia.Help_Enum.UNIT_UPDATE; break;
 					default:
 						source.ThrowEnumException(typeof(global::rennotia.Help_Enum), read_obj);
 						break;
@@ -251,7 +251,7 @@ break; }
 		// so an explicit 0 costs bytes on the wire.
 		if (schedItem_obj_helpid != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_helpid, dest);
 		}
 		// end field 1 value: int32
@@ -281,7 +281,7 @@ break; }
 		if(value.GetType() != typeof(global::rennotia.Faction_Help_Other_Res)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Faction_Help_Other_Res), value.GetType());
 		global::rennotia.Faction_Help_Other_Res obj = value;
 		// field 1 (int errorCode)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_errorCode = obj.errorCode; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_errorCode, dest);
 
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -311,19 +311,19 @@ break; }
         schedItem_obj_helpType = obj.helpType;
 		// This uses the same 1 to 4 wire mapping as Help_Info.helpType, so both messages must
 		// change together if a help kind is added.
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch(schedItem_obj_helpType)
 		{
-			case global::rennotia.Help_Enum.Info:
+			case global::rennotia.Help_Enum.BUILDING:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case global::rennotia.Help_Enum.World_Boss:
+			case global::rennotia.Help_Enum.TECHT:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case global::rennotia.Help_Enum.Kill_Boss:
+			case global::rennotia.Help_Enum.TACTIC:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
-			case global::rennotia.Help_Enum.Kill_Boss_Activity:
+			case global::rennotia.Help_Enum.UNIT_UPDATE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
 			default:
@@ -333,7 +333,7 @@ break; }
 		// end enum (sg.Help_Enum helpType)
 
         // field 2 (int valueid)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_valueid = obj.valueid; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_valueid, dest);
 
 		
@@ -352,10 +352,10 @@ break; }
 				// decides whether valueid was already set when the exception fires.
 				switch(read_obj_helpType_raw)
 				{
-					case 1: read_obj_helpType = global::rennotia.Help_Enum.Info; break;
-					case 2: read_obj_helpType = global::rennotia.Help_Enum.World_Boss; break;
-					case 3: read_obj_helpType = global::rennotia.Help_Enum.Kill_Boss; break;
-					case 4: read_obj_helpType = global::rennotia.Help_Enum.Kill_Boss_Activity; break;
+					case 1: read_obj_helpType = global::rennotia.Help_Enum.BUILDING; break;
+					case 2: read_obj_helpType = global::rennotia.Help_Enum.TECHT; break;
+					case 3: read_obj_helpType = global::rennotia.Help_Enum.TACTIC; break;
+					case 4: read_obj_helpType = global::rennotia.Help_Enum.UNIT_UPDATE; break;
 					default:
 						source.ThrowEnumException(typeof(global::rennotia.Help_Enum), read_obj_helpType_raw);
 						break;
@@ -375,7 +375,7 @@ break; }
 		if(value.GetType() != typeof(global::rennotia.Faction_Help_Res)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Faction_Help_Res), value.GetType());
 		global::rennotia.Faction_Help_Res obj = value;
 		// field 1 (int errorCode)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_errorCode = obj.errorCode; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_errorCode, dest);
 
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -403,19 +403,19 @@ break; }
 		// enum sg.Help_Enum helpType
         // field 1 type=Help_Enum
         schedItem_obj_helpType = obj.helpType;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch(schedItem_obj_helpType)
 		{
-			case global::rennotia.Help_Enum.Info:
+			case global::rennotia.Help_Enum.BUILDING:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case global::rennotia.Help_Enum.World_Boss:
+			case global::rennotia.Help_Enum.TECHT:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case global::rennotia.Help_Enum.Kill_Boss:
+			case global::rennotia.Help_Enum.TACTIC:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
-			case global::rennotia.Help_Enum.Kill_Boss_Activity:
+			case global::rennotia.Help_Enum.UNIT_UPDATE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
 			default:
@@ -425,7 +425,7 @@ break; }
 		// end enum (sg.Help_Enum helpType)
 
         // field 2 (int valueid)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_valueid = obj.valueid; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_valueid, dest);
 
 		// field 3 (string helper)
@@ -450,10 +450,10 @@ break; }
 				int read_obj_helpType_raw = source.ReadInt32();
 				switch(read_obj_helpType_raw)
 				{
-					case 1: read_obj_helpType = global::rennotia.Help_Enum.Info; break;
-					case 2: read_obj_helpType = global::rennotia.Help_Enum.World_Boss; break;
-					case 3: read_obj_helpType = global::rennotia.Help_Enum.Kill_Boss; break;
-					case 4: read_obj_helpType = global::rennotia.Help_Enum.Kill_Boss_Activity; break;
+					case 1: read_obj_helpType = global::rennotia.Help_Enum.BUILDING; break;
+					case 2: read_obj_helpType = global::rennotia.Help_Enum.TECHT; break;
+					case 3: read_obj_helpType = global::rennotia.Help_Enum.TACTIC; break;
+					case 4: read_obj_helpType = global::rennotia.Help_Enum.UNIT_UPDATE; break;
 					default:
 						source.ThrowEnumException(typeof(global::rennotia.Help_Enum), read_obj_helpType_raw);
 						break;
@@ -506,7 +506,7 @@ break; }
 		// invite.
 		global::rennotia.Faction_Invite_List_Res obj = value; global::System.Collections.Generic.List<global::rennotia.Faction_Invite_List_Res.Invite_Info> seq;
         // field 1 (int errorCode)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_errorCode = obj.errorCode; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_errorCode, dest);
 
         // field 2 (List<Invite_Info> invite)
@@ -569,11 +569,11 @@ break; }
 		if(value.GetType() != typeof(global::rennotia.Faction_Invite_List_Res.Invite_Info)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Faction_Invite_List_Res.Invite_Info), value.GetType());
 		global::rennotia.Faction_Invite_List_Res.Invite_Info obj = value;
         // field 1 (int level)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_level = obj.level; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_level, dest);
 
         // field 2 (int fight)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_fight = obj.fight; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_fight, dest);
 
         // field 3 (string name)
@@ -589,11 +589,11 @@ break; }
 		string schedItem_obj_avatar = obj.avatar; global::ProtoBuf.ProtoWriter.WriteString(schedItem_obj_avatar, dest);
 		}
 		// field 5 (int roleId)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_roleId = obj.roleId; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_roleId, dest);
 
         // field 6 (int vipLevel)
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 		int schedItem_obj_vipLevel = obj.vipLevel; global::ProtoBuf.ProtoWriter.WriteInt32(schedItem_obj_vipLevel, dest);
 
 		

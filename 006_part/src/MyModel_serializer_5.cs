@@ -186,11 +186,11 @@ public sealed partial class MyModel_serializer_5 : TypeModel {
         // regOpcode is always written, with REGISTER as 1 and CANCEL as 2, including whichever of
         // them is the enum's default.
         switch (a.regOpcode) {
-            case FbRegisterOpcodeEnum.FB_REGISTER_OPCODE_REGISTER: {
+            case FbRegisterOpcodeEnum.REGISTER: {
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                 break;
             }
-            case FbRegisterOpcodeEnum.FB_REGISTER_OPCODE_CANCEL: {
+            case FbRegisterOpcodeEnum.UNREGISTER: {
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                 break;
             }
@@ -225,11 +225,11 @@ public sealed partial class MyModel_serializer_5 : TypeModel {
                 int c3 = b.ReadInt32();
                 switch (c3) {
                     case 1: {
-                        e = FbRegisterOpcodeEnum.FB_REGISTER_OPCODE_REGISTER;
+                        e = FbRegisterOpcodeEnum.REGISTER;
                         break;
                     }
                     case 2: {
-                        e = FbRegisterOpcodeEnum.FB_REGISTER_OPCODE_CANCEL;
+                        e = FbRegisterOpcodeEnum.UNREGISTER;
                         break;
                     }
                     default: {
@@ -253,11 +253,11 @@ public sealed partial class MyModel_serializer_5 : TypeModel {
     static void Write(FbRegisterOpcodeEnum a, global::ProtoBuf.ProtoWriter b) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
         switch (a) {
-            case FbRegisterOpcodeEnum.FB_REGISTER_OPCODE_REGISTER: {
+            case FbRegisterOpcodeEnum.REGISTER: {
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                 break;
             }
-            case FbRegisterOpcodeEnum.FB_REGISTER_OPCODE_CANCEL: {
+            case FbRegisterOpcodeEnum.UNREGISTER: {
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                 break;
             }
@@ -276,11 +276,11 @@ public sealed partial class MyModel_serializer_5 : TypeModel {
         int d = b.ReadInt32();
         switch (d) {
             case 1: {
-                c = FbRegisterOpcodeEnum.FB_REGISTER_OPCODE_REGISTER;
+                c = FbRegisterOpcodeEnum.REGISTER;
                 break;
             }
             case 2: {
-                c = FbRegisterOpcodeEnum.FB_REGISTER_OPCODE_CANCEL;
+                c = FbRegisterOpcodeEnum.UNREGISTER;
                 break;
             }
             default: {
@@ -498,33 +498,33 @@ public sealed partial class MyModel_serializer_5 : TypeModel {
         // battleTime as the object already holds it, so REGISTER_PREPARE survives a round trip
         // only while a new instance starts out with that value. The REGISTER_PREPARE case below is
         // never reached from here.
-        if (a.battleTime != FbBattleTimeEnum.FB_BATTLE_TIME_REGISTER_PREPARE) {
+        if (a.battleTime != FbBattleTimeEnum.BEFORE_REGISTER) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             // Wire numbers 1 to 6 are spelled out per member, not taken from the enum's underlying
             // values. Reordering the enum leaves the wire unchanged, but a new member must be
             // added here, in every Read switch and in the standalone Write/Read, or it throws.
             switch (a.battleTime) {
-                case FbBattleTimeEnum.FB_BATTLE_TIME_REGISTER_PREPARE: {
+                case FbBattleTimeEnum.BEFORE_REGISTER: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
                 }
-                case FbBattleTimeEnum.FB_BATTLE_TIME_REGISTERING: {
+                case FbBattleTimeEnum.BETWEEN_REGISTER: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
                 }
-                case FbBattleTimeEnum.FB_BATTLE_TIME_MATCHING: {
+                case FbBattleTimeEnum.REGISTER_GROUP: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
                 }
-                case FbBattleTimeEnum.FB_BATTLE_TIME_READYED: {
+                case FbBattleTimeEnum.GROUP_BATTLE: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
                 }
-                case FbBattleTimeEnum.FB_BATTLE_TIME_REPLAYED: {
+                case FbBattleTimeEnum.BETWEEN_BATTLE: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
                     break;
                 }
-                case FbBattleTimeEnum.FB_BATTLE_TIME_ENDED: {
+                case FbBattleTimeEnum.BATTLE_END: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
                     break;
                 }
@@ -562,27 +562,27 @@ public sealed partial class MyModel_serializer_5 : TypeModel {
                     int l = b.ReadInt32();
                     switch (l) {
                         case 1: {
-                            h = FbBattleTimeEnum.FB_BATTLE_TIME_REGISTER_PREPARE;
+                            h = FbBattleTimeEnum.BEFORE_REGISTER;
                             break;
                         }
                         case 2: {
-                            h = FbBattleTimeEnum.FB_BATTLE_TIME_REGISTERING;
+                            h = FbBattleTimeEnum.BETWEEN_REGISTER;
                             break;
                         }
                         case 3: {
-                            h = FbBattleTimeEnum.FB_BATTLE_TIME_MATCHING;
+                            h = FbBattleTimeEnum.REGISTER_GROUP;
                             break;
                         }
                         case 4: {
-                            h = FbBattleTimeEnum.FB_BATTLE_TIME_READYED;
+                            h = FbBattleTimeEnum.GROUP_BATTLE;
                             break;
                         }
                         case 5: {
-                            h = FbBattleTimeEnum.FB_BATTLE_TIME_REPLAYED;
+                            h = FbBattleTimeEnum.BETWEEN_BATTLE;
                             break;
                         }
                         case 6: {
-                            h = FbBattleTimeEnum.FB_BATTLE_TIME_ENDED;
+                            h = FbBattleTimeEnum.BATTLE_END;
                             break;
                         }
                         default: {
@@ -616,27 +616,27 @@ public sealed partial class MyModel_serializer_5 : TypeModel {
     static void Write(FbBattleTimeEnum a, global::ProtoBuf.ProtoWriter b) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
         switch (a) {
-            case FbBattleTimeEnum.FB_BATTLE_TIME_REGISTER_PREPARE: {
+            case FbBattleTimeEnum.BEFORE_REGISTER: {
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                 break;
             }
-            case FbBattleTimeEnum.FB_BATTLE_TIME_REGISTERING: {
+            case FbBattleTimeEnum.BETWEEN_REGISTER: {
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                 break;
             }
-            case FbBattleTimeEnum.FB_BATTLE_TIME_MATCHING: {
+            case FbBattleTimeEnum.REGISTER_GROUP: {
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
                 break;
             }
-            case FbBattleTimeEnum.FB_BATTLE_TIME_READYED: {
+            case FbBattleTimeEnum.GROUP_BATTLE: {
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
                 break;
             }
-            case FbBattleTimeEnum.FB_BATTLE_TIME_REPLAYED: {
+            case FbBattleTimeEnum.BETWEEN_BATTLE: {
                 global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
                 break;
             }
-            case FbBattleTimeEnum.FB_BATTLE_TIME_ENDED: {
+            case FbBattleTimeEnum.BATTLE_END: {
                 global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
                 break;
             }
@@ -655,27 +655,27 @@ public sealed partial class MyModel_serializer_5 : TypeModel {
         int d = b.ReadInt32();
         switch (d) {
             case 1: {
-                c = FbBattleTimeEnum.FB_BATTLE_TIME_REGISTER_PREPARE;
+                c = FbBattleTimeEnum.BEFORE_REGISTER;
                 break;
             }
             case 2: {
-                c = FbBattleTimeEnum.FB_BATTLE_TIME_REGISTERING;
+                c = FbBattleTimeEnum.BETWEEN_REGISTER;
                 break;
             }
             case 3: {
-                c = FbBattleTimeEnum.FB_BATTLE_TIME_MATCHING;
+                c = FbBattleTimeEnum.REGISTER_GROUP;
                 break;
             }
             case 4: {
-                c = FbBattleTimeEnum.FB_BATTLE_TIME_READYED;
+                c = FbBattleTimeEnum.GROUP_BATTLE;
                 break;
             }
             case 5: {
-                c = FbBattleTimeEnum.FB_BATTLE_TIME_REPLAYED;
+                c = FbBattleTimeEnum.BETWEEN_BATTLE;
                 break;
             }
             case 6: {
-                c = FbBattleTimeEnum.FB_BATTLE_TIME_ENDED;
+                c = FbBattleTimeEnum.BATTLE_END;
                 break;
             }
             default: {

@@ -14,6 +14,16 @@ public class SerializerTests
 {
     public static IEnumerable<object[]> Messages()
     {
+        yield return Case(new MyModel_serializer_0(), new rennotia.Activity_Active_List_Res { errorCode = 10000, tasks = { new rennotia.Activity_Active_List_Res.Task_Info { taskId = 3, finishNum = 5, isFinish = true } }, rewards = { new rennotia.Activity_Active_List_Res.Reward_Info { step = 2, isReward = true } } });
+        yield return Case(new MyModel_serializer_1(), new rennotia.Battle_Buff_List_Res { errorCode = 10000, buff = { new rennotia.Battle_Buff_List_Res.Battle_Buff_Mes { effectType = rennotia.BattlBuffEnum.MILITARY_ARMOR, effectPercent = 15, leftTime = 1L << 36 } } });
+        yield return Case(new MyModel_serializer_3(), new rennotia.Login_Req { accountType = rennotia.Login_Req.AccountType.ONEAPP_ANDROID, serverId = 3, mac = "00:11", imei = "3567", account = "tester", password = "pw", deviceModel = "Phone 5" });
+        yield return Case(new MyModel_serializer_3(), new rennotia.Create_Player_Req { name = "Commander", campId = 2, avatar = "head_3", gender = 1, deviceModel = 7 });
+        yield return Case(new MyModel_serializer_3(), new rennotia.Copy_Blood_Info_Res { errorCode = 10000, isFree = true, costDiamond = 50, isDayFirstFree = true });
+        yield return Case(new MyModel_serializer_4(), new rennotia.City_Info_Mes { cityID = 12, cityName = "city", campID = 2, produceResType = 3, produceNum = 400, governorRoleId = 9, governorRoleName = "gov", alliesEconomyRate = 0.25f, ownEconomyRate = 1.5f, nextCollectRemainTime = 3600 });
+        yield return Case(new MyModel_serializer_4(), new rennotia.BI_FactionBattle_Mes { battlePublishes = { new rennotia.BI_FactionBattle_Mes.BattlePublish { winRoleId = 4, winRoleName = "w", isFlat = true } } });
+        yield return Case(new MyModel_serializer_8(), new rennotia.Mall_City_List_Res { errorCode = 10000, item = { new rennotia.Mall_Play_Item { index = 1, itemId = 2001, num = 3, price = 50, resource = rennotia.ResourceEnum.OIL, isBuy = true } }, rfDiamond = 20 });
+        yield return Case(new MyModel_serializer_11(), new rennotia.Semiautomatic_Info_Res { errorCode = 10000, resetNum = 2, pointList = { new rennotia.Semiautomatic_Info_Res.Point_Mes { positionID = 4, enemyName = "npc", unitList = { new rennotia.Battle_Unit_Start_Mes { battleUnitID = 101, unitLevel = 5, unitNum = 20 } }, rewardBox = new rennotia.Item { itemId = 7, num = 2 } } }, addList = { new rennotia.Semiautomatic_Info_Res.Additon_Mes { addType = 2, addPercent = 0.25f } } });
+        yield return Case(new MyModel_serializer_12(), new rennotia.Task_List_Res { errorCode = 10000, playerTaskList = { new rennotia.Task_List_Res.Player_Task_List { taskID = 11, stage = 2, finishNum = 3, isFinish = true, finishTime = 1L << 33, isReceive = true } }, dailyTaskCoefficient = 1.5f });
         yield return Case(new MyModel_serializer_5(), new rennotia.Faction_Get_All_Member_Res { errorCode = 10000, factionMember = { new rennotia.Faction_Member { roleId = 7, roleName = "a", addFactionTime = 1L << 40, isOnline = true, faction = new rennotia.Faction() } } });
         yield return Case(new MyModel_serializer_5(), new rennotia.Faction_Help_Info_Res { errorCode = 3, info = { new rennotia.Help_Info { helpType = rennotia.Help_Enum.TACTIC, helpId = 99, level = 4 } } });
     }

@@ -3,8 +3,8 @@
 using System;
 using System.Collections.Generic;
 
-namespace ProtoBuf.Meta
-{
+using ProtoBuf;
+using ProtoBuf.Meta;
     public sealed partial class MyModel_serializer_4 : TypeModel
     {
         private readonly Type[] knownTypes;
@@ -23,7 +23,7 @@ namespace ProtoBuf.Meta
             // data.
             if (obj.GetType() != typeof(global::rennotia.Daily_Exchange_Interface_Res)) ThrowUnexpectedSubtype(typeof(global::rennotia.Daily_Exchange_Interface_Res), obj.GetType());
             int num = obj.errorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             // A null list and an empty list both produce no field 2 bytes, so a reader cannot tell
             // them apart.
@@ -124,7 +124,7 @@ namespace ProtoBuf.Meta
                                 SubItemToken token = ProtoReader.StartSubItem(source);
                                 // Each entry is read into a fresh object (null is passed), so an
                                 // entry never merges into a previous one.
-                                global::rennotia.Daily_Exchange_Interface_Res.Exchange_Mes item = Read(null, source);
+                                global::rennotia.Daily_Exchange_Interface_Res.Exchange_Mes item = Read(default(global::rennotia.Daily_Exchange_Interface_Res.Exchange_Mes), source);
                                 ProtoReader.EndSubItem(token, source);
                                 list2.Add(item);
                             }
@@ -158,40 +158,40 @@ namespace ProtoBuf.Meta
             int num = obj.sheetID;
             // Int32 values are written as varints. A negative value such as -1 takes ten bytes on
             // the wire, while 1 takes one byte.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             int num2 = obj.exchangeType;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
             int num3 = obj.exchangeNum;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num3, dest);
             int num4 = obj.exchangeUnit;
             // Skipping zero here depends on the reader's default for exchangeUnit also being 0. If
             // that default changed, a value of 0 would no longer round-trip.
             if (num4 != 0)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num4, dest);
             }
 
             int num5 = obj.consumeType;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num5, dest);
             int num6 = obj.consumeNum;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num6, dest);
             int num7 = obj.consumeUnit;
             // The same zero-skip rule applies to consumeUnit as to exchangeUnit. Both sides must
             // agree that 0 is the default.
             if (num7 != 0)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num7, dest);
             }
 
             bool flag = obj.isExchanged;
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             // The bool is encoded as a one-byte varint after the header byte 0x40, so true becomes
             // 0x40 0x01.
             ProtoWriter.WriteBoolean(flag, dest);
@@ -377,7 +377,7 @@ namespace ProtoBuf.Meta
         {
             if (obj.GetType() != typeof(global::rennotia.Daily_Exchange_Refresh_Info_Res)) ThrowUnexpectedSubtype(typeof(global::rennotia.Daily_Exchange_Refresh_Info_Res), obj.GetType());
             int num = obj.errorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             global::rennotia.Vip_Refresh vip_Refresh = obj.info;
             if (vip_Refresh != null)
@@ -511,7 +511,7 @@ namespace ProtoBuf.Meta
         {
             if (obj.GetType() != typeof(global::rennotia.Daily_Exchange_Refresh_Res)) ThrowUnexpectedSubtype(typeof(global::rennotia.Daily_Exchange_Refresh_Res), obj.GetType());
             int num = obj.errorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -566,10 +566,10 @@ namespace ProtoBuf.Meta
         {
             if (obj.GetType() != typeof(global::rennotia.Daily_Exchange_Reward_Req)) ThrowUnexpectedSubtype(typeof(global::rennotia.Daily_Exchange_Reward_Req), obj.GetType());
             int num = obj.roleId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             int num2 = obj.sheetId;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
             ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -639,7 +639,7 @@ namespace ProtoBuf.Meta
         {
             if (obj.GetType() != typeof(global::rennotia.Daily_Exchange_Reward_Res)) ThrowUnexpectedSubtype(typeof(global::rennotia.Daily_Exchange_Reward_Res), obj.GetType());
             int num = obj.errorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -693,7 +693,7 @@ namespace ProtoBuf.Meta
         {
             if (obj.GetType() != typeof(global::rennotia.Daily_Exchange_Type_Req)) ThrowUnexpectedSubtype(typeof(global::rennotia.Daily_Exchange_Type_Req), obj.GetType());
             int num = obj.roleId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -748,14 +748,14 @@ namespace ProtoBuf.Meta
         {
             if (obj.GetType() != typeof(global::rennotia.Daily_Exchange_Type_Res)) ThrowUnexpectedSubtype(typeof(global::rennotia.Daily_Exchange_Type_Res), obj.GetType());
             int num = obj.errorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             bool flag = obj.isReward;
             // Writing only on true keeps the common false case off the wire, at a cost of two
             // bytes (0x10 0x01) when it is set.
             if (flag)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(flag, dest);
             }
 
@@ -827,7 +827,7 @@ namespace ProtoBuf.Meta
         {
             if (obj.GetType() != typeof(global::rennotia.Daily_Sign_List_Req)) ThrowUnexpectedSubtype(typeof(global::rennotia.Daily_Sign_List_Req), obj.GetType());
             int num = obj.roleId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -883,7 +883,7 @@ namespace ProtoBuf.Meta
         {
             if (obj.GetType() != typeof(global::rennotia.Daily_Sign_List_Res)) ThrowUnexpectedSubtype(typeof(global::rennotia.Daily_Sign_List_Res), obj.GetType());
             int num = obj.errorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             // A null or empty awardList produces no field 2 bytes.
             List<global::rennotia.Daily_Sign_List_Res.Award_Mes> list = obj.awardList;
@@ -912,7 +912,7 @@ namespace ProtoBuf.Meta
             // errorCode 0 encodes to exactly two bytes.
             if (num2 != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num2, dest);
             }
 
@@ -921,7 +921,7 @@ namespace ProtoBuf.Meta
             // side.
             if (num3 != 0)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num3, dest);
             }
 
@@ -929,7 +929,7 @@ namespace ProtoBuf.Meta
             // signNum follows the same omit-on-zero rule as fillCost and signType.
             if (num4 != 0)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num4, dest);
             }
 
@@ -938,6 +938,5 @@ namespace ProtoBuf.Meta
             ProtoWriter.AppendExtensionData(obj, dest);
         }
     }
-}
 
 #pragma warning restore CS1591

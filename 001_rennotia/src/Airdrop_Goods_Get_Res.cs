@@ -1,0 +1,43 @@
+using ProtoBuf;
+using System;
+using System.ComponentModel;
+namespace rennotia
+{
+    [Serializable, ProtoContract(Name = @"Airdrop_Goods_Get_Res")]
+    public class Airdrop_Goods_Get_Res : ProtoBuf.IExtensible
+    {
+        private int _errorCode;
+        [ProtoMember(1, IsRequired = true, Name = @"errorCode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public int errorCode
+        {
+            get { return _errorCode; }
+            set { _errorCode = value; }
+        }
+        private int _partsId;
+        [ProtoMember(2, IsRequired = false, Name = @"partsId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int partsId
+        {
+            get { return _partsId; }
+            set { _partsId = value; }
+        }
+        private int _goodsNum;
+        [ProtoMember(3, IsRequired = false, Name = @"goodsNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int goodsNum
+        {
+            get { return _goodsNum; }
+            set { _goodsNum = value; }
+        }
+        private int _goodsType;
+        [ProtoMember(4, IsRequired = false, Name = @"goodsType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int goodsType
+        {
+            get { return _goodsType; }
+            set { _goodsType = value; }
+        }
+        IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return null; }
+    }
+}

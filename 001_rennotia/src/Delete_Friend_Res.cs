@@ -1,0 +1,26 @@
+using ProtoBuf;
+using System;
+using System.ComponentModel;
+namespace rennotia
+{
+    [Serializable, ProtoContract(Name = @"Delete_Friend_Res")]
+    public class Delete_Friend_Res : ProtoBuf.IExtensible
+    {
+        private int _errorCode;
+        [ProtoMember(1, IsRequired = true, Name = @"errorCode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public int errorCode
+        {
+            get { return _errorCode; }
+            set { _errorCode = value; }
+        }
+        private int _roleId;
+        [ProtoMember(2, IsRequired = true, Name = @"roleId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public int roleId
+        {
+            get { return _roleId; }
+            set { _roleId = value; }
+        }
+        IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return null; }
+    }
+}
