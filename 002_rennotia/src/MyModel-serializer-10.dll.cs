@@ -14,7 +14,7 @@ public sealed partial class MyModel_serializer_10: TypeModel
 			var val = obj.roleId;
 			// Field 1 is written unconditionally, so a roleId of 0 still costs one header byte and
 			// one value byte on the wire, unlike the optional fields below.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 			var val1 = obj.clientTime;
 			// clientTime is skipped when it equals 0.0f; since -0.0f compares equal to 0.0f it is
@@ -65,7 +65,7 @@ public sealed partial class MyModel_serializer_10: TypeModel
 			var val = obj.errorCode;
 			// errorCode is always written, so a reader can tell an explicit 0 result from a
 			// missing message body only by this field being present.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 			var val1 = obj.clientTime;
 			if(val1 != default(float))
@@ -186,20 +186,20 @@ public sealed partial class MyModel_serializer_10: TypeModel
 			// bytes of payload.
 			if(ten_val2 != default(int))
 			{
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(ten_val2, dest);
 			}
 			var ten_val3 = obj.subHonor;
 			if(ten_val3 != default(int))
 			{
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(ten_val3, dest);
 			}
 			var ten_val4 = obj.isLauncher;
 			// isLauncher is only written when true, so false and absent read back identically.
 			if(ten_val4 != default(bool))
 			{
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 				ProtoWriter.WriteBoolean(ten_val4, dest);
 			}
 			var ten_val5 = obj.pvpMap;
@@ -215,7 +215,7 @@ public sealed partial class MyModel_serializer_10: TypeModel
 			// time of exactly 0.
 			if(ten_val6 != default(long))
 			{
-				ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 				ProtoWriter.WriteInt64(ten_val6, dest);
 			}
 				ProtoWriter.AppendExtensionData(obj, dest);
@@ -290,32 +290,32 @@ public sealed partial class MyModel_serializer_10: TypeModel
 			// The three identifiers are always written, even at 0, so the receiver can rely on
 			// their presence; the position and target fields below are optional and read back as 0
 			// when absent.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 			var val1 = obj.otherPlayerRoleId;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val1, dest);
 			var val2 = obj.attackerId;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val2, dest);
 			var ten_val = obj.attackerxPosition;
 			// A position of 0 is not sent, so a reader sees 0 for both an origin coordinate and a
 			// missing coordinate.
 			if(ten_val != default(int))
 			{
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(ten_val, dest);
 			}
 			var ten_val1 = obj.attackerzPosition;
 			if(ten_val1 != default(int))
 			{
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(ten_val1, dest);
 			}
 			var ten_val2 = obj.attackeeId;
 			if(ten_val2 != default(int))
 			{
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(ten_val2, dest);
 			}
 			var ten_val3 = obj.clientTime;
@@ -377,7 +377,7 @@ public sealed partial class MyModel_serializer_10: TypeModel
 		{
 			if(obj.GetType() != typeof(global::rennotia.Pvp_Sync_Attack_Res)) ThrowUnexpectedSubtype(typeof(global::rennotia.Pvp_Sync_Attack_Res), obj.GetType());
 			var val = obj.errorCode;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 			var val1 = obj.clientTime;
 			if(val1 != default(float))
@@ -415,7 +415,7 @@ public sealed partial class MyModel_serializer_10: TypeModel
 			var ten_val = obj.commandId;
 			if(ten_val != default(int))
 			{
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(ten_val, dest);
 			}
 			var ten_val1 = obj.serverTime;
@@ -423,7 +423,7 @@ public sealed partial class MyModel_serializer_10: TypeModel
 			// costs six or seven bytes plus the header.
 			if(ten_val1 != default(long))
 			{
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteInt64(ten_val1, dest);
 			}
 				ProtoWriter.AppendExtensionData(obj, dest);
@@ -454,13 +454,13 @@ public sealed partial class MyModel_serializer_10: TypeModel
 		{
 			if(obj.GetType() != typeof(global::rennotia.Pvp_Sync_Command_Req)) ThrowUnexpectedSubtype(typeof(global::rennotia.Pvp_Sync_Command_Req), obj.GetType());
 			var val = obj.playerRoleId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 			var val1 = obj.otherPlayerRoleId;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val1, dest);
 			var val2 = obj.commandId;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val2, dest);
 			var ten_val = obj.clientTime;
 			// Here clientTime is a long sent as a varint, unlike the float clientTime in the
@@ -468,7 +468,7 @@ public sealed partial class MyModel_serializer_10: TypeModel
 			// unified.
 			if(ten_val != default(long))
 			{
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 				ProtoWriter.WriteInt64(ten_val, dest);
 			}
 				ProtoWriter.AppendExtensionData(obj, dest);
@@ -509,14 +509,14 @@ public sealed partial class MyModel_serializer_10: TypeModel
 		{
 			if(obj.GetType() != typeof(global::rennotia.Pvp_Sync_Command_Res)) ThrowUnexpectedSubtype(typeof(global::rennotia.Pvp_Sync_Command_Res), obj.GetType());
 			var val = obj.errorCode;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 			var val1 = obj.serverTime;
 			// serverTime is omitted at 0, so a reader gets 0 both for an unset time and for a true
 			// zero.
 			if(val1 != default(long))
 			{
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteInt64(val1, dest);
 			}
 				ProtoWriter.AppendExtensionData(obj, dest);
@@ -557,7 +557,7 @@ public sealed partial class MyModel_serializer_10: TypeModel
 			var ten_val1 = obj.serverTime;
 			if(ten_val1 != default(long))
 			{
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteInt64(ten_val1, dest);
 			}
 				ProtoWriter.AppendExtensionData(obj, dest);

@@ -14,7 +14,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         // rankNum is written even when zero, so the reader always sees field 1. For example,
         // rankNum 300 goes out as header 0x08 followed by the varint 0xAC 0x02.
         int num1 = obj.rankNum;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
         string str1 = obj.roleName;
         // A null roleName is left out, but an empty one is still written as field 2 with length
@@ -26,16 +26,16 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         int num2 = obj.star;
         // star is always written. A negative value takes ten bytes, because WriteInt32
         // sign-extends to 64 bits before varint encoding.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
         int num3 = obj.campId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
         int num4 = obj.roleId;
         // roleId and level are left out when zero. A reader then keeps the object's own starting
         // value for them instead of an explicit 0.
         if (num4 != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
         }
         string str2 = obj.avatar;
@@ -48,7 +48,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         }
         int num5 = obj.level;
         if (num5 != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num5, dest);
         }
         // Unknown fields captured during a read are written back after the known ones. This lets a
@@ -161,7 +161,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         }
         // factionId is always written, so an id of zero still goes on the wire as 0x08 0x00.
         int num1 = obj.factionId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)obj), dest);
     }
@@ -202,7 +202,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         }
         // errorCode is always written, even as 0. rankNum and value are left out when zero.
         int num1 = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
         // Each list item gets its own field-2 header with the length-delimited wire type. A null
         // list and an empty list both write nothing, so a reader cannot tell them apart.
@@ -220,12 +220,12 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         }
         int num2 = obj.rankNum;
         if (num2 != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
         }
         int num3 = obj.value;
         if (num3 != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)obj), dest);
@@ -266,7 +266,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
                         ProtoBuf.SubItemToken subItemToken1 = ProtoBuf.ProtoReader.StartSubItem(source);
                         // Passing null makes the item reader build a new Ranking_Value for each
                         // entry.
-                        rennotia.Ranking_Value ranking_Value = Read(null, source);
+                        rennotia.Ranking_Value ranking_Value = Read(default(rennotia.Ranking_Value), source);
                         ProtoBuf.ProtoReader.EndSubItem(subItemToken1, source);
                         value.Add(ranking_Value);
                     } while (source.TryReadFieldHeader(field));
@@ -340,7 +340,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         }
         // errorCode is always written, even as 0. rankNum and gradeValue are left out when zero.
         int num1 = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
         System.Collections.Generic.List<rennotia.Ranking_Value> list = obj.player;
         if (list != null) {
@@ -353,12 +353,12 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         }
         int num2 = obj.rankNum;
         if (num2 != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
         }
         int num3 = obj.gradeValue;
         if (num3 != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)obj), dest);
@@ -388,7 +388,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
                     do {
                         System.Collections.Generic.List<rennotia.Ranking_Value> value = list;
                         ProtoBuf.SubItemToken subItemToken1 = ProtoBuf.ProtoReader.StartSubItem(source);
-                        rennotia.Ranking_Value ranking_Value = Read(null, source);
+                        rennotia.Ranking_Value ranking_Value = Read(default(rennotia.Ranking_Value), source);
                         ProtoBuf.ProtoReader.EndSubItem(subItemToken1, source);
                         value.Add(ranking_Value);
                     } while (source.TryReadFieldHeader(field));
@@ -433,7 +433,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         // roleId is always written here, unlike the optional roleId inside Copy_Rank. An id of 5
         // is sent as 0x08 0x05.
         int num1 = obj.roleId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)obj), dest);
     }
@@ -471,7 +471,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         }
         // errorCode is always written, even as 0. rankNum and honorValue are left out when zero.
         int num1 = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
         // On this reply the list is named players, unlike the player list on the other replies.
         System.Collections.Generic.List<rennotia.Ranking_Value> list = obj.players;
@@ -485,12 +485,12 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         }
         int num2 = obj.rankNum;
         if (num2 != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
         }
         int num3 = obj.honorValue;
         if (num3 != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)obj), dest);
@@ -524,7 +524,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
                     do {
                         System.Collections.Generic.List<rennotia.Ranking_Value> value = list;
                         ProtoBuf.SubItemToken subItemToken1 = ProtoBuf.ProtoReader.StartSubItem(source);
-                        rennotia.Ranking_Value ranking_Value = Read(null, source);
+                        rennotia.Ranking_Value ranking_Value = Read(default(rennotia.Ranking_Value), source);
                         ProtoBuf.ProtoReader.EndSubItem(subItemToken1, source);
                         value.Add(ranking_Value);
                     } while (source.TryReadFieldHeader(field));
@@ -597,7 +597,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         // errorCode is always written. This reply carries only errorCode, the player list and
         // rankNum, and rankNum is left out when zero.
         int num1 = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
         System.Collections.Generic.List<rennotia.Ranking_Value> list = obj.player;
         if (list != null) {
@@ -610,7 +610,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         }
         int num2 = obj.rankNum;
         if (num2 != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)obj), dest);
@@ -644,7 +644,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
                     do {
                         System.Collections.Generic.List<rennotia.Ranking_Value> value = list;
                         ProtoBuf.SubItemToken subItemToken1 = ProtoBuf.ProtoReader.StartSubItem(source);
-                        rennotia.Ranking_Value ranking_Value = Read(null, source);
+                        rennotia.Ranking_Value ranking_Value = Read(default(rennotia.Ranking_Value), source);
                         ProtoBuf.ProtoReader.EndSubItem(subItemToken1, source);
                         value.Add(ranking_Value);
                     } while (source.TryReadFieldHeader(field));
@@ -680,7 +680,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         }
         // roleId is always written, even as 0, so the reply side always receives field 1.
         int num1 = obj.roleId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(((ProtoBuf.IExtensible)obj), dest);
     }

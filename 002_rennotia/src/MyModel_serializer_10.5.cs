@@ -17,7 +17,7 @@ public sealed partial class MyModel_serializer_10 : TypeModel
         if (instance.GetType() != typeof(rennotia.Ranking_Level_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Ranking_Level_Res), instance.GetType());
 int val = instance.errorCode;
 // WriteInt32 sign-extends to 64 bits, so a negative errorCode takes ten bytes as a varint.
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
 System.Collections.Generic.List<rennotia.Level_Rank> players = instance.players;
 if (players != null)
@@ -38,13 +38,13 @@ global::ProtoBuf.ProtoWriter.EndSubItem(tok, dest);
 int val2 = instance.rankNum;
 if (val2 != default(int))
 {
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
 }
 int val3 = instance.level;
 if (val3 != default(int))
 {
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
 }
 // Unknown fields go after the known ones, so a message that is decoded and then encoded again
@@ -147,7 +147,7 @@ return instance;
         // ensure that the instance is not a subclass, because we can't handle that here
         if (instance.GetType() != typeof(rennotia.Ranking_Rank_Req)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Ranking_Rank_Req), instance.GetType());
 int val = instance.roleId;
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
 global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 }
@@ -194,7 +194,7 @@ return instance;
         // ensure that the instance is not a subclass, because we can't handle that here
         if (instance.GetType() != typeof(rennotia.Ranking_Rank_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Ranking_Rank_Res), instance.GetType());
 int val = instance.errorCode;
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
 System.Collections.Generic.List<rennotia.Level_Rank> players = instance.players;
 if (players != null)
@@ -211,25 +211,25 @@ global::ProtoBuf.ProtoWriter.EndSubItem(tok, dest);
 int val2 = instance.rankNum;
 if (val2 != default(int))
 {
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
 }
 int val3 = instance.level;
 if (val3 != default(int))
 {
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
 }
 int val4 = instance.rankValue;
 if (val4 != default(int))
 {
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 global::ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
 }
 int val5 = instance.rankLevel;
 if (val5 != default(int))
 {
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 global::ProtoBuf.ProtoWriter.WriteInt32(val5, dest);
 }
 global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -328,7 +328,7 @@ source.AppendExtensionData(instance);
 return instance;
 }
     /// <summary>
-    /// type is field 2. The wire values are 1 for Pvp, 2 for Tower and 3 for LadderMatch, and the
+    /// type is field 2. The wire values are 1 for HONNOR, 2 for SEMIAUTOMATIC and 3 for LADDER, and the
     /// reader's switch must use the same numbers.
     /// </summary>
     private static void Write(rennotia.Ranking_Reward_Req instance, global::ProtoBuf.ProtoWriter dest)
@@ -336,28 +336,28 @@ return instance;
         // ensure that the instance is not a subclass, because we can't handle that here
         if (instance.GetType() != typeof(rennotia.Ranking_Reward_Req)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Ranking_Reward_Req), instance.GetType());
 int val = instance.roleId;
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
 rennotia.Ranking_Reward_Req.RankingType val2 = instance.type;
-// Pvp is treated as the default and is never put on the wire. A message whose type is Pvp
-// therefore decodes with type left as the new object sets it. Example: roleId 5 with Tower gives
+// HONNOR is treated as the default and is never put on the wire. A message whose type is HONNOR
+// therefore decodes with type left as the new object sets it. Example: roleId 5 with SEMIAUTOMATIC gives
 // 08 05 10 02.
-if (val2 != rennotia.Ranking_Reward_Req.RankingType.Pvp)
+if (val2 != rennotia.Ranking_Reward_Req.RankingType.HONNOR)
 {
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 switch (val2)
 {
 default:
 // A RankingType value outside the listed cases is rejected rather than written as its raw number.
 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val2);
 break;
-case rennotia.Ranking_Reward_Req.RankingType.Pvp:
+case rennotia.Ranking_Reward_Req.RankingType.HONNOR:
 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 break;
-case rennotia.Ranking_Reward_Req.RankingType.Tower:
+case rennotia.Ranking_Reward_Req.RankingType.SEMIAUTOMATIC:
 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 break;
-case rennotia.Ranking_Reward_Req.RankingType.LadderMatch:
+case rennotia.Ranking_Reward_Req.RankingType.LADDER:
 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 break;
 }
@@ -398,13 +398,13 @@ default:
 source.ThrowEnumException(typeof(rennotia.Ranking_Reward_Req.RankingType), num2);
 break;
 case 1:
-type = rennotia.Ranking_Reward_Req.RankingType.Pvp;
+type = rennotia.Ranking_Reward_Req.RankingType.HONNOR;
 break;
 case 2:
-type = rennotia.Ranking_Reward_Req.RankingType.Tower;
+type = rennotia.Ranking_Reward_Req.RankingType.SEMIAUTOMATIC;
 break;
 case 3:
-type = rennotia.Ranking_Reward_Req.RankingType.LadderMatch;
+type = rennotia.Ranking_Reward_Req.RankingType.LADDER;
 break;
 }
 obj.type = type;
@@ -428,23 +428,23 @@ return instance;
 }
     /// <summary>
     /// Encodes a RankingType on its own as field 1. Unlike the member encoding in
-    /// Ranking_Reward_Req, Pvp is written here too, as 1.
+    /// Ranking_Reward_Req, HONNOR is written here too, as 1.
     /// </summary>
     private static void Write(rennotia.Ranking_Reward_Req.RankingType obj, global::ProtoBuf.ProtoWriter dest)
     {
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 switch (obj)
 {
 default:
 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
 break;
-case rennotia.Ranking_Reward_Req.RankingType.Pvp:
+case rennotia.Ranking_Reward_Req.RankingType.HONNOR:
 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 break;
-case rennotia.Ranking_Reward_Req.RankingType.Tower:
+case rennotia.Ranking_Reward_Req.RankingType.SEMIAUTOMATIC:
 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 break;
-case rennotia.Ranking_Reward_Req.RankingType.LadderMatch:
+case rennotia.Ranking_Reward_Req.RankingType.LADDER:
 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 break;
 }
@@ -462,13 +462,13 @@ default:
 source.ThrowEnumException(typeof(rennotia.Ranking_Reward_Req.RankingType), num);
 break;
 case 1:
-result = rennotia.Ranking_Reward_Req.RankingType.Pvp;
+result = rennotia.Ranking_Reward_Req.RankingType.HONNOR;
 break;
 case 2:
-result = rennotia.Ranking_Reward_Req.RankingType.Tower;
+result = rennotia.Ranking_Reward_Req.RankingType.SEMIAUTOMATIC;
 break;
 case 3:
-result = rennotia.Ranking_Reward_Req.RankingType.LadderMatch;
+result = rennotia.Ranking_Reward_Req.RankingType.LADDER;
 break;
 }
 return result;
@@ -482,12 +482,12 @@ return result;
         // ensure that the instance is not a subclass, because we can't handle that here
         if (instance.GetType() != typeof(rennotia.Ranking_Reward_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Ranking_Reward_Res), instance.GetType());
 int val = instance.errorCode;
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
 int val2 = instance.rank;
 if (val2 != default(int))
 {
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
 }
 System.Collections.Generic.List<rennotia.Ranking_Reward_Res.Reward_Info> info = instance.info;
@@ -572,7 +572,7 @@ source.AppendExtensionData(instance);
 return instance;
 }
     /// <summary>
-    /// resource is field 1 and value is field 2. Gold is the omitted default, like Pvp above. Gold
+    /// resource is field 1 and value is field 2. Gold is the omitted default, like HONNOR above. Gold
     /// through MedalTotal take the wire numbers 1 to 26, and Ore takes 50. Example: Diamond with
     /// value 300 gives 08 02 10 AC 02.
     /// </summary>
@@ -581,94 +581,94 @@ return instance;
         // ensure that the instance is not a subclass, because we can't handle that here
         if (instance.GetType() != typeof(rennotia.Ranking_Reward_Res.Reward_Info)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Ranking_Reward_Res.Reward_Info), instance.GetType());
 rennotia.ResourceEnum val = instance.resource;
-if (val != rennotia.ResourceEnum.ResourceEnum_Gold)
+if (val != rennotia.ResourceEnum.GOLD)
 {
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 switch (val)
 {
 default:
 // A ResourceEnum value outside the listed cases is rejected rather than written as its raw number.
 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
 break;
-case rennotia.ResourceEnum.ResourceEnum_Gold:
+case rennotia.ResourceEnum.GOLD:
 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_Diamond:
+case rennotia.ResourceEnum.STONE:
 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_Power:
+case rennotia.ResourceEnum.OIL:
 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_EE:
+case rennotia.ResourceEnum.IRON:
 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_WarBadge:
+case rennotia.ResourceEnum.DIAMOND:
 global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_SkyStone:
+case rennotia.ResourceEnum.UNIT:
 global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_SoulCoin:
+case rennotia.ResourceEnum.BUFF:
 global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_CharacterCard:
+case rennotia.ResourceEnum.PARTS:
 global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_CharacterCoin:
+case rennotia.ResourceEnum.PARTS_ASSIGN:
 global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_HectogramCoin:
+case rennotia.ResourceEnum.RANK:
 global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_CrystalSky:
+case rennotia.ResourceEnum.EQUIPMENT:
 global::ProtoBuf.ProtoWriter.WriteInt32(11, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_CrystalBlue:
+case rennotia.ResourceEnum.EQUIPMENT_PART:
 global::ProtoBuf.ProtoWriter.WriteInt32(12, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_CrystalYellow:
+case rennotia.ResourceEnum.GIFT:
 global::ProtoBuf.ProtoWriter.WriteInt32(13, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_CrystalRed:
+case rennotia.ResourceEnum.KEY:
 global::ProtoBuf.ProtoWriter.WriteInt32(14, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_CrystalGreen:
+case rennotia.ResourceEnum.RAID_TOKEN:
 global::ProtoBuf.ProtoWriter.WriteInt32(15, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_RaidTicket:
+case rennotia.ResourceEnum.FLAG_TOKEN:
 global::ProtoBuf.ProtoWriter.WriteInt32(16, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_MedalA:
+case rennotia.ResourceEnum.HONOR_TOKEN:
 global::ProtoBuf.ProtoWriter.WriteInt32(17, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_MedalB:
+case rennotia.ResourceEnum.RANDOM_BOX:
 global::ProtoBuf.ProtoWriter.WriteInt32(18, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_MedalC:
+case rennotia.ResourceEnum.SIMPLE_ITEM:
 global::ProtoBuf.ProtoWriter.WriteInt32(19, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_MedalD:
+case rennotia.ResourceEnum.UNIT_PIC_PART:
 global::ProtoBuf.ProtoWriter.WriteInt32(20, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_MedalS:
+case rennotia.ResourceEnum.TREASURE_MAP:
 global::ProtoBuf.ProtoWriter.WriteInt32(21, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_MedalId:
+case rennotia.ResourceEnum.STAR_MATERIAL:
 global::ProtoBuf.ProtoWriter.WriteInt32(22, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_MedalIncrease:
+case rennotia.ResourceEnum.UNIT_PIC:
 global::ProtoBuf.ProtoWriter.WriteInt32(23, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_MedalCapture:
+case rennotia.ResourceEnum.RESOURCE:
 global::ProtoBuf.ProtoWriter.WriteInt32(24, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_MedalAddition:
+case rennotia.ResourceEnum.STRENGTH:
 global::ProtoBuf.ProtoWriter.WriteInt32(25, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_MedalTotal:
+case rennotia.ResourceEnum.LADDER_TOKEN:
 global::ProtoBuf.ProtoWriter.WriteInt32(26, dest);
 break;
-case rennotia.ResourceEnum.ResourceEnum_Ore:
+case rennotia.ResourceEnum.ITEM:
 // Ore is 50, not 27. The numbers 27 to 49 belong to no resource, and the reader's case 50 must
 // keep matching this value.
 global::ProtoBuf.ProtoWriter.WriteInt32(50, dest);
@@ -680,7 +680,7 @@ int val2 = instance.value;
 // data.
 if (val2 != default(int))
 {
-global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
 }
 global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -710,85 +710,85 @@ default:
 source.ThrowEnumException(typeof(rennotia.ResourceEnum), num2);
 break;
 case 1:
-resource = rennotia.ResourceEnum.ResourceEnum_Gold;
+resource = rennotia.ResourceEnum.GOLD;
 break;
 case 2:
-resource = rennotia.ResourceEnum.ResourceEnum_Diamond;
+resource = rennotia.ResourceEnum.STONE;
 break;
 case 3:
-resource = rennotia.ResourceEnum.ResourceEnum_Power;
+resource = rennotia.ResourceEnum.OIL;
 break;
 case 4:
-resource = rennotia.ResourceEnum.ResourceEnum_EE;
+resource = rennotia.ResourceEnum.IRON;
 break;
 case 5:
-resource = rennotia.ResourceEnum.ResourceEnum_WarBadge;
+resource = rennotia.ResourceEnum.DIAMOND;
 break;
 case 6:
-resource = rennotia.ResourceEnum.ResourceEnum_SkyStone;
+resource = rennotia.ResourceEnum.UNIT;
 break;
 case 7:
-resource = rennotia.ResourceEnum.ResourceEnum_SoulCoin;
+resource = rennotia.ResourceEnum.BUFF;
 break;
 case 8:
-resource = rennotia.ResourceEnum.ResourceEnum_CharacterCard;
+resource = rennotia.ResourceEnum.PARTS;
 break;
 case 9:
-resource = rennotia.ResourceEnum.ResourceEnum_CharacterCoin;
+resource = rennotia.ResourceEnum.PARTS_ASSIGN;
 break;
 case 10:
-resource = rennotia.ResourceEnum.ResourceEnum_HectogramCoin;
+resource = rennotia.ResourceEnum.RANK;
 break;
 case 11:
-resource = rennotia.ResourceEnum.ResourceEnum_CrystalSky;
+resource = rennotia.ResourceEnum.EQUIPMENT;
 break;
 case 12:
-resource = rennotia.ResourceEnum.ResourceEnum_CrystalBlue;
+resource = rennotia.ResourceEnum.EQUIPMENT_PART;
 break;
 case 13:
-resource = rennotia.ResourceEnum.ResourceEnum_CrystalYellow;
+resource = rennotia.ResourceEnum.GIFT;
 break;
 case 14:
-resource = rennotia.ResourceEnum.ResourceEnum_CrystalRed;
+resource = rennotia.ResourceEnum.KEY;
 break;
 case 15:
-resource = rennotia.ResourceEnum.ResourceEnum_CrystalGreen;
+resource = rennotia.ResourceEnum.RAID_TOKEN;
 break;
 case 16:
-resource = rennotia.ResourceEnum.ResourceEnum_RaidTicket;
+resource = rennotia.ResourceEnum.FLAG_TOKEN;
 break;
 case 17:
-resource = rennotia.ResourceEnum.ResourceEnum_MedalA;
+resource = rennotia.ResourceEnum.HONOR_TOKEN;
 break;
 case 18:
-resource = rennotia.ResourceEnum.ResourceEnum_MedalB;
+resource = rennotia.ResourceEnum.RANDOM_BOX;
 break;
 case 19:
-resource = rennotia.ResourceEnum.ResourceEnum_MedalC;
+resource = rennotia.ResourceEnum.SIMPLE_ITEM;
 break;
 case 20:
-resource = rennotia.ResourceEnum.ResourceEnum_MedalD;
+resource = rennotia.ResourceEnum.UNIT_PIC_PART;
 break;
 case 21:
-resource = rennotia.ResourceEnum.ResourceEnum_MedalS;
+resource = rennotia.ResourceEnum.TREASURE_MAP;
 break;
 case 22:
-resource = rennotia.ResourceEnum.ResourceEnum_MedalId;
+resource = rennotia.ResourceEnum.STAR_MATERIAL;
 break;
 case 23:
-resource = rennotia.ResourceEnum.ResourceEnum_MedalIncrease;
+resource = rennotia.ResourceEnum.UNIT_PIC;
 break;
 case 24:
-resource = rennotia.ResourceEnum.ResourceEnum_MedalCapture;
+resource = rennotia.ResourceEnum.RESOURCE;
 break;
 case 25:
-resource = rennotia.ResourceEnum.ResourceEnum_MedalAddition;
+resource = rennotia.ResourceEnum.STRENGTH;
 break;
 case 26:
-resource = rennotia.ResourceEnum.ResourceEnum_MedalTotal;
+resource = rennotia.ResourceEnum.LADDER_TOKEN;
 break;
 case 50:
-resource = rennotia.ResourceEnum.ResourceEnum_Ore;
+resource = rennotia.ResourceEnum.ITEM;
 break;
 }
 obj.resource = resource;

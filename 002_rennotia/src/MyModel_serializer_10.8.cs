@@ -545,7 +545,7 @@ public sealed partial class MyModel_serializer_10 : global::ProtoBuf.Meta.TypeMo
 	/// The key comes from GetKeyImpl, the index in knownTypes. The case numbers must match that
 	/// order one for one: for example key 75 must be the slot holding Ranking_Value.
 	/// </summary>
-	protected internal override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
+	protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
 	{
 		// A key with no case here writes nothing and throws no error, so a type added to
 		// knownTypes without a matching case is sent as an empty body.

@@ -5,7 +5,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
     /// that type in knownTypes, so case N must handle the same type as slot N there; changing one
     /// list without the other sends data to the wrong reader.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
     {
         // Each class case casts value to the keyed type, so a non-null value of another type
         // throws InvalidCastException rather than being skipped.

@@ -19,7 +19,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         // 0x08 ((1 << 3) | varint type 0), so a zero result costs two bytes: 08 00. As an int32
         // varint, a negative value takes ten bytes.
         int battleRes = obj.battleRes;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(battleRes, writer);
         List<rennotia.Battle_Unit_Start_Mes> ownDamageList = obj.ownDamageList;
         if (ownDamageList != null)
@@ -134,31 +134,31 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         if ((object) obj.GetType() != (object) typeof (rennotia.Pvp_Npc_Battle_End_Res))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (rennotia.Pvp_Npc_Battle_End_Res), obj.GetType());
         int errorCode = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(errorCode, writer);
         int battleRes = obj.battleRes;
         if (battleRes != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(battleRes, writer);
         }
         int rewardHonor = obj.rewardHonor;
         if (rewardHonor != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(rewardHonor, writer);
         }
         int rewardHonorToken = obj.rewardHonorToken;
         if (rewardHonorToken != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(rewardHonorToken, writer);
         }
         int tokenLeftTimes = obj.tokenLeftTimes;
         if (tokenLeftTimes != 0)
         {
             // The header byte for field 5 as a varint is 0x28 ((5 << 3) | 0).
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(tokenLeftTimes, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
@@ -281,7 +281,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         if ((object) obj.GetType() != (object) typeof (rennotia.Pvp_Npc_Battle_Match_Res))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (rennotia.Pvp_Npc_Battle_Match_Res), obj.GetType());
         int errorCode = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(errorCode, writer);
         // A null rank is omitted entirely, and the reader then leaves playerRank as it was.
         rennotia.Pvp_Rank_Info playerRank = obj.playerRank;
@@ -360,7 +360,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         int mineCastPower = obj.mineCastPower;
         if (mineCastPower != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(mineCastPower, writer);
         }
         List<rennotia.Battle_Unit_Start_Mes> battleUnitList = obj.battleUnitList;
@@ -449,7 +449,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         if ((object) obj.GetType() != (object) typeof (rennotia.Pvp_Npc_Battle_Start_Res))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (rennotia.Pvp_Npc_Battle_Start_Res), obj.GetType());
         int errorCode = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(errorCode, writer);
         // Unlike the other lists in these messages, the enemy list holds Battle_Unit rather than
         // Battle_Unit_Start_Mes, so its elements go through a different nested Write.
@@ -480,13 +480,13 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         int rewardHonor = obj.rewardHonor;
         if (rewardHonor != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(rewardHonor, writer);
         }
         int subHonor = obj.subHonor;
         if (subHonor != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(subHonor, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);
@@ -594,7 +594,7 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         int otherPlayerRoleId = obj.otherPlayerRoleId;
         if (otherPlayerRoleId != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(otherPlayerRoleId, writer);
         }
         string roleName = obj.otherPlayerRoleName;
@@ -748,24 +748,24 @@ public sealed partial class MyModel_serializer_10 : ProtoBuf.Meta.TypeModel
         if ((object) obj.GetType() != (object) typeof (rennotia.Pvp_Player_Exit_Res))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (rennotia.Pvp_Player_Exit_Res), obj.GetType());
         int errorCode = obj.errorCode;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(errorCode, writer);
         int battleRes = obj.battleRes;
         if (battleRes != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(battleRes, writer);
         }
         int rewardHonor = obj.rewardHonor;
         if (rewardHonor != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(rewardHonor, writer);
         }
         int rewardHonorToken = obj.rewardHonorToken;
         if (rewardHonorToken != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(rewardHonorToken, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, writer);

@@ -690,16 +690,16 @@ public sealed partial class MyModel_serializer_2 : TypeModel
         // default branch and throws.
         switch (type)
         {
-            case global::rennotia.PVP_Sync_Type_Enum.Pvp_Sync_BloodList:
+            case global::rennotia.PVP_Sync_Type_Enum.Task:
                 ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case global::rennotia.PVP_Sync_Type_Enum.Pvp_Sync_TaskList:
+            case global::rennotia.PVP_Sync_Type_Enum.Blood:
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::rennotia.PVP_Sync_Type_Enum.Save_Position:
+            case global::rennotia.PVP_Sync_Type_Enum.Position:
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case global::rennotia.PVP_Sync_Type_Enum.Pvp_Sync_BattleOver:
+            case global::rennotia.PVP_Sync_Type_Enum.BattleOver:
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
             default:

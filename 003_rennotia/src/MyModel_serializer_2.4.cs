@@ -965,10 +965,10 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
         else
         {
         }
-        // Gold is the value left out of the stream here, just as zero is for the numeric fields. A
-        // Read that finds no field 3 leaves resource at whatever the object already holds, so Gold
-        // round-trips only if a freshly made Vip_Refresh starts with resource equal to Gold.
-        if (obj.resource != rennotia.ResourceEnum.Gold)
+        // GOLD is the value left out of the stream here, just as zero is for the numeric fields. A
+        // Read that finds no field 3 leaves resource at whatever the object already holds, so GOLD
+        // round-trips only if a freshly made Vip_Refresh starts with resource equal to GOLD.
+        if (obj.resource != rennotia.ResourceEnum.GOLD)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             // Each member goes out as its integer value, so renumbering or reordering ResourceEnum
@@ -976,139 +976,139 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
             // without its own case here falls through to the default branch and throws.
             switch (obj.resource)
             {
-                case rennotia.ResourceEnum.Gold:
+                case rennotia.ResourceEnum.GOLD:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.Gold, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.GOLD, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.Diamond:
+                case rennotia.ResourceEnum.STONE:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.Diamond, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.STONE, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.Oil:
+                case rennotia.ResourceEnum.OIL:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.Oil, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.OIL, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.Stone:
+                case rennotia.ResourceEnum.IRON:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.Stone, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.IRON, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.Iron:
+                case rennotia.ResourceEnum.DIAMOND:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.Iron, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.DIAMOND, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.ReceiveCenterDay:
+                case rennotia.ResourceEnum.UNIT:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.ReceiveCenterDay, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.UNIT, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory1:
+                case rennotia.ResourceEnum.BUFF:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory1, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.BUFF, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory2:
+                case rennotia.ResourceEnum.PARTS:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory2, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PARTS, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory3:
+                case rennotia.ResourceEnum.PARTS_ASSIGN:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory3, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PARTS_ASSIGN, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory4:
+                case rennotia.ResourceEnum.RANK:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory4, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.RANK, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory5:
+                case rennotia.ResourceEnum.EQUIPMENT:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory5, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.EQUIPMENT, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory6:
+                case rennotia.ResourceEnum.EQUIPMENT_PART:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory6, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.EQUIPMENT_PART, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory7:
+                case rennotia.ResourceEnum.GIFT:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory7, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.GIFT, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory8:
+                case rennotia.ResourceEnum.KEY:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory8, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.KEY, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory9:
+                case rennotia.ResourceEnum.RAID_TOKEN:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory9, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.RAID_TOKEN, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory10:
+                case rennotia.ResourceEnum.FLAG_TOKEN:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory10, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.FLAG_TOKEN, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory11:
+                case rennotia.ResourceEnum.HONOR_TOKEN:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory11, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.HONOR_TOKEN, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory12:
+                case rennotia.ResourceEnum.RANDOM_BOX:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory12, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.RANDOM_BOX, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory13:
+                case rennotia.ResourceEnum.SIMPLE_ITEM:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory13, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.SIMPLE_ITEM, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory14:
+                case rennotia.ResourceEnum.UNIT_PIC_PART:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory14, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.UNIT_PIC_PART, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory15:
+                case rennotia.ResourceEnum.TREASURE_MAP:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory15, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.TREASURE_MAP, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory16:
+                case rennotia.ResourceEnum.STAR_MATERIAL:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory16, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.STAR_MATERIAL, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory17:
+                case rennotia.ResourceEnum.UNIT_PIC:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory17, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.UNIT_PIC, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory18:
+                case rennotia.ResourceEnum.RESOURCE:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory18, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.RESOURCE, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory19:
+                case rennotia.ResourceEnum.STRENGTH:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory19, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.STRENGTH, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.PartsCategory20:
+                case rennotia.ResourceEnum.LADDER_TOKEN:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.PartsCategory20, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.LADDER_TOKEN, dest);
                         break;
                     }
-                case rennotia.ResourceEnum.InstallPart:
+                case rennotia.ResourceEnum.ITEM:
                     {
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.InstallPart, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.ResourceEnum.ITEM, dest);
                         break;
                     }
                 default:

@@ -98,31 +98,31 @@ int resMineId = obj.resMineID;
 // field that is absent and one written as zero read back the same.
 if(resMineId != 0)
 	{
-	ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(resMineId, writer);
 	}
 bool isUnlock = obj.isUnlock;
 if(isUnlock)
 	{
-	ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 	ProtoWriter.WriteBoolean(isUnlock, writer);
 	}
 bool isChangePlayer = obj.isChangePlayer;
 if(isChangePlayer)
 	{
-	ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 	ProtoWriter.WriteBoolean(isChangePlayer, writer);
 	}
 int headquarterLevel = obj.otherHeaderquarterLevel;
 if(headquarterLevel != 0)
 	{
-	ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(headquarterLevel, writer);
 	}
 int roleId = obj.otherRoleId;
 if(roleId != 0)
 	{
-	ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(roleId, writer);
 	}
 string roleName = obj.otherRoleName;
@@ -135,7 +135,7 @@ if(roleName != null && roleName.Length != 0)
 int campId = obj.otherCampId;
 if(campId != 0)
 	{
-	ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(campId, writer);
 	}
 string avatar = obj.otherAvatar;
@@ -147,19 +147,19 @@ if(avatar != null && avatar.Length != 0)
 int generalDegree = obj.otherGeneralDegree;
 if(generalDegree != 0)
 	{
-	ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(generalDegree, writer);
 	}
 int roleGrade = obj.otherRoleGrade;
 if(roleGrade != 0)
 	{
-	ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(roleGrade, writer);
 	}
 bool isOnline = obj.otherIsOnline;
 if(isOnline)
 	{
-	ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 	ProtoWriter.WriteBoolean(isOnline, writer);
 	}
 List<rennotia.Battle_Unit_Position> positions = obj.otherBattleUnitInfo;
@@ -186,25 +186,25 @@ if(npcInfo != null && npcInfo.Length != 0)
 int rewardGold = obj.rewardGold;
 if(rewardGold != 0)
 	{
-	ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(rewardGold, writer);
 	}
 int rewardOil = obj.rewardOil;
 if(rewardOil != 0)
 	{
-	ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(rewardOil, writer);
 	}
 int rewardStone = obj.rewardStone;
 if(rewardStone != 0)
 	{
-	ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(rewardStone, writer);
 	}
 int rewardIron = obj.rewardIron;
 if(rewardIron != 0)
 	{
-	ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(rewardIron, writer);
 	}
 List<rennotia.Battle_Unit> units = obj.unitInfo;
@@ -221,7 +221,7 @@ if(units != null)
 bool isProtected = obj.isProtected;
 if(isProtected)
 	{
-	ProtoWriter.WriteFieldHeader(19, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(19, WireType.Variant, writer);
 	ProtoWriter.WriteBoolean(isProtected, writer);
 	}
 // Extension data collected on read is appended after the known fields, so unknown fields survive a
@@ -518,7 +518,7 @@ if(obj.GetType() != typeof(rennotia.Blacklist_Role_Res)) TypeModel.ThrowUnexpect
 // Unlike Zone_Info_Mes, the integer fields of this type are always written, including zero. The
 // payload therefore always has fields 1, 3 and 5.
 int roleId = obj.roleId;
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 ProtoWriter.WriteInt32(roleId, writer);
 string roleName = obj.roleName;
 // Only null is skipped here. An empty string is still written as a field with zero length.
@@ -528,7 +528,7 @@ if(roleName != null)
 	ProtoWriter.WriteString(roleName, writer);
 	}
 int campId = obj.campId;
-ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 ProtoWriter.WriteInt32(campId, writer);
 string avatar = obj.avatar;
 if(avatar != null)
@@ -537,7 +537,7 @@ if(avatar != null)
 	ProtoWriter.WriteString(avatar, writer);
 	}
 int generalDegree = obj.generalDegree;
-ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 ProtoWriter.WriteInt32(generalDegree, writer);
 ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -627,7 +627,7 @@ private static void Write(rennotia.Black_List_Res obj, ProtoWriter writer) {
 if(obj.GetType() != typeof(rennotia.Black_List_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Black_List_Res), obj.GetType());
 int errorCode = obj.errorCode;
 // The error code is always written, so a zero code is sent explicitly.
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 ProtoWriter.WriteInt32(errorCode, writer);
 List<rennotia.Blacklist_Role_Res> roles = obj.blackListRes;
 if(roles != null)
@@ -703,10 +703,10 @@ private static void Write(rennotia.Black_Technology_Consume_Req obj, ProtoWriter
 if(obj.GetType() != typeof(rennotia.Black_Technology_Consume_Req)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Black_Technology_Consume_Req), obj.GetType());
 int technologyId = obj.technologyId;
 // Both fields are always written, zero included.
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 ProtoWriter.WriteInt32(technologyId, writer);
 int num = obj.num;
-ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 ProtoWriter.WriteInt32(num, writer);
 ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -759,7 +759,7 @@ private static void Write(rennotia.Black_Technology_Consume_Res obj, ProtoWriter
 if(obj.GetType() != typeof(rennotia.Black_Technology_Consume_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Black_Technology_Consume_Res), obj.GetType());
 int errorCode = obj.errorCode;
 // The error code is written even when it is zero.
-ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 ProtoWriter.WriteInt32(errorCode, writer);
 ProtoWriter.AppendExtensionData(obj, writer);
 }

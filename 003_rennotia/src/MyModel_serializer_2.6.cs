@@ -12,7 +12,7 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
         // errorCode is always written, even when zero, so a reader always gets field 1 on the
         // wire.
         int num = obj.errorCode;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         // A null fighter list writes nothing, and so does an empty one. A reader cannot tell them
         // apart.
@@ -100,7 +100,7 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
         }
         // unitId is written even when zero.
         int num = obj.unitId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -161,7 +161,7 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
         if((object)(obj.GetType()) != (object) typeof(global::rennotia.Boss_Health_Info_Res)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Boss_Health_Info_Res), obj.GetType());
         // As with the other responses, errorCode is written unconditionally.
         int num = obj.errorCode;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         global::System.Collections.Generic.List<global::rennotia.Boss_Health_Info_Res.Boss_Info> list = obj.boss;
         if (list != null)
@@ -214,20 +214,20 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)(obj.GetType()) != (object) typeof(global::rennotia.Boss_Health_Info_Res.Boss_Info)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Boss_Health_Info_Res.Boss_Info), obj.GetType());
         global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark valueMark = obj.mark;
-        // The mark header is always written, even for Red. Red maps to 0, so that case still sends
+        // The mark header is always written, even for MAIN. MAIN maps to 0, so that case still sends
         // a zero varint.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
-        // The wire values are fixed here as Red=0, Blue=1, Green=2, not taken from the enum's own
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+        // The wire values are fixed here as MAIN=0, LEFT=1, RIGHT=2, not taken from the enum's own
         // values. Changing the enum's underlying numbers does not change the wire.
         switch (valueMark)
         {
-            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Red:
+            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.MAIN:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer);
                 break;
-            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Blue:
+            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.LEFT:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer);
                 break;
-            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Green:
+            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.RIGHT:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer);
                 break;
             default:
@@ -239,20 +239,20 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
         // health and healthLimit are 64-bit and always written. A negative value takes ten bytes
         // as a varint.
         long num = obj.health;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(num, writer);
         long num2 = obj.healthLimit;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(num2, writer);
         bool flag = obj.isInvincible;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteBoolean(flag, writer);
         // lastAttack is sent only when non-zero. A reader that sees it missing gets 0, so zero and
         // absent mean the same.
         int num3 = obj.lastAttack;
         if (num3 != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
         }
         string strValue = obj.lastAttackName;
@@ -281,13 +281,13 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
                     switch (valueMarkEnum)
                     {
                         case 0:
-                            valueMark = global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Red;
+                            valueMark = global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.MAIN;
                             break;
                         case 1:
-                            valueMark = global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Blue;
+                            valueMark = global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.LEFT;
                             break;
                         case 2:
-                            valueMark = global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Green;
+                            valueMark = global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.RIGHT;
                             break;
                         default:
                             // An unknown wire number such as 3 throws before the assignment below,
@@ -336,16 +336,16 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
     /// </summary>
     private static void Write(global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark obj, global::ProtoBuf.ProtoWriter writer)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Red:
+            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.MAIN:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer);
                 break;
-            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Blue:
+            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.LEFT:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer);
                 break;
-            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Green:
+            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.RIGHT:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer);
                 break;
             default:
@@ -363,11 +363,11 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
         switch (valueMarkEnum)
         {
             case 0:
-                return global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Red;
+                return global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.MAIN;
             case 1:
-                return global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Blue;
+                return global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.LEFT;
             case 2:
-                return global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Green;
+                return global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.RIGHT;
             default:
                 reader.ThrowEnumException(typeof(global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark), valueMarkEnum);
                 break;
@@ -380,15 +380,15 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)(obj.GetType()) != (object) typeof(global::rennotia.Boss_Inspire_Req)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Boss_Inspire_Req), obj.GetType());
         global::rennotia.Boss_Inspire_Req.Type valueType = obj.type;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
-        // The wire values start at 1 (Physical=1, Magical=2). No member maps to 0, unlike
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+        // The wire values start at 1 (USE_GOLD=1, USE_DIAMOND=2). No member maps to 0, unlike
         // Boss_Mark.
         switch (valueType)
         {
-            case global::rennotia.Boss_Inspire_Req.Type.Physical:
+            case global::rennotia.Boss_Inspire_Req.Type.USE_GOLD:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer);
                 break;
-            case global::rennotia.Boss_Inspire_Req.Type.Magical:
+            case global::rennotia.Boss_Inspire_Req.Type.USE_DIAMOND:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer);
                 break;
             default:
@@ -416,10 +416,10 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
                     switch (valueTypeEnum)
                     {
                         case 1:
-                            valueType = global::rennotia.Boss_Inspire_Req.Type.Physical;
+                            valueType = global::rennotia.Boss_Inspire_Req.Type.USE_GOLD;
                             break;
                         case 2:
-                            valueType = global::rennotia.Boss_Inspire_Req.Type.Magical;
+                            valueType = global::rennotia.Boss_Inspire_Req.Type.USE_DIAMOND;
                             break;
                         default:
                             // A wire value of 0 is rejected here, because 0 has no mapping for
@@ -439,17 +439,17 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
         return obj;
     }
     /// <summary>
-    /// This must stay in step with the Physical=1/Magical=2 mapping in the message writer above.
+    /// This must stay in step with the USE_GOLD=1/USE_DIAMOND=2 mapping in the message writer above.
     /// </summary>
     private static void Write(global::rennotia.Boss_Inspire_Req.Type obj, global::ProtoBuf.ProtoWriter writer)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::rennotia.Boss_Inspire_Req.Type.Physical:
+            case global::rennotia.Boss_Inspire_Req.Type.USE_GOLD:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer);
                 break;
-            case global::rennotia.Boss_Inspire_Req.Type.Magical:
+            case global::rennotia.Boss_Inspire_Req.Type.USE_DIAMOND:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer);
                 break;
             default:
@@ -467,9 +467,9 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
         switch (valueTypeEnum)
         {
             case 1:
-                return global::rennotia.Boss_Inspire_Req.Type.Physical;
+                return global::rennotia.Boss_Inspire_Req.Type.USE_GOLD;
             case 2:
-                return global::rennotia.Boss_Inspire_Req.Type.Magical;
+                return global::rennotia.Boss_Inspire_Req.Type.USE_DIAMOND;
             default:
                 reader.ThrowEnumException(typeof(global::rennotia.Boss_Inspire_Req.Type), valueTypeEnum);
                 break;
@@ -480,13 +480,13 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)(obj.GetType()) != (object) typeof(global::rennotia.Boss_Inspire_Res)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Boss_Inspire_Res), obj.GetType());
         int num = obj.errorCode;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         bool flag = obj.isSuccess;
         // isSuccess is sent only when true. A missing field 2 is read back as false.
         if (flag != default(bool))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(flag, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -523,16 +523,16 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
         // The mark uses the Boss_Info enum and its 0/1/2 mapping, so this request and the health
         // response must agree on those numbers.
         global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark valueMark = obj.mark;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (valueMark)
         {
-            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Red:
+            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.MAIN:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer);
                 break;
-            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Blue:
+            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.LEFT:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer);
                 break;
-            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Green:
+            case global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.RIGHT:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer);
                 break;
             default:
@@ -542,7 +542,7 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
         // The damage is always written as a signed 64-bit varint. A negative damage is carried
         // unchanged.
         long num = obj.damange;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(num, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -563,13 +563,13 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
                     switch (valueMarkEnum)
                     {
                         case 0:
-                            valueMark = global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Red;
+                            valueMark = global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.MAIN;
                             break;
                         case 1:
-                            valueMark = global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Blue;
+                            valueMark = global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.LEFT;
                             break;
                         case 2:
-                            valueMark = global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.Green;
+                            valueMark = global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.RIGHT;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark), valueMarkEnum);
@@ -595,14 +595,14 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)(obj.GetType()) != (object) typeof(global::rennotia.Boss_Minus_Health_Res)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Boss_Minus_Health_Res), obj.GetType());
         int num = obj.errorCode;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         // allDamange is left out when it is zero, so a reader cannot tell zero total damage from a
         // missing field.
         long num2 = obj.allDamange;
         if (num2 != default(long))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(num2, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

@@ -226,7 +226,7 @@ public sealed partial class MyModel_serializer_2 : ProtoBuf.Meta.TypeModel {
     /// renumbering these cases would route values to the wrong converter and fail with an
     /// InvalidCastException.
     /// </summary>
-    protected internal override void Serialize(int key, object value, ProtoBuf.ProtoWriter writer) {
+    protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter writer) {
         switch (key) {
         // An unknown key writes nothing and does not throw.
         default:
@@ -471,7 +471,7 @@ public sealed partial class MyModel_serializer_2 : ProtoBuf.Meta.TypeModel {
     /// Uses the same key numbering as Serialize. Enum keys (4, 23, 55, 57, 74) go through the Read*
     /// helpers because a null object cannot be unboxed to an enum.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader reader) {
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader reader) {
         switch (key) {
         // An unknown key returns null rather than throwing.
         default:

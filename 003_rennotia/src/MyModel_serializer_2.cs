@@ -10,25 +10,25 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
         // Any subclass of Mine_Info_Mes is rejected, because only the exact fields listed below
         // would be written and a subclass's own members would be lost without any warning.
         if (instance.GetType() != typeof(rennotia.Mine_Info_Mes)) ThrowUnexpectedSubtype(typeof(rennotia.Mine_Info_Mes), instance.GetType());
-        {long __value = (long)instance.resMineInstanceID; if(__value != default(long)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt64(__value, dest);}}
-        {int __value = (int)instance.resMineID; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.mineBuildingID; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.mineBuildingLevel; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.health; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.produceResType; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.producePerHour; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.storageLimit; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.mineState; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {bool __value = (bool)instance.isUnlock; if(__value != default(bool)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteBoolean(__value, dest);}}
+        {long __value = (long)instance.resMineInstanceID; if(__value != default(long)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt64(__value, dest);}}
+        {int __value = (int)instance.resMineID; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.mineBuildingID; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.mineBuildingLevel; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.health; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.produceResType; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.producePerHour; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.storageLimit; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.mineState; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {bool __value = (bool)instance.isUnlock; if(__value != default(bool)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteBoolean(__value, dest);}}
         {string __value = (string)instance.mineNpcInfo; if(__value != null && __value != "") {global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);global::ProtoBuf.ProtoWriter.WriteString(__value, dest);}}
         {string __value = (string)instance.npcBlockHouseNpcInfo; if(__value != null && __value != "") {global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);global::ProtoBuf.ProtoWriter.WriteString(__value, dest);}}
-        {int __value = (int)instance.otherRoleId; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.otherRoleId; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
         {string __value = (string)instance.otherRoleName; if(__value != null && __value != "") {global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, dest);global::ProtoBuf.ProtoWriter.WriteString(__value, dest);}}
-        {int __value = (int)instance.otherCampId; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.otherCampId; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
         {string __value = (string)instance.otherAvatar; if(__value != null && __value != "") {global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, dest);global::ProtoBuf.ProtoWriter.WriteString(__value, dest);}}
-        {int __value = (int)instance.otherGeneralDegree; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.otherRoleGrade; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {bool __value = (bool)instance.otherIsOnline; if(__value != default(bool)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteBoolean(__value, dest);}}
+        {int __value = (int)instance.otherGeneralDegree; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.otherRoleGrade; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {bool __value = (bool)instance.otherIsOnline; if(__value != default(bool)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteBoolean(__value, dest);}}
         {var __list = instance.otherBattleUnitInfo; if(__list != null) {foreach(var __item in __list) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.String, dest);
                         // Each element of the repeated field 20 is written as a length-delimited
                         // sub-message. StartSubItem and EndSubItem must wrap the nested Write,
@@ -38,7 +38,7 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
                         global::ProtoBuf.ProtoWriter.EndSubItem(__key, dest);
                     }}}
         {string __value = (string)instance.otherBlockHouseNpcInfo; if(__value != null && __value != "") {global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.String, dest);global::ProtoBuf.ProtoWriter.WriteString(__value, dest);}}
-        {int __value = (int)instance.rewardRes; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.rewardRes; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
         {var __list = instance.unitInfo; if(__list != null) {foreach(var __item in __list) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.String, dest);
                         // Same framing as field 20, one length-delimited header per element. The
                         // nested Write call resolves to the Battle_Unit overload by the element
@@ -202,12 +202,12 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
     /// </summary>
     private static void Write(rennotia.Mine_Resource_Mes instance, global::ProtoBuf.ProtoWriter dest) {
         if (instance.GetType() != typeof(rennotia.Mine_Resource_Mes)) ThrowUnexpectedSubtype(typeof(rennotia.Mine_Resource_Mes), instance.GetType());
-        {int __value = (int)instance.produceResType; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.produceNum; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {bool __value = (bool)instance.isMineCarDrive; if(__value != default(bool)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteBoolean(__value, dest);}}
-        {int __value = (int)instance.mineResourceNum; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.produceMuduls; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.produceNumPerhour; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.produceResType; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.produceNum; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {bool __value = (bool)instance.isMineCarDrive; if(__value != default(bool)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteBoolean(__value, dest);}}
+        {int __value = (int)instance.mineResourceNum; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.produceMuduls; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.produceNumPerhour; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
     }
     /// <summary>
@@ -254,12 +254,12 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
     /// </summary>
     private static void Write(rennotia.Parts_Info instance, global::ProtoBuf.ProtoWriter dest) {
         if (instance.GetType() != typeof(rennotia.Parts_Info)) ThrowUnexpectedSubtype(typeof(rennotia.Parts_Info), instance.GetType());
-        {long __value = (long)instance.pId; if(__value != default(long)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt64(__value, dest);}}
-        {int __value = (int)instance.partsId; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.partsLevel; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.partsQuality; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {bool __value = (bool)instance.isAssem; if(__value != default(bool)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteBoolean(__value, dest);}}
-        {int __value = (int)instance.exp; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {long __value = (long)instance.pId; if(__value != default(long)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt64(__value, dest);}}
+        {int __value = (int)instance.partsId; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.partsLevel; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.partsQuality; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {bool __value = (bool)instance.isAssem; if(__value != default(bool)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteBoolean(__value, dest);}}
+        {int __value = (int)instance.exp; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
     }
     /// <summary>
@@ -305,8 +305,8 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
     /// </summary>
     private static void Write(rennotia.BI_Pay_HandselResources_Mes instance, global::ProtoBuf.ProtoWriter dest) {
         if (instance.GetType() != typeof(rennotia.BI_Pay_HandselResources_Mes)) ThrowUnexpectedSubtype(typeof(rennotia.BI_Pay_HandselResources_Mes), instance.GetType());
-        {int __value = (int)instance.handselType; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
-        {int __value = (int)instance.handselValue; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.handselType; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
+        {int __value = (int)instance.handselValue; if(__value != default(int)) {global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);}}
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
     }
     /// <summary>
@@ -336,15 +336,15 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
     /// for these five members.
     /// </summary>
     private static void Write(rennotia.PayTypeEnum instance, global::ProtoBuf.ProtoWriter dest) {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     #pragma warning disable 0642
             switch(instance) {
     #pragma warning restore 0642
-                case rennotia.PayTypeEnum.PAY_TYPE_SILVER: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, dest); break;
-                case rennotia.PayTypeEnum.PAY_TYPE_REPUTE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, dest); break;
-                case rennotia.PayTypeEnum.PAY_TYPE_POINT: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, dest); break;
-                case rennotia.PayTypeEnum.PAY_TYPE_DIAMOND: global::ProtoBuf.ProtoWriter.WriteInt32((int) 4, dest); break;
-                case rennotia.PayTypeEnum.PAY_TYPE_OIL: global::ProtoBuf.ProtoWriter.WriteInt32((int) 5, dest); break;
+                case rennotia.PayTypeEnum.FIRST: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, dest); break;
+                case rennotia.PayTypeEnum.FIRSTTIME: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, dest); break;
+                case rennotia.PayTypeEnum.CONTINUE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, dest); break;
+                case rennotia.PayTypeEnum.ACCUMUL: global::ProtoBuf.ProtoWriter.WriteInt32((int) 4, dest); break;
+                case rennotia.PayTypeEnum.ACCUMULTIME: global::ProtoBuf.ProtoWriter.WriteInt32((int) 5, dest); break;
                 // Any value outside the five listed members, including the default 0 when it is
                 // not one of them, throws instead of writing an unreadable token.
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance); break;
@@ -361,11 +361,11 @@ public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeMod
     switch(token) {
          // Read compares each token against the C# enum's numeric values, while Write emits the
          // fixed literals 1 to 5. The two only agree while these members keep the values 1 to 5.
-         case (int)rennotia.PayTypeEnum.PAY_TYPE_SILVER: result = rennotia.PayTypeEnum.PAY_TYPE_SILVER; break;
-         case (int)rennotia.PayTypeEnum.PAY_TYPE_REPUTE: result = rennotia.PayTypeEnum.PAY_TYPE_REPUTE; break;
-         case (int)rennotia.PayTypeEnum.PAY_TYPE_POINT: result = rennotia.PayTypeEnum.PAY_TYPE_POINT; break;
-         case (int)rennotia.PayTypeEnum.PAY_TYPE_DIAMOND: result = rennotia.PayTypeEnum.PAY_TYPE_DIAMOND; break;
-         case (int)rennotia.PayTypeEnum.PAY_TYPE_OIL: result = rennotia.PayTypeEnum.PAY_TYPE_OIL; break;
+         case (int)rennotia.PayTypeEnum.FIRST: result = rennotia.PayTypeEnum.FIRST; break;
+         case (int)rennotia.PayTypeEnum.FIRSTTIME: result = rennotia.PayTypeEnum.FIRSTTIME; break;
+         case (int)rennotia.PayTypeEnum.CONTINUE: result = rennotia.PayTypeEnum.CONTINUE; break;
+         case (int)rennotia.PayTypeEnum.ACCUMUL: result = rennotia.PayTypeEnum.ACCUMUL; break;
+         case (int)rennotia.PayTypeEnum.ACCUMULTIME: result = rennotia.PayTypeEnum.ACCUMULTIME; break;
             default:
                 // An unknown token throws instead of falling back to the default value. A newer
                 // currency type sent by the server therefore fails the read.

@@ -15,10 +15,10 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
         switch((int) val)
         {
             case 1:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int) rennotia.FactionTransferOpcodeEnum.FTOE_AGREE, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32((int) rennotia.FactionTransferOpcodeEnum.UPGRADE, dest);
                 break;
             case 2:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int) rennotia.FactionTransferOpcodeEnum.FTOE_REJECT, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32((int) rennotia.FactionTransferOpcodeEnum.DOWNGRADE, dest);
                 break;
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
@@ -54,10 +54,10 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
                     switch (num)
                     {
                         case 1:
-                            val = rennotia.FactionTransferOpcodeEnum.FTOE_AGREE;
+                            val = rennotia.FactionTransferOpcodeEnum.UPGRADE;
                             break;
                         case 2:
-                            val = rennotia.FactionTransferOpcodeEnum.FTOE_REJECT;
+                            val = rennotia.FactionTransferOpcodeEnum.DOWNGRADE;
                             break;
                         default:
                             source.ThrowEnumException(typeof (rennotia.FactionTransferOpcodeEnum), num);
@@ -88,10 +88,10 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
         switch((int) obj)
         {
             case 1:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int) rennotia.FactionTransferOpcodeEnum.FTOE_AGREE, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32((int) rennotia.FactionTransferOpcodeEnum.UPGRADE, dest);
                 break;
             case 2:
-                global::ProtoBuf.ProtoWriter.WriteInt32((int) rennotia.FactionTransferOpcodeEnum.FTOE_REJECT, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32((int) rennotia.FactionTransferOpcodeEnum.DOWNGRADE, dest);
                 break;
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
@@ -107,10 +107,10 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
         switch (num)
         {
             case 1:
-                effectiveValue = rennotia.FactionTransferOpcodeEnum.FTOE_AGREE;
+                effectiveValue = rennotia.FactionTransferOpcodeEnum.UPGRADE;
                 break;
             case 2:
-                effectiveValue = rennotia.FactionTransferOpcodeEnum.FTOE_REJECT;
+                effectiveValue = rennotia.FactionTransferOpcodeEnum.DOWNGRADE;
                 break;
             default:
                 source.ThrowEnumException(typeof (rennotia.FactionTransferOpcodeEnum), num);

@@ -12,10 +12,10 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
         int num = obj.roleId;
         // Field 1 with varint wire type has header byte (1 << 3) | 0 = 8. For example, roleId 300
         // goes out as 08 AC 02. A negative Int32 is sign-extended and takes 10 bytes.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         int num2 = obj.pointId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         // Unknown fields are appended after the known ones, so the output order is known fields in
         // ascending number, then the kept unknown fields.
@@ -63,7 +63,7 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)obj.GetType() != (object)typeof(rennotia.Guide_Finish_Res)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Guide_Finish_Res), obj.GetType());
         int num = obj.errorCode;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         int num2 = obj.finishStep;
         // A zero finishStep is left out. A reader starting from a new instance gets 0 back anyway,
@@ -71,7 +71,7 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
         // previous finishStep.
         if(num2 != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -107,15 +107,15 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)obj.GetType() != (object)typeof(rennotia.Guide_Prompt_Finish_Req)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Guide_Prompt_Finish_Req), obj.GetType());
         int num = obj.roleId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         // type and step are written unconditionally, so a zero value still sends its header and
         // one byte for each field.
         int num2 = obj.type;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         int num3 = obj.step;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -156,7 +156,7 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)obj.GetType() != (object)typeof(rennotia.Guide_Prompt_Finish_Res)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Guide_Prompt_Finish_Res), obj.GetType());
         int num = obj.errorCode;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -209,7 +209,7 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)obj.GetType() != (object)typeof(rennotia.Guide_Prompt_Status_Res)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Guide_Prompt_Status_Res), obj.GetType());
         int num = obj.errorCode;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         // Each element goes out as its own field-2 record holding a length-prefixed sub-message,
         // so a list of three entries yields three field-2 records. A null list writes nothing, and
@@ -279,10 +279,10 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
         // type and step make up each entry and are always written, so an entry is at least 4 bytes
         // before its length prefix.
         int num = obj.type;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         int num2 = obj.step;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -317,7 +317,7 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)obj.GetType() != (object)typeof(rennotia.Guide_Status_Req)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Guide_Status_Req), obj.GetType());
         int num = obj.roleId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -346,12 +346,12 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)obj.GetType() != (object)typeof(rennotia.Guide_Status_Res)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Guide_Status_Res), obj.GetType());
         int num = obj.errorCode;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         // currentPointId is always written, including 0, unlike the zero-skipping fields in other
         // responses.
         int num2 = obj.currentPointId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -386,12 +386,12 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)obj.GetType() != (object)typeof(rennotia.Harvest_Resource_Req)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Harvest_Resource_Req), obj.GetType());
         int num = obj.roleId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         // buildingID is always written, so a reader receives an explicit 0 instead of an absent
         // field.
         int num2 = obj.buildingID;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -426,26 +426,26 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)obj.GetType() != (object)typeof(rennotia.Harvest_Resource_Res)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Harvest_Resource_Res), obj.GetType());
         int num = obj.errorCode;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         int num2 = obj.resNum;
         // resNum, resType and storage are each left out when they are 0. Only errorCode is always
         // present, so a response with nothing collected can be as short as two bytes.
         if(num2 != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         }
         int num3 = obj.resType;
         if(num3 != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
         }
         int num4 = obj.storage;
         if(num4 != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -493,7 +493,7 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)obj.GetType() != (object)typeof(rennotia.Heartbeat_Req)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Heartbeat_Req), obj.GetType());
         int num = obj.roleId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         // clientTime uses Fixed32, so it always takes 4 bytes plus the header byte (2 << 3) | 5 =
         // 21. Because -0f == 0f, a negative zero is also left out and reads back as 0.
@@ -538,14 +538,14 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)obj.GetType() != (object)typeof(rennotia.Heartbeat_Res)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Heartbeat_Res), obj.GetType());
         int num = obj.errorCode;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         // serverTime is an Int64 varint, so a large value such as 1,000,000,000,000 takes 6 bytes
         // after the header. A value of 0 is left out and reads back as 0.
         long num2 = obj.serverTime;
         if(num2 != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(num2, writer);
         }
         // The client time from the request comes back here as field 3. It keeps the same Fixed32
@@ -595,12 +595,12 @@ public sealed partial class MyModel_serializer_6 : global::ProtoBuf.Meta.TypeMod
     {
         if((object)obj.GetType() != (object)typeof(rennotia.Insource_Buff_Expired_Req)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(rennotia.Insource_Buff_Expired_Req), obj.GetType());
         int num = obj.roleId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         // roleId and type are both always written. A payload for this request is therefore at
         // least 4 bytes, plus any kept extension data.
         int num2 = obj.type;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }

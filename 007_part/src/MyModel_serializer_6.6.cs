@@ -231,7 +231,7 @@ public sealed partial class MyModel_serializer_6
 
                         global::System.Collections.Generic.List<global::rennotia.Insource_Item_list_Res.Item_Mes> tmp = val1;
                         global::ProtoBuf.SubItemToken token_Item_Mes = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                        global::rennotia.Insource_Item_list_Res.Item_Mes subItem = Read(null, source);
+                        global::rennotia.Insource_Item_list_Res.Item_Mes subItem = Read(default(global::rennotia.Insource_Item_list_Res.Item_Mes), source);
                         global::ProtoBuf.ProtoReader.EndSubItem(token_Item_Mes, source);
                         tmp.Add(subItem);
                     } while (source.TryReadFieldHeader(num));

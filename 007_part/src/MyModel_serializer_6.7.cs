@@ -9,7 +9,7 @@ public sealed partial class MyModel_serializer_6 : ProtoBuf.Meta.TypeModel
     /// Writes one message of a known type to dest, choosing the writer by key. The caller supplies
     /// both key and value, and the two must agree.
     /// </summary>
-    protected internal void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
+    protected override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
     {
         // The key is the index of the value's type in knownTypes, as filled in the constructor.
         // Each case casts value to that exact type. A value of another type throws
@@ -106,7 +106,7 @@ public sealed partial class MyModel_serializer_6 : ProtoBuf.Meta.TypeModel
     /// Reads one message of the type at index key from source and returns the resulting object. A
     /// non-null value is merged into, not replaced by a copy.
     /// </summary>
-    protected internal object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
+    protected override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
     {
         // Same key scheme as Serialize. A null value is passed through to Read for reference
         // types, and a reference-type Read can then build a new instance. A non-null value is

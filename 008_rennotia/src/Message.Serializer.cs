@@ -64,22 +64,22 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 						switch (num2)
 						{
 							case 1:
-								value = global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_BUILDING;
+								value = global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.BUILDING;
 								break;
 							case 2:
-								value = global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_RECEARCH;
+								value = global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.BATTLE_UNIT;
 								break;
 							case 3:
-								value = global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_TRAIN_SOILDER;
+								value = global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.MADEL;
 								break;
 							case 4:
-								value = global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_INVASION_SOILDER_RECOVER;
+								value = global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.TECH;
 								break;
 							case 5:
-								value = global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_PVP_SOILDER_RECOVER;
+								value = global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.TATIC;
 								break;
 							case 6:
-								value = global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_GUARD_SOILDER_RECOVER;
+								value = global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.UNIT_UPDATE;
 								break;
 							default:
 								source.ThrowEnumException(typeof(global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type), num2);
@@ -118,25 +118,25 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 	/// </summary>
 	private static void Write(global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type value, ProtoWriter dest)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-			case global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_BUILDING:
+			case global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.BUILDING:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_RECEARCH:
+			case global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.BATTLE_UNIT:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
-			case global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_TRAIN_SOILDER:
+			case global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.MADEL:
 				ProtoWriter.WriteInt32(3, dest);
 				break;
-			case global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_INVASION_SOILDER_RECOVER:
+			case global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.TECH:
 				ProtoWriter.WriteInt32(4, dest);
 				break;
-			case global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_PVP_SOILDER_RECOVER:
+			case global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.TATIC:
 				ProtoWriter.WriteInt32(5, dest);
 				break;
-			case global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_GUARD_SOILDER_RECOVER:
+			case global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.UNIT_UPDATE:
 				ProtoWriter.WriteInt32(6, dest);
 				break;
 			default:
@@ -155,17 +155,17 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 		switch (num)
 		{
 			case 1:
-				return global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_BUILDING;
+				return global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.BUILDING;
 			case 2:
-				return global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_RECEARCH;
+				return global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.BATTLE_UNIT;
 			case 3:
-				return global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_TRAIN_SOILDER;
+				return global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.MADEL;
 			case 4:
-				return global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_INVASION_SOILDER_RECOVER;
+				return global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.TECH;
 			case 5:
-				return global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_PVP_SOILDER_RECOVER;
+				return global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.TATIC;
 			case 6:
-				return global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACC_GUARD_SOILDER_RECOVER;
+				return global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type.UNIT_UPDATE;
 			default:
 				source.ThrowEnumException(typeof(global::rennotia.Item_Accelerate_Use_Req.Accelerate_Type), num);
 				// ThrowEnumException throws, so this return exists only to satisfy the signature.
@@ -183,7 +183,7 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 		}
 		// errorCode is written even when it is 0, so the peer always sees field 1.
 		int num = value.errorCode;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		// Extension data goes last, after the known fields, so unknown fields round-trip behind
 		// them.
@@ -230,7 +230,7 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Item_Draw_Req), value.GetType());
 		}
 		int num = value.typeId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		ProtoWriter.AppendExtensionData(value, dest);
 	}
@@ -275,7 +275,7 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Item_Draw_Res), value.GetType());
 		}
 		int num = value.errorCode;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		// A null list writes nothing, and an empty list writes nothing either. Each element
 		// becomes its own length-prefixed field 2, so on the wire the two cases look the same.
@@ -347,7 +347,7 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 				SubItemToken token = ProtoReader.StartSubItem(source);
 				// Each element is read into a fresh Item (null target), so list entries never
 				// share an instance.
-				global::rennotia.Item value = Read(null, source);
+				global::rennotia.Item value = Read(default(global::rennotia.Item), source);
 				ProtoReader.EndSubItem(token, source);
 				list2.Add(value);
 			}
@@ -402,14 +402,14 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Item_Free_Res), value.GetType());
 		}
 		int num = value.errorCode;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		long num2 = value.timeLeft;
 		// timeLeft is omitted when 0, and a reader then leaves its default of 0, so 0 and absent
 		// decode the same.
 		if (num2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(num2, dest);
 		}
 		bool flag = value.isFirstFree;
@@ -417,13 +417,13 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 		// as false.
 		if (flag)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(flag, dest);
 		}
 		bool flag2 = value.isFirstDiamond;
 		if (flag2)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(flag2, dest);
 		}
 		ProtoWriter.AppendExtensionData(value, dest);
@@ -532,7 +532,7 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Item_Player_Own_Res), value.GetType());
 		}
 		int num = value.errorCode;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		List<global::rennotia.Item> item = value.item;
 		if (item != null)
@@ -595,7 +595,7 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 			{
 				List<global::rennotia.Item> list2 = list;
 				SubItemToken token = ProtoReader.StartSubItem(source);
-				global::rennotia.Item value = Read(null, source);
+				global::rennotia.Item value = Read(default(global::rennotia.Item), source);
 				ProtoReader.EndSubItem(token, source);
 				list2.Add(value);
 			}
@@ -648,26 +648,26 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Item_Pricing_Res), value.GetType());
 		}
 		int num = value.errorCode;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		// one, ten and count are each written only when non-zero. A zero price or count therefore
 		// travels as an absent field and reads back as 0.
 		int num2 = value.one;
 		if (num2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num2, dest);
 		}
 		int num3 = value.ten;
 		if (num3 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num3, dest);
 		}
 		int num4 = value.count;
 		if (num4 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num4, dest);
 		}
 		ProtoWriter.AppendExtensionData(value, dest);
@@ -808,10 +808,10 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 		}
 		// itemId and num are both always written, including when they are 0.
 		int num = value.itemId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		int num2 = value.num;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num2, dest);
 		ProtoWriter.AppendExtensionData(value, dest);
 	}
@@ -871,7 +871,7 @@ public sealed partial class MyModel_serializer_7 : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Item_Use_Res), value.GetType());
 		}
 		int num = value.errorCode;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		// Items are written in list order as repeated field 2, the same layout the draw and
 		// owned-item responses use.

@@ -496,14 +496,14 @@ public sealed partial class MyModel_serializer_7 : ProtoBuf.Meta.TypeModel {
       // A zero value is not written. On read the field then keeps whatever the new instance holds,
       // so zero and absent look the same on the wire.
       if ((val = instance.battleUnitID) != default) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
     }
     {
       int val = default;
       if ((val = instance.unitLevel) != default) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
     }
@@ -512,28 +512,28 @@ public sealed partial class MyModel_serializer_7 : ProtoBuf.Meta.TypeModel {
       // WriteInt32 writes negative values as 10-byte varints. For example, -1 takes 10 bytes here
       // while 1 takes a single byte.
       if ((val = instance.xPosition) != default) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
     }
     {
       int val = default;
       if ((val = instance.zPosition) != default) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
     }
     {
       int val = default;
       if ((val = instance.battleUnitInstanceID) != default) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
     }
     {
       int val = default;
       if ((val = instance.health) != default) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
     }
@@ -633,7 +633,7 @@ public sealed partial class MyModel_serializer_7 : ProtoBuf.Meta.TypeModel {
     {
       int val = default;
       if ((val = instance.roleId) != default) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
     }
@@ -656,7 +656,7 @@ public sealed partial class MyModel_serializer_7 : ProtoBuf.Meta.TypeModel {
     {
       int val = default;
       if ((val = instance.rankNum) != default) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
     }
@@ -664,7 +664,7 @@ public sealed partial class MyModel_serializer_7 : ProtoBuf.Meta.TypeModel {
       int val = default;
       // As with the other ints, a fighting value of 0 is omitted entirely.
       if ((val = instance.fighting) != default) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
     }
@@ -857,15 +857,15 @@ public sealed partial class MyModel_serializer_7 : ProtoBuf.Meta.TypeModel {
     return instance;
   }
   /// <summary>
-  /// Writes a MailTypeEnum as a varint under field 1. Only System and Personal are accepted.
+  /// Writes a MailTypeEnum as a varint under field 1. Only SYSTEM and PLAYER are accepted.
   /// </summary>
   private static void Write(global::rennotia.MailTypeEnum value, ProtoBuf.ProtoWriter writer) {
     // The header is written before the value is checked, so an unmapped value throws after the
     // header is already in the output.
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
     switch (value) {
-      case global::rennotia.MailTypeEnum.System: ProtoBuf.ProtoWriter.WriteInt32((int)global::rennotia.MailTypeEnum.System, writer); break;
-      case global::rennotia.MailTypeEnum.Personal: ProtoBuf.ProtoWriter.WriteInt32((int)global::rennotia.MailTypeEnum.Personal, writer); break;
+      case global::rennotia.MailTypeEnum.SYSTEM: ProtoBuf.ProtoWriter.WriteInt32((int)global::rennotia.MailTypeEnum.SYSTEM, writer); break;
+      case global::rennotia.MailTypeEnum.PLAYER: ProtoBuf.ProtoWriter.WriteInt32((int)global::rennotia.MailTypeEnum.PLAYER, writer); break;
       // Any other value, including a cast integer with no named member, throws here instead of
       // being written.
       default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
@@ -877,8 +877,8 @@ public sealed partial class MyModel_serializer_7 : ProtoBuf.Meta.TypeModel {
   private static global::rennotia.MailTypeEnum Read(global::rennotia.MailTypeEnum value, ProtoBuf.ProtoReader source) {
     int num = source.ReadInt32();
     switch (num) {
-      case (int)global::rennotia.MailTypeEnum.System: return global::rennotia.MailTypeEnum.System;
-      case (int)global::rennotia.MailTypeEnum.Personal: return global::rennotia.MailTypeEnum.Personal;
+      case (int)global::rennotia.MailTypeEnum.SYSTEM: return global::rennotia.MailTypeEnum.SYSTEM;
+      case (int)global::rennotia.MailTypeEnum.PLAYER: return global::rennotia.MailTypeEnum.PLAYER;
       // An unknown number throws rather than being kept. Unlike message fields, enum values are
       // not preserved through extension data.
       default: source.ThrowEnumException(typeof(global::rennotia.MailTypeEnum), num); return default(global::rennotia.MailTypeEnum);
@@ -894,14 +894,14 @@ public sealed partial class MyModel_serializer_7 : ProtoBuf.Meta.TypeModel {
       int val = default;
       // An ID of 0 is not written, so it reads back as the new instance's default.
       if ((val = instance.tacticsID) != default) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
     }
     {
       int val = default;
       if ((val = instance.tacticsLevel) != default) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
     }

@@ -590,22 +590,22 @@ public sealed partial class MyModel_serializer_7 : TypeModel
     // it throws.
     switch (type)
     {
-      case rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACCELERATE_TYPE_SOLDIER_TRAIN:
+      case rennotia.Item_Accelerate_Use_Req.Accelerate_Type.BUILDING:
         ProtoWriter.WriteInt32(1, writer);
         break;
-      case rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACCELERATE_TYPE_BUILDING_UPGRADE:
+      case rennotia.Item_Accelerate_Use_Req.Accelerate_Type.BATTLE_UNIT:
         ProtoWriter.WriteInt32(2, writer);
         break;
-      case rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACCELERATE_TYPE_COST_LOG:
+      case rennotia.Item_Accelerate_Use_Req.Accelerate_Type.MADEL:
         ProtoWriter.WriteInt32(3, writer);
         break;
-      case rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACCELERATE_TYPE_GENERAL_UPGRADE:
+      case rennotia.Item_Accelerate_Use_Req.Accelerate_Type.TECH:
         ProtoWriter.WriteInt32(4, writer);
         break;
-      case rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACCELERATE_TYPE_NEWBIE_DECORATION:
+      case rennotia.Item_Accelerate_Use_Req.Accelerate_Type.TATIC:
         ProtoWriter.WriteInt32(5, writer);
         break;
-      case rennotia.Item_Accelerate_Use_Req.Accelerate_Type.ACCELERATE_TYPE_NEWBIE_MARCH:
+      case rennotia.Item_Accelerate_Use_Req.Accelerate_Type.UNIT_UPDATE:
         ProtoWriter.WriteInt32(6, writer);
         break;
       default:

@@ -301,11 +301,11 @@ val = obj.payType;
 // payType is always written, with the enum's integer value as the varint.
 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 switch(val) {
-case rennotia.PayTypeEnum.GiftDiamond: ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.GiftDiamond, dest); break;
-case rennotia.PayTypeEnum.GiftMonthCard: ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.GiftMonthCard, dest); break;
-case rennotia.PayTypeEnum.GiftDinnerCard: ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.GiftDinnerCard, dest); break;
-case rennotia.PayTypeEnum.GiftZhouKa: ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.GiftZhouKa, dest); break;
-case rennotia.PayTypeEnum.GiftFundCard: ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.GiftFundCard, dest); break;
+case rennotia.PayTypeEnum.FIRST: ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.FIRST, dest); break;
+case rennotia.PayTypeEnum.FIRSTTIME: ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.FIRSTTIME, dest); break;
+case rennotia.PayTypeEnum.CONTINUE: ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.CONTINUE, dest); break;
+case rennotia.PayTypeEnum.ACCUMUL: ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.ACCUMUL, dest); break;
+case rennotia.PayTypeEnum.ACCUMULTIME: ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.ACCUMULTIME, dest); break;
 // A value outside the five listed members throws instead of being written. Adding a member
 // requires a new case here and in Read.
 default: ProtoWriter.ThrowEnumException(dest, val); break;
@@ -323,11 +323,11 @@ if(obj == null) { var tmp = new rennotia.Pay_Dic_Gift_Req(); ProtoReader.NoteObj
 { var tmp6 = obj;
 int tmp2 = source.ReadInt32();
 switch (tmp2) {
-case((int)rennotia.PayTypeEnum.GiftDiamond): tmp5 = rennotia.PayTypeEnum.GiftDiamond; break;
-case((int)rennotia.PayTypeEnum.GiftMonthCard): tmp5 = rennotia.PayTypeEnum.GiftMonthCard; break;
-case((int)rennotia.PayTypeEnum.GiftDinnerCard): tmp5 = rennotia.PayTypeEnum.GiftDinnerCard; break;
-case((int)rennotia.PayTypeEnum.GiftZhouKa): tmp5 = rennotia.PayTypeEnum.GiftZhouKa; break;
-case((int)rennotia.PayTypeEnum.GiftFundCard): tmp5 = rennotia.PayTypeEnum.GiftFundCard; break;
+case((int)rennotia.PayTypeEnum.FIRST): tmp5 = rennotia.PayTypeEnum.FIRST; break;
+case((int)rennotia.PayTypeEnum.FIRSTTIME): tmp5 = rennotia.PayTypeEnum.FIRSTTIME; break;
+case((int)rennotia.PayTypeEnum.CONTINUE): tmp5 = rennotia.PayTypeEnum.CONTINUE; break;
+case((int)rennotia.PayTypeEnum.ACCUMUL): tmp5 = rennotia.PayTypeEnum.ACCUMUL; break;
+case((int)rennotia.PayTypeEnum.ACCUMULTIME): tmp5 = rennotia.PayTypeEnum.ACCUMULTIME; break;
 // An unknown number on the wire throws rather than being kept as extension data, unlike unknown
 // field numbers.
 default: source.ThrowEnumException(typeof(rennotia.PayTypeEnum), tmp2); break;

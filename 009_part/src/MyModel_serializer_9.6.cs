@@ -439,19 +439,19 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteInt64(num4, writer);
         }
         rennotia.PvpBattleTypeEnum pvpBattleTypeEnum = message.battleType;
-        // PVE_BATTLE is treated as the default and is not written, so a reader that sees no field
+        // COMMON is treated as the default and is not written, so a reader that sees no field
         // 9 keeps whatever battleType the new instance already holds.
-        if (pvpBattleTypeEnum != rennotia.PvpBattleTypeEnum.PVE_BATTLE)
+        if (pvpBattleTypeEnum != rennotia.PvpBattleTypeEnum.COMMON)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
             // The enum is mapped explicitly to 1 or 2 rather than cast, so the wire numbers stay
             // fixed even if the enum's underlying values change; an undefined value throws.
             switch (pvpBattleTypeEnum)
             {
-                case rennotia.PvpBattleTypeEnum.PVE_BATTLE:
+                case rennotia.PvpBattleTypeEnum.COMMON:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case rennotia.PvpBattleTypeEnum.PVP_BATTLE:
+                case rennotia.PvpBattleTypeEnum.FACTIONBATTLE:
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -596,7 +596,7 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
                     }
                     int num1 = reader.ReadInt32();
                     rennotia.PvpBattleTypeEnum pvpBattleTypeEnum;
-                    // The wire carries 1 for PVE_BATTLE and 2 for PVP_BATTLE, matching the writer;
+                    // The wire carries 1 for COMMON and 2 for FACTIONBATTLE, matching the writer;
                     // any other number, including 0, is rejected instead of being mapped to a
                     // default.
                     if (num1 != 1)
@@ -610,10 +610,10 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
                             pvpBattleTypeEnum = default;
                         }
                         else
-                            pvpBattleTypeEnum = rennotia.PvpBattleTypeEnum.PVP_BATTLE;
+                            pvpBattleTypeEnum = rennotia.PvpBattleTypeEnum.FACTIONBATTLE;
                     }
                     else
-                        pvpBattleTypeEnum = rennotia.PvpBattleTypeEnum.PVE_BATTLE;
+                        pvpBattleTypeEnum = rennotia.PvpBattleTypeEnum.COMMON;
                     message.battleType = pvpBattleTypeEnum;
                     continue;
                 case 10:
@@ -651,14 +651,14 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
     private static void Write(rennotia.PvpBattleTypeEnum value, ProtoBuf.ProtoWriter writer)
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-        // Explicit mapping keeps PVE_BATTLE as 1 and PVP_BATTLE as 2 on the wire independent of
+        // Explicit mapping keeps COMMON as 1 and FACTIONBATTLE as 2 on the wire independent of
         // the enum's numeric values; anything else throws.
         switch (value)
         {
-            case rennotia.PvpBattleTypeEnum.PVE_BATTLE:
+            case rennotia.PvpBattleTypeEnum.COMMON:
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case rennotia.PvpBattleTypeEnum.PVP_BATTLE:
+            case rennotia.PvpBattleTypeEnum.FACTIONBATTLE:
                 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 break;
             default:
@@ -677,10 +677,10 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
         switch (num)
         {
             case 1:
-                pvpBattleTypeEnum = rennotia.PvpBattleTypeEnum.PVE_BATTLE;
+                pvpBattleTypeEnum = rennotia.PvpBattleTypeEnum.COMMON;
                 break;
             case 2:
-                pvpBattleTypeEnum = rennotia.PvpBattleTypeEnum.PVP_BATTLE;
+                pvpBattleTypeEnum = rennotia.PvpBattleTypeEnum.FACTIONBATTLE;
                 break;
             default:
                 reader.ThrowEnumException(typeof(rennotia.PvpBattleTypeEnum), num);

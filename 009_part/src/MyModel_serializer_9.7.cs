@@ -196,13 +196,13 @@ public sealed partial class MyModel_serializer_9 : TypeModel
         // these literals does.
         switch (pvpOpcode)
         {
-            case rennotia.PvpFriendOpcodeEnum.PFO_CANCEL:
+            case rennotia.PvpFriendOpcodeEnum.AGREE:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case rennotia.PvpFriendOpcodeEnum.PFO_REJECT:
+            case rennotia.PvpFriendOpcodeEnum.REFUSE:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case rennotia.PvpFriendOpcodeEnum.PFO_ACCEPT:
+            case rennotia.PvpFriendOpcodeEnum.CANCLE:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             default:
@@ -259,13 +259,13 @@ public sealed partial class MyModel_serializer_9 : TypeModel
                         switch (value)
                         {
                             case 1:
-                                pvpOpcode = rennotia.PvpFriendOpcodeEnum.PFO_CANCEL;
+                                pvpOpcode = rennotia.PvpFriendOpcodeEnum.AGREE;
                                 break;
                             case 2:
-                                pvpOpcode = rennotia.PvpFriendOpcodeEnum.PFO_REJECT;
+                                pvpOpcode = rennotia.PvpFriendOpcodeEnum.REFUSE;
                                 break;
                             case 3:
-                                pvpOpcode = rennotia.PvpFriendOpcodeEnum.PFO_ACCEPT;
+                                pvpOpcode = rennotia.PvpFriendOpcodeEnum.CANCLE;
                                 break;
                             // A wire value of 0, or anything above 3, is rejected here instead of
                             // being stored as an unnamed enum value. An older peer sending a new
@@ -320,13 +320,13 @@ public sealed partial class MyModel_serializer_9 : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case rennotia.PvpFriendOpcodeEnum.PFO_CANCEL:
+            case rennotia.PvpFriendOpcodeEnum.AGREE:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case rennotia.PvpFriendOpcodeEnum.PFO_REJECT:
+            case rennotia.PvpFriendOpcodeEnum.REFUSE:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case rennotia.PvpFriendOpcodeEnum.PFO_ACCEPT:
+            case rennotia.PvpFriendOpcodeEnum.CANCLE:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             default:
@@ -346,13 +346,13 @@ public sealed partial class MyModel_serializer_9 : TypeModel
         switch (raw)
         {
             case 1:
-                result = rennotia.PvpFriendOpcodeEnum.PFO_CANCEL;
+                result = rennotia.PvpFriendOpcodeEnum.AGREE;
                 break;
             case 2:
-                result = rennotia.PvpFriendOpcodeEnum.PFO_REJECT;
+                result = rennotia.PvpFriendOpcodeEnum.REFUSE;
                 break;
             case 3:
-                result = rennotia.PvpFriendOpcodeEnum.PFO_ACCEPT;
+                result = rennotia.PvpFriendOpcodeEnum.CANCLE;
                 break;
             default:
                 reader.ThrowEnumException(typeof(rennotia.PvpFriendOpcodeEnum), raw);
@@ -438,22 +438,22 @@ public sealed partial class MyModel_serializer_9 : TypeModel
             ThrowUnexpectedSubtype(typeof(rennotia.Pvp_Friend_Notify_Res), instance.GetType());
         }
         rennotia.PvpMessageEnum pvpMessage = instance.pvpMessage;
-        // PM_TIMEOUT is treated as the default and never written. A reader that sees no field 1
-        // keeps the instance's existing pvpMessage, so PM_TIMEOUT only survives a round trip if
-        // that is what the receiving object already holds. Because of this check, the PM_TIMEOUT
+        // RECEIVE is treated as the default and never written. A reader that sees no field 1
+        // keeps the instance's existing pvpMessage, so RECEIVE only survives a round trip if
+        // that is what the receiving object already holds. Because of this check, the RECEIVE
         // case in the switch below is never reached.
-        if (pvpMessage != rennotia.PvpMessageEnum.PM_TIMEOUT)
+        if (pvpMessage != rennotia.PvpMessageEnum.RECEIVE)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (pvpMessage)
             {
-                case rennotia.PvpMessageEnum.PM_TIMEOUT:
+                case rennotia.PvpMessageEnum.RECEIVE:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case rennotia.PvpMessageEnum.PM_CANCEL:
+                case rennotia.PvpMessageEnum.REFUSE:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case rennotia.PvpMessageEnum.PM_REJECT:
+                case rennotia.PvpMessageEnum.CANCLE:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
                 default:
@@ -499,13 +499,13 @@ public sealed partial class MyModel_serializer_9 : TypeModel
                         switch (value)
                         {
                             case 1:
-                                pvpMessage = rennotia.PvpMessageEnum.PM_TIMEOUT;
+                                pvpMessage = rennotia.PvpMessageEnum.RECEIVE;
                                 break;
                             case 2:
-                                pvpMessage = rennotia.PvpMessageEnum.PM_CANCEL;
+                                pvpMessage = rennotia.PvpMessageEnum.REFUSE;
                                 break;
                             case 3:
-                                pvpMessage = rennotia.PvpMessageEnum.PM_REJECT;
+                                pvpMessage = rennotia.PvpMessageEnum.CANCLE;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(rennotia.PvpMessageEnum), value);
@@ -555,17 +555,17 @@ public sealed partial class MyModel_serializer_9 : TypeModel
     private static void Write(rennotia.PvpMessageEnum value, ProtoWriter writer)
     {
         // A standalone PvpMessageEnum is written as field 1 with the wire numbers 1 to 3. Unlike
-        // the message writer, PM_TIMEOUT is written here.
+        // the message writer, RECEIVE is written here.
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case rennotia.PvpMessageEnum.PM_TIMEOUT:
+            case rennotia.PvpMessageEnum.RECEIVE:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case rennotia.PvpMessageEnum.PM_CANCEL:
+            case rennotia.PvpMessageEnum.REFUSE:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case rennotia.PvpMessageEnum.PM_REJECT:
+            case rennotia.PvpMessageEnum.CANCLE:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             default:
@@ -583,13 +583,13 @@ public sealed partial class MyModel_serializer_9 : TypeModel
         switch (raw)
         {
             case 1:
-                result = rennotia.PvpMessageEnum.PM_TIMEOUT;
+                result = rennotia.PvpMessageEnum.RECEIVE;
                 break;
             case 2:
-                result = rennotia.PvpMessageEnum.PM_CANCEL;
+                result = rennotia.PvpMessageEnum.REFUSE;
                 break;
             case 3:
-                result = rennotia.PvpMessageEnum.PM_REJECT;
+                result = rennotia.PvpMessageEnum.CANCLE;
                 break;
             default:
                 reader.ThrowEnumException(typeof(rennotia.PvpMessageEnum), raw);
@@ -730,5 +730,109 @@ public sealed partial class MyModel_serializer_9 : TypeModel
             ProtoWriter.WriteSingle(clientTime, writer);
         }
         ProtoWriter.AppendExtensionData(instance, writer);
+    }
+
+    private static rennotia.Pvp_Match_Req Read(rennotia.Pvp_Match_Req instance, ProtoReader reader)
+    {
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new rennotia.Pvp_Match_Req();
+                ProtoReader.NoteObject(instance, reader);
+            }
+            switch (field)
+            {
+                case 1:
+                    instance.roleId = reader.ReadInt32();
+                    break;
+                case 2:
+                    instance.matchOpcode = reader.ReadInt32();
+                    break;
+                case 3:
+                    instance.pvpMap = reader.ReadString();
+                    break;
+                case 4:
+                    instance.clientTime = reader.ReadSingle();
+                    break;
+                default:
+                    reader.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new rennotia.Pvp_Match_Req();
+            ProtoReader.NoteObject(instance, reader);
+        }
+        return instance;
+    }
+
+    private static void Write(rennotia.Pvp_Match_Res instance, ProtoWriter writer)
+    {
+        if (instance.GetType() != typeof(rennotia.Pvp_Match_Res))
+        {
+            ThrowUnexpectedSubtype(typeof(rennotia.Pvp_Match_Res), instance.GetType());
+        }
+        int errorCode = instance.errorCode;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+        ProtoWriter.WriteInt32(errorCode, writer);
+        bool matchSuccess = instance.matchSuccess;
+        if (matchSuccess)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(matchSuccess, writer);
+        }
+        float clientTime = instance.clientTime;
+        if (clientTime != 0f)
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
+            ProtoWriter.WriteSingle(clientTime, writer);
+        }
+        int matchTime = instance.matchTime;
+        if (matchTime != 0)
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(matchTime, writer);
+        }
+        ProtoWriter.AppendExtensionData(instance, writer);
+    }
+
+    private static rennotia.Pvp_Match_Res Read(rennotia.Pvp_Match_Res instance, ProtoReader reader)
+    {
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new rennotia.Pvp_Match_Res();
+                ProtoReader.NoteObject(instance, reader);
+            }
+            switch (field)
+            {
+                case 1:
+                    instance.errorCode = reader.ReadInt32();
+                    break;
+                case 2:
+                    instance.matchSuccess = reader.ReadBoolean();
+                    break;
+                case 3:
+                    instance.clientTime = reader.ReadSingle();
+                    break;
+                case 4:
+                    instance.matchTime = reader.ReadInt32();
+                    break;
+                default:
+                    reader.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new rennotia.Pvp_Match_Res();
+            ProtoReader.NoteObject(instance, reader);
+        }
+        return instance;
     }
 }

@@ -5,6 +5,402 @@ using rennotia;
 public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
+    /// Writes a Battle_Unit as fields 1 to 44 in ascending order, then any unknown fields kept
+    /// from an earlier read. obj must not be null, because the GetType call below would throw a
+    /// NullReferenceException.
+    /// </summary>
+    private static void Write(global::rennotia.Battle_Unit obj, global::ProtoBuf.ProtoWriter dest)
+    {
+        // Only the exact type is accepted. A subclass could hold members these blocks never
+        // write, so it is rejected instead of being written in part.
+        if (obj.GetType() != typeof(global::rennotia.Battle_Unit))
+        {
+            ThrowUnexpectedSubtype(typeof(global::rennotia.Battle_Unit), obj.GetType());
+        }
+
+        {
+            int value = obj.battleUnitID;
+            // Zero is never written. On reading, a missing field leaves the target's current
+            // value, so a zero comes back as zero only if the receiving object already holds
+            // zero there. For example, value 1 takes two bytes, header 0x08 then 0x01. Value
+            // -1 is sign-extended to 64 bits and takes ten bytes after the header.
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.unitLevel;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.storageNum;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.campID;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.type;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.subType;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.cannonType;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.modelAmount;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.effectID;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.nameInCh;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.nameInEn;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            string value = obj.model;
+            // Null and "" are both left out. After a read the field keeps whatever the target
+            // held, so the two cannot be told apart.
+            if (value != null && value != "")
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);
+                global::ProtoBuf.ProtoWriter.WriteString(value, dest);
+            }
+        }
+        {
+            string value = obj.icon;
+            if (value != null && value != "")
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);
+                global::ProtoBuf.ProtoWriter.WriteString(value, dest);
+            }
+        }
+        {
+            int value = obj.health;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.attackDamage;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.frontArmor;
+            if (value != default(int))
+            {
+                // From field 16 on, the header needs two bytes: (16 << 3) | 0 = 128, which is
+                // past the single-byte varint range of 0 to 127.
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.sideArmor;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            float value = obj.attackFrequency;
+            // Floats go out as four fixed bytes (wire type 5), so header plus value is six
+            // bytes here. 0.0f and -0.0f both compare equal to the default, so negative zero
+            // is skipped. NaN compares unequal and is written.
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.attackRange;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.disAttackRange;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.sightRange;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.speedOnGrass;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.speedOnHill;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.speedOnSand;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.speedOnSnow;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.speedOnRoad;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.rotationSpeed;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.accurateRate;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.dodgeRate;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(29, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.critRate;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(30, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.innerRange;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(31, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.innerDamageRate;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(32, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.outerRange;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(33, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            float value = obj.outerDamageRate;
+            if (value != default(float))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(34, global::ProtoBuf.WireType.Fixed32, dest);
+                global::ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+            }
+        }
+        {
+            string value = obj.speedForView;
+            if (value != null && value != "")
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(35, global::ProtoBuf.WireType.String, dest);
+                global::ProtoBuf.ProtoWriter.WriteString(value, dest);
+            }
+        }
+        {
+            string value = obj.enginePowerForView;
+            if (value != null && value != "")
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(36, global::ProtoBuf.WireType.String, dest);
+                global::ProtoBuf.ProtoWriter.WriteString(value, dest);
+            }
+        }
+        {
+            string value = obj.weightForView;
+            if (value != null && value != "")
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(37, global::ProtoBuf.WireType.String, dest);
+                global::ProtoBuf.ProtoWriter.WriteString(value, dest);
+            }
+        }
+        {
+            int value = obj.rewardPower;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(38, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            string value = obj.deathParticle;
+            if (value != null && value != "")
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(39, global::ProtoBuf.WireType.String, dest);
+                global::ProtoBuf.ProtoWriter.WriteString(value, dest);
+            }
+        }
+        {
+            string value = obj.deathAction;
+            if (value != null && value != "")
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(40, global::ProtoBuf.WireType.String, dest);
+                global::ProtoBuf.ProtoWriter.WriteString(value, dest);
+            }
+        }
+        {
+            int value = obj.classLevel;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(41, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            int value = obj.starLevel;
+            if (value != default(int))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(42, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+            }
+        }
+        {
+            bool value = obj.isSpecial;
+            // Only true is written, as varint 1. False is left out.
+            if (value != default(bool))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(43, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteBoolean(value, dest);
+            }
+        }
+        {
+            var list = obj.skill;
+            // A null list and an empty list both write nothing, and a reader cannot tell them
+            // apart.
+            if (list is object)
+            {
+                foreach (var item in list)
+                {
+                    // Each skill is written as a separate field 44 entry, in list order. Field
+                    // 44 with wire type 2 gives header value (44 << 3) | 2 = 354, which takes
+                    // two varint bytes.
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(44, global::ProtoBuf.WireType.String, dest);
+                    // StartSubItem and EndSubItem wrap the nested Write so the skill goes out
+                    // with its byte length in front, as wire type 2 requires. Every
+                    // StartSubItem needs its matching EndSubItem with the same token.
+                    var tok = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                    Write(item, dest);
+                    global::ProtoBuf.ProtoWriter.EndSubItem(tok, dest);
+                }
+            }
+        }
+        // Unknown fields captured during a read are written after all known fields. Output
+        // order can therefore differ from the order in which the fields were read.
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
+    }
+
+    /// <summary>
     /// Reads a Battle_Unit field by field until the end of its span; obj may be an existing
     /// instance to merge into, or null to create one on first use.
     /// </summary>
@@ -249,13 +645,13 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
         int tmp2 = obj.itemId;
         if (tmp2 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
         }
         int tmp5 = obj.num;
         if (tmp5 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp5, dest);
         }
         // Extension data kept from an earlier Read is written last, after the known fields, so
@@ -302,37 +698,37 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
         long tmp2 = obj.pId;
         if (tmp2 != (long)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(tmp2, dest);
         }
         int tmp5 = obj.partsId;
         if (tmp5 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp5, dest);
         }
         int tmp8 = obj.partsLevel;
         if (tmp8 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp8, dest);
         }
         int tmp11 = obj.partsQuality;
         if (tmp11 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp11, dest);
         }
         bool tmp14 = obj.isAssem;
         if (tmp14 != (bool)false)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(tmp14, dest);
         }
         int tmp17 = obj.exp;
         if (tmp17 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp17, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -389,23 +785,23 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
     {
         // The header is written before the value check, so a value that throws leaves a header
         // already on the stream.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-        case rennotia.PayTypeEnum.Money:
-            ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.Money, dest);
+        case rennotia.PayTypeEnum.FIRST:
+            ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.FIRST, dest);
             break;
-        case rennotia.PayTypeEnum.Diamond:
-            ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.Diamond, dest);
+        case rennotia.PayTypeEnum.FIRSTTIME:
+            ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.FIRSTTIME, dest);
             break;
-        case rennotia.PayTypeEnum.SkillPoint:
-            ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.SkillPoint, dest);
+        case rennotia.PayTypeEnum.CONTINUE:
+            ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.CONTINUE, dest);
             break;
-        case rennotia.PayTypeEnum.ChallengeCount:
-            ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.ChallengeCount, dest);
+        case rennotia.PayTypeEnum.ACCUMUL:
+            ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.ACCUMUL, dest);
             break;
-        case rennotia.PayTypeEnum.PVPTicket:
-            ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.PVPTicket, dest);
+        case rennotia.PayTypeEnum.ACCUMULTIME:
+            ProtoBuf.ProtoWriter.WriteInt32((int)rennotia.PayTypeEnum.ACCUMULTIME, dest);
             break;
         default:
             ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
@@ -423,19 +819,19 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
         switch (wireValue)
         {
         case 1:
-            result = rennotia.PayTypeEnum.Money;
+            result = rennotia.PayTypeEnum.FIRST;
             break;
         case 2:
-            result = rennotia.PayTypeEnum.Diamond;
+            result = rennotia.PayTypeEnum.FIRSTTIME;
             break;
         case 3:
-            result = rennotia.PayTypeEnum.SkillPoint;
+            result = rennotia.PayTypeEnum.CONTINUE;
             break;
         case 4:
-            result = rennotia.PayTypeEnum.ChallengeCount;
+            result = rennotia.PayTypeEnum.ACCUMUL;
             break;
         case 5:
-            result = rennotia.PayTypeEnum.PVPTicket;
+            result = rennotia.PayTypeEnum.ACCUMULTIME;
             break;
         default:
             source.ThrowEnumException(typeof(rennotia.PayTypeEnum), wireValue);
@@ -456,13 +852,13 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
         int tmp2 = obj.tacticsID;
         if (tmp2 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
         }
         int tmp5 = obj.tacticsLevel;
         if (tmp5 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp5, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -507,19 +903,19 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
         int tmp2 = obj.battleUnitID;
         if (tmp2 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
         }
         int tmp5 = obj.unitLevel;
         if (tmp5 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp5, dest);
         }
         int tmp8 = obj.unitNum;
         if (tmp8 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp8, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -569,13 +965,13 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
         int tmp2 = obj.battleUnitID;
         if (tmp2 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
         }
         int tmp5 = obj.unitLevel;
         if (tmp5 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp5, dest);
         }
         // Negative positions are written as plain int32 varints, which take ten bytes on the wire,
@@ -583,25 +979,25 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel
         int tmp8 = obj.xPosition;
         if (tmp8 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp8, dest);
         }
         int tmp11 = obj.zPosition;
         if (tmp11 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp11, dest);
         }
         int tmp14 = obj.battleUnitInstanceID;
         if (tmp14 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp14, dest);
         }
         int tmp17 = obj.health;
         if (tmp17 != (int)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tmp17, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);

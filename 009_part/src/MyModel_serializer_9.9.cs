@@ -210,7 +210,7 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel {
     /// Maps a key from GetKeyImpl to the typed Write overload. The cast assumes value is exactly
     /// the type at that index in knownTypes. An unknown key writes nothing and raises no error.
     /// </summary>
-    protected internal override void Serialize(int key, object value, ProtoBuf.ProtoWriter writer) {
+    protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter writer) {
         switch (key) {
         default:
             return;
@@ -461,7 +461,7 @@ public sealed partial class MyModel_serializer_9 : ProtoBuf.Meta.TypeModel {
     /// An unknown key returns null rather than throwing. The four enum keys (57, 63, 66, 74) go
     /// through helpers because a null object cannot be cast straight to an enum value type.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader reader) {
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader reader) {
         switch (key) {
         default:
             return null;

@@ -1,5 +1,4 @@
-namespace rennotia
-{
+using rennotia;
     using ProtoBuf;
     using ProtoBuf.Meta;
     using System;
@@ -26,17 +25,17 @@ namespace rennotia
             // member needs a case here, in the response writer and in both readers.
             switch (rankingType1)
             {
-                case Ranking_Reward_Req.RankingType.ADVANCED_ARENA:
+                case Ranking_Reward_Req.RankingType.HONNOR:
                     {
                         ProtoWriter.WriteInt32(1, writer);
                         break;
                     }
-                case Ranking_Reward_Req.RankingType.POWER:
+                case Ranking_Reward_Req.RankingType.SEMIAUTOMATIC:
                     {
                         ProtoWriter.WriteInt32(2, writer);
                         break;
                     }
-                case Ranking_Reward_Req.RankingType.SEMIAUTOMATIC:
+                case Ranking_Reward_Req.RankingType.LADDER:
                     {
                         ProtoWriter.WriteInt32(3, writer);
                         break;
@@ -81,17 +80,17 @@ namespace rennotia
                     {
                         case 1:
                             {
-                                rankingType = Ranking_Reward_Req.RankingType.ADVANCED_ARENA;
+                                rankingType = Ranking_Reward_Req.RankingType.HONNOR;
                                 break;
                             }
                         case 2:
                             {
-                                rankingType = Ranking_Reward_Req.RankingType.POWER;
+                                rankingType = Ranking_Reward_Req.RankingType.SEMIAUTOMATIC;
                                 break;
                             }
                         case 3:
                             {
-                                rankingType = Ranking_Reward_Req.RankingType.SEMIAUTOMATIC;
+                                rankingType = Ranking_Reward_Req.RankingType.LADDER;
                                 break;
                             }
                         default:
@@ -155,17 +154,17 @@ namespace rennotia
             Ranking_Reward_Req.RankingType rankingType1 = rankingType;
             switch (rankingType1)
             {
-                case Ranking_Reward_Req.RankingType.ADVANCED_ARENA:
+                case Ranking_Reward_Req.RankingType.HONNOR:
                     {
                         ProtoWriter.WriteInt32(1, writer);
                         break;
                     }
-                case Ranking_Reward_Req.RankingType.POWER:
+                case Ranking_Reward_Req.RankingType.SEMIAUTOMATIC:
                     {
                         ProtoWriter.WriteInt32(2, writer);
                         break;
                     }
-                case Ranking_Reward_Req.RankingType.SEMIAUTOMATIC:
+                case Ranking_Reward_Req.RankingType.LADDER:
                     {
                         ProtoWriter.WriteInt32(3, writer);
                         break;
@@ -226,17 +225,17 @@ namespace rennotia
                         {
                             case 1:
                                 {
-                                    rankingType = Ranking_Reward_Req.RankingType.ADVANCED_ARENA;
+                                    rankingType = Ranking_Reward_Req.RankingType.HONNOR;
                                     break;
                                 }
                             case 2:
                                 {
-                                    rankingType = Ranking_Reward_Req.RankingType.POWER;
+                                    rankingType = Ranking_Reward_Req.RankingType.SEMIAUTOMATIC;
                                     break;
                                 }
                             case 3:
                                 {
-                                    rankingType = Ranking_Reward_Req.RankingType.SEMIAUTOMATIC;
+                                    rankingType = Ranking_Reward_Req.RankingType.LADDER;
                                     break;
                                 }
                             default:
@@ -428,7 +427,7 @@ namespace rennotia
                             SubItemToken token = ProtoReader.StartSubItem(reader);
                             // Passing null gives each entry its own new Semiautomatic_Rank instead
                             // of merging it into an earlier one.
-                            Ranking_Semiautomatic_Res.Semiautomatic_Rank semiautomaticRank = MyModel_serializer_10.Read(null, reader);
+                            Ranking_Semiautomatic_Res.Semiautomatic_Rank semiautomaticRank = MyModel_serializer_10.Read(default(Ranking_Semiautomatic_Res.Semiautomatic_Rank), reader);
                             ProtoReader.EndSubItem(token, reader);
                             semiautomaticRanks1.Add(semiautomaticRank);
                         }
@@ -756,142 +755,142 @@ namespace rennotia
         private static void Write(ResourceEnum value, ProtoWriter writer)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-            // Wire numbers run from 1 to 26 and then jump to 50 for HAND_BOOK, and Read must keep
-            // the same gap. Since 50 is below 128, HAND_BOOK still fits in the single varint byte
+            // Wire numbers run from 1 to 26 and then jump to 50 for ITEM, and Read must keep
+            // the same gap. Since 50 is below 128, ITEM still fits in the single varint byte
             // 0x32.
             switch (value)
             {
-                case ResourceEnum.COIN:
+                case ResourceEnum.GOLD:
                     {
                         ProtoWriter.WriteInt32(1, writer);
                         break;
                     }
-                case ResourceEnum.DMD:
+                case ResourceEnum.STONE:
                     {
                         ProtoWriter.WriteInt32(2, writer);
                         break;
                     }
-                case ResourceEnum.HELL_COIN:
+                case ResourceEnum.OIL:
                     {
                         ProtoWriter.WriteInt32(3, writer);
                         break;
                     }
-                case ResourceEnum.HERO_SOUL:
+                case ResourceEnum.IRON:
                     {
                         ProtoWriter.WriteInt32(4, writer);
                         break;
                     }
-                case ResourceEnum.EVIL:
+                case ResourceEnum.DIAMOND:
                     {
                         ProtoWriter.WriteInt32(5, writer);
                         break;
                     }
-                case ResourceEnum.EVIL_CORE:
+                case ResourceEnum.UNIT:
                     {
                         ProtoWriter.WriteInt32(6, writer);
                         break;
                     }
-                case ResourceEnum.ARENA:
+                case ResourceEnum.BUFF:
                     {
                         ProtoWriter.WriteInt32(7, writer);
                         break;
                     }
-                case ResourceEnum.FREIND_POINT:
+                case ResourceEnum.PARTS:
                     {
                         ProtoWriter.WriteInt32(8, writer);
                         break;
                     }
-                case ResourceEnum.EAT_PIG:
+                case ResourceEnum.PARTS_ASSIGN:
                     {
                         ProtoWriter.WriteInt32(9, writer);
                         break;
                     }
-                case ResourceEnum.STAMINA:
+                case ResourceEnum.RANK:
                     {
                         ProtoWriter.WriteInt32(10, writer);
                         break;
                     }
-                case ResourceEnum.FORCE:
+                case ResourceEnum.EQUIPMENT:
                     {
                         ProtoWriter.WriteInt32(11, writer);
                         break;
                     }
-                case ResourceEnum.ADV_ARENA:
+                case ResourceEnum.EQUIPMENT_PART:
                     {
                         ProtoWriter.WriteInt32(12, writer);
                         break;
                     }
-                case ResourceEnum.TKT_BOX:
+                case ResourceEnum.GIFT:
                     {
                         ProtoWriter.WriteInt32(13, writer);
                         break;
                     }
-                case ResourceEnum.MINER_SCORE:
+                case ResourceEnum.KEY:
                     {
                         ProtoWriter.WriteInt32(14, writer);
                         break;
                     }
-                case ResourceEnum.HOMELAND_REWARD:
+                case ResourceEnum.RAID_TOKEN:
                     {
                         ProtoWriter.WriteInt32(15, writer);
                         break;
                     }
-                case ResourceEnum.CLOUD_TICKET:
+                case ResourceEnum.FLAG_TOKEN:
                     {
                         ProtoWriter.WriteInt32(16, writer);
                         break;
                     }
-                case ResourceEnum.COMPLETE_TEAM:
+                case ResourceEnum.HONOR_TOKEN:
                     {
                         ProtoWriter.WriteInt32(17, writer);
                         break;
                     }
-                case ResourceEnum.BACKFLOW_TASK_INTEGRAL:
+                case ResourceEnum.RANDOM_BOX:
                     {
                         ProtoWriter.WriteInt32(18, writer);
                         break;
                     }
-                case ResourceEnum.GREAT_ISLAND_REWARD_TOP:
+                case ResourceEnum.SIMPLE_ITEM:
                     {
                         ProtoWriter.WriteInt32(19, writer);
                         break;
                     }
-                case ResourceEnum.TEMP_INTIMACY_POINT:
+                case ResourceEnum.UNIT_PIC_PART:
                     {
                         ProtoWriter.WriteInt32(20, writer);
                         break;
                     }
-                case ResourceEnum.TEMP_CAMP_WORSHIP:
+                case ResourceEnum.TREASURE_MAP:
                     {
                         ProtoWriter.WriteInt32(21, writer);
                         break;
                     }
-                case ResourceEnum.INTIMACY_POINT:
+                case ResourceEnum.STAR_MATERIAL:
                     {
                         ProtoWriter.WriteInt32(22, writer);
                         break;
                     }
-                case ResourceEnum.CAMP_WORSHIP:
+                case ResourceEnum.UNIT_PIC:
                     {
                         ProtoWriter.WriteInt32(23, writer);
                         break;
                     }
-                case ResourceEnum.BINGO_DMD:
+                case ResourceEnum.RESOURCE:
                     {
                         ProtoWriter.WriteInt32(24, writer);
                         break;
                     }
-                case ResourceEnum.ADV:
+                case ResourceEnum.STRENGTH:
                     {
                         ProtoWriter.WriteInt32(25, writer);
                         break;
                     }
-                case ResourceEnum.NTF_MINER:
+                case ResourceEnum.LADDER_TOKEN:
                     {
                         ProtoWriter.WriteInt32(26, writer);
                         break;
                     }
-                case ResourceEnum.HAND_BOOK:
+                case ResourceEnum.ITEM:
                     {
                         ProtoWriter.WriteInt32(50, writer);
                         break;
@@ -914,107 +913,107 @@ namespace rennotia
             {
                 case 1:
                     {
-                        return ResourceEnum.COIN;
+                        return ResourceEnum.GOLD;
                     }
                 case 2:
                     {
-                        return ResourceEnum.DMD;
+                        return ResourceEnum.STONE;
                     }
                 case 3:
                     {
-                        return ResourceEnum.HELL_COIN;
+                        return ResourceEnum.OIL;
                     }
                 case 4:
                     {
-                        return ResourceEnum.HERO_SOUL;
+                        return ResourceEnum.IRON;
                     }
                 case 5:
                     {
-                        return ResourceEnum.EVIL;
+                        return ResourceEnum.DIAMOND;
                     }
                 case 6:
                     {
-                        return ResourceEnum.EVIL_CORE;
+                        return ResourceEnum.UNIT;
                     }
                 case 7:
                     {
-                        return ResourceEnum.ARENA;
+                        return ResourceEnum.BUFF;
                     }
                 case 8:
                     {
-                        return ResourceEnum.FREIND_POINT;
+                        return ResourceEnum.PARTS;
                     }
                 case 9:
                     {
-                        return ResourceEnum.EAT_PIG;
+                        return ResourceEnum.PARTS_ASSIGN;
                     }
                 case 10:
                     {
-                        return ResourceEnum.STAMINA;
+                        return ResourceEnum.RANK;
                     }
                 case 11:
                     {
-                        return ResourceEnum.FORCE;
+                        return ResourceEnum.EQUIPMENT;
                     }
                 case 12:
                     {
-                        return ResourceEnum.ADV_ARENA;
+                        return ResourceEnum.EQUIPMENT_PART;
                     }
                 case 13:
                     {
-                        return ResourceEnum.TKT_BOX;
+                        return ResourceEnum.GIFT;
                     }
                 case 14:
                     {
-                        return ResourceEnum.MINER_SCORE;
+                        return ResourceEnum.KEY;
                     }
                 case 15:
                     {
-                        return ResourceEnum.HOMELAND_REWARD;
+                        return ResourceEnum.RAID_TOKEN;
                     }
                 case 16:
                     {
-                        return ResourceEnum.CLOUD_TICKET;
+                        return ResourceEnum.FLAG_TOKEN;
                     }
                 case 17:
                     {
-                        return ResourceEnum.COMPLETE_TEAM;
+                        return ResourceEnum.HONOR_TOKEN;
                     }
                 case 18:
                     {
-                        return ResourceEnum.BACKFLOW_TASK_INTEGRAL;
+                        return ResourceEnum.RANDOM_BOX;
                     }
                 case 19:
                     {
-                        return ResourceEnum.GREAT_ISLAND_REWARD_TOP;
+                        return ResourceEnum.SIMPLE_ITEM;
                     }
                 case 20:
                     {
-                        return ResourceEnum.TEMP_INTIMACY_POINT;
+                        return ResourceEnum.UNIT_PIC_PART;
                     }
                 case 21:
                     {
-                        return ResourceEnum.TEMP_CAMP_WORSHIP;
+                        return ResourceEnum.TREASURE_MAP;
                     }
                 case 22:
                     {
-                        return ResourceEnum.INTIMACY_POINT;
+                        return ResourceEnum.STAR_MATERIAL;
                     }
                 case 23:
                     {
-                        return ResourceEnum.CAMP_WORSHIP;
+                        return ResourceEnum.UNIT_PIC;
                     }
                 case 24:
                     {
-                        return ResourceEnum.BINGO_DMD;
+                        return ResourceEnum.RESOURCE;
                     }
                 case 25:
                     {
-                        return ResourceEnum.ADV;
+                        return ResourceEnum.STRENGTH;
                     }
                 case 26:
                     {
-                        return ResourceEnum.NTF_MINER;
+                        return ResourceEnum.LADDER_TOKEN;
                     }
                 default:
                     {
@@ -1022,7 +1021,7 @@ namespace rennotia
                         // other number throws.
                         if (num == 50)
                         {
-                            return ResourceEnum.HAND_BOOK;
+                            return ResourceEnum.ITEM;
                         }
                         reader.ThrowEnumException(typeof(ResourceEnum), num);
                         return default(ResourceEnum);
@@ -1047,4 +1046,3 @@ namespace rennotia
             ProtoWriter.AppendExtensionData(obj, writer);
         }
     }
-}

@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace rennotia
-{
 
     public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeModel
     {
@@ -83,7 +81,7 @@ namespace rennotia
                 // -1 is sign-extended to 64 bits and takes ten bytes after the header.
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -91,7 +89,7 @@ namespace rennotia
                 int value = obj.unitLevel;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -99,7 +97,7 @@ namespace rennotia
                 int value = obj.storageNum;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -107,7 +105,7 @@ namespace rennotia
                 int value = obj.campID;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -115,7 +113,7 @@ namespace rennotia
                 int value = obj.type;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -123,7 +121,7 @@ namespace rennotia
                 int value = obj.subType;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -131,7 +129,7 @@ namespace rennotia
                 int value = obj.cannonType;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -139,7 +137,7 @@ namespace rennotia
                 int value = obj.modelAmount;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -147,7 +145,7 @@ namespace rennotia
                 int value = obj.effectID;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -155,7 +153,7 @@ namespace rennotia
                 int value = obj.nameInCh;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -163,7 +161,7 @@ namespace rennotia
                 int value = obj.nameInEn;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -189,7 +187,7 @@ namespace rennotia
                 int value = obj.health;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -197,7 +195,7 @@ namespace rennotia
                 int value = obj.attackDamage;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -207,7 +205,7 @@ namespace rennotia
                 {
                     // From field 16 on, the header needs two bytes: (16 << 3) | 0 = 128, which is
                     // past the single-byte varint range of 0 to 127.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -215,7 +213,7 @@ namespace rennotia
                 int value = obj.sideArmor;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -386,7 +384,7 @@ namespace rennotia
                 int value = obj.rewardPower;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(38, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(38, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -410,7 +408,7 @@ namespace rennotia
                 int value = obj.classLevel;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(41, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(41, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -418,7 +416,7 @@ namespace rennotia
                 int value = obj.starLevel;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(42, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(42, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -427,7 +425,7 @@ namespace rennotia
                 // Only true is written, as varint 1. False is left out.
                 if (value != default(bool))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(43, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(43, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(value, dest);
                 }
             }
@@ -705,7 +703,7 @@ namespace rennotia
                 int value = obj.itemId;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -713,7 +711,7 @@ namespace rennotia
                 int value = obj.num;
                 if (value != default(int))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -722,5 +720,4 @@ namespace rennotia
         }
     }
 
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

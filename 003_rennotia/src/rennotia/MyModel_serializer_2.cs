@@ -1,7 +1,5 @@
 using System;
 
-namespace rennotia
-{
     public sealed partial class MyModel_serializer_2 : global::ProtoBuf.Meta.TypeModel
     {
         private static void Write(rennotia.Black_Technology_List_Req instance, global::ProtoBuf.ProtoWriter dest)
@@ -65,7 +63,7 @@ namespace rennotia
                         rennotia.Black_Technology_Info nestedVal = tmp[i];
                         // Each element gets its own key and length prefix rather than one packed
                         // block. For field 2 the key is 0x12 (2 << 3 | 2).
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.SubMessage, dest);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
                         // StartSubItem reserves the length prefix and EndSubItem patches it in.
                         // The two calls must stay paired around the nested Write or the output is
                         // corrupt.
@@ -82,7 +80,7 @@ namespace rennotia
                     for (int i = 0, count = tmp.Count; i < count; i++)
                     {
                         rennotia.Item nestedVal = tmp[i];
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.SubMessage, dest);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
                         global::ProtoBuf.SubItemToken token0 = global::ProtoBuf.ProtoWriter.StartSubItem(nestedVal, dest);
                         Write(nestedVal, dest);
                         global::ProtoBuf.ProtoWriter.EndSubItem(token0, dest);
@@ -573,7 +571,7 @@ namespace rennotia
                     for (int i = 0, count = tmp.Count; i < count; i++)
                     {
                         rennotia.Battle_Unit_Start_Mes nestedVal = tmp[i];
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.SubMessage, dest);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
                         global::ProtoBuf.SubItemToken token0 = global::ProtoBuf.ProtoWriter.StartSubItem(nestedVal, dest);
                         Write(nestedVal, dest);
                         global::ProtoBuf.ProtoWriter.EndSubItem(token0, dest);
@@ -831,4 +829,3 @@ namespace rennotia
             return instance;
         }
     }
-}

@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS1573, CS0612, CS3021, IDE1006
-namespace rennotia
-{
 
     public sealed partial class MyModel_serializer_7 : global::ProtoBuf.Meta.TypeModel
     {
@@ -160,7 +158,7 @@ namespace rennotia
         
         /// <summary>
         /// The mail id is required and always written; the mail type is written only when it is not
-        /// GlobalMail.
+        /// SYSTEM.
         /// </summary>
         private static void Write(rennotia.Mail_Get_Content_Req instance, global::ProtoBuf.ProtoWriter dest)
         {
@@ -175,9 +173,9 @@ namespace rennotia
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
             val = instance.mailTypeEnum;
-            // GlobalMail is the declared default for this member, so it is left off the wire; a
-            // reader that sees no field 2 keeps the GlobalMail value set by the field initializer.
-            if(val == global::rennotia.MailTypeEnum.GlobalMail)
+            // SYSTEM is the declared default for this member, so it is left off the wire; a
+            // reader that sees no field 2 keeps the SYSTEM value set by the field initializer.
+            if(val == global::rennotia.MailTypeEnum.SYSTEM)
             {
         
                 
@@ -187,19 +185,19 @@ namespace rennotia
             {
         
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-                // The case for GlobalMail can never run here because the branch above already
+                // The case for SYSTEM can never run here because the branch above already
                 // skips it; it keeps the enum-to-wire mapping complete and matching the one in
                 // Read.
                 switch(val)
                 {
-                    case global::rennotia.MailTypeEnum.GlobalMail:
+                    case global::rennotia.MailTypeEnum.SYSTEM:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case global::rennotia.MailTypeEnum.PersonalMail:
+                    case global::rennotia.MailTypeEnum.PLAYER:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     default:
-                        // Any enum value other than GlobalMail or PersonalMail, such as a value
+                        // Any enum value other than SYSTEM or PLAYER, such as a value
                         // cast from an int, has no wire mapping and throws here rather than being
                         // written.
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
@@ -228,14 +226,14 @@ namespace rennotia
                     case 2:
         
                         if(instance == null) { instance = new global::rennotia.Mail_Get_Content_Req(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                        // Wire value 1 maps to GlobalMail and 2 to PersonalMail; any other number
+                        // Wire value 1 maps to SYSTEM and 2 to PLAYER; any other number
                         // throws, so an older reader rejects a message carrying a newer enum value
                         // instead of keeping it as unknown data.
                         int enumValue = source.ReadInt32();
                         switch (enumValue)
                         {
-                            case 1: f_2_mailTypeEnum = global::rennotia.MailTypeEnum.GlobalMail; break;
-                            case 2: f_2_mailTypeEnum = global::rennotia.MailTypeEnum.PersonalMail; break;
+                            case 1: f_2_mailTypeEnum = global::rennotia.MailTypeEnum.SYSTEM; break;
+                            case 2: f_2_mailTypeEnum = global::rennotia.MailTypeEnum.PLAYER; break;
                             default: source.ThrowEnumException(typeof(global::rennotia.MailTypeEnum), enumValue); break;
                         }
                         // A repeated field 2 simply overwrites the earlier value, so the last
@@ -353,9 +351,9 @@ namespace rennotia
             }
         
             val = instance.mailTypeEnum;
-            // GlobalMail is the default and is not written; the field initializer restores it on
+            // SYSTEM is the default and is not written; the field initializer restores it on
             // read.
-            if(val == global::rennotia.MailTypeEnum.GlobalMail)
+            if(val == global::rennotia.MailTypeEnum.SYSTEM)
             {
         
                 
@@ -367,10 +365,10 @@ namespace rennotia
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                 switch(val)
                 {
-                    case global::rennotia.MailTypeEnum.GlobalMail:
+                    case global::rennotia.MailTypeEnum.SYSTEM:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case global::rennotia.MailTypeEnum.PersonalMail:
+                    case global::rennotia.MailTypeEnum.PLAYER:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     default:
@@ -446,13 +444,13 @@ namespace rennotia
                     case 7:
         
                         if(instance == null) { instance = new global::rennotia.Mail_Get_Content_Res(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                        // Wire value 1 is GlobalMail and 2 is PersonalMail, the same mapping Write
+                        // Wire value 1 is SYSTEM and 2 is PLAYER, the same mapping Write
                         // uses for field 7.
                         int enumValue = source.ReadInt32();
                         switch (enumValue)
                         {
-                            case 1: f_7_mailTypeEnum = global::rennotia.MailTypeEnum.GlobalMail; break;
-                            case 2: f_7_mailTypeEnum = global::rennotia.MailTypeEnum.PersonalMail; break;
+                            case 1: f_7_mailTypeEnum = global::rennotia.MailTypeEnum.SYSTEM; break;
+                            case 2: f_7_mailTypeEnum = global::rennotia.MailTypeEnum.PLAYER; break;
                             default: source.ThrowEnumException(typeof(global::rennotia.MailTypeEnum), enumValue); break;
                         }
                         instance.mailTypeEnum = f_7_mailTypeEnum;
@@ -475,7 +473,7 @@ namespace rennotia
         }
         
         /// <summary>
-        /// The message has a single field; when the type is GlobalMail nothing but any kept unknown
+        /// The message has a single field; when the type is SYSTEM nothing but any kept unknown
         /// fields is written, so the body can be zero bytes long.
         /// </summary>
         private static void Write(rennotia.Mail_Get_List_Req instance, global::ProtoBuf.ProtoWriter dest)
@@ -487,7 +485,7 @@ namespace rennotia
         
             global::rennotia.MailTypeEnum val;
             val = instance.mailTypeEnum;
-            if(val == global::rennotia.MailTypeEnum.GlobalMail)
+            if(val == global::rennotia.MailTypeEnum.SYSTEM)
             {
         
                 
@@ -499,10 +497,10 @@ namespace rennotia
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch(val)
                 {
-                    case global::rennotia.MailTypeEnum.GlobalMail:
+                    case global::rennotia.MailTypeEnum.SYSTEM:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case global::rennotia.MailTypeEnum.PersonalMail:
+                    case global::rennotia.MailTypeEnum.PLAYER:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     default:
@@ -526,12 +524,12 @@ namespace rennotia
                     case 1:
         
                         if(instance == null) { instance = new global::rennotia.Mail_Get_List_Req(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                        // Wire value 1 is GlobalMail and 2 is PersonalMail; other numbers throw.
+                        // Wire value 1 is SYSTEM and 2 is PLAYER; other numbers throw.
                         int enumValue = source.ReadInt32();
                         switch (enumValue)
                         {
-                            case 1: f_1_mailTypeEnum = global::rennotia.MailTypeEnum.GlobalMail; break;
-                            case 2: f_1_mailTypeEnum = global::rennotia.MailTypeEnum.PersonalMail; break;
+                            case 1: f_1_mailTypeEnum = global::rennotia.MailTypeEnum.SYSTEM; break;
+                            case 2: f_1_mailTypeEnum = global::rennotia.MailTypeEnum.PLAYER; break;
                             default: source.ThrowEnumException(typeof(global::rennotia.MailTypeEnum), enumValue); break;
                         }
                         instance.mailTypeEnum = f_1_mailTypeEnum;
@@ -598,7 +596,7 @@ namespace rennotia
         
             // Field 3 is written after the list, but the reader accepts fields in any order.
             val = instance.mailTypeEnum;
-            if(val == global::rennotia.MailTypeEnum.GlobalMail)
+            if(val == global::rennotia.MailTypeEnum.SYSTEM)
             {
         
                 
@@ -610,10 +608,10 @@ namespace rennotia
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 switch(val)
                 {
-                    case global::rennotia.MailTypeEnum.GlobalMail:
+                    case global::rennotia.MailTypeEnum.SYSTEM:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case global::rennotia.MailTypeEnum.PersonalMail:
+                    case global::rennotia.MailTypeEnum.PLAYER:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     default:
@@ -677,13 +675,13 @@ namespace rennotia
                     case 3:
         
                         if(instance == null) { instance = new global::rennotia.Mail_Get_List_Res(); global::ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                        // Same mapping as the other mail messages: 1 is GlobalMail, 2 is
-                        // PersonalMail, anything else throws.
+                        // Same mapping as the other mail messages: 1 is SYSTEM, 2 is
+                        // PLAYER, anything else throws.
                         int enumValue = source.ReadInt32();
                         switch (enumValue)
                         {
-                            case 1: f_3_mailTypeEnum = global::rennotia.MailTypeEnum.GlobalMail; break;
-                            case 2: f_3_mailTypeEnum = global::rennotia.MailTypeEnum.PersonalMail; break;
+                            case 1: f_3_mailTypeEnum = global::rennotia.MailTypeEnum.SYSTEM; break;
+                            case 2: f_3_mailTypeEnum = global::rennotia.MailTypeEnum.PLAYER; break;
                             default: source.ThrowEnumException(typeof(global::rennotia.MailTypeEnum), enumValue); break;
                         }
                         instance.mailTypeEnum = f_3_mailTypeEnum;
@@ -972,5 +970,4 @@ namespace rennotia
             return instance;
         }
     }
-}
 #pragma warning restore CS1591, CS1573, CS0612, CS3021, IDE1006

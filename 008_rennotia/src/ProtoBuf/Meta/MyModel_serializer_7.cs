@@ -1,5 +1,6 @@
-namespace ProtoBuf.Meta {
     using System;
+    using ProtoBuf;
+    using ProtoBuf.Meta;
     
     
     public sealed partial class MyModel_serializer_7 : ProtoBuf.Meta.TypeModel {
@@ -55,7 +56,7 @@ namespace ProtoBuf.Meta {
             if((object)value.GetType() != (object)typeof(global::rennotia.LS2C_Create_Account_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.LS2C_Create_Account_Res), value.GetType());
             int num;
             num = value.errorCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             // Extension data goes last, after the known fields, so that unknown fields captured by
             // Read are sent back out.
@@ -92,7 +93,7 @@ namespace ProtoBuf.Meta {
             if((object)value.GetType() != (object)typeof(global::rennotia.LS2C_Login_Announcement_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.LS2C_Login_Announcement_Res), value.GetType());
             int num;
             num = value.errorCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             string propvalue = value.announcement;
             if (propvalue != null && propvalue != "") {
@@ -136,11 +137,11 @@ namespace ProtoBuf.Meta {
             if((object)value.GetType() != (object)typeof(global::rennotia.LS2C_Login_Challenge_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.LS2C_Login_Challenge_Res), value.GetType());
             int num;
             num = value.errorCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             bool boolval = value.requireVerifyCode;
             if (boolval) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(boolval, dest);
             }
             byte[] bytesval = value.salt;
@@ -198,7 +199,7 @@ namespace ProtoBuf.Meta {
             if((object)value.GetType() != (object)typeof(global::rennotia.LS2C_Login_Challenge_Verify_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.LS2C_Login_Challenge_Verify_Res), value.GetType());
             int num;
             num = value.errorCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             byte[] bytesval = value.salt;
             if (bytesval != null) {
@@ -250,7 +251,7 @@ namespace ProtoBuf.Meta {
             if((object)value.GetType() != (object)typeof(global::rennotia.LS2C_Login_Proof_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.LS2C_Login_Proof_Res), value.GetType());
             int num;
             num = value.errorCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             byte[] bytesval = value.m2;
             if (bytesval != null) {
@@ -259,7 +260,7 @@ namespace ProtoBuf.Meta {
             }
             int i = value.accountID;
             if (i != (int)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(i, dest);
             }
             // Each server is written as its own field-4 entry rather than as a single packed
@@ -337,7 +338,7 @@ namespace ProtoBuf.Meta {
             if((object)value.GetType() != (object)typeof(global::rennotia.LS2C_Login_Proof_Res.LoginGameServer)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.LS2C_Login_Proof_Res.LoginGameServer), value.GetType());
             int num;
             num = value.id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             string propvalue = value.name;
             if (propvalue != null) {
@@ -352,37 +353,37 @@ namespace ProtoBuf.Meta {
             int num1;
             num1 = value.port;
             if (num1 != (int)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
             }
             int num2;
             num2 = value.loginState;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
             int num3;
             num3 = value.recommendState;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
             bool boolval = value.isNew;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(boolval, dest);
             global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum serverType = value.serverType;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             // The enum is mapped explicitly to wire numbers 0 to 3, so the numbers on the wire do
             // not depend on the C# enum's underlying values. These cases must stay in step with
             // the reader below and with the standalone enum Write and Read. Any other value throws
             // before a number is written, leaving the field header without a value.
             switch (serverType) {
-                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_COMMON:
+                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.DEFEND:
                     ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_GOOD:
+                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.IDLE:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_BAD:
+                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.CROWD:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_MAINTENANCE:
+                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.FULL:
                     ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:
@@ -436,10 +437,10 @@ namespace ProtoBuf.Meta {
                             // newer peer therefore fails the whole message instead of being kept.
                             int enumValue = source.ReadInt32();
                             switch (enumValue) {
-                                case 0: tmpEnum = global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_COMMON; break;
-                                case 1: tmpEnum = global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_GOOD; break;
-                                case 2: tmpEnum = global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_BAD; break;
-                                case 3: tmpEnum = global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_MAINTENANCE; break;
+                                case 0: tmpEnum = global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.DEFEND; break;
+                                case 1: tmpEnum = global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.IDLE; break;
+                                case 2: tmpEnum = global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.CROWD; break;
+                                case 3: tmpEnum = global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.FULL; break;
                                 default: source.ThrowEnumException(typeof(global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum), enumValue); break;
                             }
                         }
@@ -459,18 +460,18 @@ namespace ProtoBuf.Meta {
         /// LoginGameServer.
         /// </summary>
         private static void Write(global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum value, global::ProtoBuf.ProtoWriter dest) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             switch (value) {
-                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_COMMON:
+                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.DEFEND:
                     ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_GOOD:
+                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.IDLE:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_BAD:
+                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.CROWD:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_MAINTENANCE:
+                case global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.FULL:
                     ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:
@@ -485,10 +486,10 @@ namespace ProtoBuf.Meta {
         private static global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum Read(global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum value, global::ProtoBuf.ProtoReader source) {
             int num = source.ReadInt32();
             switch (num) {
-                case 0: return global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_COMMON;
-                case 1: return global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_GOOD;
-                case 2: return global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_BAD;
-                case 3: return global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.SERVER_TYPE_MAINTENANCE;
+                case 0: return global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.DEFEND;
+                case 1: return global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.IDLE;
+                case 2: return global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.CROWD;
+                case 3: return global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.FULL;
                 default: source.ThrowEnumException(typeof(global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum), num); return default(global::rennotia.LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum);
             }
         }
@@ -500,11 +501,11 @@ namespace ProtoBuf.Meta {
             if((object)value.GetType() != (object)typeof(global::rennotia.Login_Res)) TypeModel.ThrowUnexpectedSubtype(typeof(global::rennotia.Login_Res), value.GetType());
             int num;
             num = value.errorCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             int i = value.userId;
             if (i != (int)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(i, dest);
             }
             string propvalue = value.sessionKey;
@@ -515,7 +516,7 @@ namespace ProtoBuf.Meta {
             int num1;
             num1 = value.serverId;
             if (num1 != (int)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
             }
             string propvalue1 = value.version;
@@ -528,5 +529,4 @@ namespace ProtoBuf.Meta {
     
     }
     
-}
 #pragma warning restore CS0612, CS0618, CS1591, CS3021, IDE0079, IDE1006
