@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GUIArena;
+using static GUIArena;
 
 public class ArenaData : GameData
 {

@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-using Rotorz.Tile;
-using NetEntityEnum = sg.GameEntity.EType;
-using jse = sg.Game_land_patch_info;
 using rennotia;
 using CodeStage.AntiCheat.ObscuredTypes;
-using Cross;
 
 public class ArmyData : GameData
 {
@@ -94,7 +90,7 @@ public class ArmyData : GameData
         return result;
     }
 
-    public bool IsRunoutoffTroops(sg.DicBattleUnit buttleUnit)
+    public bool IsRunoutoffTroops(rennotia.DicBattleUnit buttleUnit)
     {
         return IsRunoutTroops(buttleUnit.costTroops);
     }
@@ -164,13 +160,13 @@ public class ArmyData : GameData
     /// finished or with no units are never created, but an existing entry is kept and updated.
     /// Entries the player is editing by hand always survive, even when the snapshot omits them.
     /// </summary>
-    public void SetBattleUnitProduceUpdate(List<sg.Player_Queue_Res.Player_Battle_Unit_Queue> list)
+    public void SetBattleUnitProduceUpdate(List<rennotia.Player_Queue_Res.Player_Battle_Unit_Queue> list)
     {
         if (list.Count > 0)
         {
             List<int> recordedBuildings = new List<int>();
             List<SingleBattleUnitProduce> newList = new List<SingleBattleUnitProduce>();
-            foreach (sg.Player_Queue_Res.Player_Battle_Unit_Queue data in list)
+            foreach (rennotia.Player_Queue_Res.Player_Battle_Unit_Queue data in list)
             {
                 SingleBattleUnitProduce produce = listBattleUnitProduce.Find(f => f.produceData.battleUnitID == data.battleUnitID && f.produceData.buildingID == data.buildingID);
                 if (produce == null && (data.isFinished || data.produceNum < 1))
@@ -536,7 +532,7 @@ public class ArmyData : GameData
                         battleUnitUpgradeData.ClearTimer();
                     }
 
-                    sg.Player_Queue_Res.Battle_Unit_Update update = new sg.Player_Queue_Res.Battle_Unit_Update();
+                    rennotia.Player_Queue_Res.Battle_Unit_Update update = new rennotia.Player_Queue_Res.Battle_Unit_Update();
                     update.battleUnitID = res.battleUnitID;
                     update.unitLevel = res.unitLevel;
                     // Server times are in milliseconds. UpdateTimer divides by 1000.
@@ -575,7 +571,7 @@ public class ArmyData : GameData
     /// Applies the server's upgrade queue. Null means no upgrade is running: the unit center drops
     /// back to normal only when it is built and shown as producing.
     /// </summary>
-    public void setBattleUnitUpgradeUpdate(sg.Player_Queue_Res.Battle_Unit_Update res)
+    public void setBattleUnitUpgradeUpdate(rennotia.Player_Queue_Res.Battle_Unit_Update res)
     {
         if (battleUnitUpgradeData != null)
         {
@@ -747,7 +743,7 @@ public class ArmyData : GameData
         return total;
     }
 
-    public void SetBattleUnitModelJustProduced(sg.DicBattleUnit dicButtleUnit, int unitNum, BuildingControl building = null)
+    public void SetBattleUnitModelJustProduced(rennotia.DicBattleUnit dicButtleUnit, int unitNum, BuildingControl building = null)
     {
         if (dicButtleUnit == null)
         {
@@ -855,7 +851,7 @@ public class ArmyData : GameData
             }
         }
 
-        NetSender.Instance.Item_Accelerate_Use(buildingID, itemID, itemNum, sg.Item_Accelerate_Use_Req.Accelerate_Type.TYPE_UNIT_PRODUCE, delegate(Packet pak)
+        NetSender.Instance.Item_Accelerate_Use(buildingID, itemID, itemNum, rennotia.Item_Accelerate_Use_Req.Accelerate_Type.TYPE_UNIT_PRODUCE, delegate(Packet pak)
         {
             GUIRadar.Instance.Hide();
             Item_Accelerate_Use_Res res = (Item_Accelerate_Use_Res)pak.data;
@@ -866,13 +862,13 @@ public class ArmyData : GameData
                     Player_Queue_Res queueRes = (Player_Queue_Res)p.data;
                     if (queueRes.errorCode == 10000)
                     {
-                        List<sg.Player_Queue_Res.Player_Battle_Unit_Queue> queues = queueRes.roleBattleUnitList;
+                        List<rennotia.Player_Queue_Res.Player_Battle_Unit_Queue> queues = queueRes.roleBattleUnitList;
                         foreach (SingleBattleUnitProduce produce in tempList)
                         {
                             // After the speed-up the queue is fetched again. Units missing from it
                             // are treated as all produced; if fewer remain, only the difference is
                             // shown as produced.
-                            sg.Player_Queue_Res.Player_Battle_Unit_Queue remaining = queues.Find(u => u.buildingID == produce.produceData.buildingID && u.battleUnitID == produce.produceData.battleUnitID);
+                            rennotia.Player_Queue_Res.Player_Battle_Unit_Queue remaining = queues.Find(u => u.buildingID == produce.produceData.buildingID && u.battleUnitID == produce.produceData.battleUnitID);
                             if (remaining == null)
                             {
                                 Instance.SetBattleUnitModelJustProduced(produce.dicBattlUnit, produce.produceData.produceNum, produce.SingleBuildingData.buildingModel);
@@ -904,7 +900,7 @@ public class ArmyData : GameData
     /// Listed as useless when the unit needs a building level above 100 or belongs to another camp.
     /// An elite unit (isAdmix not 0) is never useless.
     /// </summary>
-    public static bool IsMatchUseless(sg.DicBattleUnit db)
+    public static bool IsMatchUseless(rennotia.DicBattleUnit db)
     {
         if (db.requireBuildingLevel > 100 || db.campID != (int)PlayerData.Instance.playerRoleBase.campId)
         {
@@ -917,12 +913,12 @@ public class ArmyData : GameData
     /// Replaces the owned list with the server's list. Existing wrapper objects are reused, so
     /// cached data and references held elsewhere stay valid. An empty list clears all owned units.
     /// </summary>
-    public void SetPlayerBattleUnitsOwnedUpdate(List<sg.Battle_Unit> list)
+    public void SetPlayerBattleUnitsOwnedUpdate(List<rennotia.Battle_Unit> list)
     {
         List<BattleUnitEncapsulationData> newList = new List<BattleUnitEncapsulationData>();
         if (list.Count > 0)
         {
-            foreach (sg.Battle_Unit temp in list)
+            foreach (rennotia.Battle_Unit temp in list)
             {
                 BattleUnitEncapsulationData unit = listPlayerBattleUnitOwned.Find(f => f.battleUnitId == temp.battleUnitID);
                 if (unit == null)
@@ -983,9 +979,9 @@ public class ArmyData : GameData
     /// Merges by the pair of unit and building. Unlocked units are only added or updated here,
     /// never removed.
     /// </summary>
-    public void SetUnlockedBattleUnitUpdate(List<sg.Player_Battle_Unit_Res.Battle_Unit_Building_Mes> list)
+    public void SetUnlockedBattleUnitUpdate(List<rennotia.Player_Battle_Unit_Res.Battle_Unit_Building_Mes> list)
     {
-        foreach (sg.Player_Battle_Unit_Res.Battle_Unit_Building_Mes mes in list)
+        foreach (rennotia.Player_Battle_Unit_Res.Battle_Unit_Building_Mes mes in list)
         {
             BattleUnitEncapsulationData unit = GetUnlockedBattleUnitData(mes.battleUnitID, mes.buildingID);
             if (unit == null)
@@ -1003,10 +999,10 @@ public class ArmyData : GameData
     /// <summary>
     /// The locked list is always replaced in full.
     /// </summary>
-    public void SetLockedBattleUnitUpdate(List<sg.Player_Battle_Unit_Res.Battle_Unit_Building_Mes> list)
+    public void SetLockedBattleUnitUpdate(List<rennotia.Player_Battle_Unit_Res.Battle_Unit_Building_Mes> list)
     {
         listLockedBattleUnitData.Clear();
-        foreach (sg.Player_Battle_Unit_Res.Battle_Unit_Building_Mes mes in list)
+        foreach (rennotia.Player_Battle_Unit_Res.Battle_Unit_Building_Mes mes in list)
         {
             BattleUnitEncapsulationData unit = new BattleUnitEncapsulationData(mes);
             listLockedBattleUnitData.Add(unit);
@@ -1589,7 +1585,7 @@ public class ArmyData : GameData
     {
         public TimeManager.Timer produceTimer;
 		public bool isNeedTimerRecord;
-        public sg.Player_Queue_Res.Player_Battle_Unit_Queue produceData;
+        public rennotia.Player_Queue_Res.Player_Battle_Unit_Queue produceData;
         public float leftTime;
         public float lastProduceReqTime;
         public DicBattleUnit dicBattlUnit;
@@ -1932,9 +1928,9 @@ public class ArmyData : GameData
     public class BattleUnitUpgradeData
     {
         public TimeManager.Timer upgradeTimer;
-        public sg.Player_Queue_Res.Battle_Unit_Update upgradeData;
+        public rennotia.Player_Queue_Res.Battle_Unit_Update upgradeData;
         public float leftTime;
-        public sg.DicBattleUnit currDicBattleUnit;
+        public rennotia.DicBattleUnit currDicBattleUnit;
         public bool canHelp;
 
         /// <summary>
@@ -2154,7 +2150,7 @@ public class ArmyData : GameData
 			
 			BuildingControl tmpBuilding = BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.UnitCenter);
 
-            NetSender.Instance.Item_Accelerate_Use(tmpBuilding.buildingData.buildingID, itemID, itemNum, sg.Item_Accelerate_Use_Req.Accelerate_Type.TYPE_UNIT_UPDATE, delegate(Packet pak) 
+            NetSender.Instance.Item_Accelerate_Use(tmpBuilding.buildingData.buildingID, itemID, itemNum, rennotia.Item_Accelerate_Use_Req.Accelerate_Type.TYPE_UNIT_UPDATE, delegate(Packet pak) 
             {
                 GUIRadar.Instance.Hide();
                 Item_Accelerate_Use_Res p = (Item_Accelerate_Use_Res)pak.data;
@@ -2216,20 +2212,20 @@ public class ArmyData : GameData
         public int subType;
         public int storageNum;//unit's storage number
         
-        public sg.Battle_Unit sgUnitInfo = null;
-        public sg.Player_Battle_Unit_Res.Battle_Unit_Building_Mes unitMesData;
+        public rennotia.Battle_Unit sgUnitInfo = null;
+        public rennotia.Player_Battle_Unit_Res.Battle_Unit_Building_Mes unitMesData;
         private BattleUnitData unitData;
-        private sg.DicBattleUnit dicBattleUnit;
-        private sg.DicBattleUnitClassInfo dicClassInfo;
-        private sg.DicBattleUnitStarInfo dicBattleUnitStarInfo;
+        private rennotia.DicBattleUnit dicBattleUnit;
+        private rennotia.DicBattleUnitClassInfo dicClassInfo;
+        private rennotia.DicBattleUnitStarInfo dicBattleUnitStarInfo;
         private UnitClassStarInfo mClassStarInfo = null;
-        private sg.DicBattleUnitLSEffect _StarLevelEffect;
+        private rennotia.DicBattleUnitLSEffect _StarLevelEffect;
         private NetManager.RevCallBack mCallback;
         private BattleUnitDataElite _Elite;
 
         private bool _IsNeedFromSever;
 
-        public BattleUnitEncapsulationData(sg.DicBattleUnit dicb)
+        public BattleUnitEncapsulationData(rennotia.DicBattleUnit dicb)
         {
             sgUnitInfo = null;
             dicBattleUnit = dicb;
@@ -2240,7 +2236,7 @@ public class ArmyData : GameData
             storageNum = 0;
         }
 
-        public BattleUnitEncapsulationData(sg.Battle_Unit sg)
+        public BattleUnitEncapsulationData(rennotia.Battle_Unit sg)
         {
             sgUnitInfo = sg;
 
@@ -2250,7 +2246,7 @@ public class ArmyData : GameData
             storageNum = sg.storageNum;
         }
 
-        public BattleUnitEncapsulationData(sg.Player_Battle_Unit_Res.Battle_Unit_Building_Mes data)
+        public BattleUnitEncapsulationData(rennotia.Player_Battle_Unit_Res.Battle_Unit_Building_Mes data)
         {
             unitMesData = data;
             battleUnitId = data.battleUnitID;
@@ -2390,7 +2386,7 @@ public class ArmyData : GameData
             }
         }
 
-        public sg.DicBattleUnit DicBattleUnitData
+        public rennotia.DicBattleUnit DicBattleUnitData
         {
             get
             {
@@ -2487,7 +2483,7 @@ public class ArmyData : GameData
             }
         }
 
-        public void UpdateSG(sg.Battle_Unit data)
+        public void UpdateSG(rennotia.Battle_Unit data)
         {
             unitData = null;
             // A null message zeroes storage but keeps the last server data.
@@ -2514,7 +2510,7 @@ public class ArmyData : GameData
 			DicBattleUnit dic4lv = LocalConfigManager.Instance.GetDicBattleUnitByID(battleUnitId, Mathf.Clamp (level + 1, 1, TopLevel));
 			BattleUnitEncapsulationData unit = new BattleUnitEncapsulationData(dic4lv);
 
-			sg.Player_Battle_Unit_Res.Battle_Unit_Building_Mes mes = new sg.Player_Battle_Unit_Res.Battle_Unit_Building_Mes();
+			rennotia.Player_Battle_Unit_Res.Battle_Unit_Building_Mes mes = new rennotia.Player_Battle_Unit_Res.Battle_Unit_Building_Mes();
 			
             mes.battleUnitID = dic4lv.battleUnitID;
             mes.unitLevel = dic4lv.unitLevel;
@@ -2902,7 +2898,7 @@ public class ArmyData : GameData
             return DicBattleUnitData.isAdmix == 1;
         }
 
-        public void UpdateData(sg.Player_Battle_Unit_Res.Battle_Unit_Building_Mes mes)
+        public void UpdateData(rennotia.Player_Battle_Unit_Res.Battle_Unit_Building_Mes mes)
         {
             unitMesData = mes;
         }
@@ -2927,7 +2923,7 @@ public class ArmyData : GameData
         /// Returns the entry for this queue item, adding a new one to the global list when none
         /// exists.
         /// </summary>
-        public ArmyData.SingleBattleUnitProduce GetProduce(sg.Player_Queue_Res.Player_Battle_Unit_Queue data)
+        public ArmyData.SingleBattleUnitProduce GetProduce(rennotia.Player_Queue_Res.Player_Battle_Unit_Queue data)
         {
             ArmyData.SingleBattleUnitProduce tmpProduce = ArmyData.Instance.listBattleUnitProduce.Find(p => p.produceData != null && p.produceData.buildingID == data.buildingID && p.produceData.battleUnitID == data.battleUnitID);
             if (tmpProduce == null)
@@ -2963,7 +2959,7 @@ public class ArmyData : GameData
                 int countVal = DicBattleUnitData.fighting;
                 countVal += DicBattleUnitStar != null ? DicBattleUnitStar.fighting : 0;
                 countVal += DicClassInfoData != null ? DicClassInfoData.fighting : 0;
-                foreach (sg.DicMedal d in MedalData.Instance.GetGrantedDicMedals(battleUnitId))
+                foreach (rennotia.DicMedal d in MedalData.Instance.GetGrantedDicMedals(battleUnitId))
                 {
                     countVal += d.fighting;
                 }
@@ -2972,7 +2968,7 @@ public class ArmyData : GameData
                 float fighting = countVal * dicBattleUnit.costTroops;
                 if (sgUnitInfo != null && sgUnitInfo.skill.Count > 0)
                 {
-                    foreach (sg.Battle_Unit.Skill s in sgUnitInfo.skill)
+                    foreach (rennotia.Battle_Unit.Skill s in sgUnitInfo.skill)
                     {
                         fighting += 3 * s.level;
                     }
@@ -2985,11 +2981,11 @@ public class ArmyData : GameData
 
     public class BattleUnitDataElite
     {
-        public sg.DicBattleUnit dicdata;
-        public sg.DicBattleUnitElite dicElite;
+        public rennotia.DicBattleUnit dicdata;
+        public rennotia.DicBattleUnitElite dicElite;
         public BaseDepotItem item;
 
-        public BattleUnitDataElite(sg.DicBattleUnit dicb)
+        public BattleUnitDataElite(rennotia.DicBattleUnit dicb)
         {
             dicdata = dicb;
             dicElite = LocalConfigManager.Instance.GetDicBattleUnitElite(dicb.battleUnitID);
@@ -3046,7 +3042,7 @@ public class ArmyData : GameData
     public class UnitClassStarInfo
     {
         public List<Equipdata.ItemEquipData> classNeeds = new List<Equipdata.ItemEquipData>();
-        public sg.DicBattleUnitStarNeed DicUnitStarNeed;
+        public rennotia.DicBattleUnitStarNeed DicUnitStarNeed;
         public BaseDepotItem starNeed;
         BattleUnitEncapsulationData mUnit;
 

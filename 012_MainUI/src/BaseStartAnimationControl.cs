@@ -351,7 +351,7 @@ public class BaseStartAnimationControl : MonoBehaviour
         {
             // The faction id is cast to the enum, and its name must match a child under "Man" or
             // every soldier variant is destroyed.
-            PlayerData.ECampType campType = (PlayerData.ECampType)PlayerData.Instance.playerRoleBase.campId;
+            PlayerData.ECampType campType = (PlayerData.ECampType)(int)PlayerData.Instance.playerRoleBase.campId;
             GameObject man = goStartAnimation_B.transform.FindChild("Man").gameObject;
             for (int i = 0; i < man.transform.childCount; i++)
             {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using rennotia;
-using iTween = FuckJapanese.iTween;
-using FuckJapanese;
 
 /// <summary>
 /// Drives the battle camera from touch gestures, turns taps into formation placement or tactic
@@ -167,7 +165,7 @@ public class BattleCameraControl : MonoBehaviour
             cameraAxisControl.SetTwistDirectly(60);
             cameraAxisControl.SetLeanDirectly(-20);
         } else if(BattleData.Instance.battleType == BattleData.EBattleType.FactionBattle 
-                  && FactionBattleData.Instance.sceneState == EFactionBattleSceneState.Battle) {
+                  && FactionBattleData.Instance.sceneState == FactionBattleData.SceneState.Battle) {
 
                   cameraAxisControl.SetTwistDirectly(60);
                   cameraAxisControl.SetLeanDirectly(-20);
@@ -229,7 +227,7 @@ public class BattleCameraControl : MonoBehaviour
             }
 
             if (BattleData.Instance.battleType == BattleData.EBattleType.FactionBattle 
-                && FactionBattleData.Instance.sceneState == EFactionBattleSceneState.Battle) {
+                && FactionBattleData.Instance.sceneState == FactionBattleData.SceneState.Battle) {
                 return false;
             }
 

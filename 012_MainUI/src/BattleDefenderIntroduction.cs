@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GCSKillRecord = GameCmd.KillRecord;
 using rennotia;
-using fogs.proto.msg;
 
 /// <summary>
 /// Shows each defender unit or tactic introduction at most once, and only in PVE battles while the

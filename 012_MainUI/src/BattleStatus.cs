@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using FastBuf.GM2GS;
+using Pathfinding;
 using UnityEngine;
 
 public class BattleStatus : GameStatus

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ArmyData;
+using static ArmyData;
 using rennotia;
 
 public class BattleUnitAbilityItem:MonoBehaviour

@@ -204,7 +204,7 @@ public class BattleUnitData
     /// isElite, listSkill) from the server's Battle_Unit. A null message gives a default-valued
     /// unit.
     /// </summary>
-    public static BattleUnitData ConvertSGBattleUnit(sg.Battle_Unit sg)
+    public static BattleUnitData ConvertSGBattleUnit(rennotia.Battle_Unit sg)
     {
         BattleUnitData data = new BattleUnitData();
         if (sg == null)

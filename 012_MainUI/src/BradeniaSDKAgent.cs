@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using ProtoBuf;
 using MiniJSON;
-using UnityEngine.UI;
-using Crosstales.BWF.Demo;
 
 /// <summary>
 /// Simpler agent for another channel. Login goes straight to native code, no SKU mapping is done,

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using rennotia;
-using Msg.ClientMessage;
 
 /// <summary>
 /// Tooltip for one buff icon, picked by this GameObject's name; production buffs and day combat

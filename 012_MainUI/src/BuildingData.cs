@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using rennotia;
 using UnityEngine;
-using UIUtil;
+using static UIUtil;
 using CodeStage.AntiCheat.ObscuredTypes;
 
 
@@ -173,7 +173,7 @@ public class BuildingData : GameData {
             // dicBuilding is the entry for the new level, so a null entry here means the level has
             // no config at all. The else branch still reads its level.
             if (this.dicBuilding != null) {
-                if (GameDefines.GameLanguage != rennotia.SystemSetting.ELang.ZH_CN) {
+                if (GameDefines.GameLanguage != ELanguage.Cn) {
                     GUITips.ShowMessage(buildingName + LocalConfigManager.Instance.GetScriptWordByID(80000026, "已经升级到") +
                         LocalConfigManager.Instance.GetScriptWordByID(80000044, "级") + this.dicBuilding.buildingLevel,
                         Color32Define.Green);
@@ -184,7 +184,7 @@ public class BuildingData : GameData {
                 }
 
             } else {
-                if (GameDefines.GameLanguage != rennotia.SystemSetting.ELang.ZH_CN) {
+                if (GameDefines.GameLanguage != ELanguage.Cn) {
                     GUITips.ShowMessage(buildingName + LocalConfigManager.Instance.GetScriptWordByID(80000026, "已经升级到") +
                         LocalConfigManager.Instance.GetScriptWordByID(80000044, "级") + this.dicBuilding.buildingLevel + "!! " +
                         LocalConfigManager.Instance.GetScriptWordByID(80000713, "满级"),
@@ -326,7 +326,7 @@ public class BuildingData : GameData {
                     NetSender.Instance.BuildingConstruct(_Root.buildingID, (int)rennotia.Building_Construct_Req.Building_Opion_Type.BuildOpionType_Upgrade, buildingLevelUpgradeTo, (Packet pak) => {
                         GUIRadar.Instance.Hide();
                         rennotia.Building_Construct_Res res = (rennotia.Building_Construct_Res)pak.data;
-                        if (res.errorCode == (int)ErrorCodeUtil.EErrorCode.Success) {
+                        if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK) {
                             // 更新升级状态
                             _Root.buildingWorkType = EBuildingWorkType.BuildingConstructing;
                             rennotia.Player_Queue_Res.Player_Building_Queue queueData = new rennotia.Player_Queue_Res.Player_Building_Queue();
@@ -414,7 +414,7 @@ public class BuildingData : GameData {
             private void OnTickDone() {
                 NetSender.Instance.BuildingConstruct(_Root.buildingID, (int)rennotia.Building_Construct_Req.Building_Opion_Type.BuildOpionType_Commit, buildingLevelUpgradeTo, (Packet p) => {
                     rennotia.Building_Construct_Res res = p.data as rennotia.Building_Construct_Res;
-                    if (res.errorCode == (int)ErrorCodeUtil.EErrorCode.Success) {
+                    if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK) {
                         _Root.BuildingUpgradeSuccess();
                     } else {
                         _Root.BuildingUpgradeFail();
@@ -460,7 +460,7 @@ public class BuildingData : GameData {
                     NetSender.Instance.BuildingConstruct(_Root.buildingID, (int)rennotia.Building_Construct_Req.Building_Opion_Type.BuildOpionType_Finish, _Root.upgradeData.buildingLevelUpgradeTo, (Packet pak) => {
                         GUIRadar.Instance.Hide();
                         rennotia.Building_Construct_Res res = (rennotia.Building_Construct_Res)pak.data;
-                        if (res.errorCode == (int)ErrorCodeUtil.EErrorCode.Success) {
+                        if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK) {
                             _Root.BuildingUpgradeSuccess(2);
                             if (OnSuccess != null) {
                                 OnSuccess();
@@ -514,7 +514,7 @@ public class BuildingData : GameData {
                     NetSender.Instance.BuildingConstruct(_Root.buildingID, (int)rennotia.Building_Construct_Req.Building_Opion_Type.BuildOpionType_Accelerate, buildingLevelUpgradeTo, (Packet pak) => {
                         GUIRadar.Instance.Hide();
                         rennotia.Building_Construct_Res res = (rennotia.Building_Construct_Res)pak.data;
-                        if (res.errorCode == (int)ErrorCodeUtil.EErrorCode.Success) {
+                        if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK) {
                             // The timer is stopped before success handling so OnTickDone cannot
                             // also commit the same upgrade.
                             TimeManager.Instance.StopTimer(upgradeTimer);
@@ -550,10 +550,10 @@ public class BuildingData : GameData {
                 NetSender.Instance.Item_Accelerate_Use(_Root.buildingID, itmeID, num, rennotia.Item_Accelerate_Use_Req.Accelerate_Type.OPIONTYPE_BUILD_UPGRADE, (Packet pak) => {
                     GUIRadar.Instance.Hide();
                     rennotia.Item_Accelerate_Use_Res res = (rennotia.Item_Accelerate_Use_Res)pak.data;
-                    if (res.errorCode != (int)ErrorCodeUtil.EErrorCode.Success) { return; }
+                    if (res.errorCode != (int)rennotia.PacketErrorCodeEnum.Code_OK) { return; }
                     NetSender.Instance.PlayerQueue((int)Player_Queue_Req.Request_Type.DATATYPE_TYPE_BUILD_ZERG_TECH_TSPORT, 1, 2, 2, 2, (Packet p) => {
                         rennotia.Player_Queue_Res t = (rennotia.Player_Queue_Res)p.data;
-                        if (t.errorCode == (int)ErrorCodeUtil.EErrorCode.Success) {
+                        if (t.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK) {
                             // The queue is re-read to learn whether the items finished the
                             // upgrade; a missing entry means it is complete.
                             if (t.buildingQueueList.Find(r => r.buildingID == _Root.buildingID) == null) {
@@ -591,7 +591,7 @@ public class BuildingData : GameData {
                     NetSender.Instance.BuildingConstruct(_Root.buildingID, (int)rennotia.Building_Construct_Req.Building_Opion_Type.BuildOpionType_Cancel, buildingLevelUpgradeTo, (Packet pak) => {
                         GUIRadar.Instance.Hide();
                         rennotia.Building_Construct_Res res = (rennotia.Building_Construct_Res)pak.data;
-                        if (res.errorCode == (int)ErrorCodeUtil.EErrorCode.Success) {
+                        if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK) {
                             TimeManager.Instance.StopTimer(upgradeTimer);
                             // Both outcomes reset the building to normal and resync through
                             // BuildingUpgradeFail; only success stops the timer and credits
@@ -829,7 +829,7 @@ public class BuildingData : GameData {
 
                 NetSender.Instance.HarvestResource(_Root.buildingID, (Packet pak) => {
                     Harvest_Resource_Res res = (Harvest_Resource_Res)pak.data;
-                    if (res.errorCode == (int)ErrorCodeUtil.EErrorCode.Success) {
+                    if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK) {
                         Debug.Log("HarvestResource buildingID : " + _Root.buildingID);
                         harvestResource = res.storage;
                         if (onSuccess != null) {

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Pathfinding.Serialization.JsonFx;
 using rennotia;
 
 /// <summary>
@@ -331,7 +330,7 @@ public class CopyElement : MonoBehaviour
             currleveldata.type = Activity_Type_Enum._GOT;
             // In Chinese the level number goes in front of the text and the placeholder is left
             // empty. Other languages put the level into the {0} placeholder.
-            if (GameDefines.GameLanguage == GameLanguageType.LANGUAGE_China)
+            if (GameDefines.GameLanguage == ELanguage.Cn)
             {
                 string s1 = LocalConfigManager.Instance.GetScriptWordByID(80000330, "级{0}奖励已领取！");
                 string str1 = string.Format(s1, "");

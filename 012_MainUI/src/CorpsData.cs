@@ -203,7 +203,7 @@ public class CorpsData:GameData
 			// The radar is hidden before the error check so it goes away on failures too.
 			GUIRadar.Instance.Hide ();
 			
-			if (res.errorCode == (int)ErrorCodeType.OK) {
+			if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK) {
 				
 				HaveBuyCorpsIconList = res.iconId;
 			}
@@ -233,7 +233,7 @@ public class CorpsData:GameData
 
 				GUIRadar.Instance.Hide ();
 				rennotia.Faction_Member_Info_Res res = p.data as rennotia.Faction_Member_Info_Res;
-				if (res.errorCode == (int)ErrorCodeType.OK) {
+				if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK) {
 					
 					Instance.playerCorpsData = res.factionMember;
 					
@@ -366,7 +366,7 @@ public class CorpsData:GameData
             {
                 NetSender.Instance.Faction_Invite_Result(res.factionId, delegate (Packet pd) {
                     rennotia.Faction_Invite_Result_Res result = pd.data as rennotia.Faction_Invite_Result_Res;
-                    if (result.errorCode == (int)ErrorCodeType.OK)
+                    if (result.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
                     {
                         GUITips.ShowMessage(LocalConfigManager.Instance.GetScriptWordByID(80000237, "成功加入军团！"), UIUtil.Color32Define.Green);
                         // Joining one guild discards every other queued invite.

@@ -121,9 +121,9 @@ public class FactionBattleInvestPanel : FactionBattleSubPanel {
 
         // Grid children 0, 1 and 2 must stay in the order Britain, Germany, Soviet.
         Transform tranEconomyInfoGrid = _tranEconomyInfo.Find("Grid");
-        UpdateEconomy(tranEconomyInfoGrid.GetChild(0), (int)SGDefine.CampCountry.CC_Britain);
-        UpdateEconomy(tranEconomyInfoGrid.GetChild(1), (int)SGDefine.CampCountry.CC_Germany);
-        UpdateEconomy(tranEconomyInfoGrid.GetChild(2), (int)SGDefine.CampCountry.CC_Soviet);
+        UpdateEconomy(tranEconomyInfoGrid.GetChild(0), (int)PlayerData.ECampType.AlliedArmies);
+        UpdateEconomy(tranEconomyInfoGrid.GetChild(1), (int)PlayerData.ECampType.GermanArmies);
+        UpdateEconomy(tranEconomyInfoGrid.GetChild(2), (int)PlayerData.ECampType.SovietArmies);
     }
 
     private void Update() {
@@ -175,15 +175,15 @@ public class FactionBattleInvestPanel : FactionBattleSubPanel {
     private int myResourceNum {
         get {
             switch (_cityInfo.produceResType) {
-            case (int)SGDefine.CorpsRW.Gold:
+            case (int)Math_fields.EResourceType.Type_Gold:
                 return (int)PlayerData.Instance.playerRoleWealth.roleGold;
-            case (int)SGDefine.CorpsRW.Stone:
+            case (int)Math_fields.EResourceType.Type_Stone:
                 return (int)PlayerData.Instance.playerRoleWealth.roleStone;
-            case (int)SGDefine.CorpsRW.Oil:
+            case (int)Math_fields.EResourceType.Type_Oil:
                 return (int)PlayerData.Instance.playerRoleWealth.roleOil;
-            case (int)SGDefine.CorpsRW.Iron:
+            case (int)Math_fields.EResourceType.Type_Iron:
                 return (int)PlayerData.Instance.playerRoleWealth.roleIron;
-            case (int)SGDefine.CorpsRW.Diamond:
+            case (int)Math_fields.EResourceType.Type_Crystal:
                 return (int)PlayerData.Instance.playerRoleWealth.roleDiamond;
             default:
                 return 0;
@@ -357,7 +357,7 @@ public class FactionBattleInvestPanel : FactionBattleSubPanel {
 
     private void FactionBattle_City_List(Packet p) {
         rennotia.FactionBattle_City_List_Res res = (rennotia.FactionBattle_City_List_Res)p.data;
-        if (res.errorCode == (int)ErrorCodeSet.ErrorCode_Sucess) {
+        if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK) {
             // 请求城市投资数据
             NetSender.Instance.FactionBattle_Invest_Query(_cityInfo.cityID, FactionBattle_Invest_Query);
         }
@@ -365,7 +365,7 @@ public class FactionBattleInvestPanel : FactionBattleSubPanel {
 
     private void FactionBattle_Invest(Packet p) {
         rennotia.FactionBattle_Invest_Res res = (rennotia.FactionBattle_Invest_Res)p.data;
-        if (res.errorCode == (int)ErrorCodeSet.ErrorCode_Sucess) {
+        if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK) {
             // 重新请求城市投资列表
             NetSender.Instance.FactionBattle_City_List(_cityInfo.cityID, FactionBattle_City_List);
         }
@@ -373,7 +373,7 @@ public class FactionBattleInvestPanel : FactionBattleSubPanel {
 
     private void FactionBattle_Invest_Query(Packet p) {
         rennotia.FactionBattle_Invest_Query_Res res = (rennotia.FactionBattle_Invest_Query_Res)p.data;
-        if (res.errorCode == (int)ErrorCodeSet.ErrorCode_Sucess) {
+        if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK) {
             FactionBattleData.Instance.UpdateCityInfo(res.cityList);
             _cityInvestList = res.investList;
             _myInvestInfo = res.ownInvest;

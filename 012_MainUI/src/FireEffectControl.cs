@@ -17,7 +17,7 @@ public class FireEffectControl : MonoBehaviour
         this.battleArmyControl = battleArmyControl;
         effectItem = LocalConfigManager.Instance.GetEffectItem((int) battleArmyControl.armyData.unitData.effectID);
 
-        cannonType = (ArmyData.EWeaponTrackType)battleArmyControl.armyData.unitData.cannonType;
+        cannonType = (ArmyData.EWeaponTrackType)(int)battleArmyControl.armyData.unitData.cannonType;
 
         if (effectItem != null)
         {

@@ -668,7 +668,7 @@ public class GUIAccelerateUseItem : GUIWindow
         {
             iconStr = buildingControl.buildingData.dicBuildingType.buildingIcon;
             int tmpLv = buildingControl.buildingData.upgradeData.buildingLevelUpgradeTo;
-            if (GameDefines.GameLanguage == GameDefines.EGameLanguage.Chinese)
+            if (GameDefines.GameLanguage == ELanguage.Cn)
             {
                 // Construction shows the target level and the one below it; the other branches
                 // show the current level and the one after.
@@ -700,7 +700,7 @@ public class GUIAccelerateUseItem : GUIWindow
                     string techName = LocalConfigManager.Instance.GetWordByID(techType.techName);
                     iconStr = techType.techIcon.ToString();
                     int tmpLv = TechData.Instance.techUpgradeData.currDictech.techLevel;
-                    if (GameDefines.GameLanguage == GameDefines.EGameLanguage.Chinese)
+                    if (GameDefines.GameLanguage == ELanguage.Cn)
                     {
                         nameStr = techName + "[00FF00](" + (tmpLv + LocalConfigManager.Instance.GetScriptWordByID(80001237, "级->") + (tmpLv + 1) + LocalConfigManager.Instance.GetScriptWordByID(80001238, "级)"));
                     }
@@ -716,7 +716,7 @@ public class GUIAccelerateUseItem : GUIWindow
                 string techName = LocalConfigManager.Instance.GetWordByID(TacticsData.Instance.tacticsUpgradeData.currDicTactics.tacticsName);
                 iconStr = TacticsData.Instance.tacticsUpgradeData.currDicTactics.tacticsIcon.ToString();
                 int tmpLv = TacticsData.Instance.tacticsUpgradeData.currDicTactics.tacticsLevel;
-                if (GameDefines.GameLanguage == GameDefines.EGameLanguage.Chinese)
+                if (GameDefines.GameLanguage == ELanguage.Cn)
                 {
                     nameStr = techName + "[00FF00](" + (tmpLv) + (LocalConfigManager.Instance.GetScriptWordByID(80001237, "级->") + (tmpLv + 1) + LocalConfigManager.Instance.GetScriptWordByID(80001238, "级)"));
                 }
@@ -731,7 +731,7 @@ public class GUIAccelerateUseItem : GUIWindow
                 string techName = LocalConfigManager.Instance.GetWordByID(ArmyData.Instance.battleUnitUpgradeData.currDicBattleUnit.nameInCh);
                 iconStr = ArmyData.Instance.battleUnitUpgradeData.currDicBattleUnit.icon;
                 int tmpLv = ArmyData.Instance.battleUnitUpgradeData.currDicBattleUnit.unitLevel;
-                if (GameDefines.GameLanguage == GameDefines.EGameLanguage.Chinese)
+                if (GameDefines.GameLanguage == ELanguage.Cn)
                 {
                     nameStr = techName + "[00FF00](" + tmpLv + (LocalConfigManager.Instance.GetScriptWordByID(80001237, "级->") + (tmpLv + 1) + LocalConfigManager.Instance.GetScriptWordByID(80001238, "级)"));
                 }

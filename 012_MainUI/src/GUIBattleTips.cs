@@ -72,7 +72,7 @@ public class GUIBattleTips : GUIWindow {
 				Transform childTrans = iconTrans.GetChild(i);
 				
 				// Only the icon child whose name matches the player's camp enum name is shown.
-				string campName = ((PlayerData.ECampType)PlayerData.Instance.playerRoleBase.campId).ToString();
+				string campName = ((PlayerData.ECampType)(int)PlayerData.Instance.playerRoleBase.campId).ToString();
 				if(childTrans.name == campName)
 				{
 					childTrans.gameObject.SetActive(true);

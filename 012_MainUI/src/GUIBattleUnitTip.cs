@@ -368,7 +368,7 @@ public class GUIBattleUnitTip : GUIWindow
     //显示部队等级
     private void SetUnitLevel(int unitlevel)
     {
-        if (GameDefines.GameLanguage == LanguageType.Chinese)
+        if (GameDefines.GameLanguage == ELanguage.Cn)
 		{
             // Chinese puts the level before the unit word and other languages put it after.
             Label_Level.text = unitlevel + LocalConfigManager.Instance.GetScriptWordByID(80000044, LocalConfigManager.Instance.GetScriptWordByID(80000044, "级"));

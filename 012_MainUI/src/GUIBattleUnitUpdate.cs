@@ -238,7 +238,7 @@ public class GUIBattleUnitUpdate : GUIWindow
         }
         // English puts the number before the "level" word. Other languages put the word first, so
         // the two branches build the same text in a different order.
-        if (GameDefines.GameLanguage == ConfigType.LanguageType.LT_EN)
+        if (GameDefines.GameLanguage == ELanguage.En)
         {
             if (topLevel)
                 lableDesc.text = mUnitData.level + LocalConfigManager.Instance.GetScriptWordByID(80000685, "级(满级)");

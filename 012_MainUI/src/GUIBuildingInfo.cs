@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Xml.Serialization;
 using rennotia;
 using ProtoBuf;
-using common;
 public class GUIBuildingInfo :GUIWindow {   
     
     public UILabel labelNeedDegree;
@@ -453,7 +452,7 @@ public class GUIBuildingInfo :GUIWindow {
 				if(building.buildingData.buildingFunctionType == BuildingData.EBuildingFunctionType.Headquarters)
 				{
                     
-					if(GameDefines.GameLanguage == GameDefines.Language.EN)
+					if(GameDefines.GameLanguage == ELanguage.En)
 					{
 						errorString = LocalConfigManager.Instance.GetScriptWordByID(80000692, "需求指挥官等级为") + building.buildingData.GetLevelUpNeedDegree() + LocalConfigManager.Instance.GetScriptWordByID(80000044, "级");
 					}
@@ -511,7 +510,7 @@ public class GUIBuildingInfo :GUIWindow {
 			{
 				if(building.buildingData.buildingFunctionType == BuildingData.EBuildingFunctionType.Headquarters)
 				{
-					if(GameDefines.GameLanguage == GameDefines.Language.EN)
+					if(GameDefines.GameLanguage == ELanguage.En)
 					{
 						errorString = LocalConfigManager.Instance.GetScriptWordByID(80000692, "需求指挥官等级为") + building.buildingData.GetLevelUpNeedDegree() + LocalConfigManager.Instance.GetScriptWordByID(80000044, "级");
 					}
@@ -589,7 +588,7 @@ public class GUIBuildingInfo :GUIWindow {
         string fstring = string.Empty;
 
         // English puts the number before the level word; other languages put it after.
-        if (GameDefines.GameLanguage == GameDefines.Language.EN)
+        if (GameDefines.GameLanguage == ELanguage.En)
 		{
 			fstring = "[a4e1fd]{0}([-][FFFF00]{1}"+ LocalConfigManager.Instance.GetScriptWordByID(80000044,	LocalConfigManager.Instance.GetScriptWordByID(80000044, "级"))+ "[-][a4e1fd])[-]";
 		}
@@ -659,7 +658,7 @@ public class GUIBuildingInfo :GUIWindow {
 			isCanUpLV = false;
 			//不可以升级满级
 			errorString = LocalConfigManager.Instance.GetScriptWordByID(80000152, "已经满级");
-			if(GameDefines.GameLanguage == GameDefines.Language.EN)
+			if(GameDefines.GameLanguage == ELanguage.En)
 			{
 				labelBuildingName.text = string.Format("[a4e1fd]{0}([-][FFFF00]{1}"+ LocalConfigManager.Instance.GetScriptWordByID(80000044, "级") + LocalConfigManager.Instance.GetScriptWordByID(80000713, "满级") +"[-])", building.buildingData.buildingName, building.buildingData.buildingLevel);
 			}
@@ -671,7 +670,7 @@ public class GUIBuildingInfo :GUIWindow {
 		else if(building.buildingData.buildingLevel > 0)
 		{
 			// Shows the current and next level, for example 3 -> 4.
-			if(GameDefines.GameLanguage == GameDefines.Language.EN)
+			if(GameDefines.GameLanguage == ELanguage.En)
 			{
 				labelBuildingName.text = string.Format( "[a4e1fd]{0}([-][FFFF00]{1}"+ LocalConfigManager.Instance.GetScriptWordByID(80000044, "级") +"->{2}"+ LocalConfigManager.Instance.GetScriptWordByID(80000044, "级") +"[-][a4e1fd])[-]", building.buildingData.buildingName, building.buildingData.buildingLevel, building.buildingData.buildingLevel+1);	
 			}

@@ -1,8 +1,6 @@
-using Config;
 using rennotia;
 using System;
 using System.Collections.Generic;
-using UIUtil;
 using UnityEngine;
 public class GUICarnival : GUIWindow
 {

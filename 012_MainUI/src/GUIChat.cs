@@ -213,7 +213,7 @@ public class GUIChat : GUIWindow
                     //与服务器通讯
                     NetSender.Instance.RequestWorldChat(content, delegate(Packet p)
                     {
-                        sg.World_Chat_Res message = (sg.World_Chat_Res)p.data;
+                        rennotia.World_Chat_Res message = (rennotia.World_Chat_Res)p.data;
                         if (message.errorCode == (int)ErrorCode.OK)
                         {
                             // The server's count of used world messages replaces the local one so
@@ -258,7 +258,7 @@ public class GUIChat : GUIWindow
                 // currentFriendName.
                 NetSender.Instance.RequestFriendChat(chatPlayerName.text, content, delegate(Packet p)
                 {
-                    sg.Friend_Chat_Res message = (sg.Friend_Chat_Res)p.data;
+                    rennotia.Friend_Chat_Res message = (rennotia.Friend_Chat_Res)p.data;
                     if (message.errorCode == (int)ErrorCode.OK)
                     {
                         inputChat.value = string.Empty;
@@ -271,7 +271,7 @@ public class GUIChat : GUIWindow
                 string content = HelpUtil.ClearUILabelFlag(inputChat.value);
                 NetSender.Instance.RequestCorpsChat(content, delegate(Packet p)
                 {
-                    sg.Faction_Chat_Res message = (sg.Faction_Chat_Res)p.data;
+                    rennotia.Faction_Chat_Res message = (rennotia.Faction_Chat_Res)p.data;
                     if (message.errorCode == (int)ErrorCode.OK)
                     {
                         inputChat.value = string.Empty;

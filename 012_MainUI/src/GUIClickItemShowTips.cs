@@ -14,7 +14,7 @@ public class GUIClickItemShowTips : GUIWindow
     private UILabel lbDesc;
     private UILabel lbDesc2;
     protected Vector3 mPos;
-    private sg.DicItem dicdic = null;
+    private rennotia.DicItem dicdic = null;
     private bool isDisplaying = false;
 	List<int> ResourceList;
 	/// <summary>
@@ -74,7 +74,7 @@ public class GUIClickItemShowTips : GUIWindow
         base.Hide();
     }
 
-    public void Display(sg.DicItem data, Vector3 targetWorld)
+    public void Display(rennotia.DicItem data, Vector3 targetWorld)
     {
         if (data == null)
         {
@@ -99,7 +99,7 @@ public class GUIClickItemShowTips : GUIWindow
         // the activity item table, not from itemIndex.
         if ((data.itemId >= (int)DicActivityItemType.Wood && data.itemId <= (int)DicActivityItemType.Petrol) || data.itemId == (int)DicActivityItemType.ResourceCapacity)
         {
-            sg.DicActivityItem dicItem = LocalConfigManager.Instance.getDicActivityItem(dicdic.itemId);
+            rennotia.DicActivityItem dicItem = LocalConfigManager.Instance.getDicActivityItem(dicdic.itemId);
             lbDesc.text = LocalConfigManager.Instance.GetWordByID(dicItem.wordConfig);
         }
         else
@@ -136,7 +136,7 @@ public class GUIClickItemShowTips : GUIWindow
         isDisplaying = true;
     }
 
-    public void DisplayDiscountItem(sg.DicItem data, Vector3 targetWorld)
+    public void DisplayDiscountItem(rennotia.DicItem data, Vector3 targetWorld)
     {
         if (data == null)
         {
@@ -167,7 +167,7 @@ public class GUIClickItemShowTips : GUIWindow
  
     }
 
-    public void DisplaySpecialTipsItem(sg.DicItem data, Vector3 targetWorld, int countNum = 0)
+    public void DisplaySpecialTipsItem(rennotia.DicItem data, Vector3 targetWorld, int countNum = 0)
     {
         if(data == null )
         {
@@ -182,7 +182,7 @@ public class GUIClickItemShowTips : GUIWindow
         if (data.itemId >= (int)DicActivityItemType.Wood && data.itemId <= (int)DicActivityItemType.Petrol || data.itemId == (int)DicActivityItemType.ResourceCapacity)
         {
             typeid = dicdic.itemId;
-            sg.DicActivityItem dicItem = LocalConfigManager.Instance.getDicActivityItem(dicdic.itemId);
+            rennotia.DicActivityItem dicItem = LocalConfigManager.Instance.getDicActivityItem(dicdic.itemId);
 			// For these ids the description line shows the countNum argument.
 			if(ResourceList.Contains(dicdic.itemId))
 			{

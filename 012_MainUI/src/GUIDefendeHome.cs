@@ -1,15 +1,5 @@
-using CB.Sound;
 using UnityEngine;
-using GameSvrProto;
 using rennotia;
-using CBAPI;
-using srNameSpace;
-using CBBuff;
-using CBNet;
-using CBWebLoad;
-using CBBuilding;
-using CBBattle;
-using CBMonsterDrop;
 
 /// <summary>
 /// Entry tab of the blood-defender window: shows the entry cost and sends the enter request, asking

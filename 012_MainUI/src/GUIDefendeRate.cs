@@ -1,15 +1,6 @@
-using CB.Sound;
 using UnityEngine;
 using System.Collections.Generic;
-using GameSvrProto;
 using rennotia;
-using CBAPI;
-using srNameSpace;
-using CBBuff;
-using CBNet;
-using CBBuilding;
-using CBBattle;
-using CBMonsterDrop;
 
 /// <summary>
 /// Ranking tab: builds one row per rank entry each time it is shown and removes the rows when

@@ -1,18 +1,7 @@
 using System.Collections;
-using CB.Sound;
 using UnityEngine;
 using System.Collections.Generic;
-using GameSvrProto;
 using rennotia;
-using CBAPI;
-using srNameSpace;
-using CBBuff;
-using CBNet;
-using CBWebLoad;
-using CBBuilding;
-using CBBattle;
-using CBMonsterDrop;
-using CBUI;
 
 /// <summary>
 /// Reward tab: shows the wave result, the reward boxes, the reward items and the count of free

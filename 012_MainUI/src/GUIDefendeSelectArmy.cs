@@ -1,15 +1,6 @@
-using CB.Sound;
 using UnityEngine;
 using System.Collections.Generic;
-using GameSvrProto;
 using rennotia;
-using CBAPI;
-using srNameSpace;
-using CBBuff;
-using CBNet;
-using CBBuilding;
-using CBBattle;
-using CBMonsterDrop;
 
 /// <summary>
 /// Army selection tab: lists the enemy wave and the three troop groups; pressing a group's

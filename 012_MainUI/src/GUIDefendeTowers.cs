@@ -109,12 +109,12 @@ public class GUIDefendeTowers : GUIWinContent
                 (Packet p) =>
                 {
                     rennotia.Copy_Blood_Cono_Update_Res response = (rennotia.Copy_Blood_Cono_Update_Res)p.data;
-                    if (response.errorCode == (int)CodeCommon.NoError)
+                    if (response.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
                     {
                         //显示浮动文本
                         GUIManager.Instance.ShowWindowAsync<GUITips>(null, (GUITips gui) =>
                         {
-                            if (GameDefines.GameLanguage == globa.LanguageType.Chinese)
+                            if (GameDefines.GameLanguage == ELanguage.Cn)
                             {
                                 // In Chinese the level number comes before the "level" word, for
                                 // example "已经成功升到" + 3 + "级"; other languages put the number after

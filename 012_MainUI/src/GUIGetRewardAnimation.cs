@@ -690,9 +690,9 @@ public class GUIGetRewardAnimation : GUIWindow
     {
         bool isBig = rewarddata.Count > 10;
         // The purchase text appears only for Draw rewards when the game language is
-        // SystemLanguage.Afrikaans and a cached purchase exists. In every other case the label is
+        // ELanguage.Cn and a cached purchase exists. In every other case the label is
         // set to empty, which clears text left from an earlier show.
-        bool isMatchedLanguage = GameDefines.GameLanguage == SystemLanguage.Afrikaans;
+        bool isMatchedLanguage = GameDefines.GameLanguage == ELanguage.Cn;
         bool isShowDraw = isMatchedLanguage && rewarddata[0].dataType == ItemType.Draw;
         string tString = string.Empty;
 

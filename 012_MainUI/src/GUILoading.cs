@@ -59,7 +59,7 @@ public class GUILoading : GUIWindow
         if (templist.Count > 0)
         {
             string wordStr = string.Empty;
-            if (GameDefines.GameLanguage == ELanguage.Chinese)
+            if (GameDefines.GameLanguage == ELanguage.Cn)
             {
                 // Random.Range(1, n) excludes n, so index n-1 is never picked; with only one tip
                 // the index is always 0.

@@ -1,4 +1,3 @@
-using LuaFramework;
 using rennotia;
 using System;
 using UnityEngine;

@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections;
-using Module.Log;
 using System;
 using System.Collections.Generic;
-using UI.Challenge;
 
 public class GUIMain : GUIWindow
 {
@@ -426,7 +424,7 @@ public class GUIMain : GUIWindow
         {
             if (GuideManager.Instance.ableGuide)
                 return;
-            GUIManager.Instance.ShowWindowAsync<GUIMailNew>();
+            GUIManager.Instance.ShowWindowAsync<GUIMail>();
             TalkingDataUtil.Instance.specialBtnClick(LocalConfigManager.Instance.GetScriptWordByID(80000789, "邮件按钮"));
         }
         else if ("HuoDongSetting".Equals(go.name))

@@ -1,10 +1,9 @@
-using ArmyData;
+using static ArmyData;
 using rennotia;
-using sg.Medal_List_Res;
+using static rennotia.Medal_List_Res;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using pocketmagic;
 
 /// <summary>
 /// GUI medal granting.

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ArmyData;
+using static ArmyData;
 using rennotia;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using rennotia;
-using Sunny;
 
 /// <summary>
 /// Guild window with two faces: a create/search view for players without a guild and a detail view
@@ -109,7 +108,7 @@ public class GUIMyCorpsInfo : GUIWindow {
         NetSender.Instance.faction_member_info(delegate(Packet pd)
         {
             Faction_Member_Info_Res res = pd.data as Faction_Member_Info_Res;
-            if (res.errorCode == (int)ENUM_ERRORCODE.ERR_SUCCEED)
+            if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
             {
                 if (res.factionMember != null && res.factionMember.faction != null)
                 {
@@ -276,7 +275,7 @@ public class GUIMyCorpsInfo : GUIWindow {
                 {
                     Faction_Donate_Info_Res res = p.data as Faction_Donate_Info_Res;
                     GUIRadar.Instance.Hide();
-                    if (res.errorCode == (int)ENUM_ERRORCODE.ERR_SUCCEED)
+                    if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
                     {
                         GUIManager.Instance.ShowWindowAsync<GUICorpsDonate>(null, (gui) =>
                         {
@@ -413,7 +412,7 @@ public class GUIMyCorpsInfo : GUIWindow {
         NetSender.Instance.faction_apply(corpsData.factionId, delegate(Packet px)
         {
             Faction_Apply_Add_Res res = (Faction_Apply_Add_Res)px.data;
-            if (res.errorCode == (int)ENUM_ERRORCODE.ERR_SUCCEED)
+            if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
             {
                 //自由审批的军团(factionType<=0，-1为旧数据)，申请进入就直接自动加入
                 if (corpsData.factionBase.factionType <= 0)
@@ -423,7 +422,7 @@ public class GUIMyCorpsInfo : GUIWindow {
                         GUIRadar.Instance.Hide();
                         NetSender.Instance.SendPlayerRoleReq();
                         Faction_Member_Info_Res res2 = pd.data as Faction_Member_Info_Res;
-                        if (res2.errorCode == (int)ENUM_ERRORCODE.ERR_SUCCEED)
+                        if (res2.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
                         {
                             if (res2.factionMember != null && res2.factionMember.faction != null)
                             {
@@ -487,7 +486,7 @@ public class GUIMyCorpsInfo : GUIWindow {
                 {
                     GUIRadar.Instance.Hide();
                     Faction_Dismiss_Res res = (Faction_Dismiss_Res)p.data;
-                    if (res.errorCode == (int)ENUM_ERRORCODE.ERR_SUCCEED)
+                    if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
                     {
                         CorpsData.Instance.playerCorpsData = null;
                         showCurrContent(ShowContent.createCorpsTrans);
@@ -505,7 +504,7 @@ public class GUIMyCorpsInfo : GUIWindow {
                 {
                     Faction_Quit_Res res = (Faction_Quit_Res)p.data;
                     GUIRadar.Instance.Hide();
-                    if (res.errorCode == (int)ENUM_ERRORCODE.ERR_SUCCEED)
+                    if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
                     {
                         CorpsData.Instance.playerCorpsData = null;
                         NetSender.Instance.SendPlayerRoleReq();
@@ -564,7 +563,7 @@ public class GUIMyCorpsInfo : GUIWindow {
             NetSender.Instance.faction_member_info(delegate(Packet pd)
             {
                 Faction_Member_Info_Res res = pd.data as Faction_Member_Info_Res;
-                if (res.errorCode == (int)ENUM_ERRORCODE.ERR_SUCCEED)
+                if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
                 {
                     if (res.factionMember != null && res.factionMember.faction != null)
                     {
@@ -670,7 +669,7 @@ public class GUIMyCorpsInfo : GUIWindow {
         NetSender.Instance.faction_get_all_member(corpId, delegate(Packet pdata)
         {
             Faction_Get_All_Member_Res fg = pdata.data as Faction_Get_All_Member_Res;
-            if (fg.errorCode == (int)ENUM_ERRORCODE.ERR_SUCCEED)
+            if (fg.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
             {
                 showCorpsMemberDetail(fg.factionMember, corpId);
             }

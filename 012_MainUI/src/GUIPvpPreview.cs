@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Game;
-using UIUtil;
+using static UIUtil;
 using rennotia;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using rennotia;
-using Protocol;
-using Ghost.Utils;
 using System;
 using System.Collections.Generic;
 

@@ -80,7 +80,7 @@ public class GUISetting : GUIWindow {
 					return;
 				}
 				NetSender.Instance.Game_Announcement(delegate(Packet p) {
-					rennotia.Announcement_Res data = p.data as rennotia.Announcement_Res;
+					rennotia.LS2C_Login_Announcement_Res data = p.data as rennotia.LS2C_Login_Announcement_Res;
 					// An empty announcement, even on success, shows nothing.
 					if(data.errorCode == 10000 && !string.IsNullOrEmpty(data.announcement)) {
 						GUINotice.Data d=new GUINotice.Data();

@@ -48,7 +48,7 @@ public class GUITactics : GUIWindow
 					// In this language branch the level number is put before the localized phrase
 					// and the format slot gets an empty string, so the word order comes out
 					// differently.
-					if(GameDefines.GameLanguage == SystemLanguage.Afrikaans)
+					if(GameDefines.GameLanguage == ELanguage.Cn)
 					{
 						string _strLevel = LocalConfigManager.Instance.GetScriptWordByID(80000192,"级{0}战术中心");
 						string levelCenterString = string.Format(_strLevel, "");

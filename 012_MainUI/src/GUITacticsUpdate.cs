@@ -299,7 +299,7 @@ public class GUITacticsUpdate : GUIWindow
 				
 				return;
 			}
-			if(GameDefines.GameLanguage == SystemLanguage.Afrikaans)
+			if(GameDefines.GameLanguage == ELanguage.Cn)
 			{
 				lableTacticsUpdate.text = nowTactics.tacticsLevel + LocalConfigManager.Instance.GetScriptWordByID(80000044,"级") + "->" + nextTactics.tacticsLevel +  LocalConfigManager.Instance.GetScriptWordByID(80000044,"级");
 			}
@@ -344,7 +344,7 @@ public class GUITacticsUpdate : GUIWindow
 				{
 					UIUtil.ActiveChildInSafe(this.transform,"Label_Limit",true);
 						
-					if(GameDefines.GameLanguage == SystemLanguage.Afrikaans)
+					if(GameDefines.GameLanguage == ELanguage.Cn)
 					{
 						string _strLevel = LocalConfigManager.Instance.GetScriptWordByID(80000192,"级{0}战术中心");
 						string levelCenterString = string.Format(_strLevel, "");
@@ -488,7 +488,7 @@ public class GUITacticsUpdate : GUIWindow
 
 		if (centerlv > currentLevel) {
 			if (showErrtip) {
-				if(GameDefines.GameLanguage == SystemLanguage.Afrikaans)
+				if(GameDefines.GameLanguage == ELanguage.Cn)
 				{
 					string _strLevel = LocalConfigManager.Instance.GetScriptWordByID(80000192,"级{0}战术中心");
 					string levelCenterString = string.Format(_strLevel, "");

@@ -1,11 +1,8 @@
-using Enums;
-using familysocial;
-using Framework;
 using System;
 using System.Collections.Generic;
-using Protocol;
 using rennotia;
 using UnityEngine;
+using static BaseGuideStepDescForCustom;
 
 public class GUIdeStepListForDefendMine : BaseGuideStepListContr<GuideNewBaseItem>
 {

@@ -12,7 +12,9 @@ public class GameDefines
    {
       get
       {
-         return OuterServerIP;
+         // The environment variable LOGIN_SERVER_IP, when set, points the login at another host.
+         string ip = System.Environment.GetEnvironmentVariable("LOGIN_SERVER_IP");
+         return string.IsNullOrEmpty(ip) ? OuterServerIP : ip;
       }
    }
 

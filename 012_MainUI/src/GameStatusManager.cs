@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using ProtoCmd;
-using BehaviorDesigner.Runtime;
 
 /// <summary>
 /// 游戏状态管理器
@@ -190,7 +188,7 @@ public class GameStatusManager : MonoBehaviour {
     		case EGameState.Base:
     			// A camp id outside these three leaves sceneName empty, which is only logged
     			// below.
-    			switch ((PlayerData.ECampType)PlayerData.Instance.playerRoleBase.campId) {
+    			switch ((PlayerData.ECampType)(int)PlayerData.Instance.playerRoleBase.campId) {
     			case PlayerData.ECampType.GermanArmies:
     				sceneName = "Germany";
     				break;

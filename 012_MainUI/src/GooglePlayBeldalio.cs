@@ -3,7 +3,6 @@ using UnityEngine;
 using System;
 using ProtoBuf;
 using MiniJSON;
-using UnityEngine.UI;
 
 /// <summary>
 /// Native-store agent with guest and VK login. Purchases are mapped to store product codes, and

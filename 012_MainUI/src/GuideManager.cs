@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System;
 using rennotia;
-using icm;
 
 public class GuideManager : MonoBehaviour
 {

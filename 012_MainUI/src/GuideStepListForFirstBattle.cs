@@ -315,7 +315,7 @@ public class GuideStepListForFirstBattle : BaseGuideStepListContr<GuideNewBaseIt
         if ((int) step == this._mListForDone.Count - 2)
         {
             this.showThisStep(guideNewBaseItem);
-            GuideManager2.instance.taskListContr.RemoveMe((GuideStepListContr) this);
+            GuideManager2.instance.taskListContr.RemoveMe((BaseGuideStepListContr<GuideNewBaseItem>) this);
             Debug.Log((object) ("finishThisStep return " + (object) this.clientStepId));
         }
         else

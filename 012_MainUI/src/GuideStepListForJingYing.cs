@@ -104,7 +104,7 @@ public class GuideStepListForJingYing : BaseGuideStepListContr<GuideNewBaseItem>
         if (this.IsTheEnd())
         {
             GuiGuide.Instance.hideByAlpha();
-            GuideManager2.instance.taskListContr.RemoveMe((GuideStepListContr) this);
+            GuideManager2.instance.taskListContr.RemoveMe((BaseGuideStepListContr<GuideNewBaseItem>) this);
             GuideManager2.instance.taskListContr.IteriateTask();
             this.IsEnd = true;
         }

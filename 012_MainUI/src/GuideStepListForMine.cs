@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Guide;
 
 public class GuideStepListForMine : BaseGuideStepListContr<GuideNewBaseItem>
 {

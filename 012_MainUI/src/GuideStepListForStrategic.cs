@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using cfg;
 using rennotia;
-using Assets.Scripts.Model;
-using Assets.Scripts.UI;
-using Assets.Scripts;
 using Object = UnityEngine.Object;
 
 /// <summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using cfg;
 using rennotia;
-using Assets.Scripts.Model;
 using Object = UnityEngine.Object;
 
 /// <summary>

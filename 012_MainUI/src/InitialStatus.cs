@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Pathfinding.Ionic.Zip;
 using UnityEngine;
 
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Text;
 using System;
+using rennotia;
 
 public class LSNetManager : NetManager
 {

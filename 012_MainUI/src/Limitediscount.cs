@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Pathfinding.Serialization.JsonFx;
 
 /// <summary>
 /// Flash-sale shop: lists sale items, checks VIP level and diamonds before a confirmed purchase,

@@ -618,7 +618,7 @@ public class LocalConfigManager
             if (dicPokedex.Order == order && dicPokedex.type == type)
             {
                 // Neutral entries are included for every camp.
-                if (dicPokedex.campID == myCampId || dicPokedex.campID == (int)ECampType.Neutral)
+                if (dicPokedex.campID == myCampId || dicPokedex.campID == (int)PlayerData.ECampType.Neutral)
                 {
                     lstDicPokedex.Add(dicPokedex);
                 }

@@ -2,10 +2,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using KBEngine;
 using rennotia;
 using MiniJSON;
-using UIUtil;
+using static UIUtil;
 
 /// <summary>
 /// 邮件详情
@@ -527,7 +526,7 @@ public class MailContent : MonoBehaviour
             if (rep.errorCode == SuccessCode)
             {
                 //刷新邮件列表
-                GUIManager.Instance.GetWindow<GUIMailNew>().RefreshContent();
+                GUIManager.Instance.GetWindow<GUIMail>().Refresh();
                 //刷新数据 需要刷新
                 NetSender.Instance.Battle_Buff_List();
                 NetSender.Instance.SendPlayerRoleReq();

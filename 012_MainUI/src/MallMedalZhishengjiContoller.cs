@@ -1,5 +1,4 @@
 using UnityEngine;
-using UIExtention;
 
 public class MallMedalZhishengjiContoller : MonoBehaviour
 {

@@ -403,7 +403,7 @@ public class MedalData : GameData
             {
                 GUIRadar.Instance.Hide();
                 rennotia.Item_Accelerate_Use_Res res = (rennotia.Item_Accelerate_Use_Res)pak.data;
-                if (res.errorCode == rennotia.MessageErrorCode.MCS_SUCCESS_VALUE)
+                if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
                 {
                     UpdateDataFromServer(delegate(Packet p)
                     {
@@ -444,7 +444,7 @@ public class MedalData : GameData
                 {
                     GUIRadar.Instance.Hide();
                     rennotia.Medal_Construct_Res res = (rennotia.Medal_Construct_Res)pak.data;
-                    if (res.errorCode == rennotia.MessageErrorCode.MCS_SUCCESS_VALUE)
+                    if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
                     {
                         UpdateDataFromServer(delegate(Packet p)
                         {
@@ -776,7 +776,7 @@ public class MedalData : GameData
         {
             NetSender.Instance.Mall_Medal_Info(delegate(Packet p) {
                 rennotia.Mall_Medal_Info_Res res = (rennotia.Mall_Medal_Info_Res)p.data;
-                if (res.errorCode == MessageErrorCode.MCS_SUCCESS_VALUE)
+                if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
                 {
                     OnUpdateFromserver(res);
                     if (Debug.isEnableDebug)

@@ -139,7 +139,7 @@ public class MineHarvestResourceContoller : MonoBehaviour
 		//发送收集请求
 		NetSender.Instance.Mine_Harvest_Resource_Req( data.produceResType,delegate (Packet p) {
 			rennotia.Mine_Harvest_Resource_Res packet = (rennotia.Mine_Harvest_Resource_Res)p.data;
-			if(packet.errorCode == (int)ErrorCodes.OK)
+			if(packet.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
 			{
 				BuildingData.EBuildingFunctionType func =  GetFunctionByResourceType(packet.harvestRes.produceResType) ;
 				GUITips.ReleaseHarvestResourceIcon( this.BuildPopUI , func  , packet.harvestRes.produceNum) ;

@@ -58,7 +58,7 @@ public class MineItem : MonoBehaviour
         count.text = data.num + "";
         string strLevelTip =  LocalConfigManager.Instance.GetScriptWordByID(80000044,"级");
         // Chinese puts the suffix after the number ("12级"); other languages put the word first.
-        if (GameDefines.GameLanguage == GameLanguageType.Chinese)
+        if (GameDefines.GameLanguage == ELanguage.Cn)
         {
             level.text = data.level + strLevelTip;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using MiniJSON;
-using ThirdSdkConstant;
 using rennotia;
 
 public class MinoLorSDKIOSAgent : SDKAgent

@@ -4,7 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
-using MyModel;
+using rennotia;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using UnityEngine;
@@ -547,6 +547,7 @@ public abstract class NetManager : MonoBehaviour
             switch (p.opcode)
 						{
 						    case PacketOpcode.LOGIN_CHALLENGE_REQ:
+						    case PacketOpcode.LOGIN_CHALLENGE_VERIFY_REQ:
 						    case PacketOpcode.LOGIN_PROOF_REQ:
 						    case PacketOpcode.CONFORM_SERVER_REQ:
 						    case PacketOpcode.CHANNEL_AND_VERSION_REQ:

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using rennotia;
-using GameCore;
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
-using UIUtil;
+using static UIUtil;
 
 public class NetReceiver
 {

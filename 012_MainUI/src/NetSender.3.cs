@@ -20,7 +20,7 @@ public partial class NetSender
 		// reward type, PVP deploy and sync, treasure hunt info and carnival requests set this too,
 		// and every other request leaves it at the default.
 		packet.repeated = true;
-		packet.opcode = (uint)PacketOpcode.ZONE_UNLOCK_REFRESH_REQ;
+		packet.opcode = PacketOpcode.ZONE_UNLOCK_REFRESH_REQ;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
 
@@ -31,7 +31,7 @@ public partial class NetSender
 		// The role ID is narrowed to int; the source value's type is not shown here.
 		request.roleId = (int)PlayerData.Instance.roleID;
 		Packet packet = new Packet();
-		packet.opcode = (uint)PacketOpcode.Daily_Exchange_Type;
+		packet.opcode = PacketOpcode.Daily_Exchange_Type;
 		
 		packet.data = request;
 		GSNetManager.Instance.SendPacket(packet, Excute);
@@ -44,7 +44,7 @@ public partial class NetSender
 		Daily_Exchange_Interface_Req request = new Daily_Exchange_Interface_Req();
 		request.roleId = (int)PlayerData.Instance.roleID;
 		Packet packet = new Packet();
-		packet.opcode = (uint)PacketOpcode.Daily_Exchange_Interface;
+		packet.opcode = PacketOpcode.Daily_Exchange_Interface;
 		packet.data = request;
 		GSNetManager.Instance.SendPacket(packet, Excute);
 	}
@@ -56,7 +56,7 @@ public partial class NetSender
 		request.roleId = (int)PlayerData.Instance.roleID;
 		request.sheetId = sheetId;
 		Packet packet = new Packet();
-		packet.opcode = (uint)PacketOpcode.Daily_Exchange_Reward;
+		packet.opcode = PacketOpcode.Daily_Exchange_Reward;
 		
 		packet.data = request;
 		GSNetManager.Instance.SendPacket(packet,Excute);
@@ -76,7 +76,7 @@ public partial class NetSender
 		// Time.realtimeSinceStartup.
 		request.clientTime             = Time.realtimeSinceStartup;
 		packet.data                    = request;                                                             
-		packet.opcode                  = (uint)PacketOpcode.PVP_ROOM_REQ;
+		packet.opcode                  = PacketOpcode.PVP_ROOM_REQ;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -89,7 +89,7 @@ public partial class NetSender
 		honnor_Req.roleId                  = (int)GameDataManager.Instance.playerData.roleID;   
 		
 		packet.data                        = honnor_Req;
-		packet.opcode                      = (uint)PacketOpcode.Ranking_Honor;
+		packet.opcode                      = PacketOpcode.Ranking_Honor;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 		
@@ -107,7 +107,7 @@ public partial class NetSender
 		levelReq.roleId                  = (int)GameDataManager.Instance.playerData.roleID;
 		
 		packet.data                      = levelReq;
-		packet.opcode                    = (uint)PacketOpcode.RANKING_LEVEL_RES;
+		packet.opcode                    = PacketOpcode.RANKING_LEVEL_RES;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
 	
@@ -118,7 +118,7 @@ public partial class NetSender
 		Ranking_Rank_Req rankReq       = new Ranking_Rank_Req();
 		rankReq.roleId                 = (int)GameDataManager.Instance.playerData.roleID;
 		packet.data                    = rankReq;
-		packet.opcode                  = (uint)PacketOpcode.RANKING_RANK_RES;
+		packet.opcode                  = PacketOpcode.RANKING_RANK_RES;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
 	
@@ -129,7 +129,7 @@ public partial class NetSender
 		Ranking_Semiautomatic_Req rankSemi = new Ranking_Semiautomatic_Req();
 		rankSemi.roleId      = (int)GameDataManager.Instance.playerData.roleID;
 		packet.data          = rankSemi;
-		packet.opcode        = (uint)PacketOpcode.RANKING_SEMIAUTOMATIC_RES;
+		packet.opcode        = PacketOpcode.RANKING_SEMIAUTOMATIC_RES;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
 	
@@ -140,7 +140,7 @@ public partial class NetSender
 		Ranking_Copy_Req rankCopyReq = new Ranking_Copy_Req();
 		rankCopyReq.roleId           = (int)GameDataManager.Instance.playerData.roleID;
 		packet.data                  = rankCopyReq;
-		packet.opcode                = (uint)PacketOpcode.RANKING_COPY_STAR_RES;
+		packet.opcode                = PacketOpcode.RANKING_COPY_STAR_RES;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
 	
@@ -151,7 +151,7 @@ public partial class NetSender
 		Ranking_Copy_Japan_Req rankCopyReq = new Ranking_Copy_Japan_Req();
 		rankCopyReq.roleId           = (int)GameDataManager.Instance.playerData.roleID;
 		packet.data                  = rankCopyReq;
-		packet.opcode                = (uint)PacketOpcode.Ranking_Copy_Japan;
+		packet.opcode                = PacketOpcode.Ranking_Copy_Japan;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
 	
@@ -163,7 +163,7 @@ public partial class NetSender
 		rankReward.roleId         = (int)GameDataManager.Instance.playerData.roleID;
 		rankReward.type           = type;
 		packet.data               = rankReward;
-		packet.opcode             = (uint)PacketOpcode.RANKING_REWARD;
+		packet.opcode             = PacketOpcode.RANKING_REWARD;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
 	
@@ -175,7 +175,7 @@ public partial class NetSender
 		rankReward.type           = type;
 		packet.data               = rankReward;
 		packet.repeated           = true;
-		packet.opcode             = (uint)PacketOpcode.Raning_Reward_Type;
+		packet.opcode             = PacketOpcode.Raning_Reward_Type;
 		GSNetManager.Instance.SendPacket(packet, del);		
 	}
 
@@ -191,7 +191,7 @@ public partial class NetSender
 		request.roleId = (int)PlayerData.Instance.roleID;
 
 		Packet packet = new Packet();
-		packet.opcode = (uint) PacketOpcode.Guide_Status_REQ;
+		packet.opcode = PacketOpcode.Guide_Status_REQ;
 		packet.data   = request;
 		GSNetManager.Instance.SendPacket(packet, Excute);
 	}
@@ -209,7 +209,7 @@ public partial class NetSender
 		
 		Packet packet = new Packet();
 		packet.repeated = true;
-		packet.opcode = (uint) PacketOpcode.Guide_Finsh_REQ;
+		packet.opcode = PacketOpcode.Guide_Finsh_REQ;
 		packet.data   = request;
 		GSNetManager.Instance.SendPacket(packet, Excute);
 	}
@@ -230,7 +230,7 @@ public partial class NetSender
 
 		Packet packet = new Packet();
 		packet.repeated = true;
-		packet.opcode = (uint)PacketOpcode.Guide_Prompt_Finish;
+		packet.opcode = PacketOpcode.Guide_Prompt_Finish;
 		packet.data = request;
         // This logs at error level on every completion, so each step shows up in error logs.
         Debug.LogError("完成触发引导：类型 = "+ type+" 步骤="+step);
@@ -245,7 +245,7 @@ public partial class NetSender
 	{
 		Guide_Prompt_Status_Req request = new Guide_Prompt_Status_Req();
 		Packet packet = new Packet();
-		packet.opcode = (uint)PacketOpcode.Guide_Prompt_Status;
+		packet.opcode = PacketOpcode.Guide_Prompt_Status;
 		packet.data = request;
 		// No callback is passed; the reply can only reach handlers that are registered elsewhere.
 		GSNetManager.Instance.SendPacket(packet, null);
@@ -274,7 +274,7 @@ public partial class NetSender
 		request.pvpMap          = PVPRuntimeData.Instance.GeneratePVPMapScene ();
 		
 		packet.data             = request;                                                             
-		packet.opcode           = (uint)PacketOpcode.PVP_MATCH_REQ;
+		packet.opcode           = PacketOpcode.PVP_MATCH_REQ;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -293,7 +293,7 @@ public partial class NetSender
 		// receiving side must branch on matchOpcode.
 		request.matchOpcode     = (int)PvpMatchOpcodeEnum.PVP_MATCH_OPCODE_CANCELMATCH;
 		packet.data             = request;                                                             
-		packet.opcode           = (uint)PacketOpcode.PVP_MATCH_REQ;
+		packet.opcode           = PacketOpcode.PVP_MATCH_REQ;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -318,7 +318,7 @@ public partial class NetSender
 		request.landMineInfo = landMineInfo;
 		
 		packet.data                   = request;
-		packet.opcode                 = (uint)PacketOpcode.PVP_BATTLE_UNIT_DEPLOY_REQ;
+		packet.opcode                 = PacketOpcode.PVP_BATTLE_UNIT_DEPLOY_REQ;
 		packet.repeated               = true;
 		GSNetManager.Instance.SendPacket(packet, del);
 		
@@ -342,7 +342,7 @@ public partial class NetSender
 		}
 
 		packet.data                    = request;
-		packet.opcode                  = (uint)PacketOpcode.PVP_BATTLE_END;
+		packet.opcode                  = PacketOpcode.PVP_BATTLE_END;
 
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -361,7 +361,7 @@ public partial class NetSender
 		request.deadBattleUnitList.AddRange(deadBattleUnitList);
 		packet.data                    = request;
 		packet.repeated                = true;
-		packet.opcode                  = (uint)PacketOpcode.PVP_SYNC_DEAD_REQ;
+		packet.opcode                  = PacketOpcode.PVP_SYNC_DEAD_REQ;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -382,7 +382,7 @@ public partial class NetSender
 		
 		packet.data                    = request;
 		packet.repeated                = true;
-		packet.opcode                  = (uint)PacketOpcode.PVP_SYNC_TACTICS_REQ;
+		packet.opcode                  = PacketOpcode.PVP_SYNC_TACTICS_REQ;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -403,7 +403,7 @@ public partial class NetSender
 		
 		packet.data                    = request;
 		packet.repeated                = true;
-		packet.opcode                  = (uint)PacketOpcode.PVP_SYNC_COMMAND_RES;
+		packet.opcode                  = PacketOpcode.PVP_SYNC_COMMAND_RES;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -421,7 +421,7 @@ public partial class NetSender
 		request.isSendAll              = isSendAll;
 		
 		packet.data                    = request;
-		packet.opcode                  = (uint)PacketOpcode.PVP_SYNC_COMMON_REQ;
+		packet.opcode                  = PacketOpcode.PVP_SYNC_COMMON_REQ;
 		packet.repeated                = true;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
@@ -438,7 +438,7 @@ public partial class NetSender
 			request.ownDamageList.AddRange(list);
 		}               
 		packet.data                      = request;
-		packet.opcode                    = (uint)PacketOpcode.PVP_PLAYER_EXIT_RES;
+		packet.opcode                    = PacketOpcode.PVP_PLAYER_EXIT_RES;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -452,7 +452,7 @@ public partial class NetSender
 		// The unit list has no null check, so a null list throws from AddRange.
 		request.battleUnitList.AddRange(battleUnitList);
 		packet.data                     = request;
-		packet.opcode                   = (uint)PacketOpcode.PVP_NPC_BATTLE_START_REQ;
+		packet.opcode                   = PacketOpcode.PVP_NPC_BATTLE_START_REQ;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -470,7 +470,7 @@ public partial class NetSender
 		}
 
 		packet.data                                  = request;
-		packet.opcode                                = (uint)PacketOpcode.PVP_NPC_BATTLE_END_REQ;
+		packet.opcode                                = PacketOpcode.PVP_NPC_BATTLE_END_REQ;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -482,7 +482,7 @@ public partial class NetSender
 		Packet packet                 = new Packet();
 		Pvp_Npc_Battle_Match_Req request = new Pvp_Npc_Battle_Match_Req();
 		packet.data                   = request;
-		packet.opcode                 = (uint)PacketOpcode.PVP_NPC_BATTLE_MATCH_RES;
+		packet.opcode                 = PacketOpcode.PVP_NPC_BATTLE_MATCH_RES;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -496,7 +496,7 @@ public partial class NetSender
 		request.friendRoleId           = friendRoleId;
 		
 		packet.data                    = request;
-		packet.opcode                  = (uint)PacketOpcode.PVP_FRIEND_REQ;
+		packet.opcode                  = PacketOpcode.PVP_FRIEND_REQ;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -513,7 +513,7 @@ public partial class NetSender
 		request.reasonStr                = reasonStr;
 		
 		packet.data                      = request;
-		packet.opcode                    = (uint)PacketOpcode.PVP_FRIEND_CONFIRM_RES;
+		packet.opcode                    = PacketOpcode.PVP_FRIEND_CONFIRM_RES;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -523,7 +523,7 @@ public partial class NetSender
 		Packet packet                  = new Packet();
 		Pvp_Token_Info_Req request     = new Pvp_Token_Info_Req();
 		packet.data                    = request;                                                              
-		packet.opcode                  = (uint)PacketOpcode.PVP_TOKEN_INFO_REQ;
+		packet.opcode                  = PacketOpcode.PVP_TOKEN_INFO_REQ;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -548,7 +548,7 @@ public partial class NetSender
 		// is built.
 		request.foodId.AddRange(food);
 		packet.data = request;
-		packet.opcode = (uint)PacketOpcode.Parts_Admix;
+		packet.opcode = PacketOpcode.Parts_Admix;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -566,7 +566,7 @@ public partial class NetSender
 		// Writes the same role ID a second time; the value is unchanged.
 		request.roleId = (int)PlayerData.Instance.roleID;
 		packet.data = request;
-		packet.opcode = (uint)PacketOpcode.Parts_Assem;
+		packet.opcode = PacketOpcode.Parts_Assem;
 		
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -581,7 +581,7 @@ public partial class NetSender
 		request.roleId = (int)PlayerData.Instance.roleID;
 		request.typeId = typeId;
 		packet.data = request;
-		packet.opcode = (uint)PacketOpcode.Parts_Draw;
+		packet.opcode = PacketOpcode.Parts_Draw;
 		GSNetManager.Instance.SendPacket(packet, del);
 		GUIRadar.Instance.Show();
 
@@ -608,7 +608,7 @@ public partial class NetSender
 		Parts_Free_Req request        = new Parts_Free_Req();
 		request.roleId = (int)PlayerData.Instance.roleID;
 		packet.data = request;
-		packet.opcode = (uint)PacketOpcode.Parts_Free;
+		packet.opcode = PacketOpcode.Parts_Free;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
 	
@@ -623,7 +623,7 @@ public partial class NetSender
 		request.roleId = (int)PlayerData.Instance.roleID;
 		request.pageIndex = page;
 		packet.data = request;
-		packet.opcode = (uint)PacketOpcode.Parts_List;
+		packet.opcode = PacketOpcode.Parts_List;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
 
@@ -636,7 +636,7 @@ public partial class NetSender
 		Packet packet                 = new Packet();
 		Parts_Pricing_Req request    = new Parts_Pricing_Req();
 		packet.data = request;
-		packet.opcode = (uint)PacketOpcode.Parts_Pricing;
+		packet.opcode = PacketOpcode.Parts_Pricing;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
 
@@ -647,7 +647,7 @@ public partial class NetSender
 		Item_Draw_Req request = new Item_Draw_Req();
 		request.typeId = typeId;
 		packet.data = request;
-		packet.opcode = (uint) PacketOpcode.Parts_Item_Draw;
+		packet.opcode = PacketOpcode.Parts_Item_Draw;
 		GSNetManager.Instance.SendPacket(packet , del);
 		GUIRadar.Instance.Show();
 		
@@ -670,7 +670,7 @@ public partial class NetSender
 		Packet packet = new Packet();
 		Item_Free_Req request = new Item_Free_Req();
 		packet.data = request;
-		packet.opcode = (uint) PacketOpcode.Parts_Item_Free;
+		packet.opcode = PacketOpcode.Parts_Item_Free;
 		GSNetManager.Instance.SendPacket(packet , del);
 	}
 	
@@ -680,7 +680,7 @@ public partial class NetSender
 		Packet packet = new Packet();
 		Item_Pricing_Req request = new Item_Pricing_Req();
 		packet.data = request;
-		packet.opcode = (uint) PacketOpcode.Parts_Item_Pricing;
+		packet.opcode = PacketOpcode.Parts_Item_Pricing;
 		GSNetManager.Instance.SendPacket(packet , del);
 	}
 
@@ -695,7 +695,7 @@ public partial class NetSender
 		Daily_Sign_List_Req request        = new Daily_Sign_List_Req();
 		request.roleId = (int)PlayerData.Instance.roleID;
 		packet.data = request;
-		packet.opcode = (uint)PacketOpcode.Activity_Daily_Sign_List;
+		packet.opcode = PacketOpcode.Activity_Daily_Sign_List;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
 	
@@ -707,7 +707,7 @@ public partial class NetSender
 		request.roleId = (int)PlayerData.Instance.roleID;
 		request.option = option;
 		packet.data = request;
-		packet.opcode = (uint)PacketOpcode.Activity_Daily_Sign_Reward;
+		packet.opcode = PacketOpcode.Activity_Daily_Sign_Reward;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
 
@@ -717,7 +717,7 @@ public partial class NetSender
 		Packet packet                      = new Packet();
 		Treasure_Hunt_Info_Req request     = new Treasure_Hunt_Info_Req();
 		packet.data = request;
-		packet.opcode = (uint)PacketOpcode.Treasure_Hunt_Info;
+		packet.opcode = PacketOpcode.Treasure_Hunt_Info;
 		packet.repeated = true;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
@@ -730,7 +730,7 @@ public partial class NetSender
 		Treasure_Hunt_Get_Req request      = new Treasure_Hunt_Get_Req();
 		request.count = count;
 		packet.data = request;
-		packet.opcode = (uint)PacketOpcode.Treasure_Hunt_Get;
+		packet.opcode = PacketOpcode.Treasure_Hunt_Get;
 		GSNetManager.Instance.SendPacket(packet, del);
 	}
 	[PacketHandler(PacketOpcode.Carnival_Info, typeof(Carnival_Info_Res))]
@@ -739,7 +739,7 @@ public partial class NetSender
 			Carnival_Info_Req request = new Carnival_Info_Req();
 			Packet packet = new Packet();
 			packet.data = request;
-			packet.opcode = (uint)PacketOpcode.Carnival_Info;
+			packet.opcode = PacketOpcode.Carnival_Info;
 			packet.repeated = true;
 			GSNetManager.Instance.SendPacket(packet, del);
 		}
@@ -751,7 +751,7 @@ public partial class NetSender
 			request.taskId = taskID;
 			Packet packet = new Packet();
 			packet.data = request;
-			packet.opcode = (uint)PacketOpcode.Carnival_Task_Reward;
+			packet.opcode = PacketOpcode.Carnival_Task_Reward;
 			packet.repeated = true;
 			GSNetManager.Instance.SendPacket(packet, del);
 		}

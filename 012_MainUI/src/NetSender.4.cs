@@ -1,7 +1,6 @@
 using UnityEngine;
 using rennotia;
 using System.Collections.Generic;
-using Pathfinding.Ionic.Zip;
 using Pathfinding;
 
 
@@ -198,11 +197,11 @@ public partial class NetSender
         // this to GSNetManager would change which server receives the request.
         LSNetManager.Instance.SendPacket(package, del);
     }
-    [PacketHandler(PacketOpcode.Game_Announcement, typeof(Announcement_Res))]
+    [PacketHandler(PacketOpcode.Game_Announcement, typeof(LS2C_Login_Announcement_Res))]
     public void Game_Announcement(NetManager.RevCallBackWithPacket del = null)
     {
         Packet package = new Packet();
-        Announcement_Req mesg = new Announcement_Req();
+        C2LS_Login_Announcement_Req mesg = new C2LS_Login_Announcement_Req();
         package.data = mesg;
         package.opcode = PacketOpcode.Game_Announcement;
         GSNetManager.Instance.SendPacket(package, del);

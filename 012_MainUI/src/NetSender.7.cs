@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using rennotia;
 
 public partial class NetSender
 { 

@@ -1,5 +1,6 @@
 using System.IO;
 using UnityEngine;
+using rennotia;
 
 public class Packet 
 {

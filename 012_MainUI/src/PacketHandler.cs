@@ -3,10 +3,10 @@
 /// </summary>
 public class PacketHandler
 {
-  public PacketHandler ( HandlePacketDelegate handler )
+  public PacketHandler ( NetManager.RevCallBackWithPacket handler )
   {
     Handler = handler;
   }
 
-  public HandlePacketDelegate Handler { get; set; }
+  public NetManager.RevCallBackWithPacket Handler { get; set; }
 }

@@ -1,4 +1,5 @@
 using System;
+using rennotia;
 
 /// <summary>
 /// Binds a method to an opcode; AllowMultiple lets one method serve several opcodes, and

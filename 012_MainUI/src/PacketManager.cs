@@ -6,6 +6,7 @@ using UnityEngine;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System.Reflection;
+using rennotia;
 
 /// <summary>
 /// Lazily created singleton mapping opcodes to receive handlers and payload types, and payload
@@ -169,11 +170,11 @@ public class PacketManager
 			{
 				foreach (PacketHandlerAttribute attribute in attributes)
 				{
-					// The method must match HandlePacketDelegate's signature; CreateDelegate
+					// The method must match NetManager.RevCallBackWithPacket's signature; CreateDelegate
 					// throws otherwise, and the catch below rethrows with the method name.
 					if (obj is NetReceiver)
 					{
-						HandlePacketDelegate del = (HandlePacketDelegate)Delegate.CreateDelegate(typeof(HandlePacketDelegate), obj, method);
+						NetManager.RevCallBackWithPacket del = (NetManager.RevCallBackWithPacket)Delegate.CreateDelegate(typeof(NetManager.RevCallBackWithPacket), obj, method);
 						
 						RegisterReceiveDelegate(attribute.PacketOpcodeID, del);
 					}
@@ -192,7 +193,7 @@ public class PacketManager
 		}
 	}
 
-	private void RegisterReceiveDelegate(PacketOpcode id, HandlePacketDelegate fun)
+	private void RegisterReceiveDelegate(PacketOpcode id, NetManager.RevCallBackWithPacket fun)
 	{
 		// An existing non-null handler is kept, so the first NetReceiver method registered for an
 		// opcode wins.

@@ -1,4 +1,5 @@
 using UnityEngine;
+using rennotia;
 
 /// <summary>
 /// Like PacketHandlerAttribute, but the caller sets the game and sequence flags instead of getting

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using rennotia;
 using System.Reflection;
 using System;
-using ClientServerCommon;
 /// <summary>
 /// 玩家装备数据类
 /// </summary>

@@ -48,7 +48,7 @@ public class PutInStaffAnimContrl : MonoBehaviour
 		objSov.SetActive (false);
 		// Only the plane model for the player's camp is shown; an unknown camp shows none and
 		// gives a null objShow.
-		switch ((PlayerData.ECampType)PlayerData.Instance.playerRoleBase.campId) {
+		switch ((PlayerData.ECampType)(int)PlayerData.Instance.playerRoleBase.campId) {
 		case PlayerData.ECampType.AlliedArmies:
 			objAlly.SetActive (true);
 			objShow = objAlly;
@@ -78,7 +78,7 @@ public class PutInStaffAnimContrl : MonoBehaviour
 		objSov.SetActive (false);
 		// The case model for each camp is a different child than its name suggests: Allied uses A,
 		// German uses D, Soviet uses C.
-		switch ((PlayerData.ECampType)PlayerData.Instance.playerRoleBase.campId) {
+		switch ((PlayerData.ECampType)(int)PlayerData.Instance.playerRoleBase.campId) {
 		case PlayerData.ECampType.AlliedArmies:
 			objSov.SetActive (true);
 			objShow = objSov;

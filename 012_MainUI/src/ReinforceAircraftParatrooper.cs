@@ -26,7 +26,7 @@ public class ReinforceAircraftParatrooper : MonoBehaviour
         this.targetPosition = targetPosition;
         isReadyJump = false;
 
-        PlayerData.ECampType eCampType = (PlayerData.ECampType)PlayerData.Instance.playerRoleBase.campId;
+        PlayerData.ECampType eCampType = (PlayerData.ECampType)(int)PlayerData.Instance.playerRoleBase.campId;
         currParatrooper = this.GetComponentInChildren<ReinforceAircraftSingleParatrooper>();
         // The prefab must carry both a "Bing" and a "Tank" child; only the one matching the unit's
         // subtype is shown.

@@ -37,7 +37,7 @@ public class TacticsAircraftBombThree : MonoBehaviour
         bombAnim = GetComponent(typeof(AircraftBombAnimThree)) as AircraftBombAnimThree;
 
         // The animation uses the local player's camp, not the side that cast the strike.
-        PlayerData.ECampType eCamType = (PlayerData.ECampType)PlayerData.Instance.playerRoleBase.campId;
+        PlayerData.ECampType eCamType = (PlayerData.ECampType)(int)PlayerData.Instance.playerRoleBase.campId;
 
         bombAnim.Initialize(eCamType);
 

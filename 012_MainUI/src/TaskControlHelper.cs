@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using MyModel;
-using BattleModel;
 
 /// <summary>
 /// Static queries shared by the task states: target choice, range tests and smoke and flight

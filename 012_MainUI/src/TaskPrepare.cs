@@ -1,6 +1,4 @@
 using UnityEngine;
-using MyModel;
-using BattleModel;
 
 // 空闲状态task
 public class TaskPrepare : TaskBase {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using MyModel;
-using BattleModel;
 
 public class TaskTacticsSignalFlare : TaskBase {
     public TacticsSignalFlare tacticsSignalFlare;

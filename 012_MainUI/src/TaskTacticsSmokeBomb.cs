@@ -1,6 +1,4 @@
 using UnityEngine;
-using MyModel;
-using BattleModel;
 
 public class TaskTacticsSmokeBomb : TaskBase {
     public TaskTacticsSmokeBomb(BattleArmyControl battleArmyGroup, TaskControl taskControl) : base(battleArmyGroup, taskControl) { }

@@ -1,6 +1,4 @@
 using UnityEngine;
-using MyModel;
-using BattleModel;
 
 public class TaskTacticsStunGrenades : TaskBase {
     public TacticsStunGrenades tacticsStunGrenades;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using BattleData;
 /// <summary>
 /// Refill dialog listing the units lost and the gold, iron and oil lost.
 /// </summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using rennotia;
-using BattleData;
 
 /// <summary>
 /// Sliding panel of the selected stage's enemy units; it moves 133 units along y between its open

@@ -587,7 +587,7 @@ public class UnitAnimationControl : MonoBehaviour
 
         // For a camp not listed here, path stays empty unless one of the elite skins below
         // replaces it.
-        switch ((PlayerData.ECampType)battleUnitData.campID)
+        switch ((PlayerData.ECampType)(int)battleUnitData.campID)
         {
             case PlayerData.ECampType.AlliedArmies:
                 path = pathU_AC_pao;

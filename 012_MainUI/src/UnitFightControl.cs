@@ -242,7 +242,7 @@ public class UnitFightControl : MonoBehaviour
 	
 	public void ChangeFireEffectState()
 	{
-		ArmyData.EWeaponTrackType type = (ArmyData.EWeaponTrackType)battleArmyControl.armyData.unitData.cannonType;
+		ArmyData.EWeaponTrackType type = (ArmyData.EWeaponTrackType)(int)battleArmyControl.armyData.unitData.cannonType;
 		if (type == ArmyData.EWeaponTrackType.FireTank)
 		{
 			if (fireCannonRelease != null )
@@ -387,7 +387,7 @@ public class UnitFightControl : MonoBehaviour
 	{
 		FireEffect fireEffect = battleArmyControl.fireEffectControl.FlyEffect;
 		fireEffect.DoFlyEffect(data, fromPosition, toPosition, effectItem.flySpeed, 
-				(ArmyData.EWeaponTrackType)battleArmyControl.armyData.unitData.cannonType,
+				(ArmyData.EWeaponTrackType)(int)battleArmyControl.armyData.unitData.cannonType,
 				(subTempData)=>
 				{
 					if (callback != null)
@@ -403,7 +403,7 @@ public class UnitFightControl : MonoBehaviour
 		System.Action<Vector3> callbackNear2Target = null)
 	{
 		fireEffect.DoFlyEffect(data, fromPosition, toPosition, effectItem.flySpeed, 
-				(ArmyData.EWeaponTrackType)battleArmyControl.armyData.unitData.cannonType,
+				(ArmyData.EWeaponTrackType)(int)battleArmyControl.armyData.unitData.cannonType,
 				(subTempData)=>
 				{
 					if (callback != null)
@@ -675,7 +675,7 @@ public class UnitFightControl : MonoBehaviour
 
 	private DamageResult CalculateDamageMachineGun(Vector3 fromPosition, Vector3 toPosition, bool isUseSkillStar3, float indegree = -1)
 	{
-		ArmyData.EWeaponTrackType fireCategory = (ArmyData.EWeaponTrackType)battleArmyControl.armyData.unitData.cannonType;
+		ArmyData.EWeaponTrackType fireCategory = (ArmyData.EWeaponTrackType)(int)battleArmyControl.armyData.unitData.cannonType;
 		
 		DamageResult damageResult = new DamageResult();
 		
@@ -880,7 +880,7 @@ public class UnitFightControl : MonoBehaviour
 
 	public void StartNormalFire(Vector3 toPosition)
 	{
-		ArmyData.EWeaponTrackType fireCategory = (ArmyData.EWeaponTrackType)battleArmyControl.armyData.unitData.cannonType;
+		ArmyData.EWeaponTrackType fireCategory = (ArmyData.EWeaponTrackType)(int)battleArmyControl.armyData.unitData.cannonType;
 		
 		Vector3 fromPosition = Vector3.zero;
 		

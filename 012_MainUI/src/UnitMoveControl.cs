@@ -1,6 +1,5 @@
 using UnityEngine;
 using Pathfinding;
-using Uniblocks;
 
 
 /// <summary>

@@ -204,7 +204,7 @@ public class VipData : GameData
       {
          GUIRadar.Instance.Show();
          NetSender.Instance.Mall_Insource_Item_list_Req(6,
-          delegate(rennotia.Packet p)
+          delegate(Packet p)
           {
              GUIRadar.Instance.Hide();
              GUIManager.Instance.ShowWindowAsync<GUIVipInfo>();

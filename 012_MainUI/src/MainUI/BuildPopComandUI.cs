@@ -1,5 +1,3 @@
-using GameStruct;
-using pomelo.area;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -39,7 +37,7 @@ namespace MainUI
             string name;
             // Simplified Chinese puts the level unit after the number and other languages put it
             // before. With level 5, the template gives "Name(5<unit>)" or "Name(<unit>5)".
-            if (GameDefines.GameLanguage == SystemLanguage.ChineseSimplified)
+            if (GameDefines.GameLanguage == ELanguage.Cn)
             {
                 name = "{0}[FFFF00]({1}" + LocalConfigManager.Instance.GetScriptWordByID(80000044, "级") + ")";
             }

@@ -1,4 +1,3 @@
-using test2;
 using UnityEngine;
 
 namespace MainUI

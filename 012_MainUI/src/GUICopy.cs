@@ -1,0 +1,62 @@
+using UnityEngine;
+
+/// <summary>
+/// The HUD of the copy (campaign) map. In Campaign mode it shows the campaign's star rewards,
+/// in Battle mode the selected copy's battle entry.
+/// </summary>
+public class GUICopy : GUIWindow
+{
+    public enum EType
+    {
+        Campaign,
+        Battle
+    }
+
+    public GUIWinContent campaignStarReward;
+    public GameObject rootCampaign;
+    public GameObject rootBattle;
+
+    private EType uiType = EType.Campaign;
+
+    public EType UIType
+    {
+        get { return uiType; }
+    }
+
+    public override void Show(object data = null)
+    {
+        base.Show(data);
+        if (campaignStarReward != null)
+        {
+            campaignStarReward.Init(this);
+        }
+        SetUIType(EType.Campaign);
+    }
+
+    public void SetUIType(EType type)
+    {
+        uiType = type;
+        if (rootCampaign != null) rootCampaign.SetActive(type == EType.Campaign);
+        if (rootBattle != null) rootBattle.SetActive(type == EType.Battle);
+        if (campaignStarReward != null && type == EType.Battle)
+        {
+            campaignStarReward.Hide();
+        }
+    }
+
+    protected override void OnClick(GameObject go)
+    {
+        if (campaignStarReward != null && campaignStarReward.gameObject.activeSelf)
+        {
+            campaignStarReward.OnClick(go);
+        }
+        if (go.name == "BackBtn" && uiType == EType.Battle)
+        {
+            SetUIType(EType.Campaign);
+        }
+        else
+        {
+            base.OnClick(go);
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using UnityEngine;
+using System.Collections.Generic;
+using rennotia;
+
+/// <summary>
+/// The shop: three pages (diamonds, resources, workers), each a sheet of the server's mall list.
+/// OpenTabPage selects a page and asks the server for its sheet; the answer comes back through
+/// NetReceiver into UpdateDate.
+/// </summary>
+public class GUIMall : GUIWindow
+{
+    /// <summary>
+    /// The page, numbered as the server numbers the mall sheets.
+    /// </summary>
+    public enum TabPageId
+    {
+        Diamond = 1,
+        Resource = 2,
+        Worker = 3
+    }
+
+    public UIToggle tabDiamond;
+    public UIToggle tabResource;
+    public UIToggle tabWorker;
+    public UIGrid grid;
+    public GameObject itemPrefab;
+
+    private TabPageId currPage = TabPageId.Diamond;
+    private List<Insource_Item_list_Res.Item_Mes> items = new List<Insource_Item_list_Res.Item_Mes>();
+
+    public TabPageId CurrPage
+    {
+        get { return currPage; }
+    }
+
+    public override void Show(object data = null)
+    {
+        base.Show(data);
+        OpenTabPage(currPage);
+    }
+
+    public void OpenTabPage(TabPageId page)
+    {
+        currPage = page;
+        if (tabDiamond != null) tabDiamond.value = page == TabPageId.Diamond;
+        if (tabResource != null) tabResource.value = page == TabPageId.Resource;
+        if (tabWorker != null) tabWorker.value = page == TabPageId.Worker;
+        NetSender.Instance.Mall_Insource_Item_list_Req((int)page, null);
+    }
+
+    /// <summary>
+    /// args[0] is the Insource_Item_list_Res of a sheet; only the open page's sheet is shown.
+    /// </summary>
+    public override void UpdateDate(params object[] args)
+    {
+        Insource_Item_list_Res res = args.Length > 0 ? args[0] as Insource_Item_list_Res : null;
+        if (res == null || res.sheetID != (int)currPage)
+        {
+            return;
+        }
+        items = res.items;
+        if (grid == null || itemPrefab == null)
+        {
+            return;
+        }
+        HelpUtil.ClearChild(grid.transform);
+        for (int i = 0; i < items.Count; i++)
+        {
+            GameObject go = NGUITools.AddChild(grid.gameObject, itemPrefab);
+            go.name = "MallItem_" + i;
+            go.SetActive(true);
+            UIUtil.SetChildSpriteInSafe(go.transform, "Icon", items[i].itemIcon);
+            UIUtil.SetChildTextInSafe(go.transform, "Price", GameDataManager.Instance.mMalldata.GetCostStringWithSymbol(items[i].costPrice, items[i].priceType));
+            UIEventListener.Get(go).onClick = OnClickItem;
+        }
+        grid.Reposition();
+    }
+
+    private void OnClickItem(GameObject go)
+    {
+        int index = int.Parse(go.name.Substring("MallItem_".Length));
+        NetSender.Instance.Mall_Insource_Buy_Item_Req(items[index].itemID, null);
+    }
+
+    protected override void OnClick(GameObject go)
+    {
+        if (tabDiamond != null && go == tabDiamond.gameObject) OpenTabPage(TabPageId.Diamond);
+        else if (tabResource != null && go == tabResource.gameObject) OpenTabPage(TabPageId.Resource);
+        else if (tabWorker != null && go == tabWorker.gameObject) OpenTabPage(TabPageId.Worker);
+        else if (go.name == "CloseBtn") Hide();
+        else base.OnClick(go);
+    }
+}

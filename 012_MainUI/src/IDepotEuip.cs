@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks a depot item of the equipment kind.
+/// </summary>
+public interface IDepotEuip
+{
+}

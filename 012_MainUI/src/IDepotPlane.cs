@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks a depot item of the plane kind.
+/// </summary>
+public interface IDepotPlane
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks a depot item described by its attributes rather than by a text.
+/// </summary>
+public interface IDepotUseDescAtrr
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// A window that can open the depot on one item.
+/// </summary>
+public interface IShowSpecialDepot
+{
+    void ShowSpecialDepot(int depotId);
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Which of the three carousel slots a RotationNGUI item stands in.
+/// </summary>
+public enum ThisPos
+{
+    pos0,
+    pos1,
+    pos2
+}

@@ -1,0 +1,66 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// The unit strip of the formation window: the player's stored units of one kind (SetUnitType),
+/// a card each; the selected card is marked until HideSelect.
+/// </summary>
+public class UnitScrollControl : MonoBehaviour
+{
+    public UIGrid grid;
+    public GameObject itemPrefab;
+    public GameObject selectMark;
+
+    private GUIBattleFormation mRoot;
+    private ArmyData.EType unitType = ArmyData.EType.All;
+
+    public void Initialize(GUIBattleFormation root)
+    {
+        mRoot = root;
+        gameObject.SetActive(true);
+    }
+
+    public void SetUnitType(ArmyData.EType type)
+    {
+        unitType = type;
+        HideSelect();
+        if (grid == null || itemPrefab == null)
+        {
+            return;
+        }
+        HelpUtil.ClearChild(grid.transform);
+        List<BattleUnitData> units = type == ArmyData.EType.All ? ArmyData.Instance.GetPlayerStoreBattleUnitByType(ArmyData.EType.Soldier, ArmyData.EType.Armor, ArmyData.EType.Cannon) : ArmyData.Instance.GetPlayerStoreBattleUnitByType(type);
+        foreach (BattleUnitData unit in units)
+        {
+            GameObject go = NGUITools.AddChild(grid.gameObject, itemPrefab);
+            go.SetActive(true);
+            go.name = "Unit:" + unit.battleUnitID;
+            UIUtil.SetChildSpriteInSafe(go.transform, "Icon", (string)unit.icon);
+            UIUtil.SetChildTextInSafe(go.transform, "Num", unit.storageNum.ToString());
+            UIEventListener.Get(go).onClick = OnClickUnit;
+        }
+        grid.Reposition();
+    }
+
+    private void OnClickUnit(GameObject go)
+    {
+        if (selectMark != null)
+        {
+            selectMark.SetActive(true);
+            selectMark.transform.position = go.transform.position;
+        }
+    }
+
+    public void HideSelect()
+    {
+        if (selectMark != null)
+        {
+            selectMark.SetActive(false);
+        }
+    }
+
+    public void Hide()
+    {
+        gameObject.SetActive(false);
+    }
+}

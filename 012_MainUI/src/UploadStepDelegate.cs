@@ -1,0 +1,4 @@
+/// <summary>
+/// Reports the progress of an FTP upload that FtpState carries.
+/// </summary>
+public delegate void UploadStepDelegate(float progress);
