@@ -44,10 +44,21 @@ namespace UnityEngine
     public class RenderTexture : Texture
     {
         public int antiAliasing { get; set; } = 1;
+        public int depth { get; set; }
+
+        public RenderTexture(int width, int height, int depth)
+        {
+            this.width = width;
+            this.height = height;
+            this.depth = depth;
+        }
     }
 
     public class Shader : Object
-    {    }
+    {
+        /// <summary>No shaders are compiled here: any name gives a blank shader of that name.</summary>
+        public static Shader Find(string name) { return new Shader { name = name }; }
+    }
 
     public class Material : Object
     {
@@ -95,6 +106,18 @@ namespace UnityEngine
     public class Mesh : Object
     {
         public Bounds bounds { get; set; }
+        public Vector3[] vertices { get; set; } = new Vector3[0];
+        public Vector2[] uv { get; set; } = new Vector2[0];
+        public int[] triangles { get; set; } = new int[0];
+
+        /// <summary>The box that holds every vertex.</summary>
+        public void RecalculateBounds()
+        {
+            if (vertices.Length == 0) { bounds = new Bounds(); return; }
+            Vector3 min = vertices[0], max = vertices[0];
+            foreach (Vector3 v in vertices) { min = Vector3.Min(min, v); max = Vector3.Max(max, v); }
+            bounds = new Bounds((min + max) * 0.5f, max - min);
+        }
     }
 
     public class AnimationClip : Object
