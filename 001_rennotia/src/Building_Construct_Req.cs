@@ -63,6 +63,18 @@ namespace rennotia
 		}
 		IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return null; }
+
+		/// <summary>
+		/// The operations sent as buildingOp, numbered as the tech and tactics operations are.
+		/// </summary>
+		public enum Building_Opion_Type
+		{
+			BuildOpionType_Upgrade = 1,
+			BuildOpionType_Accelerate = 2,
+			BuildOpionType_Commit = 3,
+			BuildOpionType_Cancel = 4,
+			BuildOpionType_Finish = 5
+		}
 	}
 			
 }

@@ -1305,6 +1305,15 @@ namespace rennotia
             }
         }
 
+        /// <summary>
+        /// Value of a queue field: 1 asks for that queue, 2 leaves it out (the building refresh
+        /// sends 2 for battleUnitType).
+        /// </summary>
+        public enum Request_Type
+        {
+            DATATYPE_TYPE_BUILD_ZERG_TECH_TSPORT = 2
+        }
+
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         {
             return null;

@@ -68,6 +68,18 @@ namespace rennotia
 			set { _techCost = value; }
 		}
 
+		/// <summary>
+		/// The operations sent as techOp. 3 (finish when the timer ends) has no name here; the
+		/// client sends it as a number.
+		/// </summary>
+		public enum TechUpdate_Type
+		{
+			TUT_Begin = 1,
+			TUT_Accelerate = 2,
+			TUT_Cancel = 4,
+			TUT_FinishByDiamond = 5
+		}
+
 		#region IExtensible
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			=> null;

@@ -179,6 +179,15 @@ namespace rennotia
 			set { _isOnline = value; }
 		}
 
+		/// <summary>
+		/// Kind of a log entry in the client's battle log; Info marks a zone battle entry, so that
+		/// it differs from a mine battle entry, which keeps 0.
+		/// </summary>
+		public enum ZoneBattleLogType
+		{
+			Info = 1
+		}
+
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return null; }
 	}

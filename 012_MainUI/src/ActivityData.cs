@@ -298,7 +298,7 @@ public class ActivityData : GameData {
 		}
 		foreach (var item in buildLevelData) 
 		{
-			if(item.type == Activity_Type_Enum.LEVEL)
+			if(item.type == Activity_Type_Enum.NO_REWARD)
 			{
 				result = true;
 				break;

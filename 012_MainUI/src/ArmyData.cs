@@ -851,7 +851,7 @@ public class ArmyData : GameData
             }
         }
 
-        NetSender.Instance.Item_Accelerate_Use(buildingID, itemID, itemNum, rennotia.Item_Accelerate_Use_Req.Accelerate_Type.TYPE_UNIT_PRODUCE, delegate(Packet pak)
+        NetSender.Instance.Item_Accelerate_Use(buildingID, itemID, itemNum, rennotia.Item_Accelerate_Use_Req.Accelerate_Type.BATTLE_UNIT, delegate(Packet pak)
         {
             GUIRadar.Instance.Hide();
             Item_Accelerate_Use_Res res = (Item_Accelerate_Use_Res)pak.data;
@@ -2099,7 +2099,7 @@ public class ArmyData : GameData
 
 			if(!PlayerData.Instance.IsShowBuyResourceUseDiamond(0, dicBattleunit.updateConsumeGold, 0,0,0, delegate(GUIUseDiamond.BuyState buyState) 
 			                                                    {
-																	if (buyState == GUIUseDiamond.BuyState.YES)
+																	if (buyState == GUIUseDiamond.BuyState.OK)
 	                                                                {
                                                                         int diamond = PlayerData.Instance.GetConsumeDiamond(0, dicBattleunit.updateConsumeGold);
 	                                                                        if (!PlayerData.Instance.IsDiamondEnough(diamond))
@@ -2150,7 +2150,7 @@ public class ArmyData : GameData
 			
 			BuildingControl tmpBuilding = BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.UnitCenter);
 
-            NetSender.Instance.Item_Accelerate_Use(tmpBuilding.buildingData.buildingID, itemID, itemNum, rennotia.Item_Accelerate_Use_Req.Accelerate_Type.TYPE_UNIT_UPDATE, delegate(Packet pak) 
+            NetSender.Instance.Item_Accelerate_Use(tmpBuilding.buildingData.buildingID, itemID, itemNum, rennotia.Item_Accelerate_Use_Req.Accelerate_Type.UNIT_UPDATE, delegate(Packet pak) 
             {
                 GUIRadar.Instance.Hide();
                 Item_Accelerate_Use_Res p = (Item_Accelerate_Use_Res)pak.data;

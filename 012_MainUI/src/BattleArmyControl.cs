@@ -156,12 +156,12 @@ public class BattleArmyControl : MonoBehaviour
 	private void SetBlood()
 	{
 		// In boss battles the health bar is shown only when the attack is simulated. Faction
-		// battles show no health bar during the first scene move.
+		// battles show no health bar in the simulated scene.
 		if(BattleData.Instance.battleType == BattleData.EBattleType.BossBattle && !BossWarData.Instance.isBossWar2AttackNotSimulate)
 		{
 			return;
 		}
-		if(BattleData.Instance.battleType == BattleData.EBattleType.FactionBattle && FactionBattleData.Instance.sceneState == FactionBattleData.SceneState.FirstSceneMove)
+		if(BattleData.Instance.battleType == BattleData.EBattleType.FactionBattle && FactionBattleData.Instance.sceneState == FactionBattleData.SceneState.Simulate)
 		{
 			return;
 		}
@@ -660,7 +660,7 @@ public class BattleArmyControl : MonoBehaviour
 		{
 			transform.parent = BattleData.Instance.AttackerDeadParent;
 		}
-		if ((ArmyData.EType)(int)armyData.unitData.type == ArmyData.EType.SoldierUnits)
+		if ((ArmyData.EType)(int)armyData.unitData.type == ArmyData.EType.Soldier)
 		{
 			fireEffectControl.PlayDeathEffect (false);
 			// Soldiers lose their children at once and have them replaced by the deathAction

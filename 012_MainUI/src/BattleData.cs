@@ -59,6 +59,7 @@ public class BattleData : GameData
 		CorpsBattleFormation,		/// 军团战
 		ZoneMineFormation,          /// 资源"地区"掠夺
 		FactionBattleFormation,		/// 派系之战
+		DataMissionFormation,
 	}
 	
 	public bool						isBattleOn;
@@ -2250,19 +2251,19 @@ public class BattleData : GameData
 	public BattleArmyControl DoCreateBosswarDefenderBossData(rennotia.Boss_Health_Info_Res.Boss_Info info){
 		int bossType = -1;
 		Vector3 pos = Vector3.zero;
-		// The marks map to the unit IDs that IsBossMain and IsBossAssistant check: ONE is the main
-		// boss, and TWO and THREE are the assistants. If a mark is not listed here, bossType stays
+		// The marks map to the unit IDs that IsBossMain and IsBossAssistant check: MAIN is the main
+		// boss, and LEFT and RIGHT are the assistants. If a mark is not listed here, bossType stays
 		// -1.
 		switch(info.mark){
-		case rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.TWO:
+		case rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.LEFT:
 			bossType = 111100002;
 			pos = new Vector3(32.6f,0,26f);
 			break;
-		case rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.ONE:
+		case rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.MAIN:
 			bossType = 111100001;
 			pos = new Vector3(61.3f,0,7.5f);
 			break;
-		case rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.THREE:
+		case rennotia.Boss_Health_Info_Res.Boss_Info.Boss_Mark.RIGHT:
 			bossType = 111100003;
 			pos = new Vector3(37.4f,0,-14.1f);
 			break;

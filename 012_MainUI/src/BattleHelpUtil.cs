@@ -511,7 +511,7 @@ public class BattleHelpUtil
         {
             // Only blockhouses are written, each as [battleUnitID, level, position string, euler
             // angles string]. DecryptBlockHouseNPCInfo reads this layout.
-            if (item.armyData.unitData.type != UnitType.BLOCKHOUSE)
+            if ((int)item.armyData.unitData.type != (int)ArmyData.EType.BlockHouse)
             {
                 continue;
             }
@@ -687,7 +687,7 @@ public class BattleHelpUtil
         {
             // Blockhouses and mine buildings are left out because they are saved separately by
             // their own encoders.
-            if (item.armyData.unitData.type == UnitType.BLOCKHOUSE)
+            if ((int)item.armyData.unitData.type == (int)ArmyData.EType.BlockHouse)
             {
                 continue;
             }

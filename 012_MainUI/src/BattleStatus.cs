@@ -300,7 +300,7 @@ public class BattleStatus : GameStatus
             }
             else if (BattleData.Instance.battleType == BattleData.EBattleType.FactionBattle)
             {
-                if (FactionBattleData.Instance.sceneState == FactionBattleData.SceneState.Init)
+                if (FactionBattleData.Instance.sceneState == FactionBattleData.SceneState.Simulate)
                 {
                     GUIManager.Instance.ShowWindowAsync<GUIFactionBattleMain>(null, null);
                 }

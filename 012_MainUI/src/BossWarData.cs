@@ -426,17 +426,17 @@ public class BossWarData : GameData
 				if (damage < 1)
 					continue;
 
-				// Defaults to Agiliity when the identifier matches none of the three marks.
-				Boss_Health_Info_Res.Boss_Info.Boss_Mark type = Boss_Health_Info_Res.Boss_Info.Boss_Mark.Agiliity;
+				// Defaults to MAIN when the identifier matches none of the three marks.
+				Boss_Health_Info_Res.Boss_Info.Boss_Mark type = Boss_Health_Info_Res.Boss_Info.Boss_Mark.MAIN;
 				//判断army类型
-				if(army.armyData.identifier == Boss_Health_Info_Res.Boss_Info.Boss_Mark.Agiliity.ToString())
-					type = Boss_Health_Info_Res.Boss_Info.Boss_Mark.Agiliity;
+				if(army.armyData.identifier == Boss_Health_Info_Res.Boss_Info.Boss_Mark.MAIN.ToString())
+					type = Boss_Health_Info_Res.Boss_Info.Boss_Mark.MAIN;
 				else
-					if(army.armyData.identifier == Boss_Health_Info_Res.Boss_Info.Boss_Mark.Heart.ToString())
-						type = Boss_Health_Info_Res.Boss_Info.Boss_Mark.Heart;
+					if(army.armyData.identifier == Boss_Health_Info_Res.Boss_Info.Boss_Mark.LEFT.ToString())
+						type = Boss_Health_Info_Res.Boss_Info.Boss_Mark.LEFT;
 					else
-						if(army.armyData.identifier == Boss_Health_Info_Res.Boss_Info.Boss_Mark.Inteligence.ToString())
-							type = Boss_Health_Info_Res.Boss_Info.Boss_Mark.Inteligence;
+						if(army.armyData.identifier == Boss_Health_Info_Res.Boss_Info.Boss_Mark.RIGHT.ToString())
+							type = Boss_Health_Info_Res.Boss_Info.Boss_Mark.RIGHT;
 				UnityEngine.Debug.LogWarning("commit damage ------------" + damage+":"+type.ToString());
 
 				// Counted locally before the server answers. CountDamage holds the server's

@@ -102,7 +102,7 @@ public class BufferData : GameData
             // back to the server's 1-based index: 1408 becomes 1.
             if (mData.effectType <= (int)EBuffType.Iron)
             {
-                NetSender.Instance.Mall_Insource_Buff_Expired(mData.effectType);
+                NetSender.Instance.Mall_Insource_Buff_Expired(mData.effectType, null);
             }
             else
             {

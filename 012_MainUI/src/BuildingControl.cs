@@ -101,7 +101,7 @@ public class BuildingControl : MonoBehaviour
 	/// </summary>
 	public void SetBuildingStatus(object o = null)
 	{
-		if (buildingData.buildingLockType == BuildingData.EBuildingLockType.BuildNoBuilt)
+		if (buildingData.buildingLockType == BuildingData.EBuildingLockType.BuildLocked)
 		{
 			gameObject.SetActive(false);
 		}
@@ -408,7 +408,7 @@ public class BuildingControl : MonoBehaviour
 				if (buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingConstructing
 				    || !buildingData.IsCanHarvestNow)
 				{ }
-				else if (buildingData.produceData.HarvestResource())
+				else if (buildingData.produceData.HarvestResource(null))
 				{
 					return;
 				}
@@ -881,7 +881,7 @@ public class BuildingControl : MonoBehaviour
 			{
 				if (GameDataManager.Instance.vipData.IsVIPFreeAccrate(VipData.VIPAccrateType.MedalProduce, MedalData.Instance.constructRemainTime))
 				{
-					MedalData.Instance.AccelerateVIP();
+					MedalData.Instance.AccelerateVIP(null);
 					return true;
 				}
 			}

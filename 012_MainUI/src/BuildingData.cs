@@ -390,7 +390,7 @@ public class BuildingData : GameData {
                 // next upgrade. When resources are short, a diamond purchase dialog decides;
                 // otherwise the worker check runs directly.
                 bool needConfirm = PlayerData.Instance.IsShowBuyResourceUseDiamond(0, nextLevelInfo.consumeGold, nextLevelInfo.consumeIron, 0, nextLevelInfo.consumeStone, (GUIUseDiamond.BuyState buyState) => {
-                    if (buyState == GUIUseDiamond.BuyState.yes) {
+                    if (buyState == GUIUseDiamond.BuyState.OK) {
                         // The diamond check covers the summed gold, iron and stone costs with no
                         // time part.
                         int needDiamond = PlayerData.Instance.GetConsumeDiamond(0, nextLevelInfo.consumeGold + nextLevelInfo.consumeIron + nextLevelInfo.consumeStone);
@@ -547,7 +547,7 @@ public class BuildingData : GameData {
                 // failure. The item list is refetched only on success.
                 GameDataManager.Instance.depotData.ConsumeItem(itmeID, num);
                 GUIRadar.Instance.Show();
-                NetSender.Instance.Item_Accelerate_Use(_Root.buildingID, itmeID, num, rennotia.Item_Accelerate_Use_Req.Accelerate_Type.OPIONTYPE_BUILD_UPGRADE, (Packet pak) => {
+                NetSender.Instance.Item_Accelerate_Use(_Root.buildingID, itmeID, num, rennotia.Item_Accelerate_Use_Req.Accelerate_Type.BUILDING, (Packet pak) => {
                     GUIRadar.Instance.Hide();
                     rennotia.Item_Accelerate_Use_Res res = (rennotia.Item_Accelerate_Use_Res)pak.data;
                     if (res.errorCode != (int)rennotia.PacketErrorCodeEnum.Code_OK) { return; }

@@ -61,7 +61,7 @@ public class BuildingLevelActivity : MonoBehaviour
     }
 
     /// <summary>
-    /// Across types the order is Military, then Building, then Science; within a type it is by
+    /// Across types the order is NO_REWARD, then NO_FINISH, then IS_REWARD; within a type it is by
     /// level ascending. Level 5 sorts before level 12 because 5 - 12 = -7.
     /// </summary>
     private int Comparison(rennotia.Activity_Building_List_Res.Building_Info p1, rennotia.Activity_Building_List_Res.Building_Info p2)
@@ -72,22 +72,22 @@ public class BuildingLevelActivity : MonoBehaviour
         }
         else
         {
-            if (p1.type == rennotia.Activity_Type_Enum.Building)
+            if (p1.type == rennotia.Activity_Type_Enum.NO_FINISH)
             {
-                if (p2.type == rennotia.Activity_Type_Enum.Military)
+                if (p2.type == rennotia.Activity_Type_Enum.NO_REWARD)
                 {
                     return 1;
                 }
-                else if (p2.type == rennotia.Activity_Type_Enum.Science)
+                else if (p2.type == rennotia.Activity_Type_Enum.IS_REWARD)
                 {
                     return -1;
                 }
             }
-            else if (p1.type == rennotia.Activity_Type_Enum.Military)
+            else if (p1.type == rennotia.Activity_Type_Enum.NO_REWARD)
             {
                 return -1;
             }
-            else if (p1.type == rennotia.Activity_Type_Enum.Science)
+            else if (p1.type == rennotia.Activity_Type_Enum.IS_REWARD)
             {
                 return 1;
             }

@@ -168,7 +168,7 @@ public class BuildingUIHandler : UIWorldItemHandler
 	public void showTipUI(object o)
 	{
 		//解锁建筑
-		if (buildingData.buildingLockType == BuildData.EBuildingLockType.BuildCanotUnLocked)
+		if (buildingData.buildingLockType == BuildData.EBuildingLockType.BuildLocked)
 		{
 			showAccerateTips(false);
 			ShowHelpBtn(false, Help_Enum.BUILDING);
@@ -204,21 +204,21 @@ public class BuildingUIHandler : UIWorldItemHandler
 				if (buildingData.buildingFunctionType == BuildData.EBuildingFunctionType.TechCenter)
 				{
 					consumeTime = TechData.Instance.techUpgradeData.leftTime;
-					this.ShowHelpBtn(TechData.Instance.techUpgradeData.canHelp, Help_Enum.TECH);
+					this.ShowHelpBtn(TechData.Instance.techUpgradeData.canHelp, Help_Enum.TECHT);
 					vipIsFree = GameDataManager.Instance.vipData.IsVIPFreeAccrate(VipData.VIPAccrateType.UpgradeTech, consumeTime);
 				}
                 //计谋训练
 				else if(buildingData.buildingFunctionType == BuildData.EBuildingFunctionType.TacticsCenter)
 				{
 					consumeTime = TacticsData.Instance.tacticsUpgradeData.leftTime;
-					this.ShowHelpBtn(TacticsData.Instance.tacticsUpgradeData.canHelp, Help_Enum.TACTICS);
+					this.ShowHelpBtn(TacticsData.Instance.tacticsUpgradeData.canHelp, Help_Enum.TACTIC);
 					vipIsFree = GameDataManager.Instance.vipData.IsVIPFreeAccrate(VipData.VIPAccrateType.UpgradeTactics, consumeTime);
 				}
                 //兵种升级
 				else if(buildingData.buildingFunctionType == BuildData.EBuildingFunctionType.UnitCenter)
 				{
 					consumeTime = ArmyData.Instance.battleUnitUpgradeData.leftTime;
-					this.ShowHelpBtn(ArmyData.Instance.battleUnitUpgradeData.canHelp, Help_Enum.BATTLE_UNIT);
+					this.ShowHelpBtn(ArmyData.Instance.battleUnitUpgradeData.canHelp, Help_Enum.UNIT_UPDATE);
 					vipIsFree = GameDataManager.Instance.vipData.IsVIPFreeAccrate(VipData.VIPAccrateType.UpgradeUnit, consumeTime);
 				}
                 //勋章生产
@@ -237,7 +237,7 @@ public class BuildingUIHandler : UIWorldItemHandler
 				destroyTipsUI();
 			}
             //如果没在工作
-			else if (this.buildingData.buildingWorkType == BuildData.EBuildingWorkType.BuildingUnWorking)
+			else if (this.buildingData.buildingWorkType == BuildData.EBuildingWorkType.BuildingNormal)
 			{
 				showAccerateTips(false);//加速按钮消失
 				ShowHelpBtn(false, Help_Enum.BUILDING);//求援按钮消失
@@ -559,7 +559,7 @@ public class BuildingUIHandler : UIWorldItemHandler
 	public string GetBuildingUpgradeTimeFormat()
 	{
 		int consumeTime = 0;
-		DicFactionTechLevel factionlevel = CorpsData.Instance.IsHaveTechEffect((int)FactionTechData.FactionTechType.UpgradeBuildEfficient);
+		DicFactionTechLevel factionlevel = CorpsData.Instance.IsHaveTechEffect(CorpsData.TechType.UpgradeBuildEfficient);
 		if(factionlevel != null)
 		{
 			// A faction tech effect cuts the time by its percentage with rounding; for example 600
@@ -748,7 +748,7 @@ public class BuildingUIHandler : UIWorldItemHandler
 				return;
 			}
 			//建筑物解锁
-			if (this.buildingData.buildingLockType == BuildData.EBuildingLockType.BuildCanotUnLocked)
+			if (this.buildingData.buildingLockType == BuildData.EBuildingLockType.BuildLocked)
 			{
                 return;
 			}else if (this.buildingData.buildingFunctionType != BuildData.EBuildingFunctionType.EliteFactory)
@@ -796,7 +796,7 @@ public class BuildingUIHandler : UIWorldItemHandler
 		// command popup.
 		if (this.buildingData.buildingLockType == BuildData.EBuildingLockType.BuildUnLocked)
 		{
-			if (this.buildingData.buildingWorkType == BuildData.EBuildingWorkType.BuildingUnWorking)
+			if (this.buildingData.buildingWorkType == BuildData.EBuildingWorkType.BuildingNormal)
 			{
 				GUIManager.Instance.ShowWindowAsync<GUIBuildingInfo>(building,delegate(GUIBuildingInfo gui){
 					gui.ShowConstructing(building);
@@ -804,7 +804,7 @@ public class BuildingUIHandler : UIWorldItemHandler
 				return;
 			}
 		}
-		else if (this.buildingData.buildingLockType == BuildData.EBuildingLockType.BuildCanotUnLocked)
+		else if (this.buildingData.buildingLockType == BuildData.EBuildingLockType.BuildLocked)
 		{
             return;
 		}

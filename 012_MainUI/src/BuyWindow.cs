@@ -95,12 +95,12 @@ public class BuyWindow : MonoBehaviour
             Item_Player_Own_Res res = p.data as Item_Player_Own_Res;
             if (res.errorCode == 10000)
             {
-                List<Item> itemList = res.item;
+                List<rennotia.Item> itemList = res.item;
                 if (itemList != null)
                 {
                     if (itemList.Count > 0)
                     {
-                        foreach (Item item in itemList)
+                        foreach (rennotia.Item item in itemList)
                         {
                             if (item.itemId == ditem.itemId)
                             {
@@ -136,14 +136,14 @@ public class BuyWindow : MonoBehaviour
             case ResourceEnum.GOLD:
                 moneyType = LocalConfigManager.Instance.GetScriptWordByID(80000224, "金币 大"); //金币 大
                 break;
-            case ResourceEnum.DRAGONCRYSTAL://钻石
+            case ResourceEnum.DIAMOND://钻石
                 moneyType = LocalConfigManager.Instance.GetScriptWordByID(80000228, "蓝钻 大"); //蓝钻 大
                 break;
-            case ResourceEnum.PVPDOLLAR://皮浓-训练家token
+            case ResourceEnum.FLAG_TOKEN://皮浓-训练家token
                 moneyType = LocalConfigManager.Instance.GetScriptWordByID(80000999, "PVP旗子1");//万牌指挥部 token
                 break;
-            case ResourceEnum.HONOR:   //大胡子-警司token
-                // Honor uses a different icon name than ShopItem, and ARENA has no case here, so
+            case ResourceEnum.HONOR_TOKEN:   //大胡子-警司token
+                // Honor uses a different icon name than ShopItem, and LADDER_TOKEN has no case here, so
                 // arena prices get an empty icon name.
                 moneyType = "Icon_duihuanbi";
                 break;

@@ -70,16 +70,16 @@ public class ContinuePrefab : UnityEngine.MonoBehaviour
                 GUITips.ShowMessage(LocalConfigManager.Instance.GetScriptWordByID(80000307, "已领取奖励，请到仓库中查看!"), UIUtil.Color32Define.Green);
                 return;
             }
-            // The pay type defaults to conMutiRecharge, which covers totalrecharge; the other two
+            // The pay type defaults to ACCUMUL, which covers totalrecharge; the other two
             // panel types override it.
-            PayTypeEnum type_ = PayTypeEnum.conMutiRecharge;
+            PayTypeEnum type_ = PayTypeEnum.ACCUMUL;
             if (type == OperateActivityContainer.clickBtnType.continuerecharge)
             {
-                type_ = PayTypeEnum.continueRecharge;
+                type_ = PayTypeEnum.CONTINUE;
             }
             else if (type == OperateActivityContainer.clickBtnType.totalrechargeTime)
             {
-                type_ = PayTypeEnum.accumulaTimeRecharge;
+                type_ = PayTypeEnum.ACCUMULTIME;
             }
             btn.FindChild("Anim").gameObject.SetActive(false);
             btn.GetComponent<UISprite>().color = UnityEngine.Color.black;

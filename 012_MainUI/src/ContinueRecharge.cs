@@ -20,7 +20,7 @@ public class ContinueRecharge : UnityEngine.MonoBehaviour
     public void GetContinueData(UnityEngine.Texture st)
     {
         GUIRadar.Instance.Show(null);
-        NetSender.Instance.Pay_gift_query_req(PayTypeEnum.continueRecharge, (p2) =>
+        NetSender.Instance.Pay_gift_query_req(PayTypeEnum.CONTINUE, (p2) =>
         {
             GUIRadar.Instance.Hide();
             Pay_Gift_Query_Res res = (Pay_Gift_Query_Res)p2.data;

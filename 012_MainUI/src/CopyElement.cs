@@ -145,14 +145,14 @@ public class CopyElement : MonoBehaviour
             noticeTips.text = string.Format(LocalConfigManager.Instance.GetScriptWordByID(80000900, "{0}级"), currleveldata.level);
 
             string txt = LocalConfigManager.Instance.GetScriptWordByID(80000304, "领取");
-            if (currleveldata.type == Activity_Type_Enum._NOT_FINISHED)
+            if (currleveldata.type == Activity_Type_Enum.NO_FINISH)
             {
                 txt =LocalConfigManager.Instance.GetScriptWordByID(80000308, "未完成");
                 btn.FindChild("Anim").gameObject.SetActive(false);
                 btn.GetComponent<UISprite>().spriteName = string.Empty;
                 btn.FindChild("lingquStatus").gameObject.SetActive(true);
             }
-            else if (currleveldata.type == Activity_Type_Enum._CAN_GET)
+            else if (currleveldata.type == Activity_Type_Enum.NO_REWARD)
             {
                 btn.FindChild("Anim").gameObject.SetActive(true);
             }
@@ -167,10 +167,10 @@ public class CopyElement : MonoBehaviour
             btn.FindChild("Label").GetComponent<UILabel>().text = txt;
             btn.GetComponent<UIEventListener>().onClick = (GameObject go) =>
             {
-                if (currleveldata.type == Activity_Type_Enum._NOT_FINISHED)
+                if (currleveldata.type == Activity_Type_Enum.NO_FINISH)
                 {
                 }
-                else if (currleveldata.type == Activity_Type_Enum._CAN_GET)
+                else if (currleveldata.type == Activity_Type_Enum.NO_REWARD)
                 {
                     //检查建筑满级了没。
                     if (BuildingData.Instance.GetBuildingLvCount() < currleveldata.level)
@@ -327,7 +327,7 @@ public class CopyElement : MonoBehaviour
             btn.GetComponent<UIEventListener>().onClick = null;
             // The local state is marked as claimed, so the click handler and later checks treat
             // the row as done before the list is refreshed.
-            currleveldata.type = Activity_Type_Enum._GOT;
+            currleveldata.type = Activity_Type_Enum.IS_REWARD;
             // In Chinese the level number goes in front of the text and the placeholder is left
             // empty. Other languages put the level into the {0} placeholder.
             if (GameDefines.GameLanguage == ELanguage.Cn)

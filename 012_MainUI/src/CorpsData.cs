@@ -169,11 +169,13 @@ public class CorpsData:GameData
 
 
     /// <summary>
-    /// Tech type ids read from DicFactionTech.techType; 11-13 are infantry, 14-16 artillery, 17-19
-    /// tank, and GetUnitCropsExtraValue matches on them.
+    /// Tech type ids read from DicFactionTech.techType; 1 shortens building upgrades, 11-13 are
+    /// infantry, 14-16 artillery, 17-19 tank, and GetUnitCropsExtraValue matches on them.
     /// </summary>
     public class TechType
     {
+        public const int UpgradeBuildEfficient = 1;
+
         public const int SoilderAttck = 11;
         public const int SoilderArmor = 12;
         public const int SoilderHealth = 13;

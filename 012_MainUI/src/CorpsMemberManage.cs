@@ -98,7 +98,7 @@ public class CorpsMemberManage : MonoBehaviour
                     string.Format(LocalConfigManager.Instance.GetScriptWordByID(80001126, "是否确认降级玩家职位到{0}？"),CorpsData.Instance.corpsJobNameList[data.factionRole]),delegate()
                     {
                         GUIRadar.Instance.Show();
-                        NetSender.Instance.faction_transfer_role(data.roleId, FactionTransferOpcodeEnum.DOWN,
+                        NetSender.Instance.faction_transfer_role(data.roleId, FactionTransferOpcodeEnum.DOWNGRADE,
                             delegate(Packet pdata)
                             { 
                                 Faction_Transfer_Role_Res res = pdata.data as Faction_Transfer_Role_Res;
@@ -135,7 +135,7 @@ public class CorpsMemberManage : MonoBehaviour
                     delegate()
                     {
                         GUIRadar.Instance.Show();
-                        FactionTransferOpcodeEnum upgrade = FactionTransferOpcodeEnum.UP;
+                        FactionTransferOpcodeEnum upgrade = FactionTransferOpcodeEnum.UPGRADE;
                         NetSender.Instance.faction_transfer_role(data.roleId, upgrade,
                             delegate(Packet pdata)
                                 {

@@ -282,9 +282,10 @@ public class DepotData : GameData
 
 	/// <summary>
 	/// Picks the item class from the configuration typeId. Most types split further on isUse into a
-	/// usable and a plain variant. Returns null when the id has no configuration entry.
+	/// usable and a plain variant. Returns null when the id has no configuration entry. Without num
+	/// the item is made with count 0, as for an item the player does not own yet.
 	/// </summary>
-	public static BaseDepotItem FactoryCreate(int itemId, int num)
+	public static BaseDepotItem FactoryCreate(int itemId, int num = 0)
 	{
 		var dicItem = LocalConfigManager.Instance.GetDicItem(itemId);
 		if (dicItem == null)

@@ -19,7 +19,7 @@ public class ExchangeDailyController : MonoBehaviour {
             OnRewardResult();
         }
         else {
-            NetSender.Instance.Daily_Exchange_Type_Req();
+            NetSender.Instance.Daily_Exchange_Type_Req(null);
         }
     }
 

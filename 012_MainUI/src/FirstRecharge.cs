@@ -28,7 +28,7 @@ public class FirstRecharge : MonoBehaviour
 	{
 		rennotia.First_Gift first_Gift = GameDataManager.Instance.vipData.firstGift;
 		GUIRadar.Instance.Show(null);
-		NetSender.Instance.Pay_gift_query_req(rennotia.PayTypeEnum._First, delegate(Packet p2)
+		NetSender.Instance.Pay_gift_query_req(rennotia.PayTypeEnum.FIRST, delegate(Packet p2)
 		{
 			GUIRadar.Instance.Hide();
 			rennotia.Pay_Gift_Query_Res pay_Gift_Query_Res = (rennotia.Pay_Gift_Query_Res)p2.data;
@@ -206,12 +206,12 @@ public class FirstRecharge : MonoBehaviour
 				}
 				else
 				{
-					rennotia.PayTypeEnum giftType = rennotia.PayTypeEnum._First;
+					rennotia.PayTypeEnum giftType = rennotia.PayTypeEnum.FIRST;
 					// The claim request type follows the tab that was last shown, not the tab that
 					// was open when the button was wired.
 					if (this.currSelType == VipData.chargeType.firstLimit)
 					{
-						giftType = rennotia.PayTypeEnum._FIRST_TIME_CHARGE_GIFT;
+						giftType = rennotia.PayTypeEnum.FIRSTTIME;
 					}
 					NetSender.Instance.Pay_gift_get_req(giftType, 1, delegate(Packet p)
 					{

@@ -42,9 +42,9 @@ public class FormationIndicatorHelper
     private static void SetFormationIndicator()
     {
         bool isLeft = false;
-        if (BattleData.Instance.formationType == BattleData.EFormationType.WarlordBattleFormation)
+        if (BattleData.Instance.formationType == BattleData.EFormationType.BattleFormation)
         {
-            // In a warlord formation the player is on the left unless this is a warlord-vs-player
+            // In the battle formation (warlord battles use it too) the player is on the left unless this is a warlord-vs-player
             // battle in which this client did not launch first.
             if (BattleData.Instance.battleType != BattleData.EBattleType.WarlordWithPlayer || PVPRuntimeData.Instance.IsFirstLauncher)
             {
@@ -85,7 +85,7 @@ public class FormationIndicatorHelper
             indicatorType = EIndicatorType.None;
         }
         if (BattleData.Instance.battleType == BattleData.EBattleType.FactionBattle
-            && FactionBattleData.Instance.sceneState == FactionBattleData.ESceneState.Normal)
+            && FactionBattleData.Instance.sceneState == FactionBattleData.SceneState.Simulate)
         {
             indicatorType = EIndicatorType.None;
         }

@@ -256,7 +256,7 @@ public class FormationPlan
         List<BattleArmyControl> noMineArmyControls = new List<BattleArmyControl>();
         foreach(BattleArmyControl armyControl in BattleData.Instance.listArmyControlDefender)
         {
-            if(armyControl.armyData.unitData.type == BattleUnitData.EType.Mine)
+            if(armyControl.armyData.unitData.type == (int)ArmyData.EType.MineBuilding)
             {
                 noMineArmyControls.Add(armyControl);
             }
@@ -317,7 +317,7 @@ public class FormationPlan
             if (armyControl.armyData.isMineBuilding)
             {
                 mineArmyControl = armyControl;
-            }else if(armyControl.armyData.unitData.type == BattleUnitData.EType.Mine)
+            }else if(armyControl.armyData.unitData.type == (int)ArmyData.EType.MineBuilding)
             {
                 noMineArmyControls.Add(armyControl);
             }

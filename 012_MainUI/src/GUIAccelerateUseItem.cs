@@ -480,9 +480,9 @@ public class GUIAccelerateUseItem : GUIWindow
 
     private void OnNotify(object o)
     {
-        // A depot change in BuildingWork state closes the window; in other states it rebuilds the
+        // A depot change once the building is back in BuildingNormal (its work is done) closes the window; otherwise it rebuilds the
         // list from the new stock.
-        if (buildingControl.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingWork)
+        if (buildingControl.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingNormal)
         {
             Hide();
         }

@@ -161,11 +161,11 @@ public class GUIActivity : GUIWindow
         // Reward states are asked for again on every show, so the red dots and pages can update
         // when the replies arrive.
         NetSender.Instance.Consume_gift_query_req (null);
-        NetSender.Instance.Pay_gift_query_req (PayTypeEnum.PayType_First, null);
-        NetSender.Instance.Pay_gift_query_req (PayTypeEnum.PayType_Daily, null);
-        NetSender.Instance.Pay_gift_query_req (PayTypeEnum.PayType_Repeat, null);
-        NetSender.Instance.Pay_gift_query_req (PayTypeEnum.PayType_Single, null);
-        NetSender.Instance.Pay_gift_query_req (PayTypeEnum.PayType_Total, null);
+        NetSender.Instance.Pay_gift_query_req (PayTypeEnum.FIRST, null);
+        NetSender.Instance.Pay_gift_query_req (PayTypeEnum.ACCUMULTIME, null);
+        NetSender.Instance.Pay_gift_query_req (PayTypeEnum.CONTINUE, null);
+        NetSender.Instance.Pay_gift_query_req (PayTypeEnum.FIRSTTIME, null);
+        NetSender.Instance.Pay_gift_query_req (PayTypeEnum.ACCUMUL, null);
 
         NetSender.Instance.Activity_strength_info (null);
 

@@ -393,7 +393,7 @@ public class GUIArmyPower : GUIWindow
             int restEnd = 0;
             if (IsProducing)
             {
-                BattleUnitPro.CancelProduce();
+                BattleUnitPro.CancelProduce(null);
                 restEnd = BattleUnitPro.produceNum;
             }
             else
@@ -441,7 +441,7 @@ public class GUIArmyPower : GUIWindow
                     isPressHandled = true;
                     if (IsProducing)
                     {
-                        BattleUnitPro.CancelProduceMulti();
+                        BattleUnitPro.CancelProduceMulti(null);
                     }
                     else
                     {

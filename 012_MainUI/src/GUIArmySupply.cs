@@ -53,7 +53,7 @@ public class GUIArmySupply : GUIWindow
             // path below is skipped.
             if (PlayerData.Instance.IsShowBuyResourceUseDiamond(0, gold, 0, oil, 0,(state)=>
             {
-                if(state == GUIUseDiamond.BuyState.Sure)
+                if(state == GUIUseDiamond.BuyState.OK)
                 {
                     //补给军队
                     FastSupplyAramy();

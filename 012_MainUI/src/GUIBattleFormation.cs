@@ -674,7 +674,7 @@ public class GUIBattleFormation: GUIWindow
 							GuideManager2.instance.guideStepListFor_Mine.TryToShowThisStep(GuideStepForMine.StepEnum.GuideMine_DefenceClickBackBtn);
 						}
 					} else if (BattleData.Instance.formationType == BattleData.EFormationType.ArenaFormation) {
-						BattleData.Instance.EncryptArenaFormationDeployData(saveAndBack:false);
+						BattleData.Instance.EncryptArenaFormationDeployData(isLogic:false);
 					}else if (BattleData.Instance.formationType ==  BattleData.EFormationType.CorpsBattleFormation){
 						
 					}else if (BattleData.Instance.formationType ==  BattleData.EFormationType.FactionBattleFormation){
@@ -725,7 +725,7 @@ public class GUIBattleFormation: GUIWindow
 				List<TacticsLandmine> tacticsLandmineList = null;
 				// Normal, corps and faction formations edit the attacker lists; every other
 				// formation type edits the defender lists.
-				if (BattleData.Instance.formationType == BattleData.EFormationType.Normal || BattleData.Instance.formationType == BattleData.EFormationType.CorpsBattleFormation) {
+				if (BattleData.Instance.formationType == BattleData.EFormationType.BattleFormation || BattleData.Instance.formationType == BattleData.EFormationType.CorpsBattleFormation) {
 					battleArmyControlList = BattleData.Instance.listArmyControlAttacker;
 					tacticsLandmineList = BattleData.Instance.listLandmineAttacker;
 				}else if (BattleData.Instance.formationType == BattleData.EFormationType.FactionBattleFormation) {
@@ -786,7 +786,7 @@ public class GUIBattleFormation: GUIWindow
 			GuideObserverManager.Instance.Notify(GuideObserverManager.EType.CopyAutoFormtrig, false);
 		}
 
-		if (BattleData.Instance.formationType == BattleData.EFormationType.Normal) {
+		if (BattleData.Instance.formationType == BattleData.EFormationType.BattleFormation) {
 			transNormal.gameObject.SetActive(true);
 			currTrans = transNormal;
 			SetTransNormalShow();

@@ -367,7 +367,7 @@ public class GUIBattleUnitUpList : GUIWindow
             EventDelegate.Add(toggle.onChange, OnTabToggle);
         }
         gridTabs.Reposition();
-        FilterType((int)ArmyData.BattleUnitType.All);
+        FilterType((int)ArmyData.EType.All);
     }
 
     void OnTabToggle()
@@ -379,19 +379,19 @@ public class GUIBattleUnitUpList : GUIWindow
 
         if (UIToggle.current.name == BID_TABALL)
         {
-            FilterType((int)ArmyData.BattleUnitType.All);
+            FilterType((int)ArmyData.EType.All);
         }
         else if (UIToggle.current.name == BID_TABTANK)
         {
-            FilterType((int)ArmyData.BattleUnitType.Cars);
+            FilterType((int)ArmyData.EType.Armor);
         }
         else if (UIToggle.current.name == BID_TABCANNON)
         {
-            FilterType((int)ArmyData.BattleUnitType.Cannons);
+            FilterType((int)ArmyData.EType.Cannon);
         }
         else if (UIToggle.current.name == BID_TABSOILDER)
         {
-            FilterType((int)ArmyData.BattleUnitType.Humans);
+            FilterType((int)ArmyData.EType.Soldier);
         }
         //重新加载
         CreateTableContext();
@@ -408,7 +408,7 @@ public class GUIBattleUnitUpList : GUIWindow
         // Before the first FilterType call, every unit matches.
         if (enableTypeFilter)
         {
-            if (typeFilter == (int)ArmyData.BattleUnitType.All)
+            if (typeFilter == (int)ArmyData.EType.All)
             {
                 //ALL
                 return true;

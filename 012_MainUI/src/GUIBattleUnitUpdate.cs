@@ -67,7 +67,7 @@ public class GUIBattleUnitUpdate : GUIWindow
             //钻石确认框
             GUIUseDiamond.DiamondCallBack update = (GUIUseDiamond.BuyState buyState) =>
             {
-                if (buyState == GUIUseDiamond.BuyState.CONFIRMUSEDIAMOND)
+                if (buyState == GUIUseDiamond.BuyState.OK)
                 {
                     ArmyData.Instance.SetUpgradeBattleUnit(mUnitData.battleUnitId, mUnitData.level + 1, 1, (Packet pack) =>
                         {

@@ -214,7 +214,7 @@ public class GUIChat : GUIWindow
                     NetSender.Instance.RequestWorldChat(content, delegate(Packet p)
                     {
                         rennotia.World_Chat_Res message = (rennotia.World_Chat_Res)p.data;
-                        if (message.errorCode == (int)ErrorCode.OK)
+                        if (message.errorCode == (int)rennotia.ErrorCode.SGAPP_CODE_SUCCESS)
                         {
                             // The server's count of used world messages replaces the local one so
                             // the free quota check stays in step.
@@ -259,7 +259,7 @@ public class GUIChat : GUIWindow
                 NetSender.Instance.RequestFriendChat(chatPlayerName.text, content, delegate(Packet p)
                 {
                     rennotia.Friend_Chat_Res message = (rennotia.Friend_Chat_Res)p.data;
-                    if (message.errorCode == (int)ErrorCode.OK)
+                    if (message.errorCode == (int)rennotia.ErrorCode.SGAPP_CODE_SUCCESS)
                     {
                         inputChat.value = string.Empty;
                     }
@@ -272,7 +272,7 @@ public class GUIChat : GUIWindow
                 NetSender.Instance.RequestCorpsChat(content, delegate(Packet p)
                 {
                     rennotia.Faction_Chat_Res message = (rennotia.Faction_Chat_Res)p.data;
-                    if (message.errorCode == (int)ErrorCode.OK)
+                    if (message.errorCode == (int)rennotia.ErrorCode.SGAPP_CODE_SUCCESS)
                     {
                         inputChat.value = string.Empty;
                     }

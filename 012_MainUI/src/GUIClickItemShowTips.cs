@@ -85,7 +85,7 @@ public class GUIClickItemShowTips : GUIWindow
         dicdic = data;
         int typeId = 0;
         // Activity items keep their real type in valueInfo; other items use typeId directly.
-        if (dicdic.typeId == (int)DicItemTypeToInt.dic_activityItem)
+        if (dicdic.typeId == (int)DepotData.ItemType.Resource)
         {
             typeId = dicdic.valueInfo;
         }
@@ -146,7 +146,7 @@ public class GUIClickItemShowTips : GUIWindow
         mPos = targetWorld;
         dicdic = data;
         int typeid = 0;
-        if (dicdic.typeId == (int)DicItemTypeToInt.dic_activityItem)
+        if (dicdic.typeId == (int)DepotData.ItemType.Resource)
         {
             typeid = dicdic.valueInfo;
         }
@@ -203,7 +203,7 @@ public class GUIClickItemShowTips : GUIWindow
             }
             spBg.width = lbName.width + 50;
         }
-        else if (dicdic.typeId == (int)DicItemTypeToInt.dic_activityItem)
+        else if (dicdic.typeId == (int)DepotData.ItemType.Resource)
         {
             typeid = dicdic.valueInfo;
             lbDesc2.text = countNum + string.Empty;

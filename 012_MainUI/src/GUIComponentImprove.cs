@@ -170,7 +170,7 @@ public class GUIComponentImprove : GUIComponentReview
 
         if (currSelectItem != null)
         {
-            UIUtil.SetChildSpriteInSafe(RootInfo, "Effect/Sprite", PartsData.GetEffectTypeIcon(currSelectItem.effectType));
+            UIUtil.SetChildSpriteInSafe(RootInfo, "Effect/Sprite", PartsData.GetEffectTypeIcon(currSelectItem.effectType, currSelectItem.unitType));
             UIUtil.SetChildTextInSafe(RootInfo, "Effect/name", PartsData.GetEffectName(currSelectItem.effectType));
         }
 

@@ -272,7 +272,7 @@ public class GUIConfirm : GUIWindow
                     if (GUIManager.Instance.GetWindow<GUIMall>() != null) { //如果有界面 ： new GUIMall ;
                         GUIManager.Instance.GetWindow<GUIMall>().Hide();
                     } else if (GameStatusManager.Instance.currGameState != GameStatusManager.EGameState.Login) { //没有登陆关闭首页引导  
-                        GuideManager.Instance.requestCurrentStep();
+                        GuideManager.Instance.requestCurrentStep(null);
                     }
                 }
             }

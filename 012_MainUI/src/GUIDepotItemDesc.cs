@@ -38,8 +38,8 @@ public class GUIDepotItemDesc : MonoBehaviour
 			(int)DepotData.ItemType.Stone,
 			(int)DepotData.ItemType.Iron,
 			(int)DepotData.ItemType.Diamond,
-			(int)DepotData.ItemType.Feat,
-			(int)DepotData.ItemType.EquipmentUpgrade,
+			(int)DepotData.ItemType.Rank,
+			(int)DepotData.ItemType.UpgradeStarMat,
 		};
 		rewardList = new List<GUIGetRewardAnimation.dataprefab>();
 	}
@@ -228,7 +228,7 @@ public class GUIDepotItemDesc : MonoBehaviour
 				{
 					// Action points gained are ValueInfo times num, e.g. value 10 used 3 times
 					// shows 30.
-					if(_currentItem.TypeId == (int)DepotData.ItemType.Action)
+					if(_currentItem.TypeId == (int)DepotData.ItemType.Strength)
 						GUITips.ShowMessage(string.Format(LocalConfigManager.Instance.GetScriptWordByID(80001045,"恭喜玩家行动力增加{0}！"),(_currentItem.ValueInfo*num)), UIUtil.Color32Define.Green);
 				}
 				else if(_currentItem is IDepotBuffer)
@@ -248,8 +248,8 @@ public class GUIDepotItemDesc : MonoBehaviour
 					   ||_currentItem.TypeId == (int)DepotData.ItemType.Oil
 					   ||_currentItem.TypeId == (int)DepotData.ItemType.Iron
 					   ||_currentItem.TypeId == (int)DepotData.ItemType.Diamond
-					   ||_currentItem.TypeId == (int)DepotData.ItemType.EquipmentUpgrade
-					   ||_currentItem.TypeId == (int)DepotData.ItemType.Feat)
+					   ||_currentItem.TypeId == (int)DepotData.ItemType.UpgradeStarMat
+					   ||_currentItem.TypeId == (int)DepotData.ItemType.Rank)
 					{
 						itemlist = GetBaseDepotItemListWithResource(res);
 					}
@@ -274,15 +274,15 @@ public class GUIDepotItemDesc : MonoBehaviour
 							_item.TypeId == (int)DepotData.ItemType.Oil?_item.Num:0,
 							_item.TypeId == (int)DepotData.ItemType.Iron?_item.Num:0,
 							_item.TypeId == (int)DepotData.ItemType.Diamond?_item.Num:0,
-							_item.TypeId == (int)DepotData.ItemType.EquipmentUpgrade?_item.Num:0,place);
-						if(_item.TypeId == (int)DepotData.ItemType.Feat)
+							_item.TypeId == (int)DepotData.ItemType.UpgradeStarMat?_item.Num:0,place);
+						if(_item.TypeId == (int)DepotData.ItemType.Rank)
 						{
 							ThirdSDKManager.Instance.AnalystRoleItem(false,CopyData.EDropType.feat.ToString(),_item.DepotName,_item.Num, place);
 							NetSender.Instance.SendPlayerRoleReq(null);
 						}
 					}
 				}
-				else if( _currentItem.TypeId == (int)DepotData.ItemType.BoxBox)
+				else if( _currentItem.TypeId == (int)DepotData.ItemType.Box)
 				{//如果是宝箱bag 做道具合并处理
 					for(int i=0; i < res.item.Count; i++)
 					{

@@ -124,9 +124,9 @@ public class GUIExchange : GUIWindow
                         // Tracking records a spend as a negative amount, e.g. cost 50 reports -50
                         // in the slot of the paying resource and 0 in the other four.
                         int deno = -res.info.cost;
-                        ThirdSDKManager.Instance.DoCountPlayerResource(res.info.resource == rennotia.ResourceEnum.PLAYER_RESOURCE_GOLD ?
-                            deno : 0, res.info.resource == rennotia.ResourceEnum.PLAYER_RESOURCE_IRON ? deno : 0,
-                            res.info.resource == rennotia.ResourceEnum.PLAYER_RESOURCE_OIL ? deno : 0, res.info.resource == rennotia.ResourceEnum.PLAYER_RESOURCE_RUBY ? deno : 0, res.info.resource == rennotia.ResourceEnum.PLAYER_RESOURCE_DIAMOND ? deno : 0, title);
+                        ThirdSDKManager.Instance.DoCountPlayerResource(res.info.resource == rennotia.ResourceEnum.GOLD ?
+                            deno : 0, res.info.resource == rennotia.ResourceEnum.IRON ? deno : 0,
+                            res.info.resource == rennotia.ResourceEnum.OIL ? deno : 0, res.info.resource == rennotia.ResourceEnum.STONE ? deno : 0, res.info.resource == rennotia.ResourceEnum.DIAMOND ? deno : 0, title);
                     };
                     string des = string.Empty;
                     // Diamonds are the default name, so any resource outside the switch is still
@@ -135,19 +135,19 @@ public class GUIExchange : GUIWindow
                     GUIConfirm.moneyType type = GUIConfirm.moneyType.None;
                     switch (res.info.resource)
                     {
-                        case rennotia.ResourceEnum.PLAYER_RESOURCE_DIAMOND:
+                        case rennotia.ResourceEnum.DIAMOND:
                             moneyName = LocalConfigManager.Instance.GetScriptWordByID(80000169, "钻石");
                             type = GUIConfirm.moneyType.Diamond;
                             break;
-                        case rennotia.ResourceEnum.PLAYER_RESOURCE_GOLD:
+                        case rennotia.ResourceEnum.GOLD:
                             moneyName = LocalConfigManager.Instance.GetScriptWordByID(80000111, "金币");
                             type = GUIConfirm.moneyType.Gold;
                             break;
-                        case rennotia.ResourceEnum.PLAYER_RESOURCE_OIL:
+                        case rennotia.ResourceEnum.OIL:
                             moneyName = LocalConfigManager.Instance.GetScriptWordByID(80000021, "石油");
                             type = GUIConfirm.moneyType.OIL;
                             break;
-                        case rennotia.ResourceEnum.PLAYER_RESOURCE_IRON:
+                        case rennotia.ResourceEnum.IRON:
                             moneyName = LocalConfigManager.Instance.GetScriptWordByID(80000019, "钢材");
                             type = GUIConfirm.moneyType.IRON;
                             break;

@@ -40,7 +40,7 @@ public class GUIInspireBossWar : GUIWindow
 		string gname = go.name;
         if (gname.Equals("BtnCostGold"))
         {
-            NetSender.Instance.Boss_Inspire(Boss_Inspire_Req.Type.Gold, delegate(Packet p) {
+            NetSender.Instance.Boss_Inspire(Boss_Inspire_Req.Type.USE_GOLD, delegate(Packet p) {
                 Boss_Inspire_Res res = p.data as Boss_Inspire_Res;
                 // 10000 is the success code. The gold and diamond amounts reported for tracking
                 // are fixed here, not taken from the response.
@@ -53,7 +53,7 @@ public class GUIInspireBossWar : GUIWindow
         }
         else if (gname.Equals("BtnCostDiamond"))
         {
-            NetSender.Instance.Boss_Inspire(Boss_Inspire_Req.Type.Diamond, delegate(Packet p) {
+            NetSender.Instance.Boss_Inspire(Boss_Inspire_Req.Type.USE_DIAMOND, delegate(Packet p) {
                 Boss_Inspire_Res res = p.data as Boss_Inspire_Res;
                 if (res.errorCode == 10000)
                 {

@@ -127,7 +127,7 @@ public class GUILoading : GUIWindow
 				
 				GameObject obj = backGroundRoot.GetChild(i).gameObject;
 				obj.SetActive(true);
-				NGUITools.AddMissingComponent<FullScreenBackGround>(obj);
+				NGUITools.AddMissingComponent<FullScreenBG>(obj);
 			}
 			else
 			{

@@ -75,7 +75,7 @@ public class GUILoginServerList : MonoBehaviour {
         {
             // A server under maintenance cannot be entered, and a dialog asks the player to pick
             // another one.
-            if (LSNetManager.Instance.currGameServer.serverType == LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.MAINTENANCE)
+            if (LSNetManager.Instance.currGameServer.serverType == LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.DEFEND)
             {
                 GUIDialog.Info info = new GUIDialog.Info();
                 info.title = LocalConfigManager.Instance.GetScriptWordByID(80000054, "提示");
@@ -183,19 +183,19 @@ public class GUILoginServerList : MonoBehaviour {
         // Despite its name, this returns localized status text. New servers show "new" unless they
         // are under maintenance. Unknown types give an empty string.
         string stateDesc = string.Empty;
-        if (isnew && type != LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.MAINTENANCE)
+        if (isnew && type != LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.DEFEND)
         {
             return LocalConfigManager.Instance.GetScriptWordByID(80000776, "新区");
         }
         switch (type)
         {
-            case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.NORMAL:
+            case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.IDLE:
                 stateDesc = LocalConfigManager.Instance.GetScriptWordByID(80000187, "畅通");
                 break;
-            case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.MAINTENANCE:
+            case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.DEFEND:
                 stateDesc = LocalConfigManager.Instance.GetScriptWordByID(80000777, "维护");
                 break;
-            case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.CROWDED:
+            case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.CROWD:
                 stateDesc = LocalConfigManager.Instance.GetScriptWordByID(80000186, "拥挤");
                 break;
             case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.FULL:
@@ -215,19 +215,19 @@ public class GUILoginServerList : MonoBehaviour {
     string serverStateToDesc(LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum type, bool isnew)
     {
         string stateDesc = string.Empty;
-        if (isnew && type != LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.MAINTENANCE)
+        if (isnew && type != LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.DEFEND)
         {
             return LocalConfigManager.Instance.GetScriptWordByID(80001352, "新区");
         }
         switch (type)
         {
-            case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.NORMAL:
+            case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.IDLE:
                 stateDesc = LocalConfigManager.Instance.GetScriptWordByID(80001348, "畅通");
                 break;
-            case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.MAINTENANCE:
+            case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.DEFEND:
                 stateDesc = LocalConfigManager.Instance.GetScriptWordByID(80001349, "维护");
                 break;
-            case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.CROWDED:
+            case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.CROWD:
                 stateDesc = LocalConfigManager.Instance.GetScriptWordByID(80001350, "拥挤");
                 break;
             case LS2C_Login_Proof_Res.LoginGameServer.ServerTypeEnum.FULL:

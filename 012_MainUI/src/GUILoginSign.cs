@@ -14,14 +14,14 @@ public class GUILoginSign:GUIWindow
     {
         base.Show(o);
         signResult.Instance.hide();
-        // The NPC picture follows the player's camp. Any camp other than A or B uses the third
-        // picture.
-        CampEnum campId = PlayerData.Instance.playerRoleBase.campId;
-        if (campId == CampEnum.CampA)
+        // The NPC picture follows the player's camp. Any camp other than Allied or German uses the
+        // third picture.
+        PlayerData.ECampType campId = (PlayerData.ECampType)(int)PlayerData.Instance.playerRoleBase.campId;
+        if (campId == PlayerData.ECampType.AlliedArmies)
         {
             npc.mainTexture = ResourceManager.Instance.LoadTextureInGUInewResources("tishiNPC01_s");
         }
-        else if (campId == CampEnum.CampB)
+        else if (campId == PlayerData.ECampType.GermanArmies)
         {
             npc.mainTexture = ResourceManager.Instance.LoadTextureInGUInewResources("tishiNPC03_s");
         }

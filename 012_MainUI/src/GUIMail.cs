@@ -218,7 +218,7 @@ public class GUIMail : GUIWindow
         }
         else
         {
-            NetSender.Instance.Mail_Get_List_Req(MailTypeEnum.MAIL_LEAGUE_TYPE, delegate(Packet p)
+            NetSender.Instance.Mail_Get_List_Req(MailTypeEnum.PLAYER, delegate(Packet p)
             {
                 Mail_Get_List_Res data = p.data as Mail_Get_List_Res;
                 if (data.errorCode == 10000)

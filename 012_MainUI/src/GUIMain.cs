@@ -871,8 +871,8 @@ public class GUIMain : GUIWindow
     }
     void getNewestMail()
     {
-        NetSender.Instance.Mail_Get_List_Req(rennotia.MailTypeEnum.per);
-        NetSender.Instance.Mail_Get_List_Req(rennotia.MailTypeEnum.sys);
+        NetSender.Instance.Mail_Get_List_Req(rennotia.MailTypeEnum.PLAYER);
+        NetSender.Instance.Mail_Get_List_Req(rennotia.MailTypeEnum.SYSTEM);
     }
 
     /// <summary>
@@ -905,11 +905,11 @@ public class GUIMain : GUIWindow
             // returning from battle.
             if (GuideManager.Instance.estimateIfThisStepEqualClientStepId(BaseGuide.guideStep.GUIBattle_GuideBattle_ClickGuank3D))
             {
-                GuideManager.Instance.requestCurrentStep();
+                GuideManager.Instance.requestCurrentStep(null);
             }
             if (GuideManager.Instance.estimateIfThisStepEqualClientStepId(BaseGuide.guideStep.GUIBattle_GuideAutoDesign_ClickGuank3D))
             {
-                GuideManager.Instance.requestCurrentStep();
+                GuideManager.Instance.requestCurrentStep(null);
             }
             // Both end-battle steps are triggered unconditionally. Which one actually fires is
             // left to GuideManager's own state.

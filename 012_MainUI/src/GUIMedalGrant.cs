@@ -223,13 +223,13 @@ public class GUIMedalGrant : GUIWindow
 	{
 		this.listBattleUnits.Clear();
 		List<int> battleUnitIds = new List<int>();
-		foreach (BattleUnitEncapsulationData data in ArmyData.ArmyData.Instance.GetPlayerStoreBattleUnitList())
+		foreach (BattleUnitEncapsulationData data in ArmyData.Instance.GetPlayerStoreBattleUnitList())
 		{
 			battleUnitIds.Add(data.battleUnitId);
 			listBattleUnits.Add(data);
 		}
 		
-		foreach (BattleUnitEncapsulationData data in ArmyData.ArmyData.Instance.listUnlockedBattleUnitData)
+		foreach (BattleUnitEncapsulationData data in ArmyData.Instance.listUnlockedBattleUnitData)
 		{
 			if (!battleUnitIds.Contains(data.battleUnitId)) 
 			{

@@ -228,7 +228,7 @@ public class GUIMine : GUIWindow
     {
         // The detail panel is hidden first so a new entry never shows on top of the old one.
         HideLogDetail();
-        if (info.mType == (int)Zone_Battle_Log_Mes.ZoneBattleLogType.Info)
+        if (info.mType == (int)Zone_Battle_Info_Mes.ZoneBattleLogType.Info)
         {
             logDetail.gameObject.SetActive(true);
             logDetail.Initialize(this, info);

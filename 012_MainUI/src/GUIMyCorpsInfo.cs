@@ -126,7 +126,7 @@ public class GUIMyCorpsInfo : GUIWindow {
         // The apply badge shows only to roles ranked below member, which are the same roles
         // allowed into Btn_CorpsManage.
         bool isHaveApplyBtn = CorpsData.Instance.playerCorpsApplyAndHelp != null && CorpsData.Instance.playerCorpsApplyAndHelp.applyNum > 0
-           && CorpsData.Instance.playerCorpsData != null && CorpsData.Instance.playerCorpsData.factionRole < (int)CorpsData.Command.member;
+           && CorpsData.Instance.playerCorpsData != null && CorpsData.Instance.playerCorpsData.factionRole < (int)rennotia.FactionRoleEnum.FactionRoleMember;
 
         bool isHaveHelpBtn = CorpsData.Instance.playerCorpsApplyAndHelp != null && CorpsData.Instance.playerCorpsApplyAndHelp.helpNum > 0;
         bool isCanBattle = CorpsData.Instance.playerCorpsApplyAndHelp != null && CorpsData.Instance.playerCorpsApplyAndHelp.isBattleOpen;
@@ -301,7 +301,7 @@ public class GUIMyCorpsInfo : GUIWindow {
         {
             // playerCorpsData is read without a null check, so this button must be reachable only
             // by a player who is in a guild.
-            if (CorpsData.Instance.playerCorpsData.factionRole < (int)CorpsData.Command.member)
+            if (CorpsData.Instance.playerCorpsData.factionRole < (int)rennotia.FactionRoleEnum.FactionRoleMember)
             {
                 TalkingDataUtil.Instance.specialBtnClick(LocalConfigManager.Instance.GetScriptWordByID(80001286, "公会管理按钮"));
                 GUIManager.Instance.ShowWindowAsync<GUICorpsModify>(null, (gui) =>
@@ -471,7 +471,7 @@ public class GUIMyCorpsInfo : GUIWindow {
         GUIConfirm.Confirm(LocalConfigManager.Instance.GetScriptWordByID(80000054, "提示"), text, delegate()
         {
             // The role is read again when the player confirms, not when the dialog opened.
-            if (CorpsData.Instance.playerCorpsData.factionRole == (int)CorpsData.Command.leader)//会长就解散公会
+            if (CorpsData.Instance.playerCorpsData.factionRole == (int)rennotia.FactionRoleEnum.FactionRoleCreater)//会长就解散公会
             {
                 GUIRadar.Instance.Show();
                 // A leader can only dismiss a guild of exactly one member; otherwise the request
@@ -656,7 +656,7 @@ public class GUIMyCorpsInfo : GUIWindow {
             {
                 // Manage is greyed here but never re-enabled in this class, so a promoted role
                 // keeps the grey look until the window is rebuilt.
-                if (CorpsData.Instance.playerCorpsData.factionRole >= (int)CorpsData.Command.member)
+                if (CorpsData.Instance.playerCorpsData.factionRole >= (int)rennotia.FactionRoleEnum.FactionRoleMember)
                 {
                     EnableCorpsBtn(BtnContainer.transform.FindChild("Btn_CorpsManage"), false);
                 }

@@ -373,19 +373,19 @@ public class GUIPVP : GUIWindow
                     GUIConfirm.moneyType type = GUIConfirm.moneyType.None;
                     switch (rData.info.resource)
                     {
-                        case rennotia.ResourceEnum.RESOURCE_DIAMOND:
+                        case rennotia.ResourceEnum.DIAMOND:
                             resourceStr = LocalConfigManager.Instance.GetScriptWordByID(80000169, "钻石");
                             type = GUIConfirm.moneyType.Diamond;
                             break;
-                        case rennotia.ResourceEnum.RESOURCE_GOLD:
+                        case rennotia.ResourceEnum.GOLD:
                             resourceStr = LocalConfigManager.Instance.GetScriptWordByID(80000111, "金币");
                             type = GUIConfirm.moneyType.Gold;
                             break;
-                        case rennotia.ResourceEnum.RESOURCE_OIL:
+                        case rennotia.ResourceEnum.OIL:
                             resourceStr = LocalConfigManager.Instance.GetScriptWordByID(80000021, "石油"); 
                             type = GUIConfirm.moneyType.OIL;
                             break;
-                        case rennotia.ResourceEnum.RESOURCE_STONE:
+                        case rennotia.ResourceEnum.STONE:
                             resourceStr = LocalConfigManager.Instance.GetScriptWordByID(80000019, "钢材");
                             type = GUIConfirm.moneyType.IRON;
                             break;
@@ -452,7 +452,7 @@ public class GUIPVP : GUIWindow
             info.useDiamond = PlayerData.Instance.GetConsumeDiamondByResources(0, loss.goldLoss, loss.ironLoss, loss.oilLoss, 0);
             info.callback = (buystate) =>
             {
-                if (buystate == GUIUseDiamond.BuyState.CLOSE)
+                if (buystate == GUIUseDiamond.BuyState.Close)
                 {
                     GUIManager.Instance.GetWindow<GUIUseDiamond>().Hide();
                 }

@@ -86,7 +86,7 @@ public class GUIPVPRuntime : GUIWindow
 		    // it in.
 		    SetPlayerRightData(true, null, 0, null);
 	    }
-	    else if( PVPRuntimeData.Instance.warlordMatchType == PVPRuntimeData.EWarlordMatchType.InviteFriend_Me)
+	    else if( PVPRuntimeData.Instance.warlordMatchType == PVPRuntimeData.EWarlordMatchType.SendInvitation2Friend)
 	    {
 		    labelTimeInfo.text = LocalConfigManager.Instance.GetScriptWordByID(80000641, "等待玩家接受邀请");
 		    labelTimeExpected.text = string.Empty;
@@ -219,7 +219,7 @@ public class GUIPVPRuntime : GUIWindow
 		    }
     
 	    }
-	    else if( PVPRuntimeData.Instance.warlordMatchType == PVPRuntimeData.EWarlordMatchType.InviteFriend_Me)
+	    else if( PVPRuntimeData.Instance.warlordMatchType == PVPRuntimeData.EWarlordMatchType.SendInvitation2Friend)
 	    {
 		    labelPlayerLeftName.text = string.Empty + PlayerData.Instance.playerRoleBase.name;
 		    spritePlayerLeftAvatar.mainTexture = ResourceManager.Instance.LoadTextureInGUInewResources("Role/" + PlayerData.Instance.playerRoleBase.avatar);
@@ -253,7 +253,7 @@ public class GUIPVPRuntime : GUIWindow
     /// </summary>
     void OnMatchCancel()
     {
-	    if(PVPRuntimeData.Instance.warlordMatchType == PVPRuntimeData.EWarlordMatchType.InviteFriend_Me)
+	    if(PVPRuntimeData.Instance.warlordMatchType == PVPRuntimeData.EWarlordMatchType.SendInvitation2Friend)
 	    {
 		    PVPRuntimeData.Instance.WarlordCancelInvitationWhichSendJustNow();
 		    StopMatchTimer();
@@ -360,7 +360,7 @@ public class GUIPVPRuntime : GUIWindow
 		if(PVPRuntimeData.Instance.warlordMatchType == PVPRuntimeData.EWarlordMatchType.RandomMatch)
 		{
 		}
-		else if(PVPRuntimeData.Instance.warlordMatchType == PVPRuntimeData.EWarlordMatchType.InviteFriend_Me)
+		else if(PVPRuntimeData.Instance.warlordMatchType == PVPRuntimeData.EWarlordMatchType.SendInvitation2Friend)
 		{	        
 		}
 		else if(PVPRuntimeData.Instance.warlordMatchType == PVPRuntimeData.EWarlordMatchType.ReceiveFriendInvitation)

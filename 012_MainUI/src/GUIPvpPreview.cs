@@ -57,7 +57,7 @@ public class GUIPvpPreview: GUIWindow
             return;
         }
         //添加奖励
-        Item Item = PVPData.Instance.selectGuanKa.rewardBox;
+        rennotia.Item Item = PVPData.Instance.selectGuanKa.rewardBox;
         if (Item != null)
         {
             rewardItem.gameObject.SetActive(true);

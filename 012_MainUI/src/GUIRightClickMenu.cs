@@ -231,7 +231,7 @@ public class GUIRightClickMenu : GUIWindow
 			// be at least 2, or the index goes negative.
 			GUIConfirm.Confirm(LocalConfigManager.Instance.GetScriptWordByID(80000054, "提示"), string.Format(mes, CorpsData.Instance.corpsJobNameList[currentMD.corpsData.factionRole-2]), delegate() {
 				GUIRadar.Instance.Show(null);
-				NetSender.Instance.faction_transfer_role(currentMD.corpsData.roleId, rennotia.FactionTransferOpcodeEnum.FactionTransferPromote, delegate(Packet pdata) {
+				NetSender.Instance.faction_transfer_role(currentMD.corpsData.roleId, rennotia.FactionTransferOpcodeEnum.UPGRADE, delegate(Packet pdata) {
 					rennotia.Faction_Transfer_Role_Res data = pdata.data as rennotia.Faction_Transfer_Role_Res;
 					if(data.errorCode == 10000) {
 						string mesBack =  LocalConfigManager.Instance.GetScriptWordByID(80000482, "提升玩家职位");
@@ -248,7 +248,7 @@ public class GUIRightClickMenu : GUIWindow
 			// Indexing by factionRole itself names the rank below the current one.
 			GUIConfirm.Confirm(LocalConfigManager.Instance.GetScriptWordByID(80000054, "提示"), string.Format(LocalConfigManager.Instance.GetScriptWordByID(80001126, "是否确认降级玩家职位到{0}？"), CorpsData.Instance.corpsJobNameList[currentMD.corpsData.factionRole]), delegate() {
 				GUIRadar.Instance.Show(null);
-				NetSender.Instance.faction_transfer_role(currentMD.corpsData.roleId, rennotia.FactionTransferOpcodeEnum.FactionTransferDemote, delegate(Packet pdata) {
+				NetSender.Instance.faction_transfer_role(currentMD.corpsData.roleId, rennotia.FactionTransferOpcodeEnum.DOWNGRADE, delegate(Packet pdata) {
 					rennotia.Faction_Transfer_Role_Res data = pdata.data as rennotia.Faction_Transfer_Role_Res;
 					if(data.errorCode == 10000) {
 						dealAfterManage(LocalConfigManager.Instance.GetScriptWordByID(80000481, "降级玩家职位"));

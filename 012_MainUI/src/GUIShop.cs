@@ -351,7 +351,7 @@ public class GUIShop : GUIWindow
 
                 refreshShop();
 
-            }, moneyCount: currType == shopType.mainShop ? needTofresh : 0);
+            }, diamond: currType == shopType.mainShop ? needTofresh : 0);
         }
         else if (go.name == "ItemPrefab(Clone)")//购买道具
         {
@@ -372,7 +372,7 @@ public class GUIShop : GUIWindow
             {
                 // Main shop items cost either diamonds (Headquarters resource) or gold
                 // (GoldFactory resource), depending on the item's resource.
-                if (go.GetComponent<ShopItem>().itemData.resource == ResourceEnum.DRAGONCRYSTAL)
+                if (go.GetComponent<ShopItem>().itemData.resource == ResourceEnum.DIAMOND)
                 {
                     if (PlayerData.Instance.GetResourceNum(BuildingData.EBuildingFunctionType.Headquarters) < go.GetComponent<ShopItem>().itemData.price)
                     {
@@ -402,7 +402,7 @@ public class GUIShop : GUIWindow
                 currItemData = go.GetComponent<ShopItem>().itemData;
                 if (currType == shopType.mainShop)
                 {
-                    ThirdSDKManager.Instance.DoCountPlayerResource(currItemData.resource == ResourceEnum.GOLD ? -1 * currItemData.price : 0, 0, 0, 0, currItemData.resource == ResourceEnum.DRAGONCRYSTAL ? -1 * currItemData.price : 0, LocalConfigManager.Instance.GetScriptWordByID(80000846, "主商店"));
+                    ThirdSDKManager.Instance.DoCountPlayerResource(currItemData.resource == ResourceEnum.GOLD ? -1 * currItemData.price : 0, 0, 0, 0, currItemData.resource == ResourceEnum.DIAMOND ? -1 * currItemData.price : 0, LocalConfigManager.Instance.GetScriptWordByID(80000846, "主商店"));
                 }
                 // The item is marked bought and the popup closes right away, before the server
                 // replies; a failed reply does not clear this flag.
@@ -581,9 +581,9 @@ public class GUIShop : GUIWindow
     void showResult(shopType type)
     {
         GUIGetRewardAnimation.dataprefab da = new GUIGetRewardAnimation.dataprefab();
-        // Reward type is shangdian plus the shop index, so GUIGetRewardAnimation.ItemType must
-        // list the four shop entries in shopType order right after shangdian.
-        da.dataType = (GUIGetRewardAnimation.ItemType)(GUIGetRewardAnimation.ItemType.shangdian + (int)type);
+        // Reward type is ShopMain plus the shop index, so GUIGetRewardAnimation.ItemType must
+        // list the four shop entries in shopType order starting at ShopMain.
+        da.dataType = (GUIGetRewardAnimation.ItemType)(GUIGetRewardAnimation.ItemType.ShopMain + (int)type);
         da.dataNum = currItemData.num;
         da.dataId = currItemData.itemId;
         DicItem itemData = LocalConfigManager.Instance.GetDicItem(currItemData.itemId);

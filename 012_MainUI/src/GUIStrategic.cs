@@ -355,7 +355,7 @@ public class GUIStrategic : GUIWindow
     }
     protected override void OnClick(GameObject go)
     {
-        Debug.Log("OnClick", go.name);
+        Debug.Log("OnClick " + go.name);
         if ("BtnSave".Equals(go.name))
         {
 
@@ -367,7 +367,7 @@ public class GUIStrategic : GUIWindow
                 add.strategicID = pair.Key;
                 add.addLevel = pair.Value;
                 listAdd.Add(add);
-                Debug.Log(add.strategicID, add.addLevel);
+                Debug.Log(add.strategicID + " " + add.addLevel);
             }
             //刚使用过战略点 置为可回退
             _canRestpPoint = true;

@@ -479,7 +479,7 @@ public class GUISuperUnitsActivity : GUIWindow, DevelopEventHandler
                 Transform con = RewarddContainer.FindChild("element" + (i + 1)).transform; con.gameObject.SetActive(true);
                 UIAtlasData.Instance.AssemBleAtlas(con.FindChild("Icon").GetComponent<UISprite>(), curDrawUnitItem.icon);
                 UIAtlasData.Instance.AssemBleAtlas(con.FindChild("bg").GetComponent<UISprite>(), PartsData.GetItemBGName(curDrawUnitItem.rare));
-                con.FindChild("IsParts").gameObject.SetActive(curDrawUnitItem.typeId == (int)ItemTypeId.TYPE_COMPONENT);
+                con.FindChild("IsParts").gameObject.SetActive(curDrawUnitItem.typeId == (int)DepotData.ItemType.UnitParts);
                 con.FindChild("Num").GetComponent<UILabel>().text = rewardItem[1].ToString();
             }
         }

@@ -107,7 +107,7 @@ public class GUITacticsUpdate : GUIWindow
 						if(buyState == GUIUseDiamond.BuyState.Close) {
 							GUIManager.Instance.HideWindow<GUIUseDiamond>();
 						}
-						else if(buyState == GUIUseDiamond.BuyState.Success) {
+						else if(buyState == GUIUseDiamond.BuyState.OK) {
 							// The second argument is 1 for a normal upgrade and 5 for an instant
 							// finish. The third is the target level.
 							TacticsData.Instance.SetUpgradeTactics(info.id,1,info.level+1);

@@ -447,7 +447,7 @@ public class GUITask : GUIWindow
         {
             // Only leaves this window when the battle start button is unlocked; otherwise the
             // click does nothing.
-            if (!PlayerData.Instance.IsAlertButtonLocked(PlayerData.AlertButtonId.BattleStart))
+            if (!PlayerData.Instance.IsAlertButtonLocked(3))
             {
                 Hide();
                 GameStatusManager.Instance.SetGameState(GameStatusManager.EGameState.PVPSemi, true);
@@ -473,7 +473,7 @@ public class GUITask : GUIWindow
         }
         else if (task.smallType == 21)//参与奇遇
         {
-            if (!PlayerData.Instance.IsAlertButtonLocked(PlayerData.AlertButtonId.BattleStart))
+            if (!PlayerData.Instance.IsAlertButtonLocked(3))
             {
                 Hide();
                 GameStatusManager.Instance.SetGameState(GameStatusManager.EGameState.PVPSemi, true);

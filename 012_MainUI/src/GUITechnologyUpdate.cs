@@ -91,7 +91,7 @@ public class GUITechnologyUpdate : GUIWindow
                     {
                         GUIManager.Instance.HideWindow<GUIUseDiamond>();
                     }
-                    else if (buyState == GUIUseDiamond.BuyState.Success)
+                    else if (buyState == GUIUseDiamond.BuyState.OK)
                     {
                         GUIManager.Instance.HideWindow<GUIUseDiamond>();
                         TechData.Instance.SetUpgradeTechnology(levelInfo.id, 1, levelInfo.level+1);

@@ -236,7 +236,7 @@ public class GUIWindow : MonoBehaviour
 
         if (this is GUIConfirm)
         {
-            DebugUtil.LogWarning(" *****************关闭*********************  " + GetType().Name);
+            Debug.LogWarning(" *****************关闭*********************  " + GetType().Name);
         }
 
 

@@ -432,7 +432,7 @@ public class GooglePlayBeldalio : SDKAgent
 	{
         GUIManager.Instance.ShowWindowAsync<GUILogin>(null, page =>
         {
-            page.ShowPage(GUILogin.Page.InputName);
+            page.ShowPage(GUILogin.Page.InputName, null);
         });
     }
 

@@ -147,16 +147,16 @@ public class GuiGuide : GUIWindow
     }
 
     /// <summary>
-    /// Chooses the guide portrait by the player's camp. Any camp other than ARMY or DESPOT gets the
+    /// Chooses the guide portrait by the player's camp. Any camp other than Allied or German gets the
     /// third texture. forceReset is not read.
     /// </summary>
     public void init(bool forceReset = false)
     {
-        if (PlayerData.Instance.playerRoleBase.campId == CampID.ARMY)
+        if (PlayerData.Instance.playerRoleBase.campId == (int)PlayerData.ECampType.AlliedArmies)
         {
             npc.GetComponent<UITexture>().mainTexture = ResourceManager.Instance.LoadTextureInGUInewResources("tishiNPC01_s");
         }
-        else if (PlayerData.Instance.playerRoleBase.campId == CampID.DESPOT)
+        else if (PlayerData.Instance.playerRoleBase.campId == (int)PlayerData.ECampType.GermanArmies)
         {
             npc.GetComponent<UITexture>().mainTexture = ResourceManager.Instance.LoadTextureInGUInewResources("tishiNPC03_s");
         }
@@ -1189,9 +1189,9 @@ public class GuiGuide : GUIWindow
                 }
 
                 BuildingControl b = currentStepDesc.descFor3D.obj3D.GetComponent<BuildingControl>();
-                // Unlocked buildings (lock type None) are not pointed at, so the arrow keeps its
+                // Locked buildings are not pointed at, so the arrow keeps its
                 // last position.
-                if (b != null && b.buildingData.buildingLockType == BuildingLockType.None)
+                if (b != null && b.buildingData.buildingLockType == BuildingData.EBuildingLockType.BuildLocked)
                 {
                     return;
                 }
@@ -1314,7 +1314,7 @@ public class GuiGuide : GUIWindow
                 }
 
                 BuildingControl b = currentStepDescCustom.descFor3D.obj3D.GetComponent<BuildingControl>();
-                if (b != null && b.buildingData.buildingLockType == BuildingLockType.None)
+                if (b != null && b.buildingData.buildingLockType == BuildingData.EBuildingLockType.BuildLocked)
                 {
                     return;
                 }

@@ -74,7 +74,7 @@ public class GuideStepListForFirstBattle : BaseGuideStepListContr<GuideNewBaseIt
         {
             GuiGuide.Instance.hideByAlpha();
             BattleInstructionManager.Instance.AttackerInstructionType = EBattleInstructionType.ForceAttack;
-            BattleInstructionManager.Instance.DefenderInstructionType = new EBattleInstructionType?(EBattleInstructionType.Default);
+            BattleInstructionManager.Instance.DefenderInstructionType = EBattleInstructionType.Default;
         });
         stepForFirstBattle3.OnCallBackAtFirst = (BaseGuideStepDescForCustom.VoidDelegate) (go =>
         {
@@ -184,7 +184,7 @@ public class GuideStepListForFirstBattle : BaseGuideStepListContr<GuideNewBaseIt
         stepForFirstBattle11.OnClickCallBack = (UIEventListener.VoidDelegate) (go =>
         {
             BattleInstructionManager.Instance.AttackerInstructionType = EBattleInstructionType.ForceAttack;
-            BattleInstructionManager.Instance.DefenderInstructionType = new EBattleInstructionType?(EBattleInstructionType.Default);
+            BattleInstructionManager.Instance.DefenderInstructionType = EBattleInstructionType.Default;
             FirstBattleStatus.Instance.TriggerNukeBombInstruc();
         });
         this.Add<GuideStepForFirstBattle>(stepForFirstBattle11);

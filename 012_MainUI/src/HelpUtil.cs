@@ -38,7 +38,7 @@ public static class HelpUtil
     /// <summary>
     /// Destroys every child of parent.
     /// </summary>
-    public static void ClearChild(Transform parent)
+    public static void ClearChild(this Transform parent)
     {
         if (parent == null)
             return;
@@ -52,6 +52,22 @@ public static class HelpUtil
             go.transform.parent = null;
             UnityEngine.Object.Destroy(go);
         }
+    }
+
+    /// <summary>
+    /// transform.ActiveChildInSafe(...) form of UIUtil.ActiveChildInSafe.
+    /// </summary>
+    public static GameObject ActiveChildInSafe(this Transform RootItem, string ChildName, bool active)
+    {
+        return UIUtil.ActiveChildInSafe(RootItem, ChildName, active);
+    }
+
+    /// <summary>
+    /// gameObject.SetLayerRecursively(...) form of LayerMaskDefine.SetLayerRecursively.
+    /// </summary>
+    public static void SetLayerRecursively(this GameObject go, int layer)
+    {
+        LayerMaskDefine.SetLayerRecursively(go, layer);
     }
 
     /// <summary>

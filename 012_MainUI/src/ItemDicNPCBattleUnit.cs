@@ -19,7 +19,7 @@ public class ItemDicNPCBattleUnit : MonoBehaviour
         dicData = data;
         if (Icon != null) Icon.spriteName = data.icon;
         if (LabelNum != null) LabelNum.text = num.ToString();
-        if (labelName != null) labelName.text = LocalConfigManager.Instance.GetWordByID(data.name);
+        if (labelName != null) labelName.text = LocalConfigManager.Instance.GetWordByID(data.nameInCh);
         UIEventListener.Get(gameObject).onClick = OnClickItem;
     }
 

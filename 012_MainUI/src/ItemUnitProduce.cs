@@ -72,7 +72,7 @@ public class ItemUnitProduce : MonoBehaviour
         if (mUnit != null && mUnit.DicBattleUnitData != null)
         {
             if (Icon != null) Icon.spriteName = mUnit.DicBattleUnitData.icon;
-            if (LabelName != null) LabelName.text = LocalConfigManager.Instance.GetWordByID(mUnit.DicBattleUnitData.name);
+            if (LabelName != null) LabelName.text = LocalConfigManager.Instance.GetWordByID(mUnit.DicBattleUnitData.nameInCh);
         }
         if (LockedMark != null) LockedMark.SetActive(!isUnLocked);
         if (mProduce != null)

@@ -53,12 +53,12 @@ public class MailContent : MonoBehaviour
     /// </summary>
     public void Initialize(rennotia.Mail_Get_Content_Res data, MailTypeEnum mt)
     {
-        sysmail.SetActive(mt == MailTypeEnum.System);
-        playermail.SetActive(mt == MailTypeEnum.Player);
+        sysmail.SetActive(mt == MailTypeEnum.SYSTEM);
+        playermail.SetActive(mt == MailTypeEnum.PLAYER);
 
         UILabel contentLabel = null;
         UIGrid contentGrid = null;
-        if (mt == MailTypeEnum.System)
+        if (mt == MailTypeEnum.SYSTEM)
         {
             contentGrid = sysmail.transform.FindChild("contentContainer/Grid").GetComponent<UIGrid>();
             contentLabel = contentGrid.transform.FindChild("Label").GetComponent<UILabel>();

@@ -30,13 +30,13 @@ namespace UIMail
         {
             mail.isRead = true;
             if (unreadMark != null) unreadMark.SetActive(false);
-            NetSender.Instance.Mail_Get_Content_Req(MailTypeEnum.MAIL_LEAGUE_TYPE, mail.mailId, delegate(Packet p)
+            NetSender.Instance.Mail_Get_Content_Req(MailTypeEnum.PLAYER, mail.mailId, delegate(Packet p)
             {
                 Mail_Get_Content_Res res = p.data as Mail_Get_Content_Res;
                 if (res != null && res.errorCode == 10000 && mRoot.mailContent != null)
                 {
                     mRoot.mailContent.gameObject.SetActive(true);
-                    mRoot.mailContent.Initialize(res, MailTypeEnum.MAIL_LEAGUE_TYPE);
+                    mRoot.mailContent.Initialize(res, MailTypeEnum.PLAYER);
                 }
             });
         }

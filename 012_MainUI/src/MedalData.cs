@@ -396,7 +396,7 @@ public class MedalData : GameData
     /// <param name="num"></param>
     public void AccelerateUseItem(int itemID, int num, NetManager.RevCallBack callBack)
     {
-        int accelerationType = (int)rennotia.Item_Accelerate_Use_Req.Accelerate_Type.BattleUnit;//动态战技加速,具体内容通过buildingInstanceID和itemID确认
+        int accelerationType = (int)rennotia.Item_Accelerate_Use_Req.Accelerate_Type.MADEL;//动态战技加速,具体内容通过buildingInstanceID和itemID确认
         // Uses buildingModel without a null check, so BindBuildingModel must have run first.
         NetSender.Instance.Item_Accelerate_Use(buildingModel.buildingData.buildingID, itemID, num, (rennotia.Item_Accelerate_Use_Req.Accelerate_Type)accelerationType,
             delegate(Packet pak)

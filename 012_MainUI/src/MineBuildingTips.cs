@@ -78,7 +78,7 @@ public class MineBuildingTips : MonoBehaviour {
 				// dialog was open.
 				info.absentGold = goldneed - PlayerData.Instance.GetResourceNum(UIUtil.ResourceId.Gold);
 				info.callback = delegate(GUIUseDiamond.BuyState state) {
-					if (state == GUIUseDiamond.BuyState.Ok) {
+					if (state == GUIUseDiamond.BuyState.OK) {
 						// Unlock only after the purchase reports Ok; a cancelled or failed buy
 						// leaves the island locked and the diamond window open.
 						UnlockMine(goldneed);

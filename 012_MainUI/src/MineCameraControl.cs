@@ -127,7 +127,7 @@ public class MineCameraControl : MonoBehaviour
 		IsNeedHideDialog();
 		if(GuideManager.Instance.ableGuide){
 			if (gesture.Phase == ContinuousGesturePhase.Started) { 
-				GuideManager.Instance.requestCurrentStep();
+				GuideManager.Instance.requestCurrentStep(null);
 			}
 		}
 

@@ -44,7 +44,7 @@ namespace UIMine
             {
                 zoneInfo = info;
                 LogType = type;
-                mType = (int)rennotia.Zone_Battle_Log_Mes.ZoneBattleLogType.Info;
+                mType = (int)rennotia.Zone_Battle_Info_Mes.ZoneBattleLogType.Info;
                 resMineID = info.resMineID;
                 battleResult = info.battleResult;
                 battleTime = info.battleTime;

@@ -593,7 +593,7 @@ public class MinoLorSDKAndroidAgent : SDKAgent
     {
         GUIManager.Instance.ShowWindowAsync<GUILogin>(null, (GUILogin gui) =>
         {
-            gui.ShowPage(GUILogin.Page.InputName);
+            gui.ShowPage(GUILogin.Page.InputName, null);
         });
     }
 

@@ -762,7 +762,7 @@ public class NetReceiver
         Daily_Sign_Reward_Res res = (Daily_Sign_Reward_Res)p.data;
         if (res.errorCode == 10000)
         {
-            ObserverManager.Instance.Notify(ObserverManager.EType.RefreshOneActivity, new object[] { Send_Activity_Tip_Res.ActivityEnum.DailySign });
+            ObserverManager.Instance.Notify(ObserverManager.EType.RefreshOneActivity, new object[] { Send_Activity_Tip_Res.ActivityEnum.CREATE });
         }
     }
 
@@ -824,17 +824,17 @@ public class NetReceiver
     public void Send_Activity_Tip_Req(Packet p)
     {
         Send_Activity_Tip_Res res = (Send_Activity_Tip_Res)p.data;
-        // Only Active, Building and Copy trigger a list re-request. Every type still sends the
+        // Only ACTIVE, BUILDING and COPY trigger a list re-request. Every type still sends the
         // single-activity refresh.
         switch (res.type)
         {
-            case Send_Activity_Tip_Res.ActivityEnum.Active:
+            case Send_Activity_Tip_Res.ActivityEnum.ACTIVE:
                 NetSender.Instance.GetActivity_Active_List(null);
                 break;
-            case Send_Activity_Tip_Res.ActivityEnum.Building:
+            case Send_Activity_Tip_Res.ActivityEnum.BUILDING:
                 NetSender.Instance.GetActivity_Building_List(null);
                 break;
-            case Send_Activity_Tip_Res.ActivityEnum.Copy:
+            case Send_Activity_Tip_Res.ActivityEnum.COPY:
                 NetSender.Instance.GetActivity_Copy_List(null);
                 break;
         }
@@ -867,28 +867,28 @@ public class NetReceiver
         if (res.errorCode == 10000)
         {
             // Only the five listed pay types are handled; any other type changes nothing.
-            if (res.payType == PayTypeEnum.ContinuePay)
+            if (res.payType == PayTypeEnum.CONTINUE)
             {
                 GameDataManager.Instance.vipData.UpdataContinueGift(res.continueGift);
             }
-            else if (res.payType == PayTypeEnum.AccumulPay)
+            else if (res.payType == PayTypeEnum.ACCUMUL)
             {
                 GameDataManager.Instance.vipData.accumulGift = res.accumulGift;
                 // Gift steps are kept in ascending stepId order after every update.
                 GameDataManager.Instance.vipData.accumulGift.Sort((Accumul_Gift p1, Accumul_Gift p2) => p1.stepId - p2.stepId);
                 ObserverManager.Instance.Notify(ObserverManager.EType.RefreshActivityStatus, new object[] { "btnActivity_totalrecharge" });
             }
-            else if (res.payType == PayTypeEnum.AccumulTimePay)
+            else if (res.payType == PayTypeEnum.ACCUMULTIME)
             {
                 GameDataManager.Instance.vipData.accumulTimeGift = res.accumulTimeGift;
                 GameDataManager.Instance.vipData.accumulTimeGift.Sort((Accumul_Time_Gift p1, Accumul_Time_Gift p2) => p1.stepId - p2.stepId);
                 ObserverManager.Instance.Notify(ObserverManager.EType.RefreshActivityStatus, new object[] { "btnActivity_totalLimit" });
             }
-            else if (res.payType == PayTypeEnum.FirstPay)
+            else if (res.payType == PayTypeEnum.FIRST)
             {
                 GameDataManager.Instance.vipData.firstGift = res.firstGift;
             }
-            else if (res.payType == PayTypeEnum.FirstTimePay)
+            else if (res.payType == PayTypeEnum.FIRSTTIME)
             {
                 GameDataManager.Instance.vipData.firstTimeGift = res.firstTimeGift;
             }
@@ -901,27 +901,27 @@ public class NetReceiver
         Pay_Gift_Query_Res res = (Pay_Gift_Query_Res)p.data;
         if (res.errorCode == 10000)
         {
-            if (res.payType == PayTypeEnum.ContinuePay)
+            if (res.payType == PayTypeEnum.CONTINUE)
             {
                 GameDataManager.Instance.vipData.playerGift_continue = res.playerGift;
                 ObserverManager.Instance.Notify(ObserverManager.EType.RefreshActivityStatus, new object[] { "btnActivity_continuerecharge" });
             }
-            else if (res.payType == PayTypeEnum.AccumulPay)
+            else if (res.payType == PayTypeEnum.ACCUMUL)
             {
                 GameDataManager.Instance.vipData.playerGift_account = res.playerGift;
                 ObserverManager.Instance.Notify(ObserverManager.EType.RefreshActivityStatus, new object[] { "btnActivity_totalrecharge" });
             }
-            else if (res.payType == PayTypeEnum.AccumulTimePay)
+            else if (res.payType == PayTypeEnum.ACCUMULTIME)
             {
                 GameDataManager.Instance.vipData.playerGift_accountLimit = res.playerGift;
                 ObserverManager.Instance.Notify(ObserverManager.EType.RefreshActivityStatus, new object[] { "btnActivity_totalLimit" });
             }
-            else if (res.payType == PayTypeEnum.FirstPay)
+            else if (res.payType == PayTypeEnum.FIRST)
             {
                 GameDataManager.Instance.vipData.playerGift_first = res.playerGift;
                 ObserverManager.Instance.Notify(ObserverManager.EType.RefreshActivityStatus, new object[] { "btnActivity_firstrecharge" });
             }
-            else if (res.payType == PayTypeEnum.FirstTimePay)
+            else if (res.payType == PayTypeEnum.FIRSTTIME)
             {
                 GameDataManager.Instance.vipData.playerGift_firstLimit = res.playerGift;
                 ObserverManager.Instance.Notify(ObserverManager.EType.RefreshActivityStatus, new object[] { "btnActivity_firstlimit" });
@@ -1467,7 +1467,7 @@ public class NetReceiver
         {
             // System mail goes to its own list; every other mail type goes to the player mail
             // list.
-            if (res.mailTypeEnum == MailTypeEnum.SystemMail)
+            if (res.mailTypeEnum == MailTypeEnum.SYSTEM)
                 PlayerData.Instance.SystemMailList = res.mailList;
             else
                 PlayerData.Instance.PlayerMailList = res.mailList;

@@ -129,16 +129,16 @@ public class OperateActivityContainer : MonoBehaviour
         Send_Activity_Tip_Res.ActivityEnum typeActivity = (Send_Activity_Tip_Res.ActivityEnum)(int)(objs[0]);
         switch (typeActivity)
         {
-            case Send_Activity_Tip_Res.ActivityEnum.Active:
+            case Send_Activity_Tip_Res.ActivityEnum.ACTIVE:
                 refreshActiveList();
                 break;
-            case Send_Activity_Tip_Res.ActivityEnum.Level:
+            case Send_Activity_Tip_Res.ActivityEnum.BUILDING:
                 refreshLevelList();
                 break;
-            case Send_Activity_Tip_Res.ActivityEnum.Map:
+            case Send_Activity_Tip_Res.ActivityEnum.COPY:
                 refreshCopyList();
                 break;
-            case Send_Activity_Tip_Res.ActivityEnum.MonthSign:
+            case Send_Activity_Tip_Res.ActivityEnum.CREATE:
                 refreshMonthSigndata();
                 break;
             default:

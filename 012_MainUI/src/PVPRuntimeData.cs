@@ -387,7 +387,7 @@ public class PVPRuntimeData : GameData
     }
     public void WarlordFriendInvitationNotify(Pvp_Friend_Notify_Res res)
     {
-        if (res.pvpMessage == PvpMessageEnum.Receive_Invitation)
+        if (res.pvpMessage == PvpMessageEnum.RECEIVE)
         {
 
             string reason = string.Empty;
@@ -409,7 +409,7 @@ public class PVPRuntimeData : GameData
                         isDoingPVPRuntimeActivity = false;
                         warlordFriendInvitationState = WarlordFriendInvitationState.Invalid;
                         reason = LocalConfigManager.Instance.GetScriptWordByID(80001445, "对方正在补充兵力，请稍后再次邀请");
-                        NetSender.Instance.WarlordIfAcceptInvitationOrNot(res.playerRoleRank.roleId, PvpFriendOpcodeEnum.Refuse_Invitation, reason, delegate (Packet p1)
+                        NetSender.Instance.WarlordIfAcceptInvitationOrNot(res.playerRoleRank.roleId, PvpFriendOpcodeEnum.REFUSE, reason, delegate (Packet p1)
                         {
                             Debug.Log("----pvpruntime-----你拒绝了好友切磋");
                         });
@@ -421,7 +421,7 @@ public class PVPRuntimeData : GameData
                             Release();
                             isDoingPVPRuntimeActivity = true;
                             warlordMatchType = EWarlordMatchType.ReceiveFriendInvitation;
-                            NetSender.Instance.WarlordIfAcceptInvitationOrNot(res.playerRoleRank.roleId, PvpFriendOpcodeEnum.Accept_Invitation, string.Empty, delegate (Packet p1)
+                            NetSender.Instance.WarlordIfAcceptInvitationOrNot(res.playerRoleRank.roleId, PvpFriendOpcodeEnum.AGREE, string.Empty, delegate (Packet p1)
                             {
                                 Pvp_Friend_Confirm_Res confirm_res = p1.data as Pvp_Friend_Confirm_Res;
                                 if (confirm_res.errorCode == 10000)
@@ -440,7 +440,7 @@ public class PVPRuntimeData : GameData
                 {
                     isDoingPVPRuntimeActivity = false;
                     reason = LocalConfigManager.Instance.GetScriptWordByID(80000253, "对方拒绝了你的邀请");
-                    NetSender.Instance.WarlordIfAcceptInvitationOrNot(res.playerRoleRank.roleId, PvpFriendOpcodeEnum.Refuse_Invitation, reason, delegate (Packet p1)
+                    NetSender.Instance.WarlordIfAcceptInvitationOrNot(res.playerRoleRank.roleId, PvpFriendOpcodeEnum.REFUSE, reason, delegate (Packet p1)
                     {
                         Debug.Log("----pvpruntime-----你拒绝了好友切磋");
                     });
@@ -450,13 +450,13 @@ public class PVPRuntimeData : GameData
             }
             else
             {
-                NetSender.Instance.WarlordIfAcceptInvitationOrNot(res.playerRoleRank.roleId, PvpFriendOpcodeEnum.Refuse_Invitation, reason, delegate (Packet p1)
+                NetSender.Instance.WarlordIfAcceptInvitationOrNot(res.playerRoleRank.roleId, PvpFriendOpcodeEnum.REFUSE, reason, delegate (Packet p1)
                 {
                     Debug.Log("----pvpruntime-----你拒绝了好友切磋");
                 });
             }
         }
-        else if (res.pvpMessage == PvpMessageEnum.Invite_Cancel)
+        else if (res.pvpMessage == PvpMessageEnum.CANCLE)
         {
             if (warlordFriendInvitationState == WarlordFriendInvitationState.ReceivedInvitationWaitingForResponse)
             {
@@ -465,7 +465,7 @@ public class PVPRuntimeData : GameData
                 warlordFriendInvitationState = WarlordFriendInvitationState.Invalid;
             }
         }
-        else if (res.pvpMessage == PvpMessageEnum.Invite_Refuse)
+        else if (res.pvpMessage == PvpMessageEnum.REFUSE)
         {
             if (warlordFriendInvitationState == WarlordFriendInvitationState.SendInvitationWaitingForReply)
             {
@@ -527,7 +527,7 @@ public class PVPRuntimeData : GameData
         }
         if (warlordFriendInvitationState == WarlordFriendInvitationState.SendInvitationWaitingForReply)
         {
-            NetSender.Instance.WarlordIfAcceptInvitationOrNot(warlord_invitation_roleId, PvpFriendOpcodeEnum.Cancel_Invitation, string.Empty, delegate (Packet p1)
+            NetSender.Instance.WarlordIfAcceptInvitationOrNot(warlord_invitation_roleId, PvpFriendOpcodeEnum.CANCLE, string.Empty, delegate (Packet p1)
             {
                 Debug.Log("----pvpruntime-----你取消了好友切磋");
                 isDoingPVPRuntimeActivity = false;
@@ -583,7 +583,7 @@ public class PVPRuntimeData : GameData
     {
         var mojitype = ((int)type).ToString() + string.Empty;
         mojitype = ECommonSyncType.Moji + "#" + mojitype;
-        NetSender.Instance.PVPRuntimeSyncCommon(mojitype, TimeManager.ServerTimestamp);
+        NetSender.Instance.PVPRuntimeSyncCommon(mojitype, TimeManager.ServerTimestamp, false);
     }
 
     public void PVPRuntimeSyncMojiFromServer(string data)
@@ -601,7 +601,7 @@ public class PVPRuntimeData : GameData
         string result = ((int)BattleData.Instance.battleResult).ToString() + string.Empty;
         result = ECommonSyncType.BattleOver + "#" + result;
 
-		NetSender.Instance.PVPRuntimeSyncCommon(result,TimeManager.ServerTimestamp);
+		NetSender.Instance.PVPRuntimeSyncCommon(result,TimeManager.ServerTimestamp, false);
 		Debug.LogWarning("PVPRuntimeSyncBattleOver2Server " + result);
     }
     public void PVPRuntimeEnemyExitBattle(Pvp_Player_Exit_Notify_Res res)

@@ -56,7 +56,7 @@ public class PartsData : GameData
 	
 	public class PartsDrawItem{
 		public DicItem DicItem;
-		public Item Item;
+		public rennotia.Item Item;
 	}
 	
 	public bool IsAnyFreeDevelop
@@ -193,7 +193,7 @@ public class PartsData : GameData
         ObserverManager.Instance.Notify(ObserverManager.EType.Parts_Free, res);
     }
     
-    public void UpdatePartsDraw(List<Item> items)
+    public void UpdatePartsDraw(List<rennotia.Item> items)
     {
         // An empty result list keeps the previous draw results. The battle unit request is sent
         // either way.

@@ -151,7 +151,7 @@ public class PlayerData
         HandleSkillNum(null, true);
     }
 
-    public int GetConsumeDiamond(int senonds, int resource)
+    public int GetConsumeDiamond(int senonds, int resource = 0)
     {
         // Each part is rounded up on its own, so small amounts of time and resource each cost at
         // least one diamond. For example, 125 seconds at a rate of 60 gives 3, and 250 resource at
@@ -885,10 +885,12 @@ public class PlayerData
 
     public enum ECampType
     {
+        None = 0,//未选择阵营
         AlliedArmies = 1,//盟军
         GermanArmies = 2,//德军
         SovietArmies = 3,//苏军
-        Japan = 4
+        Japan = 4,
+        Neutral = 5//中立，各阵营通用
     }
 
     public enum EResourceType

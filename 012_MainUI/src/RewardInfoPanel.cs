@@ -73,7 +73,7 @@ public class RewardInfoPanel : MonoBehaviour {
                 List<object> info = list[i] as List<object>;
                 DicItem itemDic = LocalConfigManager.Instance.GetDicItem(int.Parse(info[0].ToString()));
                 GameObject PartIcon = itemObj.transform.FindChild("PartIcon").gameObject;
-                PartIcon.SetActive(itemDic.typeId == (int)EnumItemType.ITEM_TYPE_PART);
+                PartIcon.SetActive(itemDic.typeId == (int)DepotData.ItemType.UnitParts);
                 UISprite bg = itemObj.transform.GetComponent<UISprite>();
                 UIAtlasData.Instance.AssemBleAtlas(bg, itemDic.icon);
                 UILabel label = itemObj.transform.FindChild("Label").GetComponent<UILabel>();

@@ -53,7 +53,7 @@ public class RewardItemPrefab : MonoBehaviour {
                 // slot.
                 GameObject itemObj = rewardContainer.transform.FindChild("r" + (i + 1)).gameObject;
                 GameObject PartIcon = itemObj.transform.FindChild("PartIcon").gameObject;
-                PartIcon.SetActive(itemDic.typeId == (int)EnumItemType.ITEM_TYPE_PART);
+                PartIcon.SetActive(itemDic.typeId == (int)DepotData.ItemType.UnitParts);
                 UILabel label = itemObj.transform.FindChild("Label").GetComponent<UILabel>();
                 UISprite bg = itemObj.transform.GetComponent<UISprite>();
                 label.text = info[1].ToString();

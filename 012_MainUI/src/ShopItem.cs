@@ -68,18 +68,18 @@ public class ShopItem : MonoBehaviour
             case rennotia.ResourceEnum.GOLD:
                 moneyType = LocalConfigManager.Instance.GetScriptWordByID(80000224, "金币 大"); //金币 大
                 break;
-            case rennotia.ResourceEnum.DRAGONCRYSTAL://钻石
+            case rennotia.ResourceEnum.DIAMOND://钻石
                 moneyType = LocalConfigManager.Instance.GetScriptWordByID(80000228, "蓝钻 大"); //蓝钻 大
                 break;
             // Token icons match the header icons that GUIShop sets for the wanpai, honor and arena
             // shops.
-            case rennotia.ResourceEnum.PVPDOLLAR://皮浓-训练家token
+            case rennotia.ResourceEnum.FLAG_TOKEN://皮浓-训练家token
                 moneyType = LocalConfigManager.Instance.GetScriptWordByID(80000999, "PVP旗子1");//万牌指挥部 token
                 break;
-            case rennotia.ResourceEnum.HONOR:   //大胡子-警司token
+            case rennotia.ResourceEnum.HONOR_TOKEN:   //大胡子-警司token
                 moneyType = "rongyu";
                 break;
-            case rennotia.ResourceEnum.ARENA://竞术学徒-竞技场币种
+            case rennotia.ResourceEnum.LADDER_TOKEN://竞术学徒-竞技场币种
                 moneyType = "jingji";
                 break;
 

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using rennotia;
 
 /// <summary>
 /// Panel for the timed stamina gift; strenthIndex selects both the time-of-day word and the info

@@ -139,7 +139,7 @@ public class TacticsData : GameData
             // restores it if the request fails.
             GameDataManager.Instance.depotData.ConsumeItem(itemID, itemNum);
 
-            NetSender.Instance.Item_Accelerate_Use(TacticsData.Instance.buildingModel.buildingData.buildingID, itemID, itemNum, Item_Accelerate_Use_Req.Accelerate_Type.BuildTacties,
+            NetSender.Instance.Item_Accelerate_Use(TacticsData.Instance.buildingModel.buildingData.buildingID, itemID, itemNum, Item_Accelerate_Use_Req.Accelerate_Type.TATIC,
                 delegate (Packet pak)
                 {
                     GUIRadar.Instance.Hide();
@@ -243,7 +243,7 @@ public class TacticsData : GameData
             // Otherwise the dialog callback sends it only after the diamond top-up check passes.
             if (!PlayerData.Instance.IsShowBuyResourceUseDiamond(0, dicTacticscurr.tacticsConsumeGold, 0, 0, 0, delegate (GUIUseDiamond.BuyState buyState)
             {
-                if (buyState == GUIUseDiamond.BuyState.Accept)
+                if (buyState == GUIUseDiamond.BuyState.OK)
                 {
                     int diamondNum = PlayerData.Instance.GetConsumeDiamond(0, dicTacticscurr.tacticsConsumeGold);
                     if (!PlayerData.Instance.IsDiamondEnough(diamondNum))
@@ -450,7 +450,7 @@ public class TacticsData : GameData
             {
                 // Operation 1 spends gold and operation 4 refunds the full tactic gold here. The
                 // refund amount booked is not the 50% shown in the cancel dialog.
-                ThirdSDKManager.Instance.DoCountPlayerResource(0f - dic.tacticsConsumeGold, 0, 0, 0, 0, taticN);
+                ThirdSDKManager.Instance.DoCountPlayerResource(-dic.tacticsConsumeGold, 0, 0, 0, 0, taticN);
             }
             else if (tacticsOp == 4)
             {
@@ -467,7 +467,7 @@ public class TacticsData : GameData
                 else
                 {
                     int diamond = PlayerData.Instance.GetConsumeDiamond((int)left);
-                    ThirdSDKManager.Instance.DoCountPlayerResource(0, 0, 0, 0, 0f - diamond, taticN);
+                    ThirdSDKManager.Instance.DoCountPlayerResource(0, 0, 0, 0, -diamond, taticN);
                 }
             }
             else

@@ -37,8 +37,8 @@ public class TacticsLandmine : MonoBehaviour
 		SetTouchControl();
 		SetLayer();
 
-		// Defender mines in a GreekMoon formation start hidden at zero scale until scanned.
-		if (BattleData.Instance.formationType == FormationType.GreekMoon && isDefender)
+		// Defender mines in a battle formation start hidden at zero scale until scanned.
+		if (BattleData.Instance.formationType == BattleData.EFormationType.BattleFormation && isDefender)
 		{
 			transform.localScale = Vector3.zero;
 		}

@@ -11,6 +11,13 @@ public class TalkingDataUtil
     private static TalkingDataUtil instance;
     public TalkingDataUtil() {}
     public static bool isUse = true;
+
+    //missionControl的type：1开始，2完成
+    public enum Kind
+    {
+        start = 1,
+        end = 2
+    }
     /// <summary>
     /// Lazily creates one shared instance on first access; the public constructor still allows
     /// separate instances.

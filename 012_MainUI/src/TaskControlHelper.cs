@@ -266,13 +266,13 @@ public class TaskControlHelper {
 
         // Sniper逻辑，知识点：Comparison委托，Func委托
         System.Func<BattleArmyControl, int> funcPriority = (unit) => {
-            EUnitType type = unit.armyData.unitData.type;
+            ArmyData.EType type = (ArmyData.EType)(int)unit.armyData.unitData.type;
             switch (type) {
-                case EUnitType.VIP:
+                case ArmyData.EType.Soldier:
                     return 3;
-                case EUnitType.Defender:
+                case ArmyData.EType.Cannon:
                     return 2;
-                case EUnitType.Attacker:
+                case ArmyData.EType.Armor:
                     return 1;
                 default:
                     return 0;

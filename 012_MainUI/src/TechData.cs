@@ -125,7 +125,7 @@ public class TechData : GameData
 			GUIRadar.Instance.Show();
 			// The items are deducted locally before the server answers.
 			GameDataManager.Instance.depotData.ConsumeItem(itemID,itemNum);
-			NetSender.Instance.Item_Accelerate_Use(TechData.Instance.buildingModel.buildingData.buildingID,itemID,itemNum,Item_Accelerate_Use_Req.Accelerate_Type.AT_FinishLab,(Packet pak)=>{
+			NetSender.Instance.Item_Accelerate_Use(TechData.Instance.buildingModel.buildingData.buildingID,itemID,itemNum,Item_Accelerate_Use_Req.Accelerate_Type.TECH,(Packet pak)=>{
 				GUIRadar.Instance.Hide();
 				Item_Accelerate_Use_Res res = (Item_Accelerate_Use_Res)pak.data;
 				if(res.errorCode == 10000)

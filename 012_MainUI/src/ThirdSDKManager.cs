@@ -494,7 +494,7 @@ public class ThirdSDKManager : MonoBehaviour
                 null,
                 priceType != 6 ? 0 : costPrice,
                 null,
-                priceType != 6 ? GUIConfirm.moneyType.sdkPay : GUIConfirm.moneyType.diamond);
+                priceType != 6 ? GUIConfirm.moneyType.None : GUIConfirm.moneyType.Diamond);
                 
     }
 

@@ -21,7 +21,7 @@ public class TotalLimitCharge : MonoBehaviour
     GUIRadar.Instance.Show((object) null);
     // The busy indicator stays up until the reply arrives; on any error code other than 10000 the
     // reply is dropped and the list is not rebuilt.
-    NetSender.Instance.Pay_gift_query_req(PayTypeEnum.Accumul_Time_Gift, (NetManager.RevCallBackWithPacket) (p2 =>
+    NetSender.Instance.Pay_gift_query_req(PayTypeEnum.ACCUMULTIME, (NetManager.RevCallBackWithPacket) (p2 =>
     {
       GUIRadar.Instance.Hide();
       Pay_Gift_Query_Res data = (Pay_Gift_Query_Res) p2.data;
@@ -52,12 +52,11 @@ public class TotalLimitCharge : MonoBehaviour
             data1[index].type = (current.isGifted ? OperateActivityContainer.giftType.HaveGet : OperateActivityContainer.giftType.HaveFinish);
         }
       }
-      // The screen is skipped (id 6) only when no tier is HaveFinish or NoAchieveNoGet. With
-      // NoFinish as the default, a list of unreached and claimed tiers counts as nothing to do.
+      // The screen is skipped (id 6) only when no tier is HaveFinish or NoFinish.
       bool flag = true;
       foreach (OperateActivityContainer.chargeItem current in data1)
       {
-        if (current.type == OperateActivityContainer.giftType.HaveFinish || current.type == OperateActivityContainer.giftType.NoAchieveNoGet)
+        if (current.type == OperateActivityContainer.giftType.HaveFinish || current.type == OperateActivityContainer.giftType.NoFinish)
           flag = false;
       }
       if (flag)
@@ -89,12 +88,12 @@ public class TotalLimitCharge : MonoBehaviour
     List<OperateActivityContainer.chargeItem> chargeItemList3 = new List<OperateActivityContainer.chargeItem>();
     foreach (OperateActivityContainer.chargeItem current in data)
     {
-      // Order is claimable, then NoAchieveNoGet, then the rest, each keeping the incoming order.
+      // Order is claimable, then NoFinish, then the rest, each keeping the incoming order.
       if (current.type == OperateActivityContainer.giftType.HaveFinish)
         chargeItemList1.Add(current);
-      else if (current.type == OperateActivityContainer.giftType.NoAchieveNoGet)
+      else if (current.type == OperateActivityContainer.giftType.NoFinish)
       {
-        // NoAchieveNoGet tiers whose giftTime is not later than the current time are dropped, so
+        // NoFinish tiers whose giftTime is not later than the current time are dropped, so
         // expired ones never show.
         if (current.giftTime > GameDataManager.Instance.activityData.currentMillionSec)
           chargeItemList2.Add(current);

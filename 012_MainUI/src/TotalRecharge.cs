@@ -18,7 +18,7 @@ public class TotalRecharge : MonoBehaviour
   public void GetTotalData(Texture st)
   {
     GUIRadar.Instance.Show((object) null);
-    NetSender.Instance.Pay_gift_query_req(PayTypeEnum.Accumul_Gift, (NetManager.RevCallBackWithPacket) (p2 =>
+    NetSender.Instance.Pay_gift_query_req(PayTypeEnum.ACCUMUL, (NetManager.RevCallBackWithPacket) (p2 =>
     {
       GUIRadar.Instance.Hide();
       Pay_Gift_Query_Res data = (Pay_Gift_Query_Res) p2.data;
@@ -46,11 +46,11 @@ public class TotalRecharge : MonoBehaviour
             data1[index].type = (current.isGifted ? OperateActivityContainer.giftType.HaveGet : OperateActivityContainer.giftType.HaveFinish);
         }
       }
-      // Skips to another activity (id 7) when no tier is claimable or NoAchieveNoGet.
+      // Skips to another activity (id 7) when no tier is claimable or NoFinish.
       bool flag = true;
       foreach (OperateActivityContainer.chargeItem current in data1)
       {
-        if (current.type == OperateActivityContainer.giftType.HaveFinish || current.type == OperateActivityContainer.giftType.NoAchieveNoGet)
+        if (current.type == OperateActivityContainer.giftType.HaveFinish || current.type == OperateActivityContainer.giftType.NoFinish)
           flag = false;
       }
       if (flag)
@@ -80,7 +80,7 @@ public class TotalRecharge : MonoBehaviour
       // Claimable tiers go first so they are visible without scrolling.
       if (current.type == OperateActivityContainer.giftType.HaveFinish)
         chargeItemList1.Add(current);
-      else if (current.type == OperateActivityContainer.giftType.NoAchieveNoGet)
+      else if (current.type == OperateActivityContainer.giftType.NoFinish)
         chargeItemList2.Add(current);
       else
         chargeItemList3.Add(current);

@@ -18,7 +18,7 @@ public class UITacticsItemControl : MonoBehaviour
         tacticsData = data;
         mRoot = root;
         gameObject.SetActive(true);
-        if (Icon != null) Icon.spriteName = data.dic.icon.ToString();
+        if (Icon != null) Icon.spriteName = data.dic.tacticsIcon.ToString();
         if (LabelCost != null) LabelCost.text = BattleData.Instance.battleAttackerActionPowerData.CastCostPowerValue(data.dic).ToString();
         Reset();
         UIEventListener.Get(gameObject).onClick = OnClickItem;

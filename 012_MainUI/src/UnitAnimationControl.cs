@@ -566,7 +566,7 @@ public class UnitAnimationControl : MonoBehaviour
             return;
         }
 
-        if ((int)battleUnitData.type != (int)ArmyData.EUnitType.牵引炮)
+        if ((int)battleUnitData.type != (int)ArmyData.EType.Cannon)
         {
             return;
         }
@@ -812,7 +812,7 @@ public class UnitAnimationControl : MonoBehaviour
         OnWheelImprintShow(false);
 
         //是否是空中爆炸类型
-        if (hit != null && hit.beHitType != BattleData.UnitBeHitData.EBeHitType.None)
+        if (hit != null && hit.beHitType != BattleData.UnitBeHitData.EBeHitType.Unknown)
         {
             if (hit.beHitType == BattleData.UnitBeHitData.EBeHitType.HitByTacticsLandmine||
                 hit.beHitType == BattleData.UnitBeHitData.EBeHitType.HitByTacticsPetrolBomb ||
@@ -939,27 +939,27 @@ public class UnitAnimationControl : MonoBehaviour
     public bool IsRotationReady()
     {
         // Each unit type has its own facing rule. Any type not listed is always treated as ready.
-        if ((int)battleArmyControl.armyData.unitData.type == (int)ArmyData.EUnitType.步兵)
+        if ((int)battleArmyControl.armyData.unitData.type == (int)ArmyData.EType.Soldier)
         {
             return this.IsSoldierRotationReady;
         }
 
-        if ((int)battleArmyControl.armyData.unitData.type == (int)ArmyData.EUnitType.坦克)
+        if ((int)battleArmyControl.armyData.unitData.type == (int)ArmyData.EType.Armor)
         {
             return IsTankRotationReady();
         }
 
-        if ((int)battleArmyControl.armyData.unitData.type == (int)ArmyData.EUnitType.牵引炮)
+        if ((int)battleArmyControl.armyData.unitData.type == (int)ArmyData.EType.Cannon)
         {
             return IsCannonRotationReady();
         }
 
-        if ((int)battleArmyControl.armyData.unitData.type == (int)ArmyData.EUnitType.防御塔)
+        if ((int)battleArmyControl.armyData.unitData.type == (int)ArmyData.EType.BlockHouse)
         {
             return IsBlockHouseRotationReady();
         }
 
-        if ((int)battleArmyControl.armyData.unitData.type == (int)ArmyData.EUnitType.战机)
+        if ((int)battleArmyControl.armyData.unitData.type == (int)ArmyData.EType.Flight)
         {
             return IsFlightRotationReady;
         }

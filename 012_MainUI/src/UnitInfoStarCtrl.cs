@@ -16,7 +16,7 @@ public class UnitInfoStarCtrl : GUIWinContent
     {
         if (unit != null && stars != null && stars.Length > 0)
         {
-            ArmyData.SetUnitStarIcons(stars, unit.starLevel);
+            ArmyData.UnitClassStarInfo.SetUnitStarIcons(stars, unit.starLevel);
         }
     }
 }

@@ -79,11 +79,11 @@ public class UnitMoveControl : MonoBehaviour
 	{
 		this.battleArmyControl = battleArmyControl;
 		isTryMove = false;
-		// Units without move ability get no proxy. Apart from traps, they are marked as obstacles
+		// Units without move ability get no proxy. Apart from black tech, they are marked as obstacles
 		// once, here.
 		if (!battleArmyControl.armyData.hasMoveAbility)
 		{
-			if (battleArmyControl.armyData.unitData.type != EnumUnitType.trap)
+			if ((int)battleArmyControl.armyData.unitData.type != (int)ArmyData.EType.BlackTech)
 			{
 				UpdateGridGraph(true);
 			}

@@ -116,7 +116,7 @@ public class UnitPointControl : MonoBehaviour
 			var list = PointFirePositions;
 			// A building fires from the point nearest its current attackTarget, which must be set.
 			// It returns null when no fire point is active. Other units use the first point.
-			if (battleArmyControl.armyData.unitData.type == EnumUnitType.building)
+			if ((int)battleArmyControl.armyData.unitData.type == (int)ArmyData.EType.BlockHouse)
 			{
 				//最近原则
 				PointFire currP = null;

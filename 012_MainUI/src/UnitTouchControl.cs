@@ -110,7 +110,7 @@ public class UnitTouchControl : MonoBehaviour
     {
         // Defenders in a zone-occupy formation get no drag arrow, so unitDragArrow stays null for
         // them.
-        if (BattleData.Instance.formationType == BattleData.EFormationType.ZoneOccupyFormation && battleArmyControl.armyData.isDefender)
+        if (BattleData.Instance.formationType == BattleData.EFormationType.ZoneMineFormation && battleArmyControl.armyData.isDefender)
         {
             return;
         }
@@ -122,7 +122,7 @@ public class UnitTouchControl : MonoBehaviour
     //设置攻击范围
     void SetAttackRange()
     {
-        if (BattleData.Instance.formationType == BattleData.EFormationType.ZoneOccupyFormation && battleArmyControl.armyData.isDefender)
+        if (BattleData.Instance.formationType == BattleData.EFormationType.ZoneMineFormation && battleArmyControl.armyData.isDefender)
         {
             return;
         }

@@ -312,18 +312,18 @@ public class VipData : GameData
       ObserverManager.Instance.Notify(ObserverManager.EType.PlayerVipInfo);
       //需要额外的请求getPlayerGiftData，充值界面需要
       //1.创建礼包数据
-      NetSender.Instance.Pay_dic_gift_req(PayTypeEnum.PAYTYPE_CONTINUE_CHARGE, null);
+      NetSender.Instance.Pay_dic_gift_req(PayTypeEnum.CONTINUE, null);
       //2.任务数据
       TaskData.Instance.UpdateDataFromServer(null);
       //3.充值礼包数据
       //                      充值超值大礼包
-      NetSender.Instance.Pay_gift_query_req(PayTypeEnum.PAYTYPE_FIRST_CHARGE, null);
+      NetSender.Instance.Pay_gift_query_req(PayTypeEnum.FIRST, null);
       //                      限时礼包
-      NetSender.Instance.Pay_gift_query_req(PayTypeEnum.PAYTYPE_FIRST_CHARGE_GIFT, null);
+      NetSender.Instance.Pay_gift_query_req(PayTypeEnum.FIRSTTIME, null);
       //新增接口
-      NetSender.Instance.Pay_gift_query_req(PayTypeEnum.PAYTYPE_CONTINUE_CHARGE, null);
-      NetSender.Instance.Pay_gift_query_req(PayTypeEnum.PAYTYPE_ACCUMUL_GIFT, null);
-      NetSender.Instance.Pay_gift_query_req(PayTypeEnum.PAYTYPE_ACCUMUL_TIME_GIFT, null);
+      NetSender.Instance.Pay_gift_query_req(PayTypeEnum.CONTINUE, null);
+      NetSender.Instance.Pay_gift_query_req(PayTypeEnum.ACCUMUL, null);
+      NetSender.Instance.Pay_gift_query_req(PayTypeEnum.ACCUMULTIME, null);
       NetSender.Instance.SendPlayerRoleReq(null);
       //更新勋章界面数据
       GameDataManager.Instance.medalData.mallMedalInfo.UpdateFromServer(null);

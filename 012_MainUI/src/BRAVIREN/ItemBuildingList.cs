@@ -63,15 +63,15 @@ namespace BRAVIREN
                     level = mItemData.buildingData.buildingLevel.ToString();
                     break;
                 case ItemType.Tech:
-                    itemName = LocalConfigManager.Instance.GetWordByID(mItemData.dicTechType.name);
-                    level = mItemData.dicTech.level.ToString();
+                    itemName = LocalConfigManager.Instance.GetWordByID(mItemData.dicTechType.techName);
+                    level = mItemData.dicTech.techLevel.ToString();
                     break;
                 case ItemType.Tactics:
-                    itemName = LocalConfigManager.Instance.GetWordByID(mItemData.dicTac.name);
-                    level = mItemData.dicTac.level.ToString();
+                    itemName = LocalConfigManager.Instance.GetWordByID(mItemData.dicTac.tacticsName);
+                    level = mItemData.dicTac.tacticsLevel.ToString();
                     break;
                 case ItemType.BattleUnit:
-                    itemName = LocalConfigManager.Instance.GetWordByID(mItemData.unitData.DicBattleUnitData.name);
+                    itemName = LocalConfigManager.Instance.GetWordByID(mItemData.unitData.DicBattleUnitData.nameInCh);
                     level = mItemData.unitData.level.ToString();
                     break;
             }

@@ -33,7 +33,7 @@ namespace EditorBattleNPC
         private bool isShowTank     =   false;                              //是否加载坦克列表
         private bool isShowCannon   =   false;                              //是否加载火炮列表
 
-        private ArmyData.EType unitType  =   ArmyData.EType.Invalid;        //显示的类型
+        private ArmyData.EType unitType  =   ArmyData.EType.All;        //显示的类型
 
         private List<TrenchData> listTrenchData     =   new List<TrenchData>();   //战壕数据
         private bool isShowTrenchData               =   false;  //是否显示战壕单位

@@ -32,16 +32,16 @@ namespace MainUI
                 int tempId = 0;
                 switch (helpType)
                 {
-                    case rennotia.Help_Enum.Building: //建筑物
+                    case rennotia.Help_Enum.BUILDING: //建筑物
                         tempId = buildingControl.buildingData.buildingID;
                         break;
-                    case rennotia.Help_Enum.Technologhy://研究所
+                    case rennotia.Help_Enum.TECHT://研究所
                         tempId = TechData.Instance.techUpgradeData.currDictech.techTypeID;
                         break;
-                    case rennotia.Help_Enum.Tactics://参谋部
+                    case rennotia.Help_Enum.TACTIC://参谋部
                         tempId = TacticsData.Instance.tacticsUpgradeData.currDicTactics.tacticsID;
                         break;
-                    case rennotia.Help_Enum.BattleUnit://军衔
+                    case rennotia.Help_Enum.UNIT_UPDATE://军衔
                         tempId = ArmyData.Instance.battleUnitUpgradeData.currDicBattleUnit.battleUnitID;
                         break;
                 }
@@ -58,7 +58,7 @@ namespace MainUI
                         BuildingControl tempbuildControl = null;
                         switch (helpType)
                         {
-                            case rennotia.Help_Enum.Building:
+                            case rennotia.Help_Enum.BUILDING:
                                 // Every constructing or producing building with the same id is
                                 // flagged, and the last match is the one whose button is hidden.
                                 foreach (var build in BuildingData.Instance.AllConstructingAndProducingBuild)
@@ -70,24 +70,24 @@ namespace MainUI
                                     }
                                 }
                                 break;
-                            case rennotia.Help_Enum.Technologhy:
+                            case rennotia.Help_Enum.TECHT:
                                 tempbuildControl = BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.TechCenter);
                                 TechData.Instance.techUpgradeData.canHelp = false;
                                 break;
-                            case rennotia.Help_Enum.Tactics:
+                            case rennotia.Help_Enum.TACTIC:
                                 tempbuildControl = BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.TacticsCenter);
                                 TacticsData.Instance.tacticsUpgradeData.canHelp = false;
                                 break;
-                            case rennotia.Help_Enum.BattleUnit:
+                            case rennotia.Help_Enum.UNIT_UPDATE:
                                 tempbuildControl = BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.UnitCenter);
                                 ArmyData.Instance.battleUnitUpgradeData.canHelp = false;
                                 break;
                         }
                         if (tempbuildControl != null)
                         {
-                            // The button is always hidden with Help_Enum.Building, whatever kind
+                            // The button is always hidden with Help_Enum.BUILDING, whatever kind
                             // of help was asked for.
-                            tempbuildControl.mUIHandler.ShowHelpBtn(false,rennotia.Help_Enum.Building);
+                            tempbuildControl.mUIHandler.ShowHelpBtn(false,rennotia.Help_Enum.BUILDING);
 
                             GUITips.ShowMessage(
                                 LocalConfigManager.Instance.GetScriptWordByID(80000556, "您已向全体成员发出帮助请求"),

@@ -49,24 +49,24 @@ namespace MainUI
                     
                 case BuildingData.EBuildingFunctionType.GoldFactory:
                     {
-                        UIUtil.SetResourceIcon(icon, CommonData.EResType.Gold);
+                        UIUtil.SetResourceIcon(icon, (int)UIUtil.ResourceId.Gold);
                         break;
                     }
                 case BuildingData.EBuildingFunctionType.IronFactory:
                     {
-                        UIUtil.SetResourceIcon(icon, CommonData.EResType.Steel);    
+                        UIUtil.SetResourceIcon(icon, (int)UIUtil.ResourceId.Iron);    
                         break;
                     }
                     
                 case BuildingData.EBuildingFunctionType.OilFactory:
                     {
-                        UIUtil.SetResourceIcon(icon, CommonData.EResType.Oil);
+                        UIUtil.SetResourceIcon(icon, (int)UIUtil.ResourceId.Oil);
                         break;
                     }
                     
                 case BuildingData.EBuildingFunctionType.StoneFactory:
                     {
-                        UIUtil.SetResourceIcon(icon, CommonData.EResType.Gem);
+                        UIUtil.SetResourceIcon(icon, (int)UIUtil.ResourceId.Stone);
                         break;
                     }
                     
