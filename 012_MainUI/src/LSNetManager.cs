@@ -106,7 +106,7 @@ public class LSNetManager : NetManager
             }
             else
             {
-                if (GameDefines.outputPlatform == EOutputPlatform.Internal || GameDefines.outputPlatform == EOutputPlatform.MinolorAndroidTest)
+                if (GameDefines.outputPlatform == EOutputPlatform.Internal || GameDefines.outputPlatform == EOutputPlatform.MinolorAndroidTest || GameDefines.outputPlatform == EOutputPlatform.Windows)
                     GUIManager.Instance.ShowWindowAsync<GUILogin>(res, delegate(GUILogin gui)
                     {
                         gui.ShowPage(GUILogin.Page.InputName, res);

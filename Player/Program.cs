@@ -1,0 +1,45 @@
+// The host's part of the start, and no more: what Unity does before the game's code runs. It
+// builds the first scene ("Starter": the object with Starter, whose RequireComponents add the
+// managers, and the objects that no code adds yet the code finds from the first frame on:
+// LSNetManager, GSNetManager, the loading overlay BundleResourceLoad, the window backdrop
+// WindowBGAnim, and GuideManager with GuideManager2, whose instances
+// GameStatusManager.SetGameState reads first; kept under Starter so that they live as long as it)
+// on the stand-in engine, then runs the frame loop until Application.Quit.
+using UnityEngine;
+
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        CreateFirstScene();
+        EngineHost.Run(null);
+        return 0;
+    }
+
+    /// <summary>The first scene's objects.</summary>
+    public static GameObject CreateFirstScene()
+    {
+        // This host is a desktop, so the build's channel is the game's PC one, as a desktop build
+        // sets it: the player types the account name on the login screen.
+        GameDefines.outputPlatform = EOutputPlatform.Windows;
+        GameObject starter = new GameObject("Starter");
+        starter.AddComponent<Starter>();
+        GameObject ls = new GameObject("LSNetManager");
+        ls.transform.parent = starter.transform;
+        ls.AddComponent<LSNetManager>();
+        GameObject gs = new GameObject("GSNetManager");
+        gs.transform.parent = starter.transform;
+        gs.AddComponent<GSNetManager>();
+        // The scene's loading overlay (its view under the game's resources) and window backdrop.
+        GameObject overlay = (GameObject)Object.Instantiate(Resources.Load("Scene/BundleResourceLoad"));
+        overlay.transform.parent = starter.transform;
+        GameObject backdrop = new GameObject("WindowBGAnim");
+        backdrop.transform.parent = starter.transform;
+        backdrop.AddComponent<WindowBGAnim>();
+        GameObject guide = new GameObject("GuideManager");
+        guide.transform.parent = starter.transform;
+        guide.AddComponent<GuideManager>();
+        guide.AddComponent<GuideManager2>();
+        return starter;
+    }
+}
