@@ -1,0 +1,110 @@
+using System;
+using System.IO;
+using System.Linq;
+using GameServer;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using Xunit;
+
+// The stand-in engine is one per process: tests that use it never run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Tests that run the game on the stand-in engine and its server: they run alone.</summary>
+[CollectionDefinition("Game", DisableParallelization = true)]
+public class GameCollection { }
+
+/// <summary>
+/// The game started as Player starts it, against the stand-in server on 127.0.0.1 with
+/// stubs/GameServer/start.json (and a test's own answers on top), logged in and entered as a player
+/// does it: the account typed, the login button, the server list's enter button.
+/// </summary>
+public sealed class GameSession : IDisposable
+{
+    public readonly StandInServer Server;
+    public readonly JObject Data;
+
+    GameSession(JObject data)
+    {
+        Data = data;
+        string file = Path.Combine(Path.GetTempPath(), "game-data-" + Guid.NewGuid().ToString("N") + ".json");
+        File.WriteAllText(file, data.ToString());
+        Environment.SetEnvironmentVariable("LOGIN_SERVER_IP", StandInServer.Host);
+        Clean();
+        // The login port is the game's own (50000); the game-server port is a free one.
+        Server = new StandInServer(file, 50000, 0);
+        Server.Start();
+    }
+
+    public static string StartData()
+    {
+        for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
+        {
+            string path = Path.Combine(dir.FullName, "stubs", "GameServer", "start.json");
+            if (File.Exists(path))
+                return path;
+        }
+        throw new FileNotFoundException("stubs/GameServer/start.json");
+    }
+
+    /// <summary>Starts the game, shows the server list, then enters the game server.</summary>
+    /// <param name="answers">The server's answers by opcode name, over start.json's.</param>
+    public static GameSession EnterBase(JObject answers = null)
+    {
+        JObject data = JObject.Parse(File.ReadAllText(StartData()));
+        if (answers != null)
+            data.Merge(answers, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
+        GameSession session = new GameSession(data);
+        try
+        {
+            Program.CreateFirstScene();
+            GUILoginInput input = null;
+            Assert.True(session.RunUntil(() => (input = UnityEngine.Object.FindObjectOfType<GUILoginInput>()) != null
+                && input.gameObject.activeInHierarchy && UIEventListener.Get(input.button).onClick != null), "the account page was not shown");
+            input.inputName.value = "tester";
+            UIEventListener.Get(input.button).onClick(input.button);
+
+            GUILoginServerList list = null;
+            Assert.True(session.RunUntil(() => (list = UnityEngine.Object.FindObjectOfType<GUILoginServerList>()) != null
+                && list.gameObject.activeInHierarchy && LSNetManager.Instance.currGameServer != null), "the server list was not shown");
+            GameObject enter = list.GetComponentsInChildren<BoxCollider>().Select(b => b.gameObject).First(g => g.name == "BtnEnterGameServer");
+            UIEventListener.Get(enter).onClick(enter);
+            Assert.True(session.RunUntil(() => GameStatusManager.Instance.currGameState == GameStatusManager.EGameState.Base), "the Base state was not reached");
+            return session;
+        }
+        catch
+        {
+            session.Dispose();
+            throw;
+        }
+    }
+
+    public bool RunUntil(Func<bool> condition, float seconds = 20f)
+    {
+        return EngineHost.Run(condition, seconds, 200);
+    }
+
+    /// <summary>Sends a request as the game's code does and runs frames until its answer is handled.</summary>
+    public T Answer<T>(Action<NetManager.RevCallBackWithPacket> send) where T : class
+    {
+        T answer = null;
+        send(p => answer = p.data as T);
+        Assert.True(RunUntil(() => answer != null, 10f), "no answer of type " + typeof(T).Name);
+        return answer;
+    }
+
+    /// <summary>A fresh engine and a game not yet logged in.</summary>
+    static void Clean()
+    {
+        EngineHost.Reset();
+        GUIManager.listWindows.Clear();
+        GUIManager.listWindowPop.Clear();
+        GUIManager.isPreUILoaded = false;
+        NetManager.loginState = NetManager.ELoginState.Login;
+    }
+
+    public void Dispose()
+    {
+        Clean();
+        Server.Dispose();
+    }
+}
