@@ -69,6 +69,12 @@ public sealed class GameSession : IDisposable
             GameObject enter = list.GetComponentsInChildren<BoxCollider>().Select(b => b.gameObject).First(g => g.name == "BtnEnterGameServer");
             UIEventListener.Get(enter).onClick(enter);
             Assert.True(session.RunUntil(() => GameStatusManager.Instance.currGameState == GameStatusManager.EGameState.Base), "the Base state was not reached");
+            // Scenes are not written: the base level's cameras that the windows use, the scene's
+            // (tagged MainCamera) and the UI's.
+            GameObject sceneCamera = new GameObject("Main Camera");
+            sceneCamera.tag = "MainCamera";
+            sceneCamera.AddComponent<Camera>();
+            new GameObject("UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
             return session;
         }
         catch

@@ -7,43 +7,15 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The game's managers on the stand-in engine, set up as InitialStatus does before the login
-    /// (data objects, guide managers, the preloaded windows), once for all the view tests.
+    /// The game started and entered as a player does it (GameSession), once for all the view tests.
     /// </summary>
     public sealed class ViewFixture : IDisposable
     {
-        public GameObject Managers;
-
-        public ViewFixture()
-        {
-            EngineHost.Reset();
-            GUIManager.listWindows.Clear();
-            GUIManager.listWindowPop.Clear();
-            GUIManager.isPreUILoaded = false;
-            Managers = new GameObject("Managers");
-            foreach (Type t in new[]
-            {
-                typeof(CoroutineManager), typeof(GameStatusManager), typeof(SoundManager), typeof(TimeManager),
-                typeof(OrderManager), typeof(SceneManager), typeof(GUIManager), typeof(GameSettingManager),
-                typeof(GameDataManager), typeof(ObserverManager), typeof(AntiCheatManager), typeof(ThirdSDKManager)
-            })
-            {
-                if (Managers.GetComponent(t) == null) Managers.AddComponent(t);
-            }
-            EngineHost.RunFrame();
-            GameDataManager.Instance.InitialData();
-            GuideManager.Instance.init();
-            GuideManager2.instance.init();
-            bool loaded = false;
-            GUIManager.Instance.PreLoadUI(() => loaded = true);
-            EngineHost.Run(() => loaded, 10f, 0);
-        }
+        public readonly GameSession Session = GameSession.EnterBase();
 
         public void Dispose()
         {
-            EngineHost.Reset();
-            GUIManager.listWindows.Clear();
-            GUIManager.listWindowPop.Clear();
+            Session.Dispose();
         }
     }
 
