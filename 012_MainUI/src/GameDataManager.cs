@@ -158,13 +158,13 @@ public class GameDataManager : MonoBehaviour
 
     /// <summary>
     /// After the login: ends the login packet filter, asks the game server for the data the base
-    /// needs (tech, tactics, queues) and calls done when every answer is in.
+    /// needs (tech, tactics, queues, tasks) and calls done when every answer is in.
     /// </summary>
     public void ChekAndRequireLauchingData(System.Action done)
     {
         NetManager.loginState = NetManager.ELoginState.LoginOver;
 
-        int waiting = 3;
+        int waiting = 4;
         NetManager.RevCallBackWithPacket answered = delegate(Packet p)
         {
             waiting--;
@@ -176,6 +176,7 @@ public class GameDataManager : MonoBehaviour
         NetSender.Instance.PlayerTech(answered);
         NetSender.Instance.Player_Tactics_Req(answered);
         NetSender.Instance.PlayerQueue(answered);
+        taskData.UpdateDataFromServer(answered);
     }
 
     /// <summary>

@@ -46,9 +46,9 @@ public sealed class GameSession : IDisposable
         throw new FileNotFoundException("stubs/GameServer/start.json");
     }
 
-    /// <summary>Starts the game, shows the server list, then enters the game server.</summary>
+    /// <summary>Starts the game, logs in, and presses the server list's enter button.</summary>
     /// <param name="answers">The server's answers by opcode name, over start.json's.</param>
-    public static GameSession EnterBase(JObject answers = null)
+    public static GameSession EnterGameServer(JObject answers = null)
     {
         JObject data = JObject.Parse(File.ReadAllText(StartData()));
         if (answers != null)
@@ -68,6 +68,22 @@ public sealed class GameSession : IDisposable
                 && list.gameObject.activeInHierarchy && LSNetManager.Instance.currGameServer != null), "the server list was not shown");
             GameObject enter = list.GetComponentsInChildren<BoxCollider>().Select(b => b.gameObject).First(g => g.name == "BtnEnterGameServer");
             UIEventListener.Get(enter).onClick(enter);
+            return session;
+        }
+        catch
+        {
+            session.Dispose();
+            throw;
+        }
+    }
+
+    /// <summary>Starts the game and enters the base as a player does.</summary>
+    /// <param name="answers">The server's answers by opcode name, over start.json's.</param>
+    public static GameSession EnterBase(JObject answers = null)
+    {
+        GameSession session = EnterGameServer(answers);
+        try
+        {
             Assert.True(session.RunUntil(() => GameStatusManager.Instance.currGameState == GameStatusManager.EGameState.Base), "the Base state was not reached");
             // Scenes are not written: the base level's cameras that the windows use, the scene's
             // (tagged MainCamera) and the UI's.

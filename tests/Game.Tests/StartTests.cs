@@ -1,5 +1,6 @@
 using System.Reflection;
 using GameServer;
+using UnityEngine;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -26,6 +27,28 @@ public class StartTests
             Assert.Equal((int)role["roleId"], (int)PlayerData.Instance.roleID);
             Assert.Equal((string)role["playerRoleBase"]["name"], (string)PlayerData.Instance.playerRoleBase.name);
             Assert.Equal(((JArray)game.Data["PLAYER_TACTICS_REQ"]["tacticsList"]).Count, TacticsData.Instance.listPlayerAllTactics.Count);
+        }
+    }
+
+    [Fact]
+    public void A_new_player_chooses_a_camp_types_a_name_and_is_created()
+    {
+        JObject answers = JObject.Parse(@"{ 'ENTER_GAME_RES': { 'isFirst': true, 'recommendCampId': 1 },
+            'CREATE_PLAYER_RES': { 'playerRole': { 'roleId': 1, 'playerRoleBase': { 'campId': 1, 'name': 'recruit 5' } } } }");
+        using (GameSession game = GameSession.EnterGameServer(answers))
+        {
+            GUILoginCreatePlayer create = null;
+            Assert.True(game.RunUntil(() => (create = Object.FindObjectOfType<GUILoginCreatePlayer>()) != null && create.TapCamp.gameObject.activeInHierarchy), "the camp page was not shown");
+            Assert.Equal(GameStatusManager.EGameState.SelectCamp, GameStatusManager.Instance.currGameState);
+            Assert.True(game.RunUntil(() => SelectCampData.Instance.playerCamp == PlayerData.ECampType.AlliedArmies, 10f), "the recommended camp was not chosen");
+            GameObject ok = create.button_ok.gameObject;
+            UIEventListener.Get(ok).onClick(ok);
+            Assert.True(game.RunUntil(() => create.TapAvatar.gameObject.activeInHierarchy, 10f), "the name page was not shown");
+            create.inputName.value = "recruit 5";
+            GameObject make = create.button_selAvatar.gameObject;
+            UIEventListener.Get(make).onClick(make);
+            Assert.True(game.RunUntil(() => GameStatusManager.Instance.currGameState == GameStatusManager.EGameState.Base), "the Base state was not reached");
+            Assert.Equal("recruit 5", (string)PlayerData.Instance.playerRoleBase.name);
         }
     }
 }
