@@ -67,6 +67,9 @@ namespace Game.Tests
         [Fact]
         public void A_TimeManager_timer_ticks_then_fires_done_once_and_is_dropped()
         {
+            // A fresh run's timers: earlier games in this process leave theirs in the static list.
+            typeof(TimeManager).GetField("listTimer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .SetValue(null, new List<TimeManager.Timer>());
             var manager = new GameObject("Managers").AddComponent<TimeManager>();
             var remains = new List<float>();
             int done = 0;

@@ -91,6 +91,8 @@ public sealed class GameSession : IDisposable
             sceneCamera.tag = "MainCamera";
             sceneCamera.AddComponent<Camera>();
             new GameObject("UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
+            // The frames that finish the base's entry (its window callbacks and requests).
+            session.RunUntil(() => false, 1f);
             return session;
         }
         catch
