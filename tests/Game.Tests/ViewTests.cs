@@ -11,9 +11,9 @@ namespace Game.Tests
     /// </summary>
     public sealed class ViewFixture : IDisposable
     {
-        /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times).</summary>
+        /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank).</summary>
         public readonly GameSession Session = GameSession.EnterBase(Newtonsoft.Json.Linq.JObject.Parse(
-            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' } }"));
+            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } } }"));
 
         public void Dispose()
         {
@@ -45,7 +45,7 @@ namespace Game.Tests
             { "GUIRewardConfirm", () => string.Empty },
             { "GUIBattleUniteEliteTips", () => 0 },
             { "GUIGetRewardAnimation", () => new List<GUIGetRewardAnimation.dataprefab>() },
-            { "GUIBattleTips", () => Make("GUIBattleTips+TipsData") },
+            { "GUIBattleTips", () => { object d = Make("GUIBattleTips+TipsData"); d.GetType().GetField("word").SetValue(d, "t"); return d; } },
             { "GUINotice", () => Make("GUINotice+Data") },
             { "GUIRightClickMenu", () => Make("GUIRightClickMenu+Menudata") },
             { "GUIRankingRewardRule", () => Make("GUIRankingRewardRule+NeedSendData") },
@@ -101,17 +101,9 @@ namespace Game.Tests
             { "GUIStrategic", "config rows (rank) not in the shipped tables" },
             { "GUIBattleUniteEliteTips", "config rows not in the shipped tables" },
             { "GUIExchangeUnitPaper", "config rows not in the shipped tables" },
-            { "GUITask", "its view lacks the scroll view's panel" },
-            { "GUICarnival", "its view lacks the lock icon" },
-            { "GUIActivity", "its view lacks the stamina activity's reward button" },
-            { "GUIMallGift", "its view lacks the gift's item widgets" },
+            { "GUIActivity", "the seven-day activity data (Activity_Create_List) that its charge-activity check reads" },
             { "GUIExchange", "the VIP data its answer's handler reads" },
-            { "GUIDepot", "its view lacks the depot's item panels" },
-            { "GUIRanking", "its view lacks the warlord ranking's own row" },
-            { "GUISuperTech", "its view lacks the black technology list's items" },
             { "GUIChallenge", "the seven-day activity data that the stamina timer it starts reads" },
-            { "GUISocial", "its view lacks the friend row's children" },
-            { "GUIBattleTips", "the tip text its caller passes" },
             { "GuiGuide", "a guide step in progress" },
         };
 
