@@ -11,9 +11,9 @@ namespace Game.Tests
     /// </summary>
     public sealed class ViewFixture : IDisposable
     {
-        /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank).</summary>
+        /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank, the player's corps, a corps tech).</summary>
         public readonly GameSession Session = GameSession.EnterBase(Newtonsoft.Json.Linq.JObject.Parse(
-            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } } }"));
+            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'FACTION_MEMBER_INFO': { 'factionMember': { 'roleId': 1, 'factionRole': 1, 'faction': { 'factionId': 7, 'factionBase': { 'factionName': 'corps 7', 'factionIconId': 1, 'cambatLimit': -1 }, 'factionBulletin': { 'factionBulletin': 'b' } } } }, 'Faction_Tech_Info': { 'level': 1, 'stage': [ 1 ] } }"));
 
         public void Dispose()
         {
@@ -54,6 +54,16 @@ namespace Game.Tests
             { "GUIClickItemShowTips", () => Make("GUIChallenge+BattleRewardData") },
             { "GUIMyCorpsInfo", () => new rennotia.Faction { factionBase = new rennotia.Faction.Faction_Base { factionName = "c", factionIconId = 1 }, factionDegree = new rennotia.Faction.Faction_Degree { factionDegree = 1, factionMaxNumber = 10, nextLevelExp = 10 }, factionBulletin = new rennotia.Faction.Faction_Bulletin { factionBulletin = "b" } } },
             { "GUIMineBattleReport", () => new List<ResourceMineData.BattleReportData>() },
+            { "GUICorpsTechDetails", () => new rennotia.Faction_Tech_List_Res.Faction_Tech { techId = 1, techLevel = 1 } },
+        };
+
+        /// <summary>What a window's callers set before opening it, by window.</summary>
+        private static readonly Dictionary<string, Action> SetUpOf = new Dictionary<string, Action>
+        {
+            // An invitation is queued when it comes outside the base (the stand-in server sends no pushes).
+            { "GUIConfirmCorpsInvite", () => CorpsData.Instance.CorpsInviteList.Add(new rennotia.Faction_Invite_Send { factionId = 8, factionName = "corps 8" }) },
+            // The corps view asks for the player's corps first.
+            { "GUICorpsModify", () => { bool done = false; NetSender.Instance.faction_member_info(p => done = true); EngineHost.Run(() => done, 5f, 0); } },
         };
 
         private static object Make(string typeName)
@@ -92,13 +102,6 @@ namespace Game.Tests
             { "GUIMedalGrant", "the player's medal stock" },
             { "GUIMallMedalInfo", "the player's medal stock" },
             { "GUIVipInfo", "the VIP item its caller selects" },
-            { "GUIConfirmCorpsInvite", "a corps invitation" },
-            { "GUICorpsDonate", "the player's corps" },
-            { "GUICorpsDonateTips", "the player's corps" },
-            { "GUICorpsTech", "the player's corps" },
-            { "GUICorpsModify", "config rows (DicFactionRole) not in the shipped tables" },
-            { "GUICorpsTechDetails", "config rows (DicFactionTech) not in the shipped tables" },
-            { "GUIStrategic", "config rows (rank) not in the shipped tables" },
             { "GUIBattleUniteEliteTips", "config rows not in the shipped tables" },
             { "GUIExchangeUnitPaper", "config rows not in the shipped tables" },
             { "GUIActivity", "the seven-day activity data (Activity_Create_List) that its charge-activity check reads" },
@@ -135,6 +138,9 @@ namespace Game.Tests
             GUIWindow shown = null;
             try
             {
+                Action setUp;
+                if (SetUpOf.TryGetValue(window, out setUp))
+                    setUp();
                 Func<object> make;
                 object data = DataOf.TryGetValue(window, out make) ? make() : null;
                 typeof(ViewTests).GetMethod(nameof(Open), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
