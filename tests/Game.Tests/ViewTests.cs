@@ -11,9 +11,9 @@ namespace Game.Tests
     /// </summary>
     public sealed class ViewFixture : IDisposable
     {
-        /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank).</summary>
+        /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank, a battle's damaged units, the campaign's battles and copies).</summary>
         public readonly GameSession Session = GameSession.EnterBase(Newtonsoft.Json.Linq.JObject.Parse(
-            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } } }"));
+            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'BATTLE_SUPPLEMENT_INFO': { 'damageList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'unitNum': 3 } ] }, 'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1 } ] }, 'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'isPassed': false, 'limitTime': 180 } ] } }"));
 
         public void Dispose()
         {
@@ -40,10 +40,11 @@ namespace Game.Tests
             { "GUIMineDialog", () => new Vector3(int.MaxValue, 0, 0) },
             { "GUIParadeGround", () => (Action)(() => { }) },
             { "GUIBattleFailedTips", () => (Action)(() => { }) },
-            { "GUIUnlockTactics", () => (Action)(() => { }) },
+            { "GUIUnlockTactics", () => { bool done = false; CopyData.Instance.UpdateDataFromServer(() => done = true); EngineHost.Run(() => done, 5f, 0); return (Action)(() => { }); } },
+            { "GUIArmySupply", () => Answer<rennotia.Supplement_Info_Res>(cb => NetSender.Instance.Battle_Unit_Supply_Info(cb)) },
             { "GUICorpsDonateTips", () => 0 },
             { "GUIRewardConfirm", () => string.Empty },
-            { "GUIBattleUniteEliteTips", () => 0 },
+            { "GUIBattleUniteEliteTips", () => 150300001 },
             { "GUIGetRewardAnimation", () => new List<GUIGetRewardAnimation.dataprefab>() },
             { "GUIBattleTips", () => { object d = Make("GUIBattleTips+TipsData"); d.GetType().GetField("word").SetValue(d, "t"); return d; } },
             { "GUINotice", () => Make("GUINotice+Data") },
@@ -55,6 +56,15 @@ namespace Game.Tests
             { "GUIMyCorpsInfo", () => new rennotia.Faction { factionBase = new rennotia.Faction.Faction_Base { factionName = "c", factionIconId = 1 }, factionDegree = new rennotia.Faction.Faction_Degree { factionDegree = 1, factionMaxNumber = 10, nextLevelExp = 10 }, factionBulletin = new rennotia.Faction.Faction_Bulletin { factionBulletin = "b" } } },
             { "GUIMineBattleReport", () => new List<ResourceMineData.BattleReportData>() },
         };
+
+        /// <summary>A request sent as its caller sends it, and the server's answer.</summary>
+        private static T Answer<T>(Action<NetManager.RevCallBackWithPacket> send) where T : class
+        {
+            T answer = null;
+            send(p => answer = p.data as T);
+            EngineHost.Run(() => answer != null, 5f, 0);
+            return answer;
+        }
 
         private static object Make(string typeName)
         {
@@ -78,15 +88,9 @@ namespace Game.Tests
             { "GUIBuildingList", "a selected building: the base level's building objects (a scene) are not written" },
             { "GUITactics", "a selected building: the base level's building objects (a scene) are not written" },
             { "GUITechnology", "a selected building: the base level's building objects (a scene) are not written" },
-            { "GUIBattle", "a battle in progress: the battle level (a scene) is not written" },
-            { "GUIBattleFormation", "a battle in progress: the battle level (a scene) is not written" },
-            { "GUIPVP", "the PVP map's control: the PVP level (a scene) is not written" },
             { "GUIMain", "already open in the base; the base level's unit square (a scene) is not written" },
-            { "GUIUnlockTactics", "a selected copy from the campaign map" },
             { "GUILoginSign", "the sign-in result its caller sets" },
-            { "GUITaskOnLevel", "a battle mode still locked at the player's level" },
             { "GUIEquipDropRoute", "an equipment item from the depot" },
-            { "GUIArmySupply", "the damaged units of a battle" },
             { "GUIComponentChange", "the player's parts" },
             { "GUIComponentImprove", "the player's parts" },
             { "GUIMedalGrant", "the player's medal stock" },
@@ -99,7 +103,6 @@ namespace Game.Tests
             { "GUICorpsModify", "config rows (DicFactionRole) not in the shipped tables" },
             { "GUICorpsTechDetails", "config rows (DicFactionTech) not in the shipped tables" },
             { "GUIStrategic", "config rows (rank) not in the shipped tables" },
-            { "GUIBattleUniteEliteTips", "config rows not in the shipped tables" },
             { "GUIExchangeUnitPaper", "config rows not in the shipped tables" },
             { "GUIActivity", "the seven-day activity data (Activity_Create_List) that its charge-activity check reads" },
             { "GUIExchange", "the VIP data its answer's handler reads" },
