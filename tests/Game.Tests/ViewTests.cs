@@ -41,6 +41,9 @@ namespace Game.Tests
             { "GUIParadeGround", () => (Action)(() => { }) },
             { "GUIBattleFailedTips", () => (Action)(() => { }) },
             { "GUIUnlockTactics", () => { bool done = false; CopyData.Instance.UpdateDataFromServer(() => done = true); EngineHost.Run(() => done, 5f, 0); return (Action)(() => { }); } },
+            { "GUIBattle", StartBattleData },
+            { "GUIBattleFormation", StartBattleData },
+            { "GUIPVP", () => { bool done = false; PVPData.Instance.UpdateSemiautomatic_InfoFromServer(() => done = true); EngineHost.Run(() => done, 5f, 0); StandInPVPMap(); return null; } },
             { "GUIArmySupply", () => Answer<rennotia.Supplement_Info_Res>(cb => NetSender.Instance.Battle_Unit_Supply_Info(cb)) },
             { "GUICorpsDonateTips", () => 0 },
             { "GUIRewardConfirm", () => string.Empty },
@@ -56,6 +59,20 @@ namespace Game.Tests
             { "GUIMyCorpsInfo", () => new rennotia.Faction { factionBase = new rennotia.Faction.Faction_Base { factionName = "c", factionIconId = 1 }, factionDegree = new rennotia.Faction.Faction_Degree { factionDegree = 1, factionMaxNumber = 10, nextLevelExp = 10 }, factionBulletin = new rennotia.Faction.Faction_Bulletin { factionBulletin = "b" } } },
             { "GUIMineBattleReport", () => new List<ResourceMineData.BattleReportData>() },
         };
+
+        /// <summary>The battle's data as a battle's start sets it (BattleStatus.BeforeBattleStart); the battle level is not written.</summary>
+        private static object StartBattleData()
+        {
+            BattleData.Instance.Release();
+            BattleData.Instance.BeforeBattleStart();
+            return null;
+        }
+
+        /// <summary>The PVP level's map object (the level is not written), with the field its window's refresh reads.</summary>
+        private static void StandInPVPMap()
+        {
+            new GameObject("PVPMap").AddComponent<PVPMapControl>().guankaCollections = new GameObject("guankaCollections");
+        }
 
         /// <summary>A request sent as its caller sends it, and the server's answer.</summary>
         private static T Answer<T>(Action<NetManager.RevCallBackWithPacket> send) where T : class
