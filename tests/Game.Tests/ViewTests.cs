@@ -13,7 +13,7 @@ namespace Game.Tests
     {
         /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank, a battle's damaged units, the campaign's battles and copies).</summary>
         public readonly GameSession Session = GameSession.EnterBase(Newtonsoft.Json.Linq.JObject.Parse(
-            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'BATTLE_SUPPLEMENT_INFO': { 'damageList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'unitNum': 3 } ] }, 'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1 } ] }, 'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'isPassed': false, 'limitTime': 180 } ] } }"));
+            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'BATTLE_SUPPLEMENT_INFO': { 'damageList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'unitNum': 3 } ] }, 'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1 } ] }, 'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'isPassed': false, 'limitTime': 180 } ] }, 'SEMIAUTOMATIC_INFO_REQ': { 'pointList': [ { 'positionID': 2, 'type': 1 } ] } }"));
 
         public void Dispose()
         {
@@ -68,10 +68,17 @@ namespace Game.Tests
             return null;
         }
 
-        /// <summary>The PVP level's map object (the level is not written), with the field its window's refresh reads.</summary>
+        /// <summary>The PVP level's map object (the level is not written), with the fields and the point prefab that its window's refresh reads.</summary>
         private static void StandInPVPMap()
         {
-            new GameObject("PVPMap").AddComponent<PVPMapControl>().guankaCollections = new GameObject("guankaCollections");
+            PVPMapControl map = new GameObject("PVPMap").AddComponent<PVPMapControl>();
+            map.guankaCollections = new GameObject("guankaCollections");
+            map.jiantou = new GameObject("jiantou");
+            map.jiantou.transform.parent = new GameObject("jiantouRoot").transform;
+            Guanka3DControl point = new GameObject("guanka3D").AddComponent<Guanka3DControl>();
+            point.guankaCollection = map.guankaCollections;
+            point.hongqi = new GameObject("hongqi");
+            map.guanka3D = point.gameObject;
         }
 
         /// <summary>A request sent as its caller sends it, and the server's answer.</summary>
