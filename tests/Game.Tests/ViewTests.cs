@@ -11,7 +11,7 @@ namespace Game.Tests
     /// </summary>
     public sealed class ViewFixture : IDisposable
     {
-        /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank, a battle's damaged units, the campaign's battles and copies).</summary>
+        /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank, a battle's damaged units, the campaign's battles and copies, the PVP map's points).</summary>
         public readonly GameSession Session = GameSession.EnterBase(Newtonsoft.Json.Linq.JObject.Parse(
             "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'BATTLE_SUPPLEMENT_INFO': { 'damageList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'unitNum': 3 } ] }, 'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1 } ] }, 'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'isPassed': false, 'limitTime': 180 } ] }, 'SEMIAUTOMATIC_INFO_REQ': { 'pointList': [ { 'positionID': 2, 'type': 1 } ] } }"));
 
