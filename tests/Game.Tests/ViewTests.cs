@@ -11,9 +11,9 @@ namespace Game.Tests
     /// </summary>
     public sealed class ViewFixture : IDisposable
     {
-        /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank, the player's corps, a corps tech).</summary>
+        /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank, the player's corps, a corps tech, a battle's damaged units, the campaign's battles and copies, the PVP map's points).</summary>
         public readonly GameSession Session = GameSession.EnterBase(Newtonsoft.Json.Linq.JObject.Parse(
-            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'FACTION_MEMBER_INFO': { 'factionMember': { 'roleId': 1, 'factionRole': 1, 'faction': { 'factionId': 7, 'factionBase': { 'factionName': 'corps 7', 'factionIconId': 1, 'cambatLimit': -1 }, 'factionBulletin': { 'factionBulletin': 'b' } } } }, 'Faction_Tech_Info': { 'level': 1, 'stage': [ 1 ] } }"));
+            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'FACTION_MEMBER_INFO': { 'factionMember': { 'roleId': 1, 'factionRole': 1, 'faction': { 'factionId': 7, 'factionBase': { 'factionName': 'corps 7', 'factionIconId': 1, 'cambatLimit': -1 }, 'factionBulletin': { 'factionBulletin': 'b' } } } }, 'Faction_Tech_Info': { 'level': 1, 'stage': [ 1 ] }, 'BATTLE_SUPPLEMENT_INFO': { 'damageList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'unitNum': 3 } ] }, 'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1 } ] }, 'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'isPassed': false, 'limitTime': 180 } ] }, 'SEMIAUTOMATIC_INFO_REQ': { 'pointList': [ { 'positionID': 2, 'type': 1 } ] } }"));
 
         public void Dispose()
         {
@@ -40,10 +40,14 @@ namespace Game.Tests
             { "GUIMineDialog", () => new Vector3(int.MaxValue, 0, 0) },
             { "GUIParadeGround", () => (Action)(() => { }) },
             { "GUIBattleFailedTips", () => (Action)(() => { }) },
-            { "GUIUnlockTactics", () => (Action)(() => { }) },
+            { "GUIUnlockTactics", () => { bool done = false; CopyData.Instance.UpdateDataFromServer(() => done = true); EngineHost.Run(() => done, 5f, 0); return (Action)(() => { }); } },
+            { "GUIBattle", StartBattleData },
+            { "GUIBattleFormation", StartBattleData },
+            { "GUIPVP", () => { bool done = false; PVPData.Instance.UpdateSemiautomatic_InfoFromServer(() => done = true); EngineHost.Run(() => done, 5f, 0); StandInPVPMap(); return null; } },
+            { "GUIArmySupply", () => Answer<rennotia.Supplement_Info_Res>(cb => NetSender.Instance.Battle_Unit_Supply_Info(cb)) },
             { "GUICorpsDonateTips", () => 0 },
             { "GUIRewardConfirm", () => string.Empty },
-            { "GUIBattleUniteEliteTips", () => 0 },
+            { "GUIBattleUniteEliteTips", () => 150300001 },
             { "GUIGetRewardAnimation", () => new List<GUIGetRewardAnimation.dataprefab>() },
             { "GUIBattleTips", () => { object d = Make("GUIBattleTips+TipsData"); d.GetType().GetField("word").SetValue(d, "t"); return d; } },
             { "GUINotice", () => Make("GUINotice+Data") },
@@ -65,6 +69,36 @@ namespace Game.Tests
             // The corps view asks for the player's corps first.
             { "GUICorpsModify", () => { bool done = false; NetSender.Instance.faction_member_info(p => done = true); EngineHost.Run(() => done, 5f, 0); } },
         };
+
+        /// <summary>The battle's data as a battle's start sets it (BattleStatus.BeforeBattleStart); the battle level is not written.</summary>
+        private static object StartBattleData()
+        {
+            BattleData.Instance.Release();
+            BattleData.Instance.BeforeBattleStart();
+            return null;
+        }
+
+        /// <summary>The PVP level's map object (the level is not written), with the fields and the point prefab that its window's refresh reads.</summary>
+        private static void StandInPVPMap()
+        {
+            PVPMapControl map = new GameObject("PVPMap").AddComponent<PVPMapControl>();
+            map.guankaCollections = new GameObject("guankaCollections");
+            map.jiantou = new GameObject("jiantou");
+            map.jiantou.transform.parent = new GameObject("jiantouRoot").transform;
+            Guanka3DControl point = new GameObject("guanka3D").AddComponent<Guanka3DControl>();
+            point.guankaCollection = map.guankaCollections;
+            point.hongqi = new GameObject("hongqi");
+            map.guanka3D = point.gameObject;
+        }
+
+        /// <summary>A request sent as its caller sends it, and the server's answer.</summary>
+        private static T Answer<T>(Action<NetManager.RevCallBackWithPacket> send) where T : class
+        {
+            T answer = null;
+            send(p => answer = p.data as T);
+            EngineHost.Run(() => answer != null, 5f, 0);
+            return answer;
+        }
 
         private static object Make(string typeName)
         {
@@ -88,21 +122,14 @@ namespace Game.Tests
             { "GUIBuildingList", "a selected building: the base level's building objects (a scene) are not written" },
             { "GUITactics", "a selected building: the base level's building objects (a scene) are not written" },
             { "GUITechnology", "a selected building: the base level's building objects (a scene) are not written" },
-            { "GUIBattle", "a battle in progress: the battle level (a scene) is not written" },
-            { "GUIBattleFormation", "a battle in progress: the battle level (a scene) is not written" },
-            { "GUIPVP", "the PVP map's control: the PVP level (a scene) is not written" },
             { "GUIMain", "already open in the base; the base level's unit square (a scene) is not written" },
-            { "GUIUnlockTactics", "a selected copy from the campaign map" },
             { "GUILoginSign", "the sign-in result its caller sets" },
-            { "GUITaskOnLevel", "a battle mode still locked at the player's level" },
             { "GUIEquipDropRoute", "an equipment item from the depot" },
-            { "GUIArmySupply", "the damaged units of a battle" },
             { "GUIComponentChange", "the player's parts" },
             { "GUIComponentImprove", "the player's parts" },
             { "GUIMedalGrant", "the player's medal stock" },
             { "GUIMallMedalInfo", "the player's medal stock" },
             { "GUIVipInfo", "the VIP item its caller selects" },
-            { "GUIBattleUniteEliteTips", "config rows not in the shipped tables" },
             { "GUIExchangeUnitPaper", "config rows not in the shipped tables" },
             { "GUIActivity", "the seven-day activity data (Activity_Create_List) that its charge-activity check reads" },
             { "GUIExchange", "the VIP data its answer's handler reads" },
