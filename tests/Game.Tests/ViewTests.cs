@@ -15,6 +15,13 @@ namespace Game.Tests
         public readonly GameSession Session = GameSession.EnterBase(Newtonsoft.Json.Linq.JObject.Parse(
             "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } } }"));
 
+        public ViewFixture()
+        {
+            // What the server sends after the entry: the seven-day and copy sign-in lists that the activity centre and the stamina timer read.
+            Session.Answer<rennotia.Activity_Create_List_Res>(cb => NetSender.Instance.GetActivity_Create_List(cb));
+            Session.Answer<rennotia.Activity_Copy_List_Res>(cb => NetSender.Instance.GetActivity_Copy_List(cb));
+        }
+
         public void Dispose()
         {
             Session.Dispose();
@@ -101,10 +108,7 @@ namespace Game.Tests
             { "GUIStrategic", "config rows (rank) not in the shipped tables" },
             { "GUIBattleUniteEliteTips", "config rows not in the shipped tables" },
             { "GUIExchangeUnitPaper", "config rows not in the shipped tables" },
-            { "GUIActivity", "the seven-day activity data (Activity_Create_List) that its charge-activity check reads" },
             { "GUIExchange", "the VIP data its answer's handler reads" },
-            { "GUIChallenge", "the seven-day activity data that the stamina timer it starts reads" },
-            { "GuiGuide", "a guide step in progress" },
         };
 
         public static IEnumerable<object[]> Windows()
