@@ -175,6 +175,7 @@ public class GuiGuide : GUIWindow
 
         // The click-to-end box starts hidden and is shown only on request.
         showClickBg(false);
+        base.Start();
     }
 
     /// <summary>
