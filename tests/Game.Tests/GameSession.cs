@@ -124,6 +124,9 @@ public sealed class GameSession : IDisposable
         GUIManager.listWindowPop.Clear();
         GUIManager.isPreUILoaded = false;
         NetManager.loginState = NetManager.ELoginState.Login;
+        // The game's timers and clocks are static lists (TimeManager): an earlier session's would tick on.
+        foreach (string list in new[] { "listTimer", "listClock" })
+            ((System.Collections.IList)typeof(TimeManager).GetField(list, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
     }
 
     public void Dispose()

@@ -17,8 +17,14 @@ public sealed class JobsShopFixture : IDisposable
             'Mall_Flag_List': { 'rfToken': 10, 'tokenNum': 75, 'item': [ { 'index': 1, 'itemId': 150300001, 'num': 2, 'price': 30, 'resource': 16, 'isBuy': false }, { 'index': 2, 'itemId': 150300001, 'num': 1, 'price': 20, 'resource': 16, 'isBuy': true } ] },
             'Treasure_Hunt_Info': { 'items': [ { 'id': 3, 'quality': 2, 'resourcetype': 1, 'dropvalue': 150300001, 'dropnum': 5 }, { 'id': 1, 'quality': 1, 'resourcetype': 1, 'dropvalue': 150300001, 'dropnum': 1 }, { 'id': 2, 'quality': 1, 'resourcetype': 1, 'dropvalue': 150300001, 'dropnum': 2 } ] },
             'AIRDROP_GOODS_GET_REQ': { 'partsId': 2, 'goodsNum': 5000, 'goodsType': 2 },
-            'Daily_Award_Interface': { 'awardList': [ { 'type': 1, 'num': 1200 }, { 'type': 5, 'num': 40 }, { 'type': 2, 'num': 900 } ] }
+            'Daily_Award_Interface': { 'awardList': [ { 'type': 1, 'num': 1200 }, { 'type': 5, 'num': 40 }, { 'type': 2, 'num': 900 } ] },
+            'ACTIVITY_OPERATION_INFO_REQ': { 'activityId': [4, 19] },
+            'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1765713600000, 'dateStr': '2026-12-14 12:00:00' }
         }"));
+        // What the server sends after the entry, which the activity centre reads on opening.
+        Game.Answer<rennotia.Activity_Create_List_Res>(cb => NetSender.Instance.GetActivity_Create_List(cb));
+        Game.Answer<rennotia.Activity_Copy_List_Res>(cb => NetSender.Instance.GetActivity_Copy_List(cb));
+        Game.Answer<rennotia.Activity_Operation_Info_Res>(cb => NetSender.Instance.Activity_operation_info_req(cb));
     }
 
     public void Dispose()
@@ -92,6 +98,24 @@ public class JobsShopTests : IClassFixture<JobsShopFixture>
         Assert.True(game.RunUntil(() => gui != null && gui.grid.transform.childCount == 3), "the board was not laid out");
         Assert.Equal(new[] { "1", "2", "3" }, Enumerable.Range(0, 3).Select(i => gui.grid.transform.GetChild(i).name).ToArray());
         Assert.EndsWith("5", gui.grid.transform.GetChild(2).GetComponent<DiscoverElement>().desc.text);
+        gui.Hide();
+    }
+
+    [Fact]
+    public void Gift_code_sent_from_the_activity_centre_is_confirmed()
+    {
+        // The main window's activity button opens the centre; the player picks the code tab, types a code and sends it.
+        GUIActivity gui = null;
+        GUIManager.Instance.ShowWindowAsync<GUIActivity>(null, w => gui = w);
+        Transform tab = null;
+        Assert.True(game.RunUntil(() => gui != null && gui.BtnContainer.GetComponentInChildren<UIGrid>() != null && (tab = gui.BtnContainer.GetComponentInChildren<UIGrid>().transform.Find("btnActivitySignIn_exchang")) != null && tab.gameObject.activeSelf), "the code tab was not listed");
+        UIEventListener.Get(tab.gameObject).onClick(tab.gameObject);
+        Transform panel = gui.ActivityContainer.exchangeContainer;
+        GameObject send = panel.Find("Btn_exchange").gameObject;
+        Assert.True(game.RunUntil(() => UIEventListener.Get(send).onClick != null), "the code page was not shown");
+        panel.Find("InputCode").GetComponent<UIInput>().value = "CODE1234";
+        UIEventListener.Get(send).onClick(send);
+        Assert.True(game.RunUntil(() => GUITips.Instance.GetComponentsInChildren<UILabel>().Any(l => l.text == "word 80000340"), 10f), "the code was not confirmed");
         gui.Hide();
     }
 
