@@ -15,6 +15,13 @@ namespace Game.Tests
         public readonly GameSession Session = GameSession.EnterBase(Newtonsoft.Json.Linq.JObject.Parse(
             "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'FACTION_MEMBER_INFO': { 'factionMember': { 'roleId': 1, 'factionRole': 1, 'faction': { 'factionId': 7, 'factionBase': { 'factionName': 'corps 7', 'factionIconId': 1, 'cambatLimit': -1 }, 'factionBulletin': { 'factionBulletin': 'b' } } } }, 'Faction_Tech_Info': { 'level': 1, 'stage': [ 1 ] }, 'BATTLE_SUPPLEMENT_INFO': { 'damageList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'unitNum': 3 } ] }, 'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1 } ] }, 'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'isPassed': false, 'limitTime': 180 } ] }, 'SEMIAUTOMATIC_INFO_REQ': { 'pointList': [ { 'positionID': 2, 'type': 1 } ] } }"));
 
+        public ViewFixture()
+        {
+            // What the server sends after the entry: the seven-day and copy sign-in lists that the activity centre and the stamina timer read.
+            Session.Answer<rennotia.Activity_Create_List_Res>(cb => NetSender.Instance.GetActivity_Create_List(cb));
+            Session.Answer<rennotia.Activity_Copy_List_Res>(cb => NetSender.Instance.GetActivity_Copy_List(cb));
+        }
+
         public void Dispose()
         {
             Session.Dispose();
@@ -131,10 +138,7 @@ namespace Game.Tests
             { "GUIMallMedalInfo", "the player's medal stock" },
             { "GUIVipInfo", "the VIP item its caller selects" },
             { "GUIExchangeUnitPaper", "config rows not in the shipped tables" },
-            { "GUIActivity", "the seven-day activity data (Activity_Create_List) that its charge-activity check reads" },
             { "GUIExchange", "the VIP data its answer's handler reads" },
-            { "GUIChallenge", "the seven-day activity data that the stamina timer it starts reads" },
-            { "GuiGuide", "a guide step in progress" },
         };
 
         public static IEnumerable<object[]> Windows()
