@@ -54,6 +54,8 @@ namespace Game.Tests
             { "GUIClickItemShowTips", () => Make("GUIChallenge+BattleRewardData") },
             { "GUIMyCorpsInfo", () => new rennotia.Faction { factionBase = new rennotia.Faction.Faction_Base { factionName = "c", factionIconId = 1 }, factionDegree = new rennotia.Faction.Faction_Degree { factionDegree = 1, factionMaxNumber = 10, nextLevelExp = 10 }, factionBulletin = new rennotia.Faction.Faction_Bulletin { factionBulletin = "b" } } },
             { "GUIMineBattleReport", () => new List<ResourceMineData.BattleReportData>() },
+            { "GUITactics", () => BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.TacticsCenter) },
+            { "GUITechnology", () => BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.TechCenter) },
         };
 
         private static object Make(string typeName)
@@ -75,13 +77,9 @@ namespace Game.Tests
         /// </summary>
         private static readonly Dictionary<string, string> NotOpeningYet = new Dictionary<string, string>
         {
-            { "GUIBuildingList", "a selected building: the base level's building objects (a scene) are not written" },
-            { "GUITactics", "a selected building: the base level's building objects (a scene) are not written" },
-            { "GUITechnology", "a selected building: the base level's building objects (a scene) are not written" },
             { "GUIBattle", "a battle in progress: the battle level (a scene) is not written" },
             { "GUIBattleFormation", "a battle in progress: the battle level (a scene) is not written" },
             { "GUIPVP", "the PVP map's control: the PVP level (a scene) is not written" },
-            { "GUIMain", "already open in the base; the base level's unit square (a scene) is not written" },
             { "GUIUnlockTactics", "a selected copy from the campaign map" },
             { "GUILoginSign", "the sign-in result its caller sets" },
             { "GUITaskOnLevel", "a battle mode still locked at the player's level" },
