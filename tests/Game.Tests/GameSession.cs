@@ -86,10 +86,15 @@ public sealed class GameSession : IDisposable
         {
             Assert.True(session.RunUntil(() => GameStatusManager.Instance.currGameState == GameStatusManager.EGameState.Base), "the Base state was not reached");
             // Scenes are not written: the base level's cameras that the windows use, the scene's
-            // (tagged MainCamera) and the UI's.
+            // (tagged MainCamera, at the end of its pan and zoom axes) and the UI's.
+            GameObject axis = new GameObject("HorizontalAxis");
+            GameObject zoom = new GameObject("VerticalAxis");
+            zoom.transform.parent = axis.transform;
             GameObject sceneCamera = new GameObject("Main Camera");
             sceneCamera.tag = "MainCamera";
             sceneCamera.AddComponent<Camera>();
+            sceneCamera.transform.parent = zoom.transform;
+            axis.AddComponent<CameraAxisControl>();
             new GameObject("UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
             // The level's buildings (each of the camp's, named by id, a model with its tap area and its
             // label's point), the plane whose shader unbuilt ones borrow, the pop-up tips' manager and the unit square.
