@@ -96,8 +96,9 @@ public sealed class GameSession : IDisposable
             sceneCamera.transform.parent = zoom.transform;
             axis.AddComponent<CameraAxisControl>();
             new GameObject("UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
-            // The level's buildings (each of the camp's, named by id, a model with its tap area and its
-            // label's point), the plane whose shader unbuilt ones borrow, the pop-up tips' manager and the unit square.
+            // The level's buildings (each of the camp's, named by id, a model with its tap area and
+            // its label's point), the plane whose shader unbuilt ones borrow, the pop-up tips'
+            // manager and the unit square.
             GameObject build = new GameObject("Build");
             foreach (rennotia.DicBuildingType b in LocalConfigManager.Instance.AllDicbuildingType.DataItems)
             {
