@@ -11,15 +11,17 @@ namespace Game.Tests
     /// </summary>
     public sealed class ViewFixture : IDisposable
     {
-        /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank, the player's corps, a corps tech, a battle's damaged units, the campaign's battles and copies, the PVP map's points).</summary>
+        /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank, the player's corps, a corps tech, a battle's damaged units, the campaign's battles and copies, the PVP map's points, a unit's details).</summary>
         public readonly GameSession Session = GameSession.EnterBase(Newtonsoft.Json.Linq.JObject.Parse(
-            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'FACTION_MEMBER_INFO': { 'factionMember': { 'roleId': 1, 'factionRole': 1, 'faction': { 'factionId': 7, 'factionBase': { 'factionName': 'corps 7', 'factionIconId': 1, 'cambatLimit': -1 }, 'factionBulletin': { 'factionBulletin': 'b' } } } }, 'Faction_Tech_Info': { 'level': 1, 'stage': [ 1 ] }, 'BATTLE_SUPPLEMENT_INFO': { 'damageList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'unitNum': 3 } ] }, 'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1 } ] }, 'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'isPassed': false, 'limitTime': 180 } ] }, 'SEMIAUTOMATIC_INFO_REQ': { 'pointList': [ { 'positionID': 2, 'type': 1 } ] } }"));
+            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'FACTION_MEMBER_INFO': { 'factionMember': { 'roleId': 1, 'factionRole': 1, 'faction': { 'factionId': 7, 'factionBase': { 'factionName': 'corps 7', 'factionIconId': 1, 'cambatLimit': -1 }, 'factionBulletin': { 'factionBulletin': 'b' } } } }, 'Faction_Tech_Info': { 'level': 1, 'stage': [ 1 ] }, 'BATTLE_SUPPLEMENT_INFO': { 'damageList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'unitNum': 3 } ] }, 'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1 } ] }, 'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'isPassed': false, 'limitTime': 180 } ] }, 'SEMIAUTOMATIC_INFO_REQ': { 'pointList': [ { 'positionID': 2, 'type': 1 } ] }, 'BATTLE_UNIT_INFO': { 'unitInfo': { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 10, 'campID': 2, 'type': 1 } } }"));
 
         public ViewFixture()
         {
-            // What the server sends after the entry: the seven-day and copy sign-in lists that the activity centre and the stamina timer read.
+            // What the server sends after the entry: the seven-day and copy sign-in lists that the activity centre and the stamina timer read,
+            // and the medal list that the units' fighting values read.
             Session.Answer<rennotia.Activity_Create_List_Res>(cb => NetSender.Instance.GetActivity_Create_List(cb));
             Session.Answer<rennotia.Activity_Copy_List_Res>(cb => NetSender.Instance.GetActivity_Copy_List(cb));
+            Session.Answer<rennotia.Medal_List_Res>(MedalData.Instance.UpdateDataFromServer);
         }
 
         public void Dispose()
@@ -66,6 +68,8 @@ namespace Game.Tests
             { "GUIMyCorpsInfo", () => new rennotia.Faction { factionBase = new rennotia.Faction.Faction_Base { factionName = "c", factionIconId = 1 }, factionDegree = new rennotia.Faction.Faction_Degree { factionDegree = 1, factionMaxNumber = 10, nextLevelExp = 10 }, factionBulletin = new rennotia.Faction.Faction_Bulletin { factionBulletin = "b" } } },
             { "GUIMineBattleReport", () => new List<ResourceMineData.BattleReportData>() },
             { "GUICorpsTechDetails", () => new rennotia.Faction_Tech_List_Res.Faction_Tech { techId = 1, techLevel = 1 } },
+            { "GUITactics", () => BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.TacticsCenter) },
+            { "GUITechnology", () => BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.TechCenter) },
         };
 
         /// <summary>What a window's callers set before opening it, by window.</summary>
@@ -126,10 +130,6 @@ namespace Game.Tests
         /// </summary>
         private static readonly Dictionary<string, string> NotOpeningYet = new Dictionary<string, string>
         {
-            { "GUIBuildingList", "a selected building: the base level's building objects (a scene) are not written" },
-            { "GUITactics", "a selected building: the base level's building objects (a scene) are not written" },
-            { "GUITechnology", "a selected building: the base level's building objects (a scene) are not written" },
-            { "GUIMain", "already open in the base; the base level's unit square (a scene) is not written" },
             { "GUILoginSign", "the sign-in result its caller sets" },
             { "GUIEquipDropRoute", "an equipment item from the depot" },
             { "GUIComponentChange", "the player's parts" },
