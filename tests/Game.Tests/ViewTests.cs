@@ -13,7 +13,7 @@ namespace Game.Tests
     {
         /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank).</summary>
         public readonly GameSession Session = GameSession.EnterBase(Newtonsoft.Json.Linq.JObject.Parse(
-            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } } }"));
+            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'DAILY_EXCHANGE_REFRESH_INFO': { 'info': { 'num': 1 } }, 'Activity_Create_List': { 'info': [ { 'day': 1, 'isReward': false, 'itemId': 1, 'num': 5, 'isCanReward': true } ] }, 'Mall_Insource_Item_list': { 'sheetID': 6 } }"));
 
         public void Dispose()
         {
@@ -28,6 +28,20 @@ namespace Game.Tests
     [Collection("Engine")]
     public class ViewTests
     {
+        private readonly GameSession session;
+
+        public ViewTests(ViewFixture fixture)
+        {
+            session = fixture.Session;
+        }
+
+        /// <summary>What a window's caller does first (the requests whose answers it reads), by window.</summary>
+        private static readonly Dictionary<string, Action<GameSession>> SetUpOf = new Dictionary<string, Action<GameSession>>
+        {
+            { "GUILoginSign", s => s.Answer<rennotia.Activity_Create_List_Res>(cb => NetSender.Instance.GetActivity_Create_List(cb)) },
+            { "GUIVipInfo", s => s.Answer<rennotia.Insource_Item_list_Res>(cb => NetSender.Instance.Mall_Insource_Item_list_Req(6, cb)) },
+        };
+
         /// <summary>Data that a caller passes, by window; windows not listed are opened with null, as callers do.</summary>
         private static readonly Dictionary<string, Func<object>> DataOf = new Dictionary<string, Func<object>>
         {
@@ -83,15 +97,8 @@ namespace Game.Tests
             { "GUIPVP", "the PVP map's control: the PVP level (a scene) is not written" },
             { "GUIMain", "already open in the base; the base level's unit square (a scene) is not written" },
             { "GUIUnlockTactics", "a selected copy from the campaign map" },
-            { "GUILoginSign", "the sign-in result its caller sets" },
             { "GUITaskOnLevel", "a battle mode still locked at the player's level" },
-            { "GUIEquipDropRoute", "an equipment item from the depot" },
             { "GUIArmySupply", "the damaged units of a battle" },
-            { "GUIComponentChange", "the player's parts" },
-            { "GUIComponentImprove", "the player's parts" },
-            { "GUIMedalGrant", "the player's medal stock" },
-            { "GUIMallMedalInfo", "the player's medal stock" },
-            { "GUIVipInfo", "the VIP item its caller selects" },
             { "GUIConfirmCorpsInvite", "a corps invitation" },
             { "GUICorpsDonate", "the player's corps" },
             { "GUICorpsDonateTips", "the player's corps" },
@@ -100,9 +107,7 @@ namespace Game.Tests
             { "GUICorpsTechDetails", "config rows (DicFactionTech) not in the shipped tables" },
             { "GUIStrategic", "config rows (rank) not in the shipped tables" },
             { "GUIBattleUniteEliteTips", "config rows not in the shipped tables" },
-            { "GUIExchangeUnitPaper", "config rows not in the shipped tables" },
             { "GUIActivity", "the seven-day activity data (Activity_Create_List) that its charge-activity check reads" },
-            { "GUIExchange", "the VIP data its answer's handler reads" },
             { "GUIChallenge", "the seven-day activity data that the stamina timer it starts reads" },
             { "GuiGuide", "a guide step in progress" },
         };
@@ -135,6 +140,9 @@ namespace Game.Tests
             GUIWindow shown = null;
             try
             {
+                Action<GameSession> setUp;
+                if (SetUpOf.TryGetValue(window, out setUp))
+                    setUp(session);
                 Func<object> make;
                 object data = DataOf.TryGetValue(window, out make) ? make() : null;
                 typeof(ViewTests).GetMethod(nameof(Open), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
