@@ -41,6 +41,7 @@ namespace Game.Tests
             { "GUILoginSign", s => s.Answer<rennotia.Activity_Create_List_Res>(cb => NetSender.Instance.GetActivity_Create_List(cb)) },
             { "GUIComponentChange", s => s.Answer<rennotia.Parts_List_Res>(cb => NetSender.Instance.Parts_List_Req(1, cb)) },
             { "GUIComponentImprove", s => s.Answer<rennotia.Parts_List_Res>(cb => NetSender.Instance.Parts_List_Req(1, cb)) },
+            { "GUIMallMedalInfo", s => { bool done = false; MedalData.Instance.mallMedalInfo.UpdateFromServer(() => done = true); Assert.True(s.RunUntil(() => done, 10f)); } },
             { "GUIVipInfo", s => s.Answer<rennotia.Insource_Item_list_Res>(cb => NetSender.Instance.Mall_Insource_Item_list_Req(6, cb)) },
         };
 
