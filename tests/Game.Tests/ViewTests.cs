@@ -13,7 +13,7 @@ namespace Game.Tests
     {
         /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank).</summary>
         public readonly GameSession Session = GameSession.EnterBase(Newtonsoft.Json.Linq.JObject.Parse(
-            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'DAILY_EXCHANGE_REFRESH_INFO': { 'info': { 'num': 1 } }, 'Activity_Create_List': { 'info': [ { 'day': 1, 'isReward': false, 'itemId': 1, 'num': 5, 'isCanReward': true } ] }, 'Mall_Insource_Item_list': { 'sheetID': 6 }, 'Parts_List': { 'pageIndex': 1, 'partsList': [ { 'pId': 1, 'partsId': 150300001, 'partsLevel': 1, 'partsQuality': 1, 'isAssem': true } ] } }"));
+            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'DAILY_EXCHANGE_REFRESH_INFO': { 'info': { 'num': 1 } }, 'Activity_Create_List': { 'info': [ { 'day': 1, 'isReward': false, 'itemId': 1, 'num': 5, 'isCanReward': true } ] }, 'Mall_Insource_Item_list': { 'sheetID': 6 }, 'Parts_List': { 'pageIndex': 1, 'partsList': [ { 'pId': 1, 'partsId': 150300001, 'partsLevel': 1, 'partsQuality': 1, 'isAssem': true } ] }, 'MEDAL_LIST_REQ': { 'stockMes': [ { 'medalID': 1, 'stockNum': 2 } ] } }"));
 
         public void Dispose()
         {
@@ -42,6 +42,7 @@ namespace Game.Tests
             { "GUIComponentChange", s => s.Answer<rennotia.Parts_List_Res>(cb => NetSender.Instance.Parts_List_Req(1, cb)) },
             { "GUIComponentImprove", s => s.Answer<rennotia.Parts_List_Res>(cb => NetSender.Instance.Parts_List_Req(1, cb)) },
             { "GUIMallMedalInfo", s => { bool done = false; MedalData.Instance.mallMedalInfo.UpdateFromServer(() => done = true); Assert.True(s.RunUntil(() => done, 10f)); } },
+            { "GUIMedalGrant", s => s.Answer<rennotia.Medal_List_Res>(cb => MedalData.Instance.UpdateDataFromServer(cb)) },
             { "GUIVipInfo", s => s.Answer<rennotia.Insource_Item_list_Res>(cb => NetSender.Instance.Mall_Insource_Item_list_Req(6, cb)) },
         };
 
@@ -72,6 +73,7 @@ namespace Game.Tests
             { "GUIMyCorpsInfo", () => new rennotia.Faction { factionBase = new rennotia.Faction.Faction_Base { factionName = "c", factionIconId = 1 }, factionDegree = new rennotia.Faction.Faction_Degree { factionDegree = 1, factionMaxNumber = 10, nextLevelExp = 10 }, factionBulletin = new rennotia.Faction.Faction_Bulletin { factionBulletin = "b" } } },
             { "GUIComponentChange", () => PartsData.Instance.GetItemListAssemed(1)[0] },
             { "GUIComponentImprove", () => PartsData.Instance.GetItemListAssemed(1)[0] },
+            { "GUIMedalGrant", () => LocalConfigManager.Instance.GetMedal(1) },
             { "GUIMineBattleReport", () => new List<ResourceMineData.BattleReportData>() },
         };
 
