@@ -13,7 +13,7 @@ namespace Game.Tests
     {
         /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank).</summary>
         public readonly GameSession Session = GameSession.EnterBase(Newtonsoft.Json.Linq.JObject.Parse(
-            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'DAILY_EXCHANGE_REFRESH_INFO': { 'info': { 'num': 1 } }, 'Activity_Create_List': { 'info': [ { 'day': 1, 'isReward': false, 'itemId': 1, 'num': 5, 'isCanReward': true } ] }, 'Mall_Insource_Item_list': { 'sheetID': 6 }, 'Parts_List': { 'pageIndex': 1, 'partsList': [ { 'pId': 1, 'partsId': 150300001, 'partsLevel': 1, 'partsQuality': 1, 'isAssem': true } ] }, 'MEDAL_LIST_REQ': { 'stockMes': [ { 'medalID': 1, 'stockNum': 2 } ] } }"));
+            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'DAILY_EXCHANGE_REFRESH_INFO': { 'info': { 'num': 1 } }, 'Activity_Create_List': { 'info': [ { 'day': 1, 'isReward': false, 'itemId': 1, 'num': 5, 'isCanReward': true } ] }, 'Mall_Insource_Item_list': { 'sheetID': 6 }, 'Parts_List': { 'pageIndex': 1, 'partsList': [ { 'pId': 1, 'partsId': 150300001, 'partsLevel': 1, 'partsQuality': 1, 'isAssem': true } ] }, 'MEDAL_LIST_REQ': { 'stockMes': [ { 'medalID': 1, 'stockNum': 2 } ] }, 'BATTLE_LIST_REQ': { 'currentBattle': 130101001, 'battleRes': [ { 'battleID': 130101001, 'requireRoleLevel': 1 } ] } }"));
 
         public void Dispose()
         {
@@ -74,6 +74,7 @@ namespace Game.Tests
             { "GUIComponentChange", () => PartsData.Instance.GetItemListAssemed(1)[0] },
             { "GUIComponentImprove", () => PartsData.Instance.GetItemListAssemed(1)[0] },
             { "GUIMedalGrant", () => LocalConfigManager.Instance.GetMedal(1) },
+            { "GUIEquipDropRoute", () => GameDataManager.Instance.equipData.GetListItemEquip4Unit(110210001, 1)[0] },
             { "GUIMineBattleReport", () => new List<ResourceMineData.BattleReportData>() },
         };
 
