@@ -75,6 +75,7 @@ namespace Game.Tests
             { "GUIComponentImprove", () => PartsData.Instance.GetItemListAssemed(1)[0] },
             { "GUIMedalGrant", () => LocalConfigManager.Instance.GetMedal(1) },
             { "GUIEquipDropRoute", () => GameDataManager.Instance.equipData.GetListItemEquip4Unit(110210001, 1)[0] },
+            { "GUIExchangeUnitPaper", () => { ArmyData.BattleUnitEncapsulationData unit = new ArmyData.BattleUnitEncapsulationData(LocalConfigManager.Instance.GetDicBattleUnitByID(110210002, 1)); return new GUIUnitPaperDropRoute.ItemDropData(unit.BattleUnitElite.item, unit); } },
             { "GUIMineBattleReport", () => new List<ResourceMineData.BattleReportData>() },
         };
 
