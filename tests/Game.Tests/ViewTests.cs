@@ -13,7 +13,7 @@ namespace Game.Tests
     {
         /// <summary>Answers that the windows' own requests read (a gift's prices, the stamina times, the player's own PVP rank, the player's corps, a corps tech, a battle's damaged units, the campaign's battles and copies, the PVP map's points, a unit's details).</summary>
         public readonly GameSession Session = GameSession.EnterBase(Newtonsoft.Json.Linq.JObject.Parse(
-            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'FACTION_MEMBER_INFO': { 'factionMember': { 'roleId': 1, 'factionRole': 1, 'faction': { 'factionId': 7, 'factionBase': { 'factionName': 'corps 7', 'factionIconId': 1, 'cambatLimit': -1 }, 'factionBulletin': { 'factionBulletin': 'b' } } } }, 'Faction_Tech_Info': { 'level': 1, 'stage': [ 1 ] }, 'BATTLE_SUPPLEMENT_INFO': { 'damageList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'unitNum': 3 } ] }, 'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1 } ] }, 'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'isPassed': false, 'limitTime': 180 } ] }, 'SEMIAUTOMATIC_INFO_REQ': { 'pointList': [ { 'positionID': 2, 'type': 1 } ] }, 'BATTLE_UNIT_INFO': { 'unitInfo': { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 10, 'campID': 2, 'type': 1 } } }"));
+            "{ 'Mall_Gift_Info': { 'costPrice': 100, 'discountPrice': 30 }, 'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1700000000000, 'dateStr': '2023-11-14 22:13:20' }, 'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 5, 'honor': 10 } }, 'FACTION_MEMBER_INFO': { 'factionMember': { 'roleId': 1, 'factionRole': 1, 'faction': { 'factionId': 7, 'factionBase': { 'factionName': 'corps 7', 'factionIconId': 1, 'cambatLimit': -1 }, 'factionBulletin': { 'factionBulletin': 'b' } } } }, 'Faction_Tech_Info': { 'level': 1, 'stage': [ 1 ] }, 'BATTLE_SUPPLEMENT_INFO': { 'damageList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'unitNum': 3 } ] }, 'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1 } ] }, 'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'isPassed': false, 'limitTime': 180 } ] }, 'SEMIAUTOMATIC_INFO_REQ': { 'pointList': [ { 'positionID': 2, 'type': 1 } ] }, 'BATTLE_UNIT_INFO': { 'unitInfo': { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 10, 'campID': 2, 'type': 1 } }, 'DAILY_EXCHANGE_REFRESH_INFO': { 'info': { 'num': 1 } }, 'Activity_Create_List': { 'info': [ { 'day': 1, 'isReward': false, 'itemId': 1, 'num': 5, 'isCanReward': true } ] }, 'Mall_Insource_Item_list': { 'sheetID': 6 }, 'Parts_List': { 'pageIndex': 1, 'partsList': [ { 'pId': 1, 'partsId': 150300001, 'partsLevel': 1, 'partsQuality': 1, 'isAssem': true } ] }, 'MEDAL_LIST_REQ': { 'stockMes': [ { 'medalID': 1, 'stockNum': 2 } ] } }"));
 
         public ViewFixture()
         {
@@ -37,6 +37,26 @@ namespace Game.Tests
     [Collection("Engine")]
     public class ViewTests
     {
+        private readonly GameSession session;
+
+        public ViewTests(ViewFixture fixture)
+        {
+            session = fixture.Session;
+        }
+
+        /// <summary>What a window's caller does first (the requests whose answers it reads), by window.</summary>
+        private static readonly Dictionary<string, Action<GameSession>> SetUpOf = new Dictionary<string, Action<GameSession>>
+        {
+            { "GUIComponentChange", s => s.Answer<rennotia.Parts_List_Res>(cb => NetSender.Instance.Parts_List_Req(1, cb)) },
+            { "GUIComponentImprove", s => s.Answer<rennotia.Parts_List_Res>(cb => NetSender.Instance.Parts_List_Req(1, cb)) },
+            { "GUIMallMedalInfo", s => { bool done = false; MedalData.Instance.mallMedalInfo.UpdateFromServer(() => done = true); Assert.True(s.RunUntil(() => done, 10f)); } },
+            { "GUIVipInfo", s => s.Answer<rennotia.Insource_Item_list_Res>(cb => NetSender.Instance.Mall_Insource_Item_list_Req(6, cb)) },
+            // An invitation is queued when it comes outside the base (the stand-in server sends no pushes).
+            { "GUIConfirmCorpsInvite", s => CorpsData.Instance.CorpsInviteList.Add(new rennotia.Faction_Invite_Send { factionId = 8, factionName = "corps 8" }) },
+            // The corps view asks for the player's corps first.
+            { "GUICorpsModify", s => { bool done = false; NetSender.Instance.faction_member_info(p => done = true); Assert.True(s.RunUntil(() => done, 10f)); } },
+        };
+
         /// <summary>Data that a caller passes, by window; windows not listed are opened with null, as callers do.</summary>
         private static readonly Dictionary<string, Func<object>> DataOf = new Dictionary<string, Func<object>>
         {
@@ -66,19 +86,15 @@ namespace Game.Tests
             { "GUIUseDiamond", () => Make("GUIUseDiamond+ResourceInfo") },
             { "GUIClickItemShowTips", () => Make("GUIChallenge+BattleRewardData") },
             { "GUIMyCorpsInfo", () => new rennotia.Faction { factionBase = new rennotia.Faction.Faction_Base { factionName = "c", factionIconId = 1 }, factionDegree = new rennotia.Faction.Faction_Degree { factionDegree = 1, factionMaxNumber = 10, nextLevelExp = 10 }, factionBulletin = new rennotia.Faction.Faction_Bulletin { factionBulletin = "b" } } },
+            { "GUIComponentChange", () => PartsData.Instance.GetItemListAssemed(1)[0] },
+            { "GUIComponentImprove", () => PartsData.Instance.GetItemListAssemed(1)[0] },
+            { "GUIMedalGrant", () => LocalConfigManager.Instance.GetMedal(1) },
+            { "GUIEquipDropRoute", () => GameDataManager.Instance.equipData.GetListItemEquip4Unit(110210001, 1)[0] },
+            { "GUIExchangeUnitPaper", () => { ArmyData.BattleUnitEncapsulationData unit = new ArmyData.BattleUnitEncapsulationData(LocalConfigManager.Instance.GetDicBattleUnitByID(110210002, 1)); return new GUIUnitPaperDropRoute.ItemDropData(unit.BattleUnitElite.item, unit); } },
             { "GUIMineBattleReport", () => new List<ResourceMineData.BattleReportData>() },
             { "GUICorpsTechDetails", () => new rennotia.Faction_Tech_List_Res.Faction_Tech { techId = 1, techLevel = 1 } },
             { "GUITactics", () => BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.TacticsCenter) },
             { "GUITechnology", () => BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.TechCenter) },
-        };
-
-        /// <summary>What a window's callers set before opening it, by window.</summary>
-        private static readonly Dictionary<string, Action> SetUpOf = new Dictionary<string, Action>
-        {
-            // An invitation is queued when it comes outside the base (the stand-in server sends no pushes).
-            { "GUIConfirmCorpsInvite", () => CorpsData.Instance.CorpsInviteList.Add(new rennotia.Faction_Invite_Send { factionId = 8, factionName = "corps 8" }) },
-            // The corps view asks for the player's corps first.
-            { "GUICorpsModify", () => { bool done = false; NetSender.Instance.faction_member_info(p => done = true); EngineHost.Run(() => done, 5f, 0); } },
         };
 
         /// <summary>The battle's data as a battle's start sets it (BattleStatus.BeforeBattleStart); the battle level is not written.</summary>
@@ -124,27 +140,10 @@ namespace Game.Tests
             }
         }
 
-        /// <summary>
-        /// Windows that don't open yet from the base that the session enters, and why (the README
-        /// lists them): what their callers set first is not there.
-        /// </summary>
-        private static readonly Dictionary<string, string> NotOpeningYet = new Dictionary<string, string>
-        {
-            { "GUILoginSign", "the sign-in result its caller sets" },
-            { "GUIEquipDropRoute", "an equipment item from the depot" },
-            { "GUIComponentChange", "the player's parts" },
-            { "GUIComponentImprove", "the player's parts" },
-            { "GUIMedalGrant", "the player's medal stock" },
-            { "GUIMallMedalInfo", "the player's medal stock" },
-            { "GUIVipInfo", "the VIP item its caller selects" },
-            { "GUIExchangeUnitPaper", "config rows not in the shipped tables" },
-            { "GUIExchange", "the VIP data its answer's handler reads" },
-        };
-
         public static IEnumerable<object[]> Windows()
         {
             return typeof(GUIWindow).Assembly.GetTypes()
-                .Where(t => t.IsSubclassOf(typeof(GUIWindow)) && !t.IsAbstract && !t.IsGenericTypeDefinition && !NotOpeningYet.ContainsKey(t.Name))
+                .Where(t => t.IsSubclassOf(typeof(GUIWindow)) && !t.IsAbstract && !t.IsGenericTypeDefinition)
                 .OrderBy(t => t.Name, StringComparer.Ordinal)
                 .Select(t => new object[] { t.Name });
         }
@@ -169,9 +168,9 @@ namespace Game.Tests
             GUIWindow shown = null;
             try
             {
-                Action setUp;
+                Action<GameSession> setUp;
                 if (SetUpOf.TryGetValue(window, out setUp))
-                    setUp();
+                    setUp(session);
                 Func<object> make;
                 object data = DataOf.TryGetValue(window, out make) ? make() : null;
                 typeof(ViewTests).GetMethod(nameof(Open), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
