@@ -40,7 +40,7 @@ public class GUIManager : MonoBehaviour
     /// </summary>
     private static readonly Type[] preLoadWindows = new Type[]
     {
-        typeof(GUIRadar), typeof(GUITips), typeof(GuiGuide), typeof(GUIToolTip), typeof(GUIBroadCast)
+        typeof(GUIRadar), typeof(GUITips), typeof(GuiGuide), typeof(GUIToolTip)
     };
 
     /// <summary>

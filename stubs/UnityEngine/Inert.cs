@@ -334,7 +334,8 @@ namespace UnityEngine
         public void Call(string methodName, params object[] args) { }
         public T Call<T>(string methodName, params object[] args) { return default(T); }
         public T Get<T>(string fieldName) { return default(T); }
-        public T GetStatic<T>(string fieldName) { return default(T); }
+        // A static object (the current activity: the store, whose pay call answers nothing) is an inert object too.
+        public T GetStatic<T>(string fieldName) { return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(fieldName) : default(T); }
         public IntPtr GetRawClass() { return IntPtr.Zero; }
         public IntPtr GetRawObject() { return IntPtr.Zero; }
         public void Dispose() { }
