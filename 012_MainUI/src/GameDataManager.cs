@@ -158,13 +158,14 @@ public class GameDataManager : MonoBehaviour
 
     /// <summary>
     /// After the login: ends the login packet filter, asks the game server for the data the base
-    /// needs (tech, tactics, queues, tasks) and calls done when every answer is in.
+    /// needs (tech, tactics, units, queues, tasks) and calls done when every answer is in; the units
+    /// come before the queues, whose unit production entries are built on them.
     /// </summary>
     public void ChekAndRequireLauchingData(System.Action done)
     {
         NetManager.loginState = NetManager.ELoginState.LoginOver;
 
-        int waiting = 4;
+        int waiting = 5;
         NetManager.RevCallBackWithPacket answered = delegate(Packet p)
         {
             waiting--;
@@ -175,6 +176,7 @@ public class GameDataManager : MonoBehaviour
         };
         NetSender.Instance.PlayerTech(answered);
         NetSender.Instance.Player_Tactics_Req(answered);
+        NetSender.Instance.Player_Battle_Unit_Req(answered);
         NetSender.Instance.PlayerQueue(answered);
         taskData.UpdateDataFromServer(answered);
     }

@@ -1,0 +1,92 @@
+using System;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>One session in the base for JobsArmyTests, with the answers of the army jobs.</summary>
+public sealed class JobsArmyFixture : IDisposable
+{
+    public readonly GameSession Game;
+    static JObject A = (JObject.Parse(@"{
+        'ENTER_GAME_RES': { 'playerRole': { 'roleCdConsumeDiamond': 60, 'roleResourceCostDiamond': 100 } },
+        'PLAYER_QUEUE_REQ': { 'battleUnitType': 1, 'roleBattleUnitList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'startTime': 0, 'endTime': 0, 'leftTime': 1500000, 'produceNum': 3, 'isFinished': false, 'buildingID': 120231001, 'consumeTime': 600 } ] },
+        'MEDAL_LIST_REQ': { 'stockMes': [ { 'medalID': 1, 'stockNum': 2 } ] },
+        'BATTLE_UNIT_INFO': { 'unitInfo': { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 10, 'campID': 2, 'type': 1 } }
+    }"));
+
+    public JobsArmyFixture()
+    {
+        EngineHost.LogMessage += (a, b, k) => { if (k != LogType.Log) System.IO.File.AppendAllText("/tmp/G/log.txt", k + ": " + a + "\n" + b + "\n"); };
+        Game = GameSession.EnterBase(A);
+    }
+
+    public void Dispose()
+    {
+        Game.Dispose();
+    }
+}
+
+/// <summary>
+/// The army jobs (maps/own-missing.md §4, jobs 11, 12 and 17): producing units, upgrading them and
+/// granting medals, from the base through the windows the game opens, answered by the stand-in server.
+/// </summary>
+[Collection("Game")]
+public class JobsArmyTests : IClassFixture<JobsArmyFixture>
+{
+    readonly GameSession game;
+
+    public JobsArmyTests(JobsArmyFixture fixture)
+    {
+        game = fixture.Game;
+    }
+
+    T Open<T>(object data) where T : GUIWindow
+    {
+        T window = null;
+        GUIManager.Instance.ShowWindowAsync<T>(data, w => window = w);
+        Assert.True(game.RunUntil(() => window != null, 10f), typeof(T).Name + " did not open");
+        return window;
+    }
+
+    static void Click(Component window, string name)
+    {
+        GameObject go = window.GetComponentsInChildren<Transform>(true).Select(t => t.gameObject).First(g => g.name == name && UIEventListener.Get(g).onClick != null);
+        UIEventListener.Get(go).onClick(go);
+    }
+
+    [Fact]
+    public void Medal_granted_to_a_unit_closes_the_confirmation()
+    {
+        game.Answer<rennotia.Medal_List_Res>(MedalData.Instance.UpdateDataFromServer);
+        GUIMedalGrant grant = Open<GUIMedalGrant>(LocalConfigManager.Instance.GetMedal(1));
+        Assert.True(game.RunUntil(() => grant.grid.transform.childCount > 0, 10f), "no unit rows");
+        Click(grant.grid.transform.GetChild(0), "BtnGrant");
+        GUIMedalGrantConfirm confirm = null;
+        Assert.True(game.RunUntil(() => (confirm = GUIManager.Instance.GetWindow<GUIMedalGrantConfirm>()) != null && confirm.IsShow, 10f), "no confirmation");
+        Assert.Equal("word 110210001", confirm.lbBattleUnitName.text);
+        Click(confirm, "BtnGrant");
+        Assert.True(game.RunUntil(() => !confirm.IsShow, 10f), "the grant was not confirmed");
+        grant.Hide();
+    }
+
+    [Fact]
+    public void Produce_speed_up_marches_the_queued_units_out()
+    {
+        // The level's march-out template: the square's Bing_Animation holds the animated Bing_Animation.
+        BaseUnitSquareControl square = UnityEngine.Object.FindObjectOfType<BaseUnitSquareControl>();
+        Transform march = square.transform.Find("Bing_Animation");
+        if (march.Find("Bing_Animation") == null)
+            new GameObject("Bing_Animation").AddComponent<Animation>().transform.parent = march;
+        game.Answer<rennotia.Player_Queue_Res>(cb => NetSender.Instance.PlayerQueue(cb));
+        GUIProduce produce = Open<GUIProduce>(BuildingData.Instance.GetSingleBuildingData(120231001).buildingModel);
+        Assert.True(game.RunUntil(() => produce.removeGrid.transform.childCount == 1, 10f), "the queue was not shown");
+        Assert.Equal("3", produce.removeGrid.GetComponentInChildren<ItemUnitProduce>().LabelNum.text);
+        Click(produce, "FinishBtn");
+        GUIConfirm confirm = null;
+        Assert.True(game.RunUntil(() => (confirm = GUIManager.Instance.GetWindow<GUIConfirm>()) != null && confirm.IsShow, 10f), "no confirmation");
+        Click(confirm, "BtnOK");
+        Assert.True(game.RunUntil(() => square.GetComponentsInChildren<BaseUnitCreateMoveAnimation>().Count(u => u.transform.parent.name == "Bing_Animation") == 3, 10f), "the produced units did not march out");
+        produce.Hide();
+    }
+}
