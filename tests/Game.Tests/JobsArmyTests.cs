@@ -7,9 +7,14 @@ using Xunit;
 /// <summary>One session in the base for JobsArmyTests, with the answers of the army jobs.</summary>
 public sealed class JobsArmyFixture : IDisposable
 {
-    public readonly GameSession Game;
-    static JObject A = (JObject.Parse(@"{
-        'ENTER_GAME_RES': { 'playerRole': { 'roleCdConsumeDiamond': 60, 'roleResourceCostDiamond': 100 } },
+    public readonly GameSession Game = GameSession.EnterBase(JObject.Parse(@"{
+        'ENTER_GAME_RES': { 'playerRole': { 'roleCdConsumeDiamond': 60, 'roleResourceCostDiamond': 100, 'roleBuildingList': [
+            { 'buildingID': 120211001, 'buildingLevel': 2 }, { 'buildingID': 120224001, 'buildingLevel': 1, 'harvestResource': 50 }, { 'buildingID': 120231001, 'buildingLevel': 1 },
+            { 'buildingID': 120235001, 'buildingLevel': 1 }, { 'buildingID': 120233001, 'buildingLevel': 1 }, { 'buildingID': 120234001, 'buildingLevel': 1 } ] } },
+        'SEND_PLAYER_ROLE': { 'playerRole': { 'roleBuildingList': [
+            { 'buildingID': 120211001, 'buildingLevel': 2 }, { 'buildingID': 120224001, 'buildingLevel': 1, 'harvestResource': 50 }, { 'buildingID': 120231001, 'buildingLevel': 1 },
+            { 'buildingID': 120235001, 'buildingLevel': 1 }, { 'buildingID': 120233001, 'buildingLevel': 1 }, { 'buildingID': 120234001, 'buildingLevel': 1 } ] } },
+        'BATTLE_UNIT_UPDATE_REQ': { 'battleUnitID': 110210001, 'unitLevel': 2, 'startTime': 0, 'endTime': 600000 },
         'PLAYER_QUEUE_REQ': { 'battleUnitType': 1, 'roleBattleUnitList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'startTime': 0, 'endTime': 0, 'leftTime': 1500000, 'produceNum': 3, 'isFinished': false, 'buildingID': 120231001, 'consumeTime': 600 } ] },
         'MEDAL_LIST_REQ': { 'stockMes': [ { 'medalID': 1, 'stockNum': 2 } ] },
         'BATTLE_UNIT_INFO': { 'unitInfo': { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 10, 'campID': 2, 'type': 1 } }
@@ -17,8 +22,8 @@ public sealed class JobsArmyFixture : IDisposable
 
     public JobsArmyFixture()
     {
-        EngineHost.LogMessage += (a, b, k) => { if (k != LogType.Log) System.IO.File.AppendAllText("/tmp/G/log.txt", k + ": " + a + "\n" + b + "\n"); };
-        Game = GameSession.EnterBase(A);
+        // What the server sends after the entry: the medal list, which the units' fighting values read.
+        Game.Answer<rennotia.Medal_List_Res>(MedalData.Instance.UpdateDataFromServer);
     }
 
     public void Dispose()
@@ -58,7 +63,6 @@ public class JobsArmyTests : IClassFixture<JobsArmyFixture>
     [Fact]
     public void Medal_granted_to_a_unit_closes_the_confirmation()
     {
-        game.Answer<rennotia.Medal_List_Res>(MedalData.Instance.UpdateDataFromServer);
         GUIMedalGrant grant = Open<GUIMedalGrant>(LocalConfigManager.Instance.GetMedal(1));
         Assert.True(game.RunUntil(() => grant.grid.transform.childCount > 0, 10f), "no unit rows");
         Click(grant.grid.transform.GetChild(0), "BtnGrant");
@@ -88,5 +92,21 @@ public class JobsArmyTests : IClassFixture<JobsArmyFixture>
         Click(confirm, "BtnOK");
         Assert.True(game.RunUntil(() => square.GetComponentsInChildren<BaseUnitCreateMoveAnimation>().Count(u => u.transform.parent.name == "Bing_Animation") == 3, 10f), "the produced units did not march out");
         produce.Hide();
+    }
+
+    [Fact]
+    public void Unit_upgrade_from_the_unit_center_starts_the_upgrade_timer()
+    {
+        GUIBattleUnitUpList list = Open<GUIBattleUnitUpList>(BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.UnitCenter));
+        BRAVIREN.ItemBattleUnitUpgrade cell = null;
+        Assert.True(game.RunUntil(() => (cell = list.uiGrid.GetComponentsInChildren<BRAVIREN.ItemBattleUnitUpgrade>().FirstOrDefault(c => c.mItemData.unitData.battleUnitId == 110210001)) != null, 10f), "the unit was not listed");
+        UIEventListener.Get(cell.gameObject).onClick(cell.gameObject);
+        GUIBattleUnitUpdate update = null;
+        Assert.True(game.RunUntil(() => (update = GUIManager.Instance.GetWindow<GUIBattleUnitUpdate>()) != null && update.IsShow && update.rootDoBtn.gameObject.activeSelf, 10f), "the unit's upgrade was not shown");
+        Click(update, "DoBtn");
+        ArmyData.BattleUnitUpgradeData upgrading = ArmyData.Instance.battleUnitUpgradeData;
+        Assert.True(game.RunUntil(() => upgrading.IsAnyUnitUpdating(), 10f), "the upgrade did not start");
+        Assert.Equal(2, upgrading.upgradeData.unitLevel);
+        Assert.InRange(upgrading.leftTime, 590f, 600f);
     }
 }
