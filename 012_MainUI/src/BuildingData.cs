@@ -158,8 +158,9 @@ public class BuildingData : GameData {
         }
 
         public void BuildingUpgradeSuccess(int opionID = 0) {
-            // State is set to built and normal before the config reload, so the reloaded data and
-            // the unlock popups see the new level.
+            // Level and state are set to the new level, built and normal before the config reload,
+            // so the reloaded data and the unlock popups see the new level.
+            buildingLevel = upgradeData.buildingLevelUpgradeTo;
             buildingLockType = EBuildingLockType.BuildNormal;
             buildingWorkType = EBuildingWorkType.BuildingNormal;
             this.UpdateDataFromConfig();
