@@ -90,6 +90,19 @@ public class JobsBuildingTests : IClassFixture<JobsBuildingFixture>
     }
 
     [Fact]
+    public void Build_pressed_on_an_unlocked_site_queues_the_building()
+    {
+        // An unlocked, unbuilt building's tap opens the building window straight away.
+        BuildingControl car = Building(120232001);
+        Press(car.transform.Find("Cube").gameObject);
+        GUIBuildingInfo info = Shown<GUIBuildingInfo>();
+        Assert.Equal(string.Format(LocalConfigManager.Instance.GetScriptWordByID(80001013, ""), car.buildingData.buildingName), info.labelBuildingName.text);
+        Press(Child(info, "DoBtn"));
+        Assert.True(game.RunUntil(() => car.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingConstructing, 10f), "the building was not queued");
+        Assert.InRange(car.buildingData.upgradeData.leftTime, 590f, 600f);
+    }
+
+    [Fact]
     public void Acceleration_with_diamonds_raises_the_building_a_level()
     {
         BuildingControl tactics = Building(120235001);
@@ -100,6 +113,9 @@ public class JobsBuildingTests : IClassFixture<JobsBuildingFixture>
         Assert.Equal(2, tactics.buildingData.buildingLevel);
         Assert.Equal(2, tactics.buildingData.dicBuilding.buildingLevel);
         Assert.Null(tactics.buildingData.upgradeData.upgradeTimer);
+        // The level-up notice names the building and its new level.
+        string notice = tactics.buildingData.buildingName + LocalConfigManager.Instance.GetScriptWordByID(80000026, "");
+        Assert.True(game.RunUntil(() => GUITips.Instance.GetComponentsInChildren<UILabel>().Any(l => l.text.StartsWith(notice) && l.text.Contains("2")), 10f), "the level-up notice was not shown");
     }
 
     [Fact]
