@@ -11,14 +11,17 @@ public sealed class JobsBuildingFixture : IDisposable
 
     public JobsBuildingFixture()
     {
-        // A player short of gold for the headquarters' next level, with four build queues and the diamond rates.
+        // A player with three 5-minute time items, short of gold for the headquarters' next level, with four build queues and the diamond rates.
         const string role = "{ 'playerRole': { 'roleCdConsumeDiamond': 60, 'roleResourceCostDiamond': 10, 'playerRoleBase': { 'buildQueueNum': 4 }, 'playerRoleWealth': { 'roleGold': 150 } } }";
         Game = GameSession.EnterBase(JObject.Parse(@"{
             'ENTER_GAME_RES': " + role + @",
             'SEND_PLAYER_ROLE': " + role + @",
             'BUILDING_CONSTRUCT_REQ': { 'buildingLevel': 2, 'startTime': 1000, 'endTime': 601000 },
-            'HARVEST_RESOURCE_REQ': { 'resNum': 40, 'resType': 2, 'storage': 3 }
+            'HARVEST_RESOURCE_REQ': { 'resNum': 40, 'resType': 2, 'storage': 3 },
+            'Item_Player_Own': { 'item': [ { 'itemId': 320170001, 'num': 3 } ] }
         }"));
+        // The depot the server sends after the entry.
+        Game.Answer<rennotia.Item_Player_Own_Res>(cb => NetSender.Instance.Item_Player_Own_Request(cb));
     }
 
     public void Dispose()
@@ -129,6 +132,21 @@ public class JobsBuildingTests : IClassFixture<JobsBuildingFixture>
         Assert.True(game.RunUntil(() => tech.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingNormal, 10f), "the upgrade was not cancelled");
         Assert.Equal(1, tech.buildingData.buildingLevel);
         Assert.Null(tech.buildingData.upgradeData.upgradeTimer);
+        // The role and queue the cancel asks for again are answered before the next job.
+        game.Answer<rennotia.Player_Queue_Res>(BuildingData.Instance.UpdateBuildingQuene);
+    }
+
+    [Fact]
+    public void Time_items_used_on_a_building_finish_its_upgrade()
+    {
+        BuildingControl tech = Building(120233001);
+        Upgrading(tech);
+        Command(tech, "ItemAcceleration");
+        Press(Child(Shown<GUIAccelerateUseItem>(), "BtnOK"));
+        // The items chosen save more than the time left, which the player confirms.
+        Press(Child(Shown<GUIConfirm>(), "BtnOK"));
+        Assert.True(game.RunUntil(() => tech.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingNormal, 10f), "the upgrade was not finished");
+        Assert.Null(tech.mUIHandler.ProgressTimer);
     }
 
     [Fact]
