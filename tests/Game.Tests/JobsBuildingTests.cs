@@ -132,8 +132,8 @@ public class JobsBuildingTests : IClassFixture<JobsBuildingFixture>
         Assert.True(game.RunUntil(() => tech.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingNormal, 10f), "the upgrade was not cancelled");
         Assert.Equal(1, tech.buildingData.buildingLevel);
         Assert.Null(tech.buildingData.upgradeData.upgradeTimer);
-        // The role and queue the cancel asks for again are answered before the next job.
-        game.Answer<rennotia.Player_Queue_Res>(BuildingData.Instance.UpdateBuildingQuene);
+        // Answers come in order: once the depot's is in, the role and queue the cancel asked for again are handled.
+        game.Answer<rennotia.Item_Player_Own_Res>(cb => NetSender.Instance.Item_Player_Own_Request(cb));
     }
 
     [Fact]
