@@ -8,6 +8,8 @@ using Xunit;
 public sealed class JobsCampaignFixture : IDisposable
 {
     public readonly GameSession Game = GameSession.EnterBase(JObject.Parse(@"{
+        'BATTLE_LIST_REQ': { 'currentBattle': 130101001, 'battleRes': [ { 'battleID': 130101001, 'requireRoleLevel': 1 } ] },
+        'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 130101101, 'isPassed': false, 'limitTime': 180 } ] }
     }"));
 
     public void Dispose()
@@ -31,12 +33,15 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
     }
 
     /// <summary>The battle level's objects that the battle's set-up reads (the level is not written).</summary>
-    void StandInBattleLevel(string level)
+    void StandInBattleLevel(string level, FOWManager.EType fog = FOWManager.EType.Battle)
     {
         Assert.True(game.RunUntil(() => Application.loadedLevelName == level, 10f), "the level did not load");
         new GameObject("AStar").AddComponent<AstarPath>();
         new GameObject("FormationCell").AddComponent<FormationCellManager>();
-        new GameObject("FOW").AddComponent<FOWManager>();
+        FOWManager fow = new GameObject("FOW").AddComponent<FOWManager>();
+        fow.type = fog;
+        foreach (string side in new[] { "FOWSystemAttacker", "FOWSystemDefender" })
+            new GameObject(side).AddComponent<FOWSystem>().transform.parent = fow.transform;
         new GameObject("RVO").AddComponent<Pathfinding.RVO.RVOSimulator>();
     }
 
@@ -63,5 +68,28 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
         game.RunUntil(() => false, 0.2f);
         GuiGuide.Instance.bg.onClick(GuiGuide.Instance.bg.gameObject);
         Assert.True(game.RunUntil(() => GameStatusManager.Instance.currGameState == GameStatusManager.EGameState.Base, 15f), "the battle did not end in the base");
+    }
+
+    [Fact]
+    public void Elite_copy_fights_its_first_area_and_ends_on_the_servers_answers()
+    {
+        EngineHost.LogMessage += (t, s, k) => { if (k != LogType.Log && k != LogType.Warning) System.IO.File.AppendAllText("/tmp/cfgtoolI/game.log", "LOG " + k + ": " + t + "\n" + string.Join("\n", s.Split('\n').Skip(2).Take(8)) + "\n"); };
+        // The campaign map's copies, as a player who has been there has them (the start's record reads them).
+        bool loaded = false;
+        CopyData.Instance.UpdateDataFromServer(() => loaded = true);
+        Assert.True(game.RunUntil(() => loaded, 10f), "the copy list did not come");
+        SuperCopyData.Instance.Set2Battle();
+        StandInBattleLevel("Elite_1", FOWManager.EType.ElitCopy);
+        new GameObject("2").AddComponent<BoxCollider>().transform.parent = new GameObject("ElitBirthPoint").transform;
+        Shown<GUIBattleFormation>();
+        SuperCopyData.SingleSuperCopyData copy = SuperCopyData.Instance.selectSuperCopyData;
+        Assert.Equal(new[] { 1010101, 1010102 }, copy.listBattleAreaData.Select(a => a.dicElite.copyID));
+        Assert.Same(copy.listBattleAreaData[0], copy.CurrBattleAreaData);
+        bool? started = null;
+        BattleData.Instance.RequestEliteCopyBattleStartData(ok => started = ok);
+        Assert.True(game.RunUntil(() => started != null, 10f), "the start was not answered");
+        Assert.True(started.Value);
+        BattleStatus.Instance.BeforeBattleFinished(BattleData.EBattleResult.Success);
+        Shown<GUIBattleResult>();
     }
 }
