@@ -27,7 +27,7 @@ public class GUIBattleResult : GUIWindow
         if (go.name == "BtnBack" || go.name == "CloseBtn" || go.name == "BtnOK")
         {
             Hide();
-            GameStatusManager.Instance.SetGameState(GameStatusManager.EGameState.Base);
+            GameStatusManager.Instance.SetGameState(GameStatusManager.EGameState.Base, true);
         }
         else
         {

@@ -9,7 +9,9 @@ public sealed class JobsCampaignFixture : IDisposable
 {
     public readonly GameSession Game = GameSession.EnterBase(JObject.Parse(@"{
         'BATTLE_LIST_REQ': { 'currentBattle': 130101001, 'battleRes': [ { 'battleID': 130101001, 'requireRoleLevel': 1 } ] },
-        'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 130101101, 'isPassed': false, 'limitTime': 180 } ] }
+        'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 130101101, 'isPassed': false, 'limitTime': 180 } ] },
+        'PLAYER_BATTLE_UNIT_REQ': { 'battleUnitList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 2, 'campID': 2, 'type': 1, 'subType': 1,
+            'modelAmount': 1, 'model': 'Prefab/Battle/Unit110210001', 'nameInCh': 110210001, 'nameInEn': 110210001, 'health': 100 } ] }
     }"));
 
     public void Dispose()
@@ -45,6 +47,28 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
         new GameObject("RVO").AddComponent<Pathfinding.RVO.RVOSimulator>();
     }
 
+    /// <summary>The base level's objects that the base's entry and exit read, once the game is back in the base's level.</summary>
+    void StandInBaseLevel()
+    {
+        Assert.True(game.RunUntil(() => Application.loadedLevelName == "Germany", 10f), "the base's level did not load");
+        new GameObject("Build");
+        new GameObject("BuildNormal");
+        GameObject axis = new GameObject("HorizontalAxis");
+        GameObject camera = new GameObject("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>().transform.parent = new GameObject("VerticalAxis").transform;
+        camera.transform.parent.parent = axis.transform;
+        axis.AddComponent<CameraAxisControl>();
+        new GameObject("UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
+        GameObject pop = new GameObject("PopUpTip");
+        pop.AddComponent<PopUpTipManager>().RootPop = pop.transform;
+        GameObject square = new GameObject("Square");
+        square.AddComponent<BaseUnitSquareControl>();
+        foreach (string n in new[] { "TankAnchor", "SoldierAnchor", "ground", "GC_Point", "Tank_Animation", "Bing_Animation" })
+            new GameObject(n).transform.parent = square.transform;
+        Assert.True(game.RunUntil(() => GameStatusManager.Instance.currGameState == GameStatusManager.EGameState.Base && !GameStatusManager.Instance.isPaused, 10f), "the base was not entered");
+    }
+
     T Shown<T>() where T : GUIWindow
     {
         T window = null;
@@ -55,7 +79,9 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
     [Fact]
     public void First_battle_shows_its_prompt_then_runs_on_its_time_limit_back_to_the_base()
     {
-        EngineHost.LogMessage += (t, s, k) => { if (k != LogType.Log && k != LogType.Warning) System.IO.File.AppendAllText("/tmp/cfgtoolI/game.log", "LOG " + k + ": " + t + "\n" + string.Join("\n", s.Split('\n').Skip(2).Take(8)) + "\n"); };
+        EngineHost.LogMessage += (t, s, k) => { if (k != LogType.Log && (k != LogType.Warning || t.Contains("no prefab"))) System.IO.File.AppendAllText("/tmp/cfgtoolI/game.log", "LOG " + k + ": " + t + "\n" + string.Join("\n", s.Split('\n').Skip(2).Take(8)) + "\n"); };
+        // Entered right after the login, before any other battle has set a type.
+        BattleData.Instance.battleType = BattleData.EBattleType.Invalid;
         GameDataManager.Instance.Set2FirstBattle();
         StandInBattleLevel("Pvp_0");
         GUIBattleTips tips = Shown<GUIBattleTips>();
@@ -67,13 +93,13 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
         Assert.True(game.RunUntil(() => GuiGuide.Instance != null && GuiGuide.Instance.talkLabel.text == "word 41102008" && GuiGuide.Instance.bg.gameObject.activeInHierarchy, 15f), "the battle's end was not told");
         game.RunUntil(() => false, 0.2f);
         GuiGuide.Instance.bg.onClick(GuiGuide.Instance.bg.gameObject);
-        Assert.True(game.RunUntil(() => GameStatusManager.Instance.currGameState == GameStatusManager.EGameState.Base, 15f), "the battle did not end in the base");
+        StandInBaseLevel();
     }
 
     [Fact]
     public void Elite_copy_fights_its_first_area_and_ends_on_the_servers_answers()
     {
-        EngineHost.LogMessage += (t, s, k) => { if (k != LogType.Log && k != LogType.Warning) System.IO.File.AppendAllText("/tmp/cfgtoolI/game.log", "LOG " + k + ": " + t + "\n" + string.Join("\n", s.Split('\n').Skip(2).Take(8)) + "\n"); };
+        EngineHost.LogMessage += (t, s, k) => { if (k != LogType.Log && (k != LogType.Warning || t.Contains("no prefab"))) System.IO.File.AppendAllText("/tmp/cfgtoolI/game.log", "LOG " + k + ": " + t + "\n" + string.Join("\n", s.Split('\n').Skip(2).Take(8)) + "\n"); };
         // The campaign map's copies, as a player who has been there has them (the start's record reads them).
         bool loaded = false;
         CopyData.Instance.UpdateDataFromServer(() => loaded = true);
@@ -90,6 +116,10 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
         Assert.True(game.RunUntil(() => started != null, 10f), "the start was not answered");
         Assert.True(started.Value);
         BattleStatus.Instance.BeforeBattleFinished(BattleData.EBattleResult.Success);
-        Shown<GUIBattleResult>();
+        GUIBattleResult result = Shown<GUIBattleResult>();
+        Assert.True(result.rootWin.activeSelf);
+        GameObject back = result.transform.Find("BtnBack").gameObject;
+        UIEventListener.Get(back).onClick(back);
+        StandInBaseLevel();
     }
 }
