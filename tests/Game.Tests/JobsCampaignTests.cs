@@ -79,7 +79,6 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
     [Fact]
     public void First_battle_shows_its_prompt_then_runs_on_its_time_limit_back_to_the_base()
     {
-        EngineHost.LogMessage += (t, s, k) => { if (k != LogType.Log && (k != LogType.Warning || t.Contains("no prefab"))) System.IO.File.AppendAllText("/tmp/cfgtoolI/game.log", "LOG " + k + ": " + t + "\n" + string.Join("\n", s.Split('\n').Skip(2).Take(8)) + "\n"); };
         // Entered right after the login, before any other battle has set a type.
         BattleData.Instance.battleType = BattleData.EBattleType.Invalid;
         GameDataManager.Instance.Set2FirstBattle();
@@ -99,7 +98,6 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
     [Fact]
     public void Elite_copy_fights_its_first_area_and_ends_on_the_servers_answers()
     {
-        EngineHost.LogMessage += (t, s, k) => { if (k != LogType.Log && (k != LogType.Warning || t.Contains("no prefab"))) System.IO.File.AppendAllText("/tmp/cfgtoolI/game.log", "LOG " + k + ": " + t + "\n" + string.Join("\n", s.Split('\n').Skip(2).Take(8)) + "\n"); };
         // The campaign map's copies, as a player who has been there has them (the start's record reads them).
         bool loaded = false;
         CopyData.Instance.UpdateDataFromServer(() => loaded = true);
