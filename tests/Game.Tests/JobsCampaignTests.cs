@@ -1,0 +1,123 @@
+using System;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>One session for JobsCampaignTests: the base entered with the answers of its jobs.</summary>
+public sealed class JobsCampaignFixture : IDisposable
+{
+    public readonly GameSession Game = GameSession.EnterBase(JObject.Parse(@"{
+        'BATTLE_LIST_REQ': { 'currentBattle': 130101001, 'battleRes': [ { 'battleID': 130101001, 'requireRoleLevel': 1 } ] },
+        'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 130101101, 'isPassed': false, 'limitTime': 180 } ] },
+        'PLAYER_BATTLE_UNIT_REQ': { 'battleUnitList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 2, 'campID': 2, 'type': 1, 'subType': 1,
+            'modelAmount': 1, 'model': 'Prefab/Battle/Unit110210001', 'nameInCh': 110210001, 'nameInEn': 110210001, 'health': 100 } ] }
+    }"));
+
+    public void Dispose()
+    {
+        Game.Dispose();
+    }
+}
+
+/// <summary>
+/// Jobs 6 and 29 (the scripted first battle, elite copies) from the base, through the game's own
+/// state changes and requests, answered by the stand-in server.
+/// </summary>
+[Collection("Game")]
+public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
+{
+    readonly GameSession game;
+
+    public JobsCampaignTests(JobsCampaignFixture fixture)
+    {
+        game = fixture.Game;
+    }
+
+    /// <summary>The battle level's objects that the battle's set-up reads (the level is not written).</summary>
+    void StandInBattleLevel(string level, FOWManager.EType fog = FOWManager.EType.Battle)
+    {
+        Assert.True(game.RunUntil(() => Application.loadedLevelName == level, 10f), "the level did not load");
+        new GameObject("AStar").AddComponent<AstarPath>();
+        new GameObject("FormationCell").AddComponent<FormationCellManager>();
+        FOWManager fow = new GameObject("FOW").AddComponent<FOWManager>();
+        fow.type = fog;
+        foreach (string side in new[] { "FOWSystemAttacker", "FOWSystemDefender" })
+            new GameObject(side).AddComponent<FOWSystem>().transform.parent = fow.transform;
+        new GameObject("RVO").AddComponent<Pathfinding.RVO.RVOSimulator>();
+    }
+
+    /// <summary>The base level's objects that the base's entry and exit read, once the game is back in the base's level.</summary>
+    void StandInBaseLevel()
+    {
+        Assert.True(game.RunUntil(() => Application.loadedLevelName == "Germany", 10f), "the base's level did not load");
+        new GameObject("Build");
+        new GameObject("BuildNormal");
+        GameObject axis = new GameObject("HorizontalAxis");
+        GameObject camera = new GameObject("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>().transform.parent = new GameObject("VerticalAxis").transform;
+        camera.transform.parent.parent = axis.transform;
+        axis.AddComponent<CameraAxisControl>();
+        new GameObject("UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
+        GameObject pop = new GameObject("PopUpTip");
+        pop.AddComponent<PopUpTipManager>().RootPop = pop.transform;
+        GameObject square = new GameObject("Square");
+        square.AddComponent<BaseUnitSquareControl>();
+        foreach (string n in new[] { "TankAnchor", "SoldierAnchor", "ground", "GC_Point", "Tank_Animation", "Bing_Animation" })
+            new GameObject(n).transform.parent = square.transform;
+        Assert.True(game.RunUntil(() => GameStatusManager.Instance.currGameState == GameStatusManager.EGameState.Base && !GameStatusManager.Instance.isPaused, 10f), "the base was not entered");
+    }
+
+    T Shown<T>() where T : GUIWindow
+    {
+        T window = null;
+        Assert.True(game.RunUntil(() => (window = GUIManager.Instance.GetWindow<T>()) != null && window.IsShow, 10f), typeof(T).Name + " did not open");
+        return window;
+    }
+
+    [Fact]
+    public void First_battle_shows_its_prompt_then_runs_on_its_time_limit_back_to_the_base()
+    {
+        // Entered right after the login, before any other battle has set a type.
+        BattleData.Instance.battleType = BattleData.EBattleType.Invalid;
+        GameDataManager.Instance.Set2FirstBattle();
+        StandInBattleLevel("Pvp_0");
+        GUIBattleTips tips = Shown<GUIBattleTips>();
+        Assert.True(game.RunUntil(() => tips.GetComponentsInChildren<UILabel>().Any(l => l.text == "word 5"), 5f), "the prompt's word was not shown");
+        Shown<GUIBattle>();
+        Assert.Equal(3, (int)BattleData.Instance.battleLimitTime);
+        Assert.True(BattleData.Instance.isBattleOn);
+        // The battle's end: the guide's last talk, whose click goes back to the base.
+        Assert.True(game.RunUntil(() => GuiGuide.Instance != null && GuiGuide.Instance.talkLabel.text == "word 41102008" && GuiGuide.Instance.bg.gameObject.activeInHierarchy, 15f), "the battle's end was not told");
+        game.RunUntil(() => false, 0.2f);
+        GuiGuide.Instance.bg.onClick(GuiGuide.Instance.bg.gameObject);
+        StandInBaseLevel();
+    }
+
+    [Fact]
+    public void Elite_copy_fights_its_first_area_and_ends_on_the_servers_answers()
+    {
+        // The campaign map's copies, as a player who has been there has them (the start's record reads them).
+        bool loaded = false;
+        CopyData.Instance.UpdateDataFromServer(() => loaded = true);
+        Assert.True(game.RunUntil(() => loaded, 10f), "the copy list did not come");
+        SuperCopyData.Instance.Set2Battle();
+        StandInBattleLevel("Elite_1", FOWManager.EType.ElitCopy);
+        new GameObject("2").AddComponent<BoxCollider>().transform.parent = new GameObject("ElitBirthPoint").transform;
+        Shown<GUIBattleFormation>();
+        SuperCopyData.SingleSuperCopyData copy = SuperCopyData.Instance.selectSuperCopyData;
+        Assert.Equal(new[] { 1010101, 1010102 }, copy.listBattleAreaData.Select(a => a.dicElite.copyID));
+        Assert.Same(copy.listBattleAreaData[0], copy.CurrBattleAreaData);
+        bool? started = null;
+        BattleData.Instance.RequestEliteCopyBattleStartData(ok => started = ok);
+        Assert.True(game.RunUntil(() => started != null, 10f), "the start was not answered");
+        Assert.True(started.Value);
+        BattleStatus.Instance.BeforeBattleFinished(BattleData.EBattleResult.Success);
+        GUIBattleResult result = Shown<GUIBattleResult>();
+        Assert.True(result.rootWin.activeSelf);
+        GameObject back = result.transform.Find("BtnBack").gameObject;
+        UIEventListener.Get(back).onClick(back);
+        StandInBaseLevel();
+    }
+}
