@@ -133,6 +133,15 @@ public sealed class GameSession : IDisposable
         return EngineHost.Run(condition, seconds, 200);
     }
 
+    /// <summary>Opens a window as its callers do and runs frames until it is shown.</summary>
+    public T Open<T>(object data = null) where T : GUIWindow
+    {
+        T window = null;
+        GUIManager.Instance.ShowWindowAsync<T>(data, w => window = w);
+        Assert.True(RunUntil(() => window != null, 10f), typeof(T).Name + " did not open");
+        return window;
+    }
+
     /// <summary>Sends a request as the game's code does and runs frames until its answer is handled.</summary>
     public T Answer<T>(Action<NetManager.RevCallBackWithPacket> send) where T : class
     {

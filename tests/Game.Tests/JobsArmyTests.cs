@@ -46,14 +46,6 @@ public class JobsArmyTests : IClassFixture<JobsArmyFixture>
         game = fixture.Game;
     }
 
-    T Open<T>(object data) where T : GUIWindow
-    {
-        T window = null;
-        GUIManager.Instance.ShowWindowAsync<T>(data, w => window = w);
-        Assert.True(game.RunUntil(() => window != null, 10f), typeof(T).Name + " did not open");
-        return window;
-    }
-
     static void Click(Component window, string name)
     {
         GameObject go = window.GetComponentsInChildren<Transform>(true).Select(t => t.gameObject).First(g => g.name == name && UIEventListener.Get(g).onClick != null);
@@ -63,7 +55,7 @@ public class JobsArmyTests : IClassFixture<JobsArmyFixture>
     [Fact]
     public void Medal_granted_to_a_unit_closes_the_confirmation()
     {
-        GUIMedalGrant grant = Open<GUIMedalGrant>(LocalConfigManager.Instance.GetMedal(1));
+        GUIMedalGrant grant = game.Open<GUIMedalGrant>(LocalConfigManager.Instance.GetMedal(1));
         Assert.True(game.RunUntil(() => grant.grid.transform.childCount > 0, 10f), "no unit rows");
         Click(grant.grid.transform.GetChild(0), "BtnGrant");
         GUIMedalGrantConfirm confirm = null;
@@ -83,7 +75,7 @@ public class JobsArmyTests : IClassFixture<JobsArmyFixture>
         if (march.Find("Bing_Animation") == null)
             new GameObject("Bing_Animation").AddComponent<Animation>().transform.parent = march;
         game.Answer<rennotia.Player_Queue_Res>(cb => NetSender.Instance.PlayerQueue(cb));
-        GUIProduce produce = Open<GUIProduce>(BuildingData.Instance.GetSingleBuildingData(120231001).buildingModel);
+        GUIProduce produce = game.Open<GUIProduce>(BuildingData.Instance.GetSingleBuildingData(120231001).buildingModel);
         Assert.True(game.RunUntil(() => produce.removeGrid.transform.childCount == 1, 10f), "the queue was not shown");
         Assert.Equal("3", produce.removeGrid.GetComponentInChildren<ItemUnitProduce>().LabelNum.text);
         Click(produce, "FinishBtn");
@@ -97,7 +89,7 @@ public class JobsArmyTests : IClassFixture<JobsArmyFixture>
     [Fact]
     public void Unit_upgrade_from_the_unit_center_starts_the_upgrade_timer()
     {
-        GUIBattleUnitUpList list = Open<GUIBattleUnitUpList>(BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.UnitCenter));
+        GUIBattleUnitUpList list = game.Open<GUIBattleUnitUpList>(BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.UnitCenter));
         BRAVIREN.ItemBattleUnitUpgrade cell = null;
         Assert.True(game.RunUntil(() => (cell = list.uiGrid.GetComponentsInChildren<BRAVIREN.ItemBattleUnitUpgrade>().FirstOrDefault(c => c.mItemData.unitData.battleUnitId == 110210001)) != null, 10f), "the unit was not listed");
         UIEventListener.Get(cell.gameObject).onClick(cell.gameObject);

@@ -43,14 +43,6 @@ public class JobsStartTests : IClassFixture<JobsStartFixture>
         game = fixture.Game;
     }
 
-    T Open<T>(object data) where T : GUIWindow
-    {
-        T window = null;
-        GUIManager.Instance.ShowWindowAsync<T>(data, w => window = w);
-        Assert.True(game.RunUntil(() => window != null, 10f), typeof(T).Name + " did not open");
-        return window;
-    }
-
     static string Text(Component root, string path)
     {
         return root.transform.Find(path).GetComponent<UILabel>().text;
@@ -77,7 +69,7 @@ public class JobsStartTests : IClassFixture<JobsStartFixture>
     public void Army_supply_shows_the_cost_and_refills()
     {
         rennotia.Supplement_Info_Res info = game.Answer<rennotia.Supplement_Info_Res>(cb => NetSender.Instance.Battle_Unit_Supply_Info(cb));
-        GUIArmySupply supply = Open<GUIArmySupply>(info);
+        GUIArmySupply supply = game.Open<GUIArmySupply>(info);
         // 4 units at 10 gold and 10 oil each (DicBattleUnit 110210001 level 1).
         Assert.Equal("40", Text(supply, "gold/num"));
         Assert.Equal("40", Text(supply, "oil/num"));
@@ -89,7 +81,7 @@ public class JobsStartTests : IClassFixture<JobsStartFixture>
     [Fact]
     public void Parts_window_shows_the_fitted_part_from_the_server()
     {
-        GUIComponent parts = Open<GUIComponent>(null);
+        GUIComponent parts = game.Open<GUIComponent>(null);
         Assert.True(game.RunUntil(() => PartsData.Instance.GetItemAssemed(150300001) != null, 10f), "the parts list was not taken in");
         Assert.True(game.RunUntil(() => parts.RootItem.Find("Root/Item_1") != null, 5f), "the part was not shown");
         Assert.Equal("LV.3", Text(parts.RootItem, "Root/Item_1/Label_New"));
@@ -98,7 +90,7 @@ public class JobsStartTests : IClassFixture<JobsStartFixture>
     [Fact]
     public void Parts_ten_draw_shows_the_drawn_items()
     {
-        GUIDevelop develop = Open<GUIDevelop>(null);
+        GUIDevelop develop = game.Open<GUIDevelop>(null);
         Assert.True(game.RunUntil(() => PartsData.Instance.Parts_Pricing != null, 10f), "no pricing");
         GameObject ten = develop.devButtonPart.Draw_10;
         UIEventListener.Get(ten).onClick(ten);

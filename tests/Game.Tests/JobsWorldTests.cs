@@ -45,14 +45,6 @@ public class JobsWorldTests : IClassFixture<JobsWorldFixture>
         game = fixture.Game;
     }
 
-    T Open<T>(object data = null) where T : GUIWindow
-    {
-        T window = null;
-        GUIManager.Instance.ShowWindowAsync<T>(data, w => window = w);
-        Assert.True(game.RunUntil(() => window != null, 10f), typeof(T).Name + " did not open");
-        return window;
-    }
-
     static void Click(Component window, string name)
     {
         GameObject go = window.GetComponentsInChildren<UIEventListener>(true).Select(l => l.gameObject).First(g => g.name == name);
@@ -69,7 +61,7 @@ public class JobsWorldTests : IClassFixture<JobsWorldFixture>
     [Fact]
     public void Settings_notice_button_shows_the_announcement()
     {
-        GUISetting setting = Open<GUISetting>();
+        GUISetting setting = game.Open<GUISetting>();
         UIButton notice = setting.transform.FindChild("Anchor/Panel/RootUIITem/BtnrGonggao").GetComponent<UIButton>();
         EventDelegate.Execute(notice.onClick);
         GUINotice shown = null;
@@ -121,7 +113,7 @@ public class JobsWorldTests : IClassFixture<JobsWorldFixture>
     [Fact]
     public void World_chat_send_takes_the_used_count()
     {
-        GUIChat chat = Open<GUIChat>();
+        GUIChat chat = game.Open<GUIChat>();
         SocialData.Instance.WorldChatTimes = 0;
         chat.GetComponentInChildren<UIInput>().value = "hello";
         Click(chat, "BtnSend");
@@ -132,7 +124,7 @@ public class JobsWorldTests : IClassFixture<JobsWorldFixture>
     [Fact]
     public void Mail_list_shows_unread_mail_first()
     {
-        GUIMail mail = Open<GUIMail>();
+        GUIMail mail = game.Open<GUIMail>();
         UIGrid list = mail.GetComponentInChildren<UIGrid>();
         Assert.True(game.RunUntil(() => list.GetComponentsInChildren<UIMail.MailItem>().Length == 2, 10f), "the mail list was not shown");
         Assert.Equal(new[] { "word 80000052", "word 80000051" }, list.GetComponentsInChildren<UIMail.MailItem>().Select(m => m.labelSubject.text));
@@ -141,7 +133,7 @@ public class JobsWorldTests : IClassFixture<JobsWorldFixture>
     [Fact]
     public void Level_ranking_tab_shows_the_players()
     {
-        GUIRanking ranking = Open<GUIRanking>();
+        GUIRanking ranking = game.Open<GUIRanking>();
         UIEventListener tab = ranking.transform.FindChild("Left/Normal/" + (int)GUIRanking.EPanelType.RankLevel).GetComponentInChildren<UIEventListener>();
         tab.onClick(tab.gameObject);
         Assert.True(game.RunUntil(() => ranking.GetComponentsInChildren<UILabel>().Any(l => l.name == "LabelName" && l.text == "leader 1"), 10f), "the ranking rows were not shown");
@@ -150,7 +142,7 @@ public class JobsWorldTests : IClassFixture<JobsWorldFixture>
     [Fact]
     public void Challenge_semi_pvp_reward_button_opens_the_reward_rules()
     {
-        GUIChallenge challenge = Open<GUIChallenge>();
+        GUIChallenge challenge = game.Open<GUIChallenge>();
         challenge.GetComponentsInChildren<UIToggle>(true).First(t => t.name == "BattlePVPSemi").value = true;
         UIEventListener reward = challenge.transform.FindChild("BtnRankReward").GetComponent<UIEventListener>();
         reward.onClick(reward.gameObject);

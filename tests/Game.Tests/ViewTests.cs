@@ -58,43 +58,43 @@ namespace Game.Tests
         };
 
         /// <summary>Data that a caller passes, by window; windows not listed are opened with null, as callers do.</summary>
-        private static readonly Dictionary<string, Func<object>> DataOf = new Dictionary<string, Func<object>>
+        private static readonly Dictionary<string, Func<GameSession, object>> DataOf = new Dictionary<string, Func<GameSession, object>>
         {
-            { "GUIDialog", () => new GUIDialog.Info { type = GUIDialog.EType.OKAndCancel, title = "t", content = "c", haveCloseBtn = true } },
-            { "GUIActivity", () => 1 },
-            { "GUIShop", () => GUIShop.shopType.mainShop },
-            { "GUIRanking", () => GUIRanking.EPanelType.PVPRuntime },
-            { "GUICorpsRank", () => GUICorpsRank.ShowType.RankType },
-            { "GUICorpsBaseInfo", () => GUICorpsBaseInfo.BaseInfoType.CreateCorps },
-            { "GUIMineDialog", () => new Vector3(int.MaxValue, 0, 0) },
-            { "GUIParadeGround", () => (Action)(() => { }) },
-            { "GUIBattleFailedTips", () => (Action)(() => { }) },
-            { "GUIUnlockTactics", () => { bool done = false; CopyData.Instance.UpdateDataFromServer(() => done = true); EngineHost.Run(() => done, 5f, 0); return (Action)(() => { }); } },
-            { "GUIBattle", StartBattleData },
-            { "GUIBattleFormation", StartBattleData },
-            { "GUIPVP", () => { bool done = false; PVPData.Instance.UpdateSemiautomatic_InfoFromServer(() => done = true); EngineHost.Run(() => done, 5f, 0); StandInPVPMap(); return null; } },
-            { "GUIArmySupply", () => Answer<rennotia.Supplement_Info_Res>(cb => NetSender.Instance.Battle_Unit_Supply_Info(cb)) },
-            { "GUICorpsDonateTips", () => 0 },
-            { "GUIRewardConfirm", () => string.Empty },
-            { "GUIBattleUniteEliteTips", () => 150300001 },
-            { "GUIGetRewardAnimation", () => new List<GUIGetRewardAnimation.dataprefab>() },
-            { "GUIBattleTips", () => { object d = Make("GUIBattleTips+TipsData"); d.GetType().GetField("word").SetValue(d, "t"); return d; } },
-            { "GUINotice", () => Make("GUINotice+Data") },
-            { "GUIRightClickMenu", () => Make("GUIRightClickMenu+Menudata") },
-            { "GUIRankingRewardRule", () => Make("GUIRankingRewardRule+NeedSendData") },
-            { "GUIWriteMail", () => Make("GUIWriteMail+NeedMailData") },
-            { "GUIUseDiamond", () => Make("GUIUseDiamond+ResourceInfo") },
-            { "GUIClickItemShowTips", () => Make("GUIChallenge+BattleRewardData") },
-            { "GUIMyCorpsInfo", () => new rennotia.Faction { factionBase = new rennotia.Faction.Faction_Base { factionName = "c", factionIconId = 1 }, factionDegree = new rennotia.Faction.Faction_Degree { factionDegree = 1, factionMaxNumber = 10, nextLevelExp = 10 }, factionBulletin = new rennotia.Faction.Faction_Bulletin { factionBulletin = "b" } } },
-            { "GUIComponentChange", () => PartsData.Instance.GetItemListAssemed(1)[0] },
-            { "GUIComponentImprove", () => PartsData.Instance.GetItemListAssemed(1)[0] },
-            { "GUIMedalGrant", () => LocalConfigManager.Instance.GetMedal(1) },
-            { "GUIEquipDropRoute", () => GameDataManager.Instance.equipData.GetListItemEquip4Unit(110210001, 1)[0] },
-            { "GUIExchangeUnitPaper", () => { ArmyData.BattleUnitEncapsulationData unit = new ArmyData.BattleUnitEncapsulationData(LocalConfigManager.Instance.GetDicBattleUnitByID(110210002, 1)); return new GUIUnitPaperDropRoute.ItemDropData(unit.BattleUnitElite.item, unit); } },
-            { "GUIMineBattleReport", () => new List<ResourceMineData.BattleReportData>() },
-            { "GUICorpsTechDetails", () => new rennotia.Faction_Tech_List_Res.Faction_Tech { techId = 1, techLevel = 1 } },
-            { "GUITactics", () => BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.TacticsCenter) },
-            { "GUITechnology", () => BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.TechCenter) },
+            { "GUIDialog", s => new GUIDialog.Info { type = GUIDialog.EType.OKAndCancel, title = "t", content = "c", haveCloseBtn = true } },
+            { "GUIActivity", s => 1 },
+            { "GUIShop", s => GUIShop.shopType.mainShop },
+            { "GUIRanking", s => GUIRanking.EPanelType.PVPRuntime },
+            { "GUICorpsRank", s => GUICorpsRank.ShowType.RankType },
+            { "GUICorpsBaseInfo", s => GUICorpsBaseInfo.BaseInfoType.CreateCorps },
+            { "GUIMineDialog", s => new Vector3(int.MaxValue, 0, 0) },
+            { "GUIParadeGround", s => (Action)(() => { }) },
+            { "GUIBattleFailedTips", s => (Action)(() => { }) },
+            { "GUIUnlockTactics", s => { bool done = false; CopyData.Instance.UpdateDataFromServer(() => done = true); s.RunUntil(() => done, 5f); return (Action)(() => { }); } },
+            { "GUIBattle", s => StartBattleData() },
+            { "GUIBattleFormation", s => StartBattleData() },
+            { "GUIPVP", s => { bool done = false; PVPData.Instance.UpdateSemiautomatic_InfoFromServer(() => done = true); s.RunUntil(() => done, 5f); StandInPVPMap(); return null; } },
+            { "GUIArmySupply", s => s.Answer<rennotia.Supplement_Info_Res>(cb => NetSender.Instance.Battle_Unit_Supply_Info(cb)) },
+            { "GUICorpsDonateTips", s => 0 },
+            { "GUIRewardConfirm", s => string.Empty },
+            { "GUIBattleUniteEliteTips", s => 150300001 },
+            { "GUIGetRewardAnimation", s => new List<GUIGetRewardAnimation.dataprefab>() },
+            { "GUIBattleTips", s => { object d = Make("GUIBattleTips+TipsData"); d.GetType().GetField("word").SetValue(d, "t"); return d; } },
+            { "GUINotice", s => Make("GUINotice+Data") },
+            { "GUIRightClickMenu", s => Make("GUIRightClickMenu+Menudata") },
+            { "GUIRankingRewardRule", s => Make("GUIRankingRewardRule+NeedSendData") },
+            { "GUIWriteMail", s => Make("GUIWriteMail+NeedMailData") },
+            { "GUIUseDiamond", s => Make("GUIUseDiamond+ResourceInfo") },
+            { "GUIClickItemShowTips", s => Make("GUIChallenge+BattleRewardData") },
+            { "GUIMyCorpsInfo", s => new rennotia.Faction { factionBase = new rennotia.Faction.Faction_Base { factionName = "c", factionIconId = 1 }, factionDegree = new rennotia.Faction.Faction_Degree { factionDegree = 1, factionMaxNumber = 10, nextLevelExp = 10 }, factionBulletin = new rennotia.Faction.Faction_Bulletin { factionBulletin = "b" } } },
+            { "GUIComponentChange", s => PartsData.Instance.GetItemListAssemed(1)[0] },
+            { "GUIComponentImprove", s => PartsData.Instance.GetItemListAssemed(1)[0] },
+            { "GUIMedalGrant", s => LocalConfigManager.Instance.GetMedal(1) },
+            { "GUIEquipDropRoute", s => GameDataManager.Instance.equipData.GetListItemEquip4Unit(110210001, 1)[0] },
+            { "GUIExchangeUnitPaper", s => { ArmyData.BattleUnitEncapsulationData unit = new ArmyData.BattleUnitEncapsulationData(LocalConfigManager.Instance.GetDicBattleUnitByID(110210002, 1)); return new GUIUnitPaperDropRoute.ItemDropData(unit.BattleUnitElite.item, unit); } },
+            { "GUIMineBattleReport", s => new List<ResourceMineData.BattleReportData>() },
+            { "GUICorpsTechDetails", s => new rennotia.Faction_Tech_List_Res.Faction_Tech { techId = 1, techLevel = 1 } },
+            { "GUITactics", s => BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.TacticsCenter) },
+            { "GUITechnology", s => BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.TechCenter) },
         };
 
         /// <summary>The battle's data as a battle's start sets it (BattleStatus.BeforeBattleStart); the battle level is not written.</summary>
@@ -116,15 +116,6 @@ namespace Game.Tests
             point.guankaCollection = map.guankaCollections;
             point.hongqi = new GameObject("hongqi");
             map.guanka3D = point.gameObject;
-        }
-
-        /// <summary>A request sent as its caller sends it, and the server's answer.</summary>
-        private static T Answer<T>(Action<NetManager.RevCallBackWithPacket> send) where T : class
-        {
-            T answer = null;
-            send(p => answer = p.data as T);
-            EngineHost.Run(() => answer != null, 5f, 0);
-            return answer;
         }
 
         private static object Make(string typeName)
@@ -171,8 +162,8 @@ namespace Game.Tests
                 Action<GameSession> setUp;
                 if (SetUpOf.TryGetValue(window, out setUp))
                     setUp(session);
-                Func<object> make;
-                object data = DataOf.TryGetValue(window, out make) ? make() : null;
+                Func<GameSession, object> make;
+                object data = DataOf.TryGetValue(window, out make) ? make(session) : null;
                 typeof(ViewTests).GetMethod(nameof(Open), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
                     .MakeGenericMethod(type).Invoke(null, new object[] { data, (Action<GUIWindow>)(w => shown = w) });
                 EngineHost.Run(() => shown != null, 5f, 0);
