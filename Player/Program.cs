@@ -4,7 +4,8 @@
 // LSNetManager, GSNetManager, the loading overlay BundleResourceLoad, the window backdrop
 // WindowBGAnim, and GuideManager with GuideManager2, whose instances
 // GameStatusManager.SetGameState reads first; kept under Starter so that they live as long as it)
-// on the stand-in engine, then runs the frame loop until Application.Quit.
+// on the stand-in engine, hands the later levels' loads to Levels, then runs the frame loop until
+// Application.Quit.
 using UnityEngine;
 
 public static class Program
@@ -22,6 +23,9 @@ public static class Program
         // This host is a desktop, so the build's channel is the game's PC one, as a desktop build
         // sets it: the player types the account name on the login screen.
         GameDefines.outputPlatform = EOutputPlatform.Windows;
+        // Scenes are not written: the levels' objects that the code reads are built as each loads (once per host).
+        EngineHost.LevelLoaded -= Levels.Build;
+        EngineHost.LevelLoaded += Levels.Build;
         GameObject starter = new GameObject("Starter");
         starter.AddComponent<Starter>();
         GameObject ls = new GameObject("LSNetManager");

@@ -1,5 +1,5 @@
 // Stand-in for Unity's engine (part: Application — folders of this machine, platform, Quit, levels that
-// load empty; SystemInfo), written from the game's callers.
+// load empty but for what the host builds on EngineHost.LevelLoaded; SystemInfo), written from the game's callers.
 using System;
 using System.IO;
 
@@ -91,7 +91,7 @@ namespace UnityEngine
 
         public static string loadedLevelName { get { return s_LoadedLevelName; } }
 
-        /// <summary>Scenes are not written: at the end of the frame every object not kept by DontDestroyOnLoad is destroyed, and the level is empty.</summary>
+        /// <summary>Scenes are not written: at the end of the frame every object not kept by DontDestroyOnLoad is destroyed, and the level holds only what EngineHost.LevelLoaded builds.</summary>
         public static void LoadLevel(string name) { Request(name, false); }
         public static void LoadLevel(int index) { Request(index.ToString(), false); }
         public static AsyncOperation LoadLevelAsync(string levelName) { return Request(levelName, false); }
@@ -124,6 +124,7 @@ namespace UnityEngine
                 int index;
                 s_LoadedLevel = int.TryParse(name, out index) ? index : s_LoadedLevel + 1;
             }
+            EngineHost.RaiseLevelLoaded(name);
             op.Complete();
         }
 

@@ -34,6 +34,15 @@ namespace UnityEngine
             if (h != null) h(text, trace, type);
         }
 
+        /// <summary>A level loaded (its name; additive ones too), before its load operation completes: the host builds the level's objects.</summary>
+        public static event Action<string> LevelLoaded;
+
+        internal static void RaiseLevelLoaded(string name)
+        {
+            Action<string> h = LevelLoaded;
+            if (h != null) h(name);
+        }
+
         /// <summary>True once Application.Quit was called (Run then returns).</summary>
         public static bool QuitRequested { get { return s_QuitRequested; } }
 
@@ -63,7 +72,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Starts over: every object is destroyed (OnDestroy runs), coroutines, Invoke calls and the loaded
-        /// prefabs are dropped, the clock and frame count start again and the quit request is cleared.
+        /// prefabs are dropped, the clock and frame count start again and the quit request is cleared; the
+        /// host's LogMessage and LevelLoaded handlers stay.
         /// </summary>
         public static void Reset()
         {

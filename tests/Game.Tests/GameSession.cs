@@ -85,38 +85,6 @@ public sealed class GameSession : IDisposable
         try
         {
             Assert.True(session.RunUntil(() => GameStatusManager.Instance.currGameState == GameStatusManager.EGameState.Base), "the Base state was not reached");
-            // Scenes are not written: the base level's cameras that the windows use, the scene's
-            // (tagged MainCamera, at the end of its pan and zoom axes) and the UI's.
-            GameObject axis = new GameObject("HorizontalAxis");
-            GameObject zoom = new GameObject("VerticalAxis");
-            zoom.transform.parent = axis.transform;
-            GameObject sceneCamera = new GameObject("Main Camera");
-            sceneCamera.tag = "MainCamera";
-            sceneCamera.AddComponent<Camera>();
-            sceneCamera.transform.parent = zoom.transform;
-            axis.AddComponent<CameraAxisControl>();
-            new GameObject("UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
-            // The level's buildings (each of the camp's, named by id, a model with its tap area and
-            // its label's point), the plane whose shader unbuilt ones borrow, the pop-up tips'
-            // manager and the unit square.
-            GameObject build = new GameObject("Build");
-            foreach (rennotia.DicBuildingType b in LocalConfigManager.Instance.AllDicbuildingType.DataItems)
-            {
-                GameObject building = new GameObject(b.buildingID.ToString());
-                building.AddComponent<MeshRenderer>();
-                building.transform.parent = build.transform;
-                new GameObject("Cube").AddComponent<BoxCollider>().transform.parent = building.transform;
-                new GameObject("Build_UI").transform.parent = building.transform;
-            }
-            new GameObject("BuildNormal");
-            GameObject screen = new GameObject("Screen");
-            new GameObject("PlaneT").AddComponent<MeshRenderer>().transform.parent = screen.transform;
-            GameObject pop = new GameObject("PopUpTip");
-            pop.AddComponent<PopUpTipManager>().RootPop = pop.transform;
-            GameObject square = new GameObject("Square");
-            square.AddComponent<BaseUnitSquareControl>();
-            foreach (string n in new[] { "TankAnchor", "SoldierAnchor", "ground", "GC_Point", "Tank_Animation", "Bing_Animation" })
-                new GameObject(n).transform.parent = square.transform;
             // The frames that finish the base's entry (its window callbacks and requests).
             session.RunUntil(() => false, 1f);
             return session;

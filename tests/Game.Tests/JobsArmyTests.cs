@@ -77,11 +77,7 @@ public class JobsArmyTests : IClassFixture<JobsArmyFixture>
     [Fact]
     public void Produce_speed_up_marches_the_queued_units_out()
     {
-        // The level's march-out template: the square's Bing_Animation holds the animated Bing_Animation.
         BaseUnitSquareControl square = UnityEngine.Object.FindObjectOfType<BaseUnitSquareControl>();
-        Transform march = square.transform.Find("Bing_Animation");
-        if (march.Find("Bing_Animation") == null)
-            new GameObject("Bing_Animation").AddComponent<Animation>().transform.parent = march;
         game.Answer<rennotia.Player_Queue_Res>(cb => NetSender.Instance.PlayerQueue(cb));
         GUIProduce produce = Open<GUIProduce>(BuildingData.Instance.GetSingleBuildingData(120231001).buildingModel);
         Assert.True(game.RunUntil(() => produce.removeGrid.transform.childCount == 1, 10f), "the queue was not shown");

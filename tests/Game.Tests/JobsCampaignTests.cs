@@ -34,38 +34,16 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
         game = fixture.Game;
     }
 
-    /// <summary>The battle level's objects that the battle's set-up reads (the level is not written).</summary>
-    void StandInBattleLevel(string level, FOWManager.EType fog = FOWManager.EType.Battle)
+    /// <summary>Runs frames until the level has loaded (the host builds its objects).</summary>
+    void Loaded(string level)
     {
-        Assert.True(game.RunUntil(() => Application.loadedLevelName == level, 10f), "the level did not load");
-        new GameObject("AStar").AddComponent<AstarPath>();
-        new GameObject("FormationCell").AddComponent<FormationCellManager>();
-        FOWManager fow = new GameObject("FOW").AddComponent<FOWManager>();
-        fow.type = fog;
-        foreach (string side in new[] { "FOWSystemAttacker", "FOWSystemDefender" })
-            new GameObject(side).AddComponent<FOWSystem>().transform.parent = fow.transform;
-        new GameObject("RVO").AddComponent<Pathfinding.RVO.RVOSimulator>();
+        Assert.True(game.RunUntil(() => Application.loadedLevelName == level, 10f), "the level " + level + " did not load");
     }
 
-    /// <summary>The base level's objects that the base's entry and exit read, once the game is back in the base's level.</summary>
-    void StandInBaseLevel()
+    /// <summary>Runs frames until the game is back in the base's level and has entered the base.</summary>
+    void BackInBase()
     {
-        Assert.True(game.RunUntil(() => Application.loadedLevelName == "Germany", 10f), "the base's level did not load");
-        new GameObject("Build");
-        new GameObject("BuildNormal");
-        GameObject axis = new GameObject("HorizontalAxis");
-        GameObject camera = new GameObject("Main Camera");
-        camera.tag = "MainCamera";
-        camera.AddComponent<Camera>().transform.parent = new GameObject("VerticalAxis").transform;
-        camera.transform.parent.parent = axis.transform;
-        axis.AddComponent<CameraAxisControl>();
-        new GameObject("UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
-        GameObject pop = new GameObject("PopUpTip");
-        pop.AddComponent<PopUpTipManager>().RootPop = pop.transform;
-        GameObject square = new GameObject("Square");
-        square.AddComponent<BaseUnitSquareControl>();
-        foreach (string n in new[] { "TankAnchor", "SoldierAnchor", "ground", "GC_Point", "Tank_Animation", "Bing_Animation" })
-            new GameObject(n).transform.parent = square.transform;
+        Loaded("Germany");
         Assert.True(game.RunUntil(() => GameStatusManager.Instance.currGameState == GameStatusManager.EGameState.Base && !GameStatusManager.Instance.isPaused, 10f), "the base was not entered");
     }
 
@@ -82,7 +60,7 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
         // Entered right after the login, before any other battle has set a type.
         BattleData.Instance.battleType = BattleData.EBattleType.Invalid;
         GameDataManager.Instance.Set2FirstBattle();
-        StandInBattleLevel("Pvp_0");
+        Loaded("Pvp_0");
         GUIBattleTips tips = Shown<GUIBattleTips>();
         Assert.True(game.RunUntil(() => tips.GetComponentsInChildren<UILabel>().Any(l => l.text == "word 5"), 5f), "the prompt's word was not shown");
         Shown<GUIBattle>();
@@ -92,7 +70,7 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
         Assert.True(game.RunUntil(() => GuiGuide.Instance != null && GuiGuide.Instance.talkLabel.text == "word 41102008" && GuiGuide.Instance.bg.gameObject.activeInHierarchy, 15f), "the battle's end was not told");
         game.RunUntil(() => false, 0.2f);
         GuiGuide.Instance.bg.onClick(GuiGuide.Instance.bg.gameObject);
-        StandInBaseLevel();
+        BackInBase();
     }
 
     [Fact]
@@ -103,8 +81,7 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
         CopyData.Instance.UpdateDataFromServer(() => loaded = true);
         Assert.True(game.RunUntil(() => loaded, 10f), "the copy list did not come");
         SuperCopyData.Instance.Set2Battle();
-        StandInBattleLevel("Elite_1", FOWManager.EType.ElitCopy);
-        new GameObject("2").AddComponent<BoxCollider>().transform.parent = new GameObject("ElitBirthPoint").transform;
+        Loaded("Elite_1");
         Shown<GUIBattleFormation>();
         SuperCopyData.SingleSuperCopyData copy = SuperCopyData.Instance.selectSuperCopyData;
         Assert.Equal(new[] { 1010101, 1010102 }, copy.listBattleAreaData.Select(a => a.dicElite.copyID));
@@ -118,6 +95,6 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
         Assert.True(result.rootWin.activeSelf);
         GameObject back = result.transform.Find("BtnBack").gameObject;
         UIEventListener.Get(back).onClick(back);
-        StandInBaseLevel();
+        BackInBase();
     }
 }

@@ -44,7 +44,7 @@ public class JobsMineTests : IClassFixture<JobsMineFixture>
         game = fixture.Game;
     }
 
-    /// <summary>Presses the base's mine button and stands in the map level's objects once it loads (the level is not written).</summary>
+    /// <summary>Presses the base's mine button and runs frames until the map has loaded (the host builds its objects) and its mines are filled.</summary>
     void EnterMineMap()
     {
         if (GameStatusManager.Instance.currGameState == GameStatusManager.EGameState.Mine)
@@ -52,15 +52,6 @@ public class JobsMineTests : IClassFixture<JobsMineFixture>
         GameObject button = GUIManager.Instance.GetWindow<GUIMain>().GetComponentsInChildren<UIEventListener>(true).Select(l => l.gameObject).First(g => g.name == "HuoDongMine");
         UIEventListener.Get(button).onClick(button);
         Assert.True(game.RunUntil(() => Application.loadedLevelName == "ziyuanditu_dejun", 10f), "the mine map did not load");
-        new GameObject("UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
-        FOWManager fow = new GameObject("FOWManager").AddComponent<FOWManager>();
-        fow.type = FOWManager.EType.Mine;
-        foreach (string n in new[] { "FOWSystemAttacker", "FOWSystemDefender" })
-            new GameObject(n).AddComponent<FOWSystem>().transform.parent = fow.transform;
-        // The map's buildings, named by id (the main city, a mine and a zone), each with its label's point.
-        foreach (string n in new[] { "pvp_zhucheng", "101" })
-            new GameObject("Build_UI").transform.parent = new GameObject(n).AddComponent<MineBuildingControl>().transform;
-        new GameObject("Build_UI").transform.parent = new GameObject("201").AddComponent<ZoneBuildingControl>().transform;
         Assert.True(game.RunUntil(() => ResourceMineData.Instance.GetMineResourceBuilding(101) != null && ResourceMineData.Instance.GetMineResourceBuilding(101).mMineInfo != null, 10f), "the mine list did not fill the mines");
     }
 

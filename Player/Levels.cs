@@ -1,0 +1,103 @@
+// The host's stand-in for the levels' contents: scenes are not written, so when a level loads
+// (EngineHost.LevelLoaded) this builds, by the level's name, the objects that the game's code reads
+// from it, each a plain object holding the game's own component, and nothing for looks.
+using UnityEngine;
+
+public static class Levels
+{
+    /// <summary>Builds the named level's objects: a camp's base, the mine map, or a battle level.</summary>
+    public static void Build(string level)
+    {
+        switch (level)
+        {
+        case "Germany":
+        case "NorthAfrica":
+        case "SovietUnion":
+            Base();
+            break;
+        case "ziyuanditu_dejun":
+            MineMap();
+            break;
+        // The login, the first scene, the campaign map, the empty level and the parade grounds
+        // (loaded on top of a battle) hold nothing that the code reads.
+        case "denglu_01":
+        case "Starter":
+        case "GameStartMovie":
+        case "Copy_Maps":
+        case "Empty":
+            break;
+        default:
+            // Every other level is a battle's ("Pvp_0", "Pvp_1", the copies' and elite copies' maps …).
+            if (!level.StartsWith("Animation_Show"))
+                Battle(level.StartsWith("Elite_") ? FOWManager.EType.ElitCopy : FOWManager.EType.Battle);
+            break;
+        }
+    }
+
+    /// <summary>
+    /// The base's cameras that the windows use (the scene's, tagged MainCamera, at the end of its pan
+    /// and zoom axes, and the UI's); the buildings (every one of the camp's, named by id, a model with
+    /// its tap area and its label's point), the plane whose shader unbuilt ones borrow, the pop-up
+    /// tips' manager and the unit square with the marching units' templates.
+    /// </summary>
+    static void Base()
+    {
+        GameObject axis = new GameObject("HorizontalAxis");
+        GameObject zoom = new GameObject("VerticalAxis");
+        zoom.transform.parent = axis.transform;
+        GameObject sceneCamera = new GameObject("Main Camera");
+        sceneCamera.tag = "MainCamera";
+        sceneCamera.AddComponent<Camera>();
+        sceneCamera.transform.parent = zoom.transform;
+        axis.AddComponent<CameraAxisControl>();
+        new GameObject("UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
+        GameObject build = new GameObject("Build");
+        foreach (rennotia.DicBuildingType b in LocalConfigManager.Instance.AllDicbuildingType.DataItems)
+        {
+            GameObject building = new GameObject(b.buildingID.ToString());
+            building.AddComponent<MeshRenderer>();
+            building.transform.parent = build.transform;
+            new GameObject("Cube").AddComponent<BoxCollider>().transform.parent = building.transform;
+            new GameObject("Build_UI").transform.parent = building.transform;
+        }
+        new GameObject("BuildNormal");
+        GameObject screen = new GameObject("Screen");
+        new GameObject("PlaneT").AddComponent<MeshRenderer>().transform.parent = screen.transform;
+        GameObject pop = new GameObject("PopUpTip");
+        pop.AddComponent<PopUpTipManager>().RootPop = pop.transform;
+        GameObject square = new GameObject("Square");
+        square.AddComponent<BaseUnitSquareControl>();
+        foreach (string n in new[] { "TankAnchor", "SoldierAnchor", "ground", "GC_Point", "Tank_Animation", "Bing_Animation" })
+            new GameObject(n).transform.parent = square.transform;
+        // The march-out templates: Tank_Animation and Bing_Animation each hold their animated namesake.
+        foreach (string n in new[] { "Tank_Animation", "Bing_Animation" })
+            new GameObject(n).AddComponent<Animation>().transform.parent = square.transform.Find(n);
+    }
+
+    /// <summary>A battle level's path finder, formation cells, fog of war with the attacker's and defender's sides, and local avoidance; an elite copy's birth point.</summary>
+    static void Battle(FOWManager.EType fog)
+    {
+        new GameObject("AStar").AddComponent<AstarPath>();
+        new GameObject("FormationCell").AddComponent<FormationCellManager>();
+        FOWManager fow = new GameObject("FOW").AddComponent<FOWManager>();
+        fow.type = fog;
+        foreach (string side in new[] { "FOWSystemAttacker", "FOWSystemDefender" })
+            new GameObject(side).AddComponent<FOWSystem>().transform.parent = fow.transform;
+        new GameObject("RVO").AddComponent<Pathfinding.RVO.RVOSimulator>();
+        if (fog == FOWManager.EType.ElitCopy)
+            new GameObject("2").AddComponent<BoxCollider>().transform.parent = new GameObject("ElitBirthPoint").transform;
+    }
+
+    /// <summary>The mine map's UI camera, its fog of war, and its buildings, named by id (the main city, a mine and a zone), each with its label's point.</summary>
+    static void MineMap()
+    {
+        new GameObject("UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
+        FOWManager fow = new GameObject("FOWManager").AddComponent<FOWManager>();
+        fow.type = FOWManager.EType.Mine;
+        foreach (string n in new[] { "FOWSystemAttacker", "FOWSystemDefender" })
+            new GameObject(n).AddComponent<FOWSystem>().transform.parent = fow.transform;
+        foreach (string n in new[] { "pvp_zhucheng", "101" })
+            new GameObject("Build_UI").transform.parent = new GameObject(n).AddComponent<MineBuildingControl>().transform;
+        new GameObject("Build_UI").transform.parent = new GameObject("201").AddComponent<ZoneBuildingControl>().transform;
+    }
+}
