@@ -116,6 +116,8 @@ public class JobsShopTests : IClassFixture<JobsShopFixture>
         panel.Find("InputCode").GetComponent<UIInput>().value = "CODE1234";
         UIEventListener.Get(send).onClick(send);
         Assert.True(game.RunUntil(() => GUITips.Instance.GetComponentsInChildren<UILabel>().Any(l => l.text == "word 80000340"), 10f), "the code was not confirmed");
+        // Closed once the month sign-in list it asked for is in (its radar hidden), as a player closes it.
+        Assert.True(game.RunUntil(() => !GUIRadar.Instance.IsShow, 10f), "the month sign-in list was not answered");
         gui.Hide();
     }
 
