@@ -85,7 +85,13 @@ public static class Levels
             new GameObject(side).AddComponent<FOWSystem>().transform.parent = fow.transform;
         new GameObject("RVO").AddComponent<Pathfinding.RVO.RVOSimulator>();
         if (fog == FOWManager.EType.ElitCopy)
-            new GameObject("2").AddComponent<BoxCollider>().transform.parent = new GameObject("ElitBirthPoint").transform;
+        {
+            // The birth point's box covers the formation's two left columns of cells.
+            BoxCollider birth = new GameObject("2").AddComponent<BoxCollider>();
+            birth.transform.parent = new GameObject("ElitBirthPoint").transform;
+            birth.center = new Vector3(-75, 0, 0);
+            birth.size = new Vector3(30, 10, 75);
+        }
     }
 
     /// <summary>The mine map's UI camera, its fog of war, and its buildings, named by id (the main city, a mine and a zone), each with its label's point.</summary>

@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>One session for JobsBattleRunTests: the base entered with the answers of its job.</summary>
+public sealed class JobsBattleRunFixture : IDisposable
+{
+    public readonly GameSession Game = GameSession.EnterBase(JObject.Parse(@"{
+        'BATTLE_LIST_REQ': { 'currentBattle': 130101001, 'battleRes': [ { 'battleID': 130101001, 'requireRoleLevel': 1 } ] },
+        'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 130101101, 'isPassed': false, 'limitTime': 180 } ] },
+        'PLAYER_BATTLE_UNIT_REQ': { 'battleUnitList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 2, 'campID': 2, 'type': 1, 'subType': 1,
+            'modelAmount': 1, 'model': 'Prefab/Battle/Unit110210001', 'nameInCh': 110210001, 'nameInEn': 110210001, 'health': 100, 'attackDamage': 50,
+            'attackFrequency': 1, 'attackRange': 50, 'sightRange': 60, 'accurateRate': 1, 'speedOnRoad': 1, 'rotationSpeed': 90, 'cannonType': 1, 'effectID': 1 } ] }
+    }"));
+
+    public void Dispose()
+    {
+        Game.Dispose();
+    }
+}
+
+/// <summary>
+/// Job 28 (a battle: formation, fight, result) from the base: the elite copy's battle entered from
+/// the main window's path, its formation laid out and started by the formation window's buttons, the
+/// units fighting the area's enemy from the config rows on the frame loop, and the result that follows.
+/// </summary>
+[Collection("Game")]
+public class JobsBattleRunTests : IClassFixture<JobsBattleRunFixture>
+{
+    readonly GameSession game;
+
+    public JobsBattleRunTests(JobsBattleRunFixture fixture)
+    {
+        game = fixture.Game;
+    }
+
+    static void Click(GUIWindow window, string path)
+    {
+        GameObject button = window.transform.Find(path).gameObject;
+        UIEventListener.Get(button).onClick(button);
+    }
+
+    [Fact]
+    public void Auto_formation_and_start_fight_the_enemy_to_a_win_and_its_result()
+    {
+        // The campaign map's copies, as a player who has been there has them (the start's answer reads them).
+        bool loaded = false;
+        CopyData.Instance.UpdateDataFromServer(() => loaded = true);
+        Assert.True(game.RunUntil(() => loaded, 10f), "the copy list did not come");
+        SuperCopyData.Instance.Set2Battle();
+        GUIBattleFormation formation = null;
+        Assert.True(game.RunUntil(() => (formation = GUIManager.Instance.GetWindow<GUIBattleFormation>()) != null && formation.IsShow, 10f), "the formation did not open");
+        Click(formation, "Normal/Bottom/BtnAutoFormationBattle");
+        Assert.Equal(2, BattleData.Instance.listArmyControlAttacker.Count);
+        Click(formation, "Normal/Bottom/BtnStartBattle");
+        Assert.True(game.RunUntil(() => BattleData.Instance.isBattleFinish, 30f), "the battle did not end");
+        Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
+        Assert.Empty(BattleData.Instance.listArmyControlDefender);
+        Assert.Equal(110210002, (int)BattleData.Instance.listArmyControlDefenderDead.Single().armyData.unitData.battleUnitID);
+        // The end request's answer opens the result.
+        GUIBattleResult result = null;
+        Assert.True(game.RunUntil(() => (result = GUIManager.Instance.GetWindow<GUIBattleResult>()) != null && result.IsShow, 10f), "the result did not open");
+        Assert.True(result.rootWin.activeSelf);
+    }
+}
