@@ -22,8 +22,8 @@ public sealed class JobsBattleRunFixture : IDisposable
 }
 
 /// <summary>
-/// Job 28 (a battle: formation, fight, result) from the base: the elite copy's battle entered from
-/// the main window's path, its formation laid out and started by the formation window's buttons, the
+/// Job 28 (a battle: formation, fight, result) from the base: the elite copy's battle entered by
+/// the main window's button, its formation laid out and started by the formation window's buttons, the
 /// units fighting the area's enemy from the config rows on the frame loop, and the result that follows.
 /// </summary>
 [Collection("Game")]
@@ -49,7 +49,8 @@ public class JobsBattleRunTests : IClassFixture<JobsBattleRunFixture>
         bool loaded = false;
         CopyData.Instance.UpdateDataFromServer(() => loaded = true);
         Assert.True(game.RunUntil(() => loaded, 10f), "the copy list did not come");
-        SuperCopyData.Instance.Set2Battle();
+        GameObject elite = GUIManager.Instance.GetWindow<GUIMain>().GetComponentsInChildren<UIEventListener>(true).Select(l => l.gameObject).First(g => g.name == "BtnEliteCopy");
+        UIEventListener.Get(elite).onClick(elite);
         GUIBattleFormation formation = null;
         Assert.True(game.RunUntil(() => (formation = GUIManager.Instance.GetWindow<GUIBattleFormation>()) != null && formation.IsShow, 10f), "the formation did not open");
         Click(formation, "Normal/Bottom/BtnAutoFormationBattle");
