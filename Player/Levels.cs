@@ -18,8 +18,8 @@ public static class Levels
         case "ziyuanditu_dejun":
             MineMap();
             break;
-        // The login, the first scene, the campaign map, the empty level and the parade grounds
-        // (loaded on top of a battle) hold nothing that the code reads.
+        // The login, the first scene, the campaign map and the empty level hold nothing that the
+        // code reads.
         case "denglu_01":
         case "Starter":
         case "GameStartMovie":
@@ -27,8 +27,11 @@ public static class Levels
         case "Empty":
             break;
         default:
-            // Every other level is a battle's ("Pvp_0", "Pvp_1", the copies' and elite copies' maps …).
-            if (!level.StartsWith("Animation_Show"))
+            // A parade ground (loaded on top of a PVE battle) holds its manager; every other level
+            // is a battle's ("Pvp_0", "Pvp_1", the copies' and elite copies' maps …).
+            if (level.StartsWith("Animation_Show"))
+                new GameObject(level).AddComponent<ParadeGroundManager>();
+            else
                 Battle(level.StartsWith("Elite_") ? FOWManager.EType.ElitCopy : FOWManager.EType.Battle);
             break;
         }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The HUD of the copy (campaign) map. In Campaign mode it shows the campaign's star rewards,
-/// in Battle mode the selected copy's battle entry.
+/// in Battle mode the selected copy's battle entry, whose enter button starts its PVE battle.
 /// </summary>
 public class GUICopy : GUIWindow
 {
@@ -53,6 +53,14 @@ public class GUICopy : GUIWindow
         if (go.name == "BackBtn" && uiType == EType.Battle)
         {
             SetUIType(EType.Campaign);
+        }
+        else if (go.name == "BtnEnterBattle" && uiType == EType.Battle)
+        {
+            // The selected copy's battle (its level is the copy's map scene); the battle and
+            // formation types are set before entering the Battle state.
+            BattleData.Instance.battleType = BattleData.EBattleType.PVE;
+            BattleData.Instance.formationType = BattleData.EFormationType.BattleFormation;
+            GameStatusManager.Instance.SetGameState(GameStatusManager.EGameState.Battle, true);
         }
         else
         {

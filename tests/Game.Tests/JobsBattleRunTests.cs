@@ -9,7 +9,7 @@ public sealed class JobsBattleRunFixture : IDisposable
 {
     public readonly GameSession Game = GameSession.EnterBase(JObject.Parse(@"{
         'BATTLE_LIST_REQ': { 'currentBattle': 130101001, 'battleRes': [ { 'battleID': 130101001, 'requireRoleLevel': 1 } ] },
-        'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 130101101, 'isPassed': false, 'limitTime': 180 } ] },
+        'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 130101101, 'isPassed': false, 'limitTime': 180, 'mapScence': 'map 130101101' } ] },
         'PLAYER_BATTLE_UNIT_REQ': { 'battleUnitList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 2, 'campID': 2, 'type': 1, 'subType': 1,
             'modelAmount': 1, 'model': 'Prefab/Battle/Unit110210001', 'nameInCh': 110210001, 'nameInEn': 110210001, 'health': 100, 'attackDamage': 50,
             'attackFrequency': 1, 'attackRange': 50, 'sightRange': 60, 'accurateRate': 1, 'speedOnRoad': 1, 'rotationSpeed': 90, 'cannonType': 1, 'effectID': 1 } ] }
@@ -64,5 +64,35 @@ public class JobsBattleRunTests : IClassFixture<JobsBattleRunFixture>
         GUIBattleResult result = null;
         Assert.True(game.RunUntil(() => (result = GUIManager.Instance.GetWindow<GUIBattleResult>()) != null && result.IsShow, 10f), "the result did not open");
         Assert.True(result.rootWin.activeSelf);
+    }
+}
+
+/// <summary>Job 28's entry: the campaign map's copy window starts the selected copy's PVE battle (own session: the other test ends in a battle).</summary>
+[Collection("Game")]
+public class JobsCopyBattleTests : IClassFixture<JobsBattleRunFixture>
+{
+    readonly GameSession game;
+
+    public JobsCopyBattleTests(JobsBattleRunFixture fixture)
+    {
+        game = fixture.Game;
+    }
+
+    [Fact]
+    public void Copy_window_enter_button_starts_the_selected_copys_pve_battle()
+    {
+        bool loaded = false;
+        CopyData.Instance.UpdateDataFromServer(() => loaded = true);
+        Assert.True(game.RunUntil(() => loaded, 10f), "the copy list did not come");
+        // A tap on an unlocked copy of the map selects it and turns the copy window to its battle entry.
+        CopyData.Instance.SetSelectCopy(130101101);
+        GUICopy copy = game.Open<GUICopy>();
+        copy.SetUIType(GUICopy.EType.Battle);
+        GameObject enter = copy.transform.Find("rootBattle/BtnEnterBattle").gameObject;
+        UIEventListener.Get(enter).onClick(enter);
+        GUIBattleFormation formation = null;
+        Assert.True(game.RunUntil(() => (formation = GUIManager.Instance.GetWindow<GUIBattleFormation>()) != null && formation.IsShow, 10f), "the formation did not open");
+        Assert.Equal(BattleData.EBattleType.PVE, BattleData.Instance.battleType);
+        Assert.Equal(CopyData.Instance.selectCopyData.mapScence, Application.loadedLevelName);
     }
 }
