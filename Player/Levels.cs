@@ -82,10 +82,7 @@ public static class Levels
     {
         new GameObject("AStar").AddComponent<AstarPath>();
         new GameObject("FormationCell").AddComponent<FormationCellManager>();
-        FOWManager fow = new GameObject("FOW").AddComponent<FOWManager>();
-        fow.type = fog;
-        foreach (string side in new[] { "FOWSystemAttacker", "FOWSystemDefender" })
-            new GameObject(side).AddComponent<FOWSystem>().transform.parent = fow.transform;
+        Fog("FOW", fog);
         new GameObject("RVO").AddComponent<Pathfinding.RVO.RVOSimulator>();
         if (fog == FOWManager.EType.ElitCopy)
         {
@@ -101,12 +98,18 @@ public static class Levels
     static void MineMap()
     {
         new GameObject("UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
-        FOWManager fow = new GameObject("FOWManager").AddComponent<FOWManager>();
-        fow.type = FOWManager.EType.Mine;
-        foreach (string n in new[] { "FOWSystemAttacker", "FOWSystemDefender" })
-            new GameObject(n).AddComponent<FOWSystem>().transform.parent = fow.transform;
+        Fog("FOWManager", FOWManager.EType.Mine);
         foreach (string n in new[] { "pvp_zhucheng", "101" })
             new GameObject("Build_UI").transform.parent = new GameObject(n).AddComponent<MineBuildingControl>().transform;
         new GameObject("Build_UI").transform.parent = new GameObject("201").AddComponent<ZoneBuildingControl>().transform;
+    }
+
+    /// <summary>A level's fog of war of the given type, with the attacker's and the defender's sides.</summary>
+    static void Fog(string name, FOWManager.EType type)
+    {
+        FOWManager fow = new GameObject(name).AddComponent<FOWManager>();
+        fow.type = type;
+        foreach (string side in new[] { "FOWSystemAttacker", "FOWSystemDefender" })
+            new GameObject(side).AddComponent<FOWSystem>().transform.parent = fow.transform;
     }
 }

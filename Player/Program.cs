@@ -28,22 +28,23 @@ public static class Program
         EngineHost.LevelLoaded += Levels.Build;
         GameObject starter = new GameObject("Starter");
         starter.AddComponent<Starter>();
-        GameObject ls = new GameObject("LSNetManager");
-        ls.transform.parent = starter.transform;
-        ls.AddComponent<LSNetManager>();
-        GameObject gs = new GameObject("GSNetManager");
-        gs.transform.parent = starter.transform;
-        gs.AddComponent<GSNetManager>();
+        Child(starter, "LSNetManager").AddComponent<LSNetManager>();
+        Child(starter, "GSNetManager").AddComponent<GSNetManager>();
         // The scene's loading overlay (its view under the game's resources) and window backdrop.
         GameObject overlay = (GameObject)Object.Instantiate(Resources.Load("Scene/BundleResourceLoad"));
         overlay.transform.parent = starter.transform;
-        GameObject backdrop = new GameObject("WindowBGAnim");
-        backdrop.transform.parent = starter.transform;
-        backdrop.AddComponent<WindowBGAnim>();
-        GameObject guide = new GameObject("GuideManager");
-        guide.transform.parent = starter.transform;
+        Child(starter, "WindowBGAnim").AddComponent<WindowBGAnim>();
+        GameObject guide = Child(starter, "GuideManager");
         guide.AddComponent<GuideManager>();
         guide.AddComponent<GuideManager2>();
         return starter;
+    }
+
+    /// <summary>A new object under parent.</summary>
+    static GameObject Child(GameObject parent, string name)
+    {
+        GameObject child = new GameObject(name);
+        child.transform.parent = parent.transform;
+        return child;
     }
 }

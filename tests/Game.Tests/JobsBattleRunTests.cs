@@ -1,25 +1,7 @@
 using System;
 using System.Linq;
-using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
-
-/// <summary>One session for JobsBattleRunTests: the base entered with the answers of its job.</summary>
-public sealed class JobsBattleRunFixture : IDisposable
-{
-    public readonly GameSession Game = GameSession.EnterBase(JObject.Parse(@"{
-        'BATTLE_LIST_REQ': { 'currentBattle': 130101001, 'battleRes': [ { 'battleID': 130101001, 'requireRoleLevel': 1 } ] },
-        'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 130101101, 'isPassed': false, 'limitTime': 180, 'mapScence': 'map 130101101' } ] },
-        'PLAYER_BATTLE_UNIT_REQ': { 'battleUnitList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 2, 'campID': 2, 'type': 1, 'subType': 1,
-            'modelAmount': 1, 'model': 'Prefab/Battle/Unit110210001', 'nameInCh': 110210001, 'nameInEn': 110210001, 'health': 100, 'attackDamage': 50,
-            'attackFrequency': 1, 'attackRange': 50, 'sightRange': 60, 'accurateRate': 1, 'speedOnRoad': 1, 'rotationSpeed': 90, 'cannonType': 1, 'effectID': 1 } ] }
-    }"));
-
-    public void Dispose()
-    {
-        Game.Dispose();
-    }
-}
 
 /// <summary>
 /// Job 28 (a battle: formation, fight, result) from the base: the elite copy's battle entered by
@@ -27,11 +9,11 @@ public sealed class JobsBattleRunFixture : IDisposable
 /// units fighting the area's enemy from the config rows on the frame loop, and the result that follows.
 /// </summary>
 [Collection("Game")]
-public class JobsBattleRunTests : IClassFixture<JobsBattleRunFixture>
+public class JobsBattleRunTests : IClassFixture<JobsCampaignFixture>
 {
     readonly GameSession game;
 
-    public JobsBattleRunTests(JobsBattleRunFixture fixture)
+    public JobsBattleRunTests(JobsCampaignFixture fixture)
     {
         game = fixture.Game;
     }
@@ -69,11 +51,11 @@ public class JobsBattleRunTests : IClassFixture<JobsBattleRunFixture>
 
 /// <summary>Job 28's entry: the campaign map's copy window starts the selected copy's PVE battle (own session: the other test ends in a battle).</summary>
 [Collection("Game")]
-public class JobsCopyBattleTests : IClassFixture<JobsBattleRunFixture>
+public class JobsCopyBattleTests : IClassFixture<JobsCampaignFixture>
 {
     readonly GameSession game;
 
-    public JobsCopyBattleTests(JobsBattleRunFixture fixture)
+    public JobsCopyBattleTests(JobsCampaignFixture fixture)
     {
         game = fixture.Game;
     }

@@ -4,14 +4,15 @@ using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One session for JobsCampaignTests: the base entered with the answers of its jobs.</summary>
+/// <summary>One session for each battle test class (JobsCampaignTests, JobsBattleRunTests, JobsCopyBattleTests): the base entered with the answers of their jobs.</summary>
 public sealed class JobsCampaignFixture : IDisposable
 {
     public readonly GameSession Game = GameSession.EnterBase(JObject.Parse(@"{
         'BATTLE_LIST_REQ': { 'currentBattle': 130101001, 'battleRes': [ { 'battleID': 130101001, 'requireRoleLevel': 1 } ] },
-        'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 130101101, 'isPassed': false, 'limitTime': 180 } ] },
+        'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 130101101, 'isPassed': false, 'limitTime': 180, 'mapScence': 'map 130101101' } ] },
         'PLAYER_BATTLE_UNIT_REQ': { 'battleUnitList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 2, 'campID': 2, 'type': 1, 'subType': 1,
-            'modelAmount': 1, 'model': 'Prefab/Battle/Unit110210001', 'nameInCh': 110210001, 'nameInEn': 110210001, 'health': 100 } ] }
+            'modelAmount': 1, 'model': 'Prefab/Battle/Unit110210001', 'nameInCh': 110210001, 'nameInEn': 110210001, 'health': 100, 'attackDamage': 50,
+            'attackFrequency': 1, 'attackRange': 50, 'sightRange': 60, 'accurateRate': 1, 'speedOnRoad': 1, 'rotationSpeed': 90, 'cannonType': 1, 'effectID': 1 } ] }
     }"));
 
     public void Dispose()
