@@ -101,6 +101,14 @@ public sealed class GameSession : IDisposable
         return EngineHost.Run(condition, seconds, 200);
     }
 
+    /// <summary>Asks for the campaign's battles and copies as the copy map does and runs frames until they are in.</summary>
+    public bool LoadCopies()
+    {
+        bool done = false;
+        CopyData.Instance.UpdateDataFromServer(() => done = true);
+        return RunUntil(() => done, 10f);
+    }
+
     /// <summary>Opens a window as its callers do and runs frames until it is shown.</summary>
     public T Open<T>(object data = null) where T : GUIWindow
     {

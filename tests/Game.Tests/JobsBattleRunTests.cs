@@ -28,9 +28,7 @@ public class JobsBattleRunTests : IClassFixture<JobsCampaignFixture>
     public void Auto_formation_and_start_fight_the_enemy_to_a_win_and_its_result()
     {
         // The campaign map's copies, as a player who has been there has them (the start's answer reads them).
-        bool loaded = false;
-        CopyData.Instance.UpdateDataFromServer(() => loaded = true);
-        Assert.True(game.RunUntil(() => loaded, 10f), "the copy list did not come");
+        Assert.True(game.LoadCopies(), "the copy list did not come");
         GameObject elite = GUIManager.Instance.GetWindow<GUIMain>().GetComponentsInChildren<UIEventListener>(true).Select(l => l.gameObject).First(g => g.name == "BtnEliteCopy");
         UIEventListener.Get(elite).onClick(elite);
         GUIBattleFormation formation = null;
@@ -63,9 +61,7 @@ public class JobsCopyBattleTests : IClassFixture<JobsCampaignFixture>
     [Fact]
     public void Copy_window_enter_button_starts_the_selected_copys_pve_battle()
     {
-        bool loaded = false;
-        CopyData.Instance.UpdateDataFromServer(() => loaded = true);
-        Assert.True(game.RunUntil(() => loaded, 10f), "the copy list did not come");
+        Assert.True(game.LoadCopies(), "the copy list did not come");
         // A tap on an unlocked copy of the map selects it and turns the copy window to its battle entry.
         CopyData.Instance.SetSelectCopy(130101101);
         GUICopy copy = game.Open<GUICopy>();

@@ -78,9 +78,7 @@ public class JobsCampaignTests : IClassFixture<JobsCampaignFixture>
     public void Elite_copy_fights_its_first_area_and_ends_on_the_servers_answers()
     {
         // The campaign map's copies, as a player who has been there has them (the start's record reads them).
-        bool loaded = false;
-        CopyData.Instance.UpdateDataFromServer(() => loaded = true);
-        Assert.True(game.RunUntil(() => loaded, 10f), "the copy list did not come");
+        Assert.True(game.LoadCopies(), "the copy list did not come");
         SuperCopyData.Instance.Set2Battle();
         Loaded("Elite_1");
         Shown<GUIBattleFormation>();

@@ -51,13 +51,6 @@ public class JobsWorldTests : IClassFixture<JobsWorldFixture>
         UIEventListener.Get(go).onClick(go);
     }
 
-    bool LoadCopies()
-    {
-        bool done = false;
-        CopyData.Instance.UpdateDataFromServer(() => done = true);
-        return game.RunUntil(() => done, 10f);
-    }
-
     [Fact]
     public void Settings_notice_button_shows_the_announcement()
     {
@@ -72,7 +65,7 @@ public class JobsWorldTests : IClassFixture<JobsWorldFixture>
     [Fact]
     public void Copy_list_selects_the_next_copy_to_fight()
     {
-        Assert.True(LoadCopies(), "the copy list did not come");
+        Assert.True(game.LoadCopies(), "the copy list did not come");
         Assert.Equal(130101001, CopyData.Instance.selectBattleData.battleID);
         Assert.Equal(130101102, CopyData.Instance.MaxCanAttackCopyID);
     }
@@ -80,7 +73,7 @@ public class JobsWorldTests : IClassFixture<JobsWorldFixture>
     [Fact]
     public void Pve_battle_start_takes_the_copys_time_limit()
     {
-        Assert.True(LoadCopies(), "the copy list did not come");
+        Assert.True(game.LoadCopies(), "the copy list did not come");
         bool? started = null;
         BattleData.Instance.RequestPVEBattleStartData(ok => started = ok);
         Assert.True(game.RunUntil(() => started != null, 10f), "the battle start was not answered");

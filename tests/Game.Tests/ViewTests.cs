@@ -69,7 +69,7 @@ namespace Game.Tests
             { "GUIMineDialog", s => new Vector3(int.MaxValue, 0, 0) },
             { "GUIParadeGround", s => (Action)(() => { }) },
             { "GUIBattleFailedTips", s => (Action)(() => { }) },
-            { "GUIUnlockTactics", s => { bool done = false; CopyData.Instance.UpdateDataFromServer(() => done = true); s.RunUntil(() => done, 5f); return (Action)(() => { }); } },
+            { "GUIUnlockTactics", s => { s.LoadCopies(); return (Action)(() => { }); } },
             { "GUIBattle", s => StartBattleData() },
             { "GUIBattleFormation", s => StartBattleData() },
             { "GUIPVP", s => { bool done = false; PVPData.Instance.UpdateSemiautomatic_InfoFromServer(() => done = true); s.RunUntil(() => done, 5f); StandInPVPMap(); return null; } },
