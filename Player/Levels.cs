@@ -58,7 +58,7 @@ public static class Levels
     /// and zoom axes; the UI's lasts from the first scene); the buildings (every one of the camp's, named by id, a model with
     /// its tap area and its label's point), the plane whose shader unbuilt ones borrow, the pop-up
     /// tips' manager, the unit square with the marching units' templates, the opening cutscene's
-    /// control with the truck and the daily reward train it hides, the exchange ship, the shop and
+    /// control with the mines' supply trucks and the daily reward train it hides, the exchange ship, the shop and
     /// the airdrops' landing points.
     /// </summary>
     static void Base()
@@ -85,11 +85,19 @@ public static class Levels
         // The march-out templates: Tank_Animation and Bing_Animation each hold their animated namesake.
         foreach (string n in new[] { "Tank_Animation", "Bing_Animation" })
             new GameObject(n).AddComponent<Animation>().transform.parent = square.transform.Find(n);
-        // The opening cutscene's control, and the supply truck and the daily reward train that it
-        // hides (the train at its station, x = 0, with its run's clip); the exchange ship and the
-        // shop (Shop/Shop), each with its tap area; the airdrop cases' three landing points.
+        // The opening cutscene's control, and the supply trucks and the daily reward train that it
+        // hides (each truck with its icon's point and its arrival's clip of 2 s, which repeats; the train at
+        // its station, x = 0, with its run's clip); the exchange ship and the shop (Shop/Shop), each
+        // with its tap area; the airdrop cases' three landing points.
         new GameObject("StartAnimation").AddComponent<BaseStartAnimationControl>();
-        new GameObject("ZiYuanChe");
+        GameObject trucks = new GameObject("ZiYuanChe");
+        foreach (string n in new[] { "ZiYuanChe_A", "ZiYuanChe_B", "ZiYuanChe_C", "ZiYuanChe_D" })
+        {
+            GameObject truck = new GameObject(n);
+            truck.transform.parent = trucks.transform;
+            truck.AddComponent<Animation>().clip = new AnimationClip { name = "ZiYuanChe", length = 2f, wrapMode = WrapMode.Loop };
+            new GameObject("Build_UI").transform.parent = truck.transform;
+        }
         new GameObject("Train").AddComponent<Animation>().clip = new AnimationClip { name = "Train" };
         new GameObject("Cube").AddComponent<BoxCollider>().transform.parent = new GameObject("Ship").transform;
         new GameObject("Shop").AddComponent<BoxCollider>().transform.parent = new GameObject("Shop").transform;

@@ -128,8 +128,14 @@ namespace UnityEngine
         public float frameRate { get; set; } = 30f;
         public WrapMode wrapMode { get; set; }
 
-        /// <summary>Kept; nothing plays, so it never fires.</summary>
+        /// <summary>Sent when an Animation playing this clip passes its time.</summary>
         public void AddEvent(AnimationEvent evt) { m_Events.Add(evt); }
+
+        public AnimationEvent[] events
+        {
+            get { return m_Events.ToArray(); }
+            set { m_Events.Clear(); if (value != null) m_Events.AddRange(value); }
+        }
     }
 
     public sealed class AnimationEvent

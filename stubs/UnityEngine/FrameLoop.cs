@@ -1,6 +1,6 @@
 // Stand-in for Unity's engine (part: the frame loop — EngineHost, the lifecycle calls, coroutines and
-// their yield instructions, Invoke, Destroy at the end of the frame, Time on a real clock), written from
-// the game's callers.
+// their yield instructions, Invoke, animations' steps, Destroy at the end of the frame, Time on a real
+// clock), written from the game's callers.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,7 +13,7 @@ namespace UnityEngine
     /// The host's entry to the stand-in engine (used by the Player program and by tests).
     /// Each frame: FixedUpdate (by fixed steps of Time.fixedDeltaTime) and WaitForFixedUpdate coroutines;
     /// Start for components not yet started, then Update; coroutines waiting on null, WaitForSeconds,
-    /// another coroutine, WWW or AsyncOperation; due Invoke calls; LateUpdate; WaitForEndOfFrame coroutines;
+    /// another coroutine, WWW or AsyncOperation; due Invoke calls; playing animations step; LateUpdate; WaitForEndOfFrame coroutines;
     /// then the objects given to Destroy are destroyed and a level asked for with Application.LoadLevel loads.
     /// Only active objects with enabled components get Start/Update/LateUpdate. An exception in a callback or
     /// coroutine is logged with Debug.LogException and the frame goes on.
@@ -85,6 +85,7 @@ namespace UnityEngine
             Lifecycle.Clear();
             Coroutines.Clear();
             Invokes.Clear();
+            Animations.Clear();
             Resources.ClearCache();
             Application.ResetState();
             Time.ResetClock();
@@ -379,6 +380,7 @@ namespace UnityEngine
 
             Coroutines.Resume(Coroutines.Phase.Update);
             Invokes.RunDue();
+            Animations.Tick();
 
             foreach (MonoBehaviour mb in all)
             {

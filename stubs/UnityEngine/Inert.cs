@@ -1,5 +1,5 @@
 // Stand-in for Unity's engine (part: what does nothing on this machine — Screen, Input, Physics, Camera,
-// Animation, audio, particles, renderers, colliders, Rigidbody, Handheld, Caching, Android calls, GUI,
+// Animator, audio, particles, renderers, colliders, Rigidbody, Handheld, Caching, Android calls, GUI,
 // Gizmos, RenderSettings …), written from the game's callers.
 using System;
 using System.Collections;
@@ -112,75 +112,6 @@ namespace UnityEngine
             if (orthographic) return new Ray(near, transform.forward);
             return new Ray(transform.position, near - transform.position);
         }
-    }
-
-    public enum WrapMode
-    {
-        Default = 0,
-        Once = 1,
-        Loop = 2,
-        PingPong = 4,
-        ClampForever = 8
-    }
-
-    public enum AnimationCullingType
-    {
-        AlwaysAnimate = 0,
-        BasedOnRenderers = 1
-    }
-
-    /// <summary>A reference compared by identity (AnimationState).</summary>
-    public class TrackedReference
-    {
-        public static bool operator ==(TrackedReference x, TrackedReference y) { return ReferenceEquals(x, y); }
-        public static bool operator !=(TrackedReference x, TrackedReference y) { return !ReferenceEquals(x, y); }
-        public override bool Equals(object o) { return ReferenceEquals(this, o); }
-        public override int GetHashCode() { return base.GetHashCode(); }
-    }
-
-    public sealed class AnimationState : TrackedReference
-    {
-        internal AnimationState(string name, AnimationClip clip) { this.name = name; this.clip = clip; }
-
-        public string name { get; set; }
-        public AnimationClip clip { get; private set; }
-        public float speed { get; set; } = 1f;
-        public float time { get; set; }
-        public float length { get { return clip != null ? clip.length : 0f; } }
-        public WrapMode wrapMode { get; set; }
-    }
-
-    /// <summary>Plays nothing (isPlaying is false); clips asked for by name are blank placeholders.</summary>
-    public class Animation : Behaviour, IEnumerable
-    {
-        private readonly List<AnimationState> m_States = new List<AnimationState>();
-
-        public AnimationClip clip { get; set; }
-        public WrapMode wrapMode { get; set; }
-        public AnimationCullingType cullingType { get; set; }
-        public bool playAutomatically { get; set; } = true;
-        public bool isPlaying { get { return false; } }
-
-        private AnimationState State(string name)
-        {
-            foreach (AnimationState s in m_States)
-            {
-                if (s.name == name) return s;
-            }
-            AnimationState state = new AnimationState(name, new AnimationClip { name = name });
-            m_States.Add(state);
-            return state;
-        }
-
-        public AnimationState this[string name] { get { return State(name); } }
-        public AnimationClip GetClip(string name) { return State(name).clip; }
-        public bool Play() { return false; }
-        public bool Play(string animation) { return false; }
-        public void CrossFade(string animation) { }
-        public void Stop() { }
-        public void Stop(string name) { }
-        public bool IsPlaying(string name) { return false; }
-        public IEnumerator GetEnumerator() { return m_States.ToArray().GetEnumerator(); }
     }
 
     public class Animator : Behaviour

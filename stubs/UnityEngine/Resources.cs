@@ -182,7 +182,9 @@ namespace UnityEngine
     /// Links into the same prefab: "@path" ("@" alone is the root; path is a/b/c of child names from the root),
     /// giving the object, its transform, or its component of the field's type; "@path:TypeName" names the
     /// component. A string that starts with '@' is written "@@…". An asset field (an animation clip, a texture …)
-    /// takes the asset's resources path, loaded as Resources.Load does (a blank placeholder where no file is there).
+    /// takes the asset's resources path, loaded as Resources.Load does (a blank placeholder where no file is there);
+    /// an animation clip may instead be described in place: { "name": …, "length": …, "wrapMode": …, "events":
+    /// [ { "time": …, "functionName": … } ] } (an Animation's other clips: its field "m_Animations", a list of them).
     /// Instantiate of a prefab's root (or of one of its root's components) builds a fresh tree from the description.
     /// </summary>
     internal static class PrefabLoader
@@ -390,7 +392,7 @@ namespace UnityEngine
                 return l;
             }
             Dictionary<string, object> obj = json as Dictionary<string, object>;
-            if (obj != null && !typeof(Object).IsAssignableFrom(type))
+            if (obj != null && (!typeof(Object).IsAssignableFrom(type) || type == typeof(AnimationClip)))
             {
                 object instance = Activator.CreateInstance(type, true);
                 foreach (KeyValuePair<string, object> f in obj) SetMember(instance, f.Key, f.Value, root, source);

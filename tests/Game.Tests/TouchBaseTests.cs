@@ -7,8 +7,8 @@ using Xunit;
 /// <summary>One session in the base for the building and resource jobs' touch tests, with the answers they read.</summary>
 public sealed class TouchBaseFixture : GameFixture
 {
-    // A player with three 5-minute time items in the depot, the unit center besides start.json's buildings, short of gold for the headquarters' next level, with four build queues and the diamond rates.
-    const string role = @"{ 'playerRole': { 'roleCdConsumeDiamond': 60, 'roleResourceCostDiamond': 10, 'playerRoleBase': { 'buildQueueNum': 4 }, 'playerRoleWealth': { 'roleGold': 150 }, 'roleBuildingList': [
+    // A player with three 5-minute time items in the depot, the unit center besides start.json's buildings, short of gold for the headquarters' next level, its oil store full, with four build queues and the diamond rates.
+    const string role = @"{ 'playerRole': { 'roleCdConsumeDiamond': 60, 'roleResourceCostDiamond': 10, 'playerRoleBase': { 'buildQueueNum': 4 }, 'playerRoleWealth': { 'roleGold': 150, 'roleOil': 20000 }, 'roleBuildingList': [
             { 'buildingID': 120211001, 'buildingLevel': 2 }, { 'buildingID': 120224001, 'buildingLevel': 1, 'harvestResource': 50 }, { 'buildingID': 120231001, 'buildingLevel': 1 },
             { 'buildingID': 120235001, 'buildingLevel': 1 }, { 'buildingID': 120233001, 'buildingLevel': 1 }, { 'buildingID': 120234001, 'buildingLevel': 1 } ] } }";
 
@@ -18,6 +18,8 @@ public sealed class TouchBaseFixture : GameFixture
             'SEND_PLAYER_ROLE': " + role + @",
             'BUILDING_CONSTRUCT_REQ': { 'buildingLevel': 2, 'startTime': 1000, 'endTime': 601000 },
             'HARVEST_RESOURCE_REQ': { 'resNum': 40, 'resType': 2, 'storage': 3 },
+            'Mine_Harvest_Query': { 'harvestRes': [ { 'produceResType': 1, 'produceNum': 120, 'isMineCarDrive': true }, { 'produceResType': 3, 'produceNum': 80, 'isMineCarDrive': true } ] },
+            'Mine_Harvest_Resource': { 'harvestRes': { 'produceResType': 1, 'produceNum': 120 } },
             'Item_Player_Own': { 'item': [ { 'itemId': 320170001, 'num': 3 } ] }
         }")))
     {
@@ -26,8 +28,8 @@ public sealed class TouchBaseFixture : GameFixture
 }
 
 /// <summary>
-/// The building jobs (maps/own-missing.md §4, job 9) and the harvest and the diamond purchase of
-/// resources (10), from the base by touches.
+/// The building jobs (maps/own-missing.md §4, job 9), the harvest and the diamond purchase of
+/// resources (10) and the mines' harvest that their trucks bring to the base (36), from the base by touches.
 /// </summary>
 [Collection("Game")]
 public class TouchBaseTests : IClassFixture<TouchBaseFixture>
@@ -157,6 +159,43 @@ public class TouchBaseTests : IClassFixture<TouchBaseFixture>
         Assert.True(game.RunUntil(() => stone.buildingData.produceData.harvestResource == 3, 10f), "the harvest was not answered");
         Assert.Null(stone.mUIHandler.HavstResouceUI);
         Assert.True(game.TipShown("40"), "the harvested amount was not shown");
+    }
+
+    /// <summary>Runs frames until a mine truck's harvest icon shows the resource's sprite; the icon's sprite.</summary>
+    UISprite TruckIcon(string sprite)
+    {
+        UISprite icon = null;
+        Assert.True(game.RunUntil(() => (icon = GUIManager.Instance.GetWindow<GUIMain>().RootUIWorld.GetComponentsInChildren<UISprite>().FirstOrDefault(s => s.spriteName == sprite)) != null, 10f), "the truck's harvest icon was not shown");
+        return icon;
+    }
+
+    [Fact]
+    public void Mine_truck_s_icon_touched_harvests_its_load()
+    {
+        // The server's first driving truck, with a load of gold, is the base's first; its arrival's
+        // clip shows the gold icon at its event, and the harvested truck leaves by its leaving
+        // clip's.
+        GameObject truck = game.Find("ZiYuanChe/ZiYuanChe_A");
+        Assert.NotNull(truck.GetComponent<MineHarvestResourceContoller>());
+        UISprite gold = TruckIcon("资源金币");
+        game.Touch(gold.transform.parent.gameObject);
+        Assert.True(game.TipShown("120"), "the harvested amount was not shown");
+        Assert.True(game.RunUntil(() => truck == null, 10f), "the truck did not leave");
+        Assert.True(gold == null, "the harvest icon stayed");
+    }
+
+    [Fact]
+    public void Mine_truck_s_load_that_the_store_cannot_hold_is_refused()
+    {
+        // The second truck's oil would overflow the full oil store: its icon is framed red, and a
+        // touch only tells so; the truck stays.
+        GameObject truck = game.Find("ZiYuanChe/ZiYuanChe_B");
+        GameObject icon = TruckIcon("资源石油").transform.parent.gameObject;
+        Assert.Equal("资源收集底框_红", icon.GetComponent<UISprite>().spriteName);
+        game.Touch(icon);
+        Assert.True(game.TipShown(80000114), "the full store was not told");
+        game.RunUntil(() => false, 0.5f);
+        Assert.True(truck != null && truck.GetComponent<MineHarvestResourceContoller>() != null, "the truck left");
     }
 
     [Fact]

@@ -201,9 +201,7 @@ public class TouchShopTests : IClassFixture<TouchShopFixture>
     {
         GameObject box = null;
         Assert.True(game.RunUntil(() => (box = GameObject.Find("BaoXiang/JiangLidanyaoxiang")) != null, 10f), "no plane brought a case");
-        // The plane's animation drops the case at its event, which the stand-in's animation does not fire.
-        box.GetComponentInParent<AnimationTrigger>().SendMessage("PutInStaff");
-        // Landed, the case hides its falling model (the camp's).
+        // The plane's animation drops the case at its event; landed, the case hides its falling model (the camp's).
         Transform drop = box.transform.parent;
         Assert.True(game.RunUntil(() => drop.Cast<Transform>().All(t => t == box.transform || !t.gameObject.activeSelf), 10f), "the case did not land");
         TapCase(box);
