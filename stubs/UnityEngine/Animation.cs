@@ -54,15 +54,13 @@ namespace UnityEngine
     /// clip's events whose time it passes are sent (SendMessage to this object, with the parameter the
     /// receiver takes). At its length a Once clip stops and rewinds, a Loop (or PingPong) clip starts over, a
     /// ClampForever clip stays playing. The default clip plays by itself the first time the object runs, unless
-    /// the code played or stopped it first. Clips asked for by name that the animation does not hold are blank
-    /// placeholders (length 0: played, their events at or before 0 are sent and they stop).
+    /// the code played or stopped it first. Other clips, asked for by name, are blank placeholders (length 0:
+    /// played, their events at or before 0 are sent and they stop).
     /// </summary>
     public class Animation : Behaviour, IEnumerable
     {
         private List<AnimationState> m_States;
         [SerializeField] private WrapMode m_WrapMode;
-        /// <summary>The clips it holds besides the default one (a prefab description's list).</summary>
-        [SerializeField] internal AnimationClip[] m_Animations;
         internal bool m_Touched;
 
         public Animation() { Animations.Created(this); }
@@ -89,13 +87,6 @@ namespace UnityEngine
             if (m_States != null) return m_States;
             m_States = new List<AnimationState>();
             if (clip != null) m_States.Add(new AnimationState(clip.name, clip));
-            if (m_Animations != null)
-            {
-                foreach (AnimationClip c in m_Animations)
-                {
-                    if (c != null && !m_States.Exists(s => s.name == c.name)) m_States.Add(new AnimationState(c.name, c));
-                }
-            }
             return m_States;
         }
 
@@ -103,9 +94,7 @@ namespace UnityEngine
         {
             AnimationState state = States().Find(s => s.name == name);
             if (state != null) return state;
-            AnimationClip held = clip != null && clip.name == name ? clip : null;
-            if (held == null && m_Animations != null) held = Array.Find(m_Animations, c => c != null && c.name == name);
-            state = new AnimationState(name, held ?? new AnimationClip { name = name });
+            state = new AnimationState(name, clip != null && clip.name == name ? clip : new AnimationClip { name = name });
             m_States.Add(state);
             return state;
         }

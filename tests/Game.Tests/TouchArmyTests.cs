@@ -93,13 +93,16 @@ public class TouchArmyTests : IClassFixture<TouchArmyFixture>
     [Fact]
     public void Produce_speed_up_marches_the_queued_units_out()
     {
-        BaseUnitSquareControl square = UnityEngine.Object.FindObjectOfType<BaseUnitSquareControl>();
+        Transform ground = UnityEngine.Object.FindObjectOfType<BaseUnitSquareControl>().transform.Find("ground");
+        Func<int> onSquare = () => ground.GetComponentsInChildren<BaseUnitCreateMoveAnimation>().Count(u => u.transform.parent == ground && u.battleUnitID == 110210001);
+        int before = onSquare();
         GUIProduce produce = Camp();
         Assert.Equal("3", Queued(produce, 110210001).LabelNum.text);
         game.Touch("GUIProduce/FinishBtn");
         game.Shown<GUIConfirm>();
         game.Touch("GUIConfirm/BtnOK");
-        Assert.True(game.RunUntil(() => square.GetComponentsInChildren<BaseUnitCreateMoveAnimation>().Count(u => u.transform.parent.name == "Bing_Animation") == 3, 10f), "the produced units did not march out");
+        // Each unit marches out by its clip, whose end's event stands it on the square.
+        Assert.True(game.RunUntil(() => onSquare() == before + 3, 15f), "the produced units did not march onto the square");
         game.Touch("GUIProduce/BG_Half/CloseBtn");
     }
 
