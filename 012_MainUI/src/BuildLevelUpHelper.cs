@@ -18,6 +18,9 @@ public class BuildLevelUpHelper : MonoBehaviour {
 
     void Start()
     {
+        // Watches the headquarters' level from the base's start; OnDestroy lets go of it.
+        Observer = ObserverManager.Instance;
+        Observer.Register(ObserverManager.EType.BuildingStateChange, UpdateLevelUp);
         Hide();
         DisplayHelperButton(false);
     }
@@ -38,8 +41,14 @@ public class BuildLevelUpHelper : MonoBehaviour {
         gameObject.SetActive(false);
     }
 
+    // The first waiting tip opens the level-up panel, whose OK button takes the next ones from here.
     void OnClick()
     {
+        rennotia.DicLevelUpTip tip = GetPopDicLevelUpTip();
+        if (tip != null)
+        {
+            GUIManager.Instance.ShowWindowAsync<GUIBuildingLevelUp>(null, gui => { gui.mHelper = this; gui.UpdateUI(tip); });
+        }
     }
 
 

@@ -39,6 +39,7 @@ public class TouchBaseTests : IClassFixture<TouchBaseFixture>
     public TouchBaseTests(TouchBaseFixture fixture)
     {
         game = fixture.Game;
+        game.ResetAnswers();
     }
 
     static BuildingControl Building(int id)
@@ -199,9 +200,12 @@ public class TouchBaseTests : IClassFixture<TouchBaseFixture>
     }
 
     [Fact]
-    public void Missing_gold_bought_with_diamonds_lets_the_upgrade_go_out()
+    public void Missing_gold_bought_with_diamonds_lets_the_upgrade_go_out_to_the_new_level_s_notice()
     {
+        // The level-up helper waits hidden until the headquarters rises past the level it was entered at.
         BuildingControl hq = Building(120211001);
+        Assert.False(game.Shown("RootTopLeft/BuildLevelUpHelper"));
+        game.ChangeAnswer("BUILDING_CONSTRUCT_REQ", JObject.Parse("{ 'buildingLevel': 3, 'endTime': 3000 }"));
         Command(hq, "Upgrade");
         game.Shown<GUIBuildingInfo>();
         game.Touch("guiButtons/DoBtn");
@@ -211,5 +215,17 @@ public class TouchBaseTests : IClassFixture<TouchBaseFixture>
         game.Touch("GUIUseDiamond/FinishBtn");
         Assert.True(game.RunUntil(() => hq.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingConstructing, 10f), "the upgrade was not sent");
         Assert.False(buy.IsShow);
+        // Its 2 s over, the new level's helper shows; touched, it shows the level's tip and the buildings
+        // it unlocks, and OK, with no other tip waiting, closes it and hides the helper.
+        Assert.True(game.RunUntil(() => game.Shown("RootTopLeft/BuildLevelUpHelper"), 10f), "the level-up helper was not shown");
+        Assert.Equal(3, hq.buildingData.buildingLevel);
+        game.Touch("RootTopLeft/BuildLevelUpHelper");
+        GUIBuildingLevelUp notice = game.Shown<GUIBuildingLevelUp>();
+        Assert.Equal(LocalConfigManager.Instance.GetScriptWordByID(80000113, "") + "3", notice.label_Title.text);
+        Assert.Equal("level-up title1 3", notice.label_Title_1.text);
+        Assert.True(game.RunUntil(() => GameSession.Texts(notice.RootGrid, "Label").SequenceEqual(new[] { "word 120234001" }), 5f), "the unlocked building was not shown");
+        game.Touch("ButtonHelperOK");
+        Assert.False(notice.IsShow);
+        Assert.False(game.Shown("RootTopLeft/BuildLevelUpHelper"));
     }
 }
