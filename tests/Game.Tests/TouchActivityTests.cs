@@ -164,6 +164,10 @@ public class TouchActivityTests : IClassFixture<TouchActivityFixture>
         ActiveActivty panel = null;
         Assert.True(game.RunUntil(() => (panel = activity.GetComponentInChildren<ActiveActivty>()) != null && panel.toptips.text != string.Empty, 10f), "the liveness tasks were not shown");
         Assert.Equal("[00ff00]3/3[-]", panel.taskdetails.FindChild("0/process").GetComponent<UILabel>().text);
+        // Each task names its target (DicActivityActiveTask); the points of the finished task of the two's.
+        Assert.Equal("word 80000296 3", panel.taskdetails.FindChild("0").GetComponent<UILabel>().text);
+        Assert.Equal("word 80000297 10", panel.taskdetails.FindChild("1").GetComponent<UILabel>().text);
+        Assert.Equal("word 80000965 50 100", panel.toptips.text);
         game.Touch(panel.boxContainer.FindChild("No1/C/icon").gameObject);
         GUIActiveResult box = game.Shown<GUIActiveResult>();
         game.Touch(box.btnOk.gameObject);
@@ -203,8 +207,8 @@ public class TouchActivityTests : IClassFixture<TouchActivityFixture>
     {
         GUIActivity activity = game.OpenTab("btnActivity_strength");
         StrengthActivity panel = activity.ActivityContainer.strengthPanel.GetComponent<StrengthActivity>();
-        // The officer tells the period's stamina has come.
-        Assert.True(game.RunUntil(() => panel.talkLabel.text == "word 80000373" || panel.talkLabel.text == "word 80000379", 10f), "the stamina was not offered");
+        // The officer tells the period's stamina has come, naming its period (the first of the day).
+        Assert.True(game.RunUntil(() => panel.talkLabel.text == "word 80000373 word 80000370" || panel.talkLabel.text == "word 80000379 word 80000370", 10f), "the stamina was not offered");
         game.RunUntil(() => false, 0.2f);
         game.Touch(panel.rewardBtn.gameObject);
         Assert.True(game.TipShown("word 80001220"), "the stamina was not claimed");
@@ -230,7 +234,7 @@ public class TouchActivityTests : IClassFixture<TouchActivityFixture>
         RewardShown(2);
         // Day 3 is not open yet.
         game.Touch("selectday3");
-        Assert.True(game.TipShown("word 80000702"), "the closed day was not refused");
+        Assert.True(game.TipShown("word 80000702 3"), "the closed day was not refused");
         game.Touch("selectday2");
         Assert.True(game.RunUntil(() => GameSession.Texts(carnival.grid, "titleDesc").SequenceEqual(new[] { "word 190002001" }), 10f), "day 2 was not listed");
     }
@@ -241,6 +245,8 @@ public class TouchActivityTests : IClassFixture<TouchActivityFixture>
         game.Touch("BtnCarnival");
         GUICarnival carnival = game.Shown<GUICarnival>();
         Assert.True(game.RunUntil(() => GameSession.Texts(carnival.grid, "titleDesc").Length > 0, 10f), "the carnival was not listed");
+        // Under 3 days left (Carnival_Info): the claim waits for all but the last, 1 whole day and the hours left.
+        Assert.True(game.RunUntil(() => carnival.lefttimeText.text.StartsWith("word 80000699 1 "), 5f), "the wait was not told");
         game.Touch("FinalReward");
         Assert.True(carnival.finalRewardPanel.gameObject.activeInHierarchy);
         Assert.Equal("2%", carnival.reachProcess.text);

@@ -87,7 +87,8 @@ public class TouchBaseTests : IClassFixture<TouchBaseFixture>
         Assert.Equal(unbuilt, car.buildingData.buildingWorkType);
         game.Touch(car.transform.Find("Cube").gameObject);
         info = game.Shown<GUIBuildingInfo>();
-        Assert.Equal(string.Format(LocalConfigManager.Instance.GetScriptWordByID(80001013, ""), "word 120232001"), info.labelBuildingName.text);
+        // The site's title names the building.
+        Assert.Equal("word 80001013 word 120232001", info.labelBuildingName.text);
         Assert.Equal("word 80000137", info.labelBtnDO.text);
         game.Touch("guiButtons/DoBtn");
         Assert.True(game.RunUntil(() => car.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingConstructing, 10f), "the building was not queued");

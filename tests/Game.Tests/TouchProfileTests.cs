@@ -138,6 +138,9 @@ public class TouchProfileTests : IClassFixture<TouchProfileFixture>
         for (int i = 0; i < 3; i++)
             game.Touch("tContent2/1/Item/Icon");
         Assert.Equal("2/3", strategic.tContent2.Find("1/Item/LabelLevel").GetComponent<UILabel>().text);
+        // None of the 2 left; the rank that the points give (half of them, DicRank's rank 1).
+        Assert.Equal("word 80001250 0 2", strategic.lbPoint.text);
+        Assert.Equal("word 80001251 1 word 1", strategic.currentRankLb.text);
         game.Touch("GUIStrategic/CloseBtn");
     }
 }

@@ -79,7 +79,8 @@ public class TouchFirstRechargeTests : IClassFixture<TouchFirstRechargeFixture>
         Transform item = sale.grid.transform.GetChild(0);
         Assert.Equal("2", item.Find("num").GetComponent<UILabel>().text);
         game.Touch(item.Find("rechargeBtn").gameObject);
-        game.Touch(game.Shown<GUIConfirm>().tBtnOK.gameObject);
+        // The confirmation tells the cost, the item and its count.
+        game.Confirm("word 80001208 50 " + LocalConfigManager.Instance.GetWordByID(150300001) + " 2");
         Assert.True(game.TipShown(80001209), "the purchase was not told");
         // A day not yet open is refused.
         game.Touch(sale.bomContainer.Find("3").gameObject);
@@ -93,7 +94,7 @@ public class TouchFirstRechargeTests : IClassFixture<TouchFirstRechargeFixture>
         Limitediscount sale = null;
         Assert.True(game.RunUntil(() => (sale = gui.GetComponentInChildren<Limitediscount>()) != null && sale.grid.transform.childCount == 1, 10f), "the sale was not shown");
         game.Touch(sale.grid.transform.GetChild(0).Find("rechargeBtn").gameObject);
-        game.Touch(game.Shown<GUIConfirm>().tBtnOK.gameObject);
+        game.Confirm("word 80001208 300 " + LocalConfigManager.Instance.GetWordByID(150300001) + " 3");
         Assert.True(game.TipShown(80001209), "the purchase was not told");
     }
 
