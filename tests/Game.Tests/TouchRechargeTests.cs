@@ -184,6 +184,9 @@ public class TouchContinueRechargeTests : IClassFixture<TouchContinueRechargeFix
         GUIActivity gui = game.OpenTab("btnActivity_totalconsume");
         ConsumeCharge page = gui.ActivityContainer.totalconsume.GetComponent<ConsumeCharge>();
         Assert.True(game.RunUntil(() => page.grid.transform.childCount == 2, 10f), "the gifts were not shown");
+        // The player's consumption, and the first gift's.
+        Assert.Equal("word 80001037 300", page.transform.Find("logo/currentCharge").GetComponent<UILabel>().text);
+        Assert.Equal("word 80001398 100", page.grid.transform.GetChild(0).Find("notice").GetComponent<UILabel>().text);
         game.Touch(page.grid.transform.GetChild(0).Find("Btn_lingqu").gameObject);
         Assert.Equal(new[] { "6" }, game.RewardAmounts());
         game.CloseReward();
@@ -220,6 +223,9 @@ public class TouchTotalRechargeTests : IClassFixture<TouchTotalRechargeFixture>
         GUIActivity gui = game.OpenTab("btnActivity_totalrecharge");
         TotalRecharge page = gui.ActivityContainer.totalrecharge.GetComponent<TotalRecharge>();
         Assert.True(game.RunUntil(() => page.grid.transform.childCount == 2, 10f), "the gifts were not shown");
+        // The player's recharge, and the first gift's.
+        Assert.Equal("word 80001042 600", page.transform.Find("logo/currentCharge").GetComponent<UILabel>().text);
+        Assert.Equal("word 80001401 500", page.grid.transform.GetChild(0).Find("notice").GetComponent<UILabel>().text);
         game.Touch(page.grid.transform.GetChild(0).Find("Btn_lingqu").gameObject);
         Assert.Equal(new[] { "4" }, game.RewardAmounts());
         game.CloseReward();

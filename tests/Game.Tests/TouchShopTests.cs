@@ -173,7 +173,8 @@ public class TouchShopTests : IClassFixture<TouchShopFixture>
         ShopItem item = null;
         Assert.True(game.RunUntil(() => shop.totalNum.text == "50" && (item = shop.gird.GetComponentInChildren<ShopItem>()) != null, 10f), "the arena shop was not shown");
         game.Touch("GUIShop/refreshBtn");
-        game.Touch(game.Shown<GUIConfirm>().tBtnOK.gameObject);
+        // The refresh's cost in arena tokens (rfToken).
+        game.Confirm("word 80000854 10word 80001304");
         Assert.True(game.RunUntil(() => item == null && shop.gird.GetComponentInChildren<ShopItem>() != null, 10f), "the arena shop's goods were not refreshed");
         // The honour shop's tokens are too few for its refresh.
         game.Touch("GUIShop/BtnPrevnew");
@@ -384,7 +385,8 @@ public class TouchVipTests : IClassFixture<TouchVipFixture>
         GUIVipInfo vip = OpenVip();
         Assert.Equal("150/500", vip.needDiamond.text);
         game.Touch("Btn_charge");
-        game.Touch(game.Shown<GUIConfirm>().tBtnOK.gameObject);
+        // The pack's price in diamonds (DicItem's level 1 pack).
+        game.Confirm("word 80000949 100");
         game.Shown<GUIGetRewardAnimation>();
         Assert.Equal(LocalConfigManager.Instance.GetScriptWordByID(80001129, null), vip.buyBtn.GetComponentInChildren<UILabel>().text);
         game.CloseReward();
