@@ -49,6 +49,14 @@ public class TouchMedalTests : IClassFixture<TouchMedalFixture>
         Assert.True(game.RunUntil(() => MedalData.Instance.IsConstructing(LocalConfigManager.Instance.GetMedal(1)), 10f), "the forging did not start");
         Assert.True(game.RunUntil(() => game.Find("GUIMedal/grid/Medal_1/BtnFinish") != null, 5f));
         Assert.Equal(BuildingData.EBuildingWorkType.BuildingProducing, BuildingData.Instance.GetSingleBuildingData(120237001).buildingWorkType);
+        // Its cancel tells the medal and the share of its cost returned (DicMedal: half), its finish
+        // the diamonds for the hour left (60 seconds a diamond) and the medal.
+        game.Touch("GUIMedal/grid/Medal_1/BtnCancel");
+        Assert.Equal("word 80001001 word 1 50", game.Shown<GUIConfirm>().lbContent.text);
+        game.Touch("GUIConfirm/BtnCancel");
+        game.Touch("GUIMedal/grid/Medal_1/BtnFinish");
+        Assert.Equal("word 80001002 60 word 1", game.Shown<GUIConfirm>().lbContent.text);
+        game.Touch("GUIConfirm/BtnCancel");
         game.Touch("GUIMedal/CloseBtn");
         Assert.False(medals.IsShow);
     }
