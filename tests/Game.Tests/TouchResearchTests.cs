@@ -4,12 +4,13 @@ using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One session in the base with the answers of a tech research, a tactics upgrade and the black tech list.</summary>
+/// <summary>One session in the base with the answers of a tech research, a tactics upgrade (and a tactic at level 2, past the level 1 center) and the black tech list.</summary>
 public sealed class TouchResearchFixture : GameFixture
 {
     public TouchResearchFixture()
         : base(GameSession.EnterBase(JObject.Parse(@"{
             'TECH_UPDATE_REQ': { 'techTypeID': 170200001, 'techLevel': 1, 'startTime': 0, 'endTime': 3600000 },
+            'PLAYER_TACTICS_REQ': { 'tacticsList': [ { 'tacticsID': 140200001, 'tacticsLevel': 1 }, { 'tacticsID': 140200006, 'tacticsLevel': 2 } ] },
             'TACTICS_UPDATE_REQ': { 'tacticsID': 140200001, 'tacticsLevel': 2, 'startTime': 0, 'endTime': 3600000 },
             'BLACK_TECHNOLOGY_LIST': { 'techInfo': [ { 'techId': 911010001, 'num': 1 } ] }
         }")))
@@ -48,6 +49,10 @@ public class TouchResearchTests : IClassFixture<TouchResearchFixture>
         game.Command(120235001, "CommandFunction");
         GUITactics list = game.Shown<GUITactics>();
         GameObject row = null;
+        // The tactic at level 2 is past the level 1 center (DicTactics): it is refused, with the center's level it needs.
+        Assert.True(game.RunUntil(() => (row = list.GetComponentsInChildren<BRAVIREN.ItemTacticsUpgrade>().Where(i => i.mData.tacticsID == 140200006).Select(i => i.gameObject).FirstOrDefault()) != null, 5f), "the tactic past the center was not listed");
+        game.Touch(row);
+        game.Tipped("word 80000147word 80000192 2");
         Assert.True(game.RunUntil(() => (row = list.GetComponentsInChildren<BRAVIREN.ItemTacticsUpgrade>().Where(i => i.mData.tacticsID == 140200001).Select(i => i.gameObject).FirstOrDefault()) != null, 5f), "the tactic was not listed");
         game.Touch(row);
         GUITacticsUpdate up = game.Shown<GUITacticsUpdate>();
