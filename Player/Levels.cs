@@ -10,10 +10,15 @@ public static class Levels
     {
         switch (level)
         {
+        // Each camp's base (GameStatusManager's level by camp) holds that camp's buildings.
         case "Germany":
+            Base(PlayerData.ECampType.GermanArmies);
+            break;
         case "NorthAfrica":
+            Base(PlayerData.ECampType.AlliedArmies);
+            break;
         case "SovietUnion":
-            Base();
+            Base(PlayerData.ECampType.SovietArmies);
             break;
         case "ziyuanditu_dejun":
             MineMap();
@@ -58,15 +63,17 @@ public static class Levels
     /// and zoom axes; the UI's lasts from the first scene); the buildings (every one of the camp's, named by id, a model with
     /// its tap area and its label's point), the plane whose shader unbuilt ones borrow, the pop-up
     /// tips' manager, the unit square with the marching units' templates, the opening cutscene's
-    /// control with the mines' supply trucks and the daily reward train it hides, the exchange ship, the shop and
+    /// control with the mines' supply trucks and the train it hides, the daily reward train, the exchange ship, the shop and
     /// the airdrops' landing points.
     /// </summary>
-    static void Base()
+    static void Base(PlayerData.ECampType camp)
     {
         CameraOnAxes("HorizontalAxis", "VerticalAxis");
         GameObject build = new GameObject("Build");
         foreach (rennotia.DicBuildingType b in LocalConfigManager.Instance.AllDicbuildingType.DataItems)
         {
+            if (b.campID != (int)camp)
+                continue;
             GameObject building = new GameObject(b.buildingID.ToString());
             building.AddComponent<MeshRenderer>();
             building.transform.parent = build.transform;
@@ -85,9 +92,10 @@ public static class Levels
         // The march-out templates: Tank_Animation and Bing_Animation each hold their animated namesake.
         foreach (string n in new[] { "Tank_Animation", "Bing_Animation" })
             new GameObject(n).AddComponent<Animation>().transform.parent = square.transform.Find(n);
-        // The opening cutscene's control, and the supply trucks and the daily reward train that it
-        // hides (each truck with its icon's point and its arrival's clip of 2 s, which repeats; the train at
-        // its station, x = 0, with its run's clip); the exchange ship and the shop (Shop/Shop), each
+        // The opening cutscene's control, and the supply trucks and the train that it hides (each
+        // truck with its icon's point and its arrival's clip of 2 s, which repeats); the daily reward
+        // train at its station, x = 0, with its run's clip, found first by its name (with no reward
+        // waiting it is destroyed, and the cutscene finds its own); the exchange ship and the shop (Shop/Shop), each
         // with its tap area; the airdrop cases' three landing points.
         new GameObject("StartAnimation").AddComponent<BaseStartAnimationControl>();
         GameObject trucks = new GameObject("ZiYuanChe");
@@ -99,6 +107,7 @@ public static class Levels
             new GameObject("Build_UI").transform.parent = truck.transform;
         }
         new GameObject("Train").AddComponent<Animation>().clip = new AnimationClip { name = "Train" };
+        new GameObject("Train");
         new GameObject("Cube").AddComponent<BoxCollider>().transform.parent = new GameObject("Ship").transform;
         new GameObject("Shop").AddComponent<BoxCollider>().transform.parent = new GameObject("Shop").transform;
         GameObject drop = new GameObject("PutInStaffPos");

@@ -157,9 +157,12 @@ public class TouchStartTests
     [Fact]
     public void A_new_player_chooses_a_camp_an_avatar_and_a_name_by_touches_and_enters_the_base()
     {
-        // The server makes the new player's role: the start's base, named as typed, of the chosen camp.
-        JObject role = (JObject)JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()))["ENTER_GAME_RES"]["playerRole"];
+        // The server makes the new player's role: the start's base, named as typed, of the chosen
+        // camp (the Soviet one: its buildings' ids 1203…).
+        JObject start = JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()));
+        JObject role = JObject.Parse(System.Text.RegularExpressions.Regex.Replace(start["ENTER_GAME_RES"]["playerRole"].ToString(), @"\b1202(\d{5})\b", "1203$1"));
         role["playerRoleBase"]["name"] = "recruit 5";
+        role["playerRoleBase"]["campId"] = 3;
         JObject answers = JObject.Parse(@"{ 'ENTER_GAME_RES': { 'isFirst': true, 'recommendCampId': 1 },
             'CREATE_PLAYER_RANDOM_NAME': { 'playerName': 'random 4' } }");
         answers["CREATE_PLAYER_RES"] = new JObject { { "playerRole", role } };
@@ -168,8 +171,8 @@ public class TouchStartTests
             Assert.True(game.RunUntil(() => GameSession.LoginShown() && game.Shown("TapCamp/button_ok")), "the camp page was not shown");
             Assert.Equal(GameStatusManager.EGameState.SelectCamp, GameStatusManager.Instance.currGameState);
             Assert.True(game.Find("TapCamp/toggleCamp3").GetComponent<UIToggle>().value, "the recommended camp was not chosen");
-            game.Touch("TapCamp/toggleCamp2");
-            Assert.Equal(PlayerData.ECampType.GermanArmies, SelectCampData.Instance.playerCamp);
+            game.Touch("TapCamp/toggleCamp1");
+            Assert.Equal(PlayerData.ECampType.SovietArmies, SelectCampData.Instance.playerCamp);
             Assert.False(game.Find("TapCamp/toggleCamp3").GetComponent<UIToggle>().value, "two camps stay chosen");
             game.Touch("TapCamp/button_ok");
             Assert.True(game.RunUntil(() => game.Shown("TapAvatar/button_selAvatar"), 10f), "the name page was not shown");
@@ -181,12 +184,12 @@ public class TouchStartTests
             game.Type("TapAvatar/inputName", "recruit 5");
             game.Touch("TapAvatar/button_selAvatar");
             game.In(GameStatusManager.EGameState.Base, null, 20f);
-            Assert.Equal("Germany", Application.loadedLevelName);
+            Assert.Equal("SovietUnion", Application.loadedLevelName);
             Assert.Equal("recruit 5", (string)PlayerData.Instance.playerRoleBase.name);
-            // The base's opening cutscene, touched away: the base is entered again.
+            // The base's opening cutscene (no daily reward waiting: the reward train is gone), played
+            // through its stages to its end: the base is entered again.
             Assert.True(game.RunUntil(() => game.Shown("GuiGuide/clickToend"), 5f), "the cutscene did not start");
             BaseStartAnimationControl cutscene = BaseStartAnimationControl.Instance;
-            game.Touch("GuiGuide/clickToend");
             Assert.True(game.RunUntil(() => cutscene == null && GameStatusManager.Instance.currGameState == GameStatusManager.EGameState.Base && !GameStatusManager.Instance.isPaused), "the base was not entered again");
             Assert.False(game.Shown("GuiGuide/clickToend"));
             Assert.False(BaseData.Instance.isShouldShowBaseAnimation);
