@@ -132,25 +132,37 @@ public class TouchStartTests
     }
 
     [Fact]
-    public void The_guide_talks_over_the_base_and_each_touch_on_it_goes_a_step_on()
+    public void The_guide_talks_over_the_base_and_leads_a_new_player_to_build_the_soldier_camp()
     {
-        // The server's guide point: the soldier camp sped up; the next step is the talk that ends it.
-        using (GameSession game = GameSession.EnterBase(JObject.Parse("{ 'Guide_Status_REQ': { 'currentPointId': 4 }, 'Guide_Finsh_REQ': { 'finishStep': 5 } }")))
+        // A new player at guide point 0: the soldier camp is unlocked, not built (its level 0).
+        JObject answers = JObject.Parse("{ 'Guide_Status_REQ': { 'currentPointId': 0 }, 'Guide_Finsh_REQ': { 'finishStep': 1 } }");
+        foreach (string role in new[] { "ENTER_GAME_RES", "SEND_PLAYER_ROLE" })
+        {
+            JObject player = (JObject)JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()))[role]["playerRole"];
+            player["roleBuildingList"] = new JArray(player["roleBuildingList"].Where(b => (int)b["buildingID"] != 120231001));
+            player["unlockedBuildingList"] = JArray.Parse("[ 120232001, 120231001 ]");
+            answers[role] = new JObject { { "playerRole", player } };
+        }
+        using (GameSession game = GameSession.EnterBase(answers))
         {
             GuiGuide guide = null;
-            Assert.True(game.RunUntil(() => (guide = GuiGuide.Instance) != null && guide.talkLabel.text == LocalConfigManager.Instance.GetGuideWordById(10000001)
+            Assert.True(game.RunUntil(() => (guide = GuiGuide.Instance) != null && guide.talkLabel.text == LocalConfigManager.Instance.GetGuideWordById(10000000)
                 && game.Shown("GuiGuide/bg"), 10f), "the guide's talk was not shown");
             Assert.True(GuideManager.Instance.ableGuide);
-            // The talk touched: the step is finished at the server and the next one talks.
-            game.Touch("GuiGuide/bg");
-            Assert.True(game.RunUntil(() => guide.talkLabel.text == LocalConfigManager.Instance.GetGuideWordById(10000002), 10f), "the next step did not talk");
-            Assert.Equal((int)BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_ClickCamp3D, GuideManager.Instance.clientStepId);
-            // Touched again: the talk goes and the arrow points at the soldier camp.
+            // The talk touched: it goes and the arrow points at the soldier camp.
             game.RunUntil(() => false, 0.5f);
             game.Touch("GuiGuide/bg");
             Assert.False(guide.npc.gameObject.activeInHierarchy);
-            Assert.False(game.Shown("GuiGuide/bg"));
             Assert.True(guide.jiantou.gameObject.activeInHierarchy);
+            // The camp touched: its building window opens, the step is finished at the server, and the arrow points at the build button.
+            BuildingControl camp = BuildingData.Instance.GetBuildingByBuildingId(120231001);
+            game.Touch(camp.transform.Find("Cube").gameObject);
+            GUIBuildingInfo info = game.Shown<GUIBuildingInfo>();
+            Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideBuildeCamp_ClickBuild, 10f), "the build step was not reached");
+            game.SetAnswer("Guide_Finsh_REQ", JObject.Parse("{ 'finishStep': 2 }"));
+            game.Touch("guiButtons/DoBtn");
+            Assert.True(game.RunUntil(() => camp.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingConstructing, 10f), "the camp was not queued");
+            Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideSpeedCamp_ClickCamp3D, 10f), "the guide did not go on to the speed-up");
         }
     }
 
