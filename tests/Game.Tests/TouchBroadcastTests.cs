@@ -34,9 +34,9 @@ public class TouchBroadcastTests
     {
         using (GameSession game = GameSession.EnterBaseAfterGuide())
         {
-            // Type 5: a copy's boss beaten, the player's name in the table's text.
-            game.Server.Push(rennotia.PacketOpcode.Notify_Message_Send, "{ 'type': 5, 'param': [ 'hero 5' ] }");
-            Scrolls(game, "broadcast 5 hero 5");
+            // Type 7: a shop's chest drawn, the player's name and the table id in the table's text.
+            game.Server.Push(rennotia.PacketOpcode.Notify_Message_Send, "{ 'type': 7, 'param': [ 'hero 7', 'chest 7' ] }");
+            Scrolls(game, "broadcast 7 hero 7 chest 7");
         }
     }
 
