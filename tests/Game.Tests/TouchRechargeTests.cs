@@ -15,7 +15,8 @@ public sealed class TouchFirstRechargeFixture : GameFixture
             'ACTIVITY_STRENGTH_INFO': { 'systemTime': 1765713600000, 'dateStr': '2026-12-14 12:00:00' },
             'PAY_DIC_GIFT_REQ': { 'payType': 'FIRST', 'firstGift': { 'giftInfo': '[[150300001,5]]' } },
             'PAY_GIFT_QUERY_REQ': { 'payType': 'FIRST', 'playerGift': [ { 'stepId': 1, 'isGifted': false } ], 'totalPay': 600 },
-            'INVESTMENT_INFO': { 'isBuy': false, 'buyNum': 12, 'buyReward': [ { 'isReward': false, 'isCanReward': true, 'items': '[[150300001,3]]' } ],
+            'INVESTMENT_INFO': { 'isBuy': false, 'buyNum': 12, 'buyReward': [ { 'isReward': false, 'isCanReward': true, 'items': '[[150300001,3]]' },
+                { 'isReward': false, 'isCanReward': false, 'items': '[[150300001,4]]' } ],
                 'allReward': [ { 'isReward': false, 'isCanReward': false, 'items': '[[150300001,1]]' } ] },
             'Sale_Day_Info': { 'item': [ { 'id': 5, 'day': 1, 'itemId': 150300001, 'num': 2, 'rebate': 5, 'limitNum': 100, 'surplusNum': 50, 'amount': 100, 'saleAmount': 50, 'buyNum': 0, 'canBuyNum': 2 },
                 { 'id': 6, 'day': 2, 'itemId': 150300001, 'num': 4, 'rebate': 5, 'limitNum': 100, 'surplusNum': 0, 'amount': 200, 'saleAmount': 100, 'buyNum': 0, 'canBuyNum': 2 } ] },
@@ -56,7 +57,8 @@ public class TouchFirstRechargeTests : IClassFixture<TouchFirstRechargeFixture>
     {
         GUIActivity gui = game.OpenTab("btnActivity_invest");
         InvestActivity plan = gui.ActivityContainer.investPanel.GetComponent<InvestActivity>();
-        Assert.True(game.RunUntil(() => plan.grid.GetComponentInChildren<InvestItem>() != null && plan.InvestBtn.onClick != null, 10f), "the plan was not shown");
+        // Two days: the first's reward waits, the second's not yet.
+        Assert.True(game.RunUntil(() => plan.grid.GetComponentsInChildren<InvestItem>().Length == 2 && plan.InvestBtn.onClick != null, 10f), "the plan was not shown");
         game.Touch(plan.InvestBtn.gameObject);
         Assert.True(game.TipShown(80001211), "the investment was not told");
         // The plan is asked for again once bought; its day's reward is then taken.
