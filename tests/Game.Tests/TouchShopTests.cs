@@ -114,20 +114,6 @@ public class TouchShopTests : IClassFixture<TouchShopFixture>
     }
 
     [Fact]
-    public void Daily_exchange_refresh_is_for_vip_players_only()
-    {
-        game.Touch("Ship/Cube");
-        GUIExchange exchange = game.Shown<GUIExchange>();
-        game.Touch("GUIExchange/refreshBtn");
-        Assert.True(game.TipShown(80001027), "the player was not told to become a VIP");
-        // The recharge page is offered in its place.
-        GUIMall mall = game.Shown<GUIMall>();
-        game.Touch("GUIMall/CloseBtn");
-        game.Touch("GUIExchange/CloseBtn");
-        Assert.False(exchange.IsShow);
-    }
-
-    [Fact]
     public void Daily_train_gives_the_reward_the_player_takes()
     {
         // The train stops at its station with the reward's bubble.
@@ -353,7 +339,8 @@ public sealed class TouchVipFixture : GameFixture
             'VIP_GET_PLAYER_INFO_REQ': { 'level': 1, 'amount': 150, 'nextLevelAmount': 500, 'isMaxLevel': false },
             'Mall_Insource_Item_list': { 'sheetID': 6, 'items': [ { 'itemID': 701, 'typeId': 6, 'costPrice': 100 }, { 'itemID': 702, 'typeId': 6, 'costPrice': 200 } ] },
             'PLAYER_QUEUE_REQ': { 'buildingType': 1, 'buildingQueueList': [ { 'buildingID': 120224001, 'buildingLevel': 2, 'leftTime': 120000 } ], 'roleBattleUnitList': [] },
-            'BUILDING_CONSTRUCT_REQ': { 'buildingLevel': 2 }
+            'BUILDING_CONSTRUCT_REQ': { 'buildingLevel': 2 },
+            'DAILY_EXCHANGE_REFRESH_INFO': { 'info': { 'num': 0, 'cost': 20, 'resource': 5 } }
         }")))
     {
     }
@@ -396,12 +383,36 @@ public class TouchVipTests : IClassFixture<TouchVipFixture>
         GUIVipInfo vip = OpenVip();
         game.Touch("GUIVipInfo/BtnqueneNextnew");
         Assert.Equal("200", vip.needPriceNum.text);
+        game.Touch("GUIVipInfo/BtnqueneNextnew");
+        Assert.Equal("300", vip.needPriceNum.text);
         game.Touch("Btn_charge");
         game.RunUntil(() => false, 0.5f);
         GUIConfirm confirm = GUIManager.Instance.GetWindow<GUIConfirm>();
         Assert.True(confirm == null || !confirm.IsShow, "a pack above the player's level was offered");
         game.Touch("GUIVipInfo/BtnquenePrevnew");
+        game.Touch("GUIVipInfo/BtnquenePrevnew");
         Assert.Equal("100", vip.needPriceNum.text);
+    }
+
+    [Fact]
+    public void Daily_exchange_refresh_is_taken_by_a_vip_player_up_to_the_level_s_count()
+    {
+        game.CloseWindows();
+        game.Touch("Ship/Cube");
+        GUIExchange exchange = game.Shown<GUIExchange>();
+        // VIP 1 refreshes once a day (DicVipInfo.shipRefreshTimes).
+        game.Shows("GUIExchange/BtnLabel", string.Format(LocalConfigManager.Instance.GetScriptWordByID(80001168, null), 0, 1));
+        game.Touch("GUIExchange/refreshBtn");
+        GUIConfirm confirm = game.Shown<GUIConfirm>();
+        game.ChangeAnswer("DAILY_EXCHANGE_REFRESH_INFO", JObject.Parse("{ 'info': { 'num': 1 } }"));
+        game.Touch(confirm.tBtnOK.gameObject);
+        // The refresh's answers come in (the offers asked for again, the count with them).
+        game.RunUntil(() => false, 0.5f);
+        game.Shows("GUIExchange/BtnLabel", string.Format(LocalConfigManager.Instance.GetScriptWordByID(80001168, null), 1, 1));
+        game.Touch("GUIExchange/refreshBtn");
+        Assert.True(game.TipShown(80001169), "the day's last refresh was not told");
+        game.Touch("GUIExchange/CloseBtn");
+        Assert.False(exchange.IsShow);
     }
 
     [Fact]
