@@ -33,7 +33,7 @@ public sealed class TouchSocialFixture : GameFixture
         'RANKING_LEVEL_RES': { 'rankNum': 5, 'players': [
             { 'rankNum': 1, 'name': 'leader 1', 'campId': 2, 'level': 30, 'roleId': 55, 'avatar': 'avatar 55' },
             { 'rankNum': 2, 'name': 'leader 2', 'campId': 3, 'level': 29, 'roleId': 56, 'avatar': 'avatar 56' } ] },
-        'RANKING_RANK_RES': { 'rankNum': 4, 'rankLevel': 1, 'rankValue': 40, 'players': [ { 'rankNum': 1, 'name': 'officer 1', 'campId': 2, 'level': 20, 'rankLevel': 1, 'value': 400, 'roleId': 57, 'avatar': 'avatar 57' } ] },
+        'RANKING_RANK_RES': { 'rankNum': 4, 'rankLevel': 4, 'rankValue': 40, 'players': [ { 'rankNum': 1, 'name': 'officer 1', 'campId': 3, 'level': 20, 'rankLevel': 5, 'value': 400, 'roleId': 57, 'avatar': 'avatar 57' } ] },
         'RANKING_SEMIAUTOMATIC_RES': { 'rankNum': 3, 'level': 3, 'players': [ { 'rankNum': 1, 'roleName': 'ace 1', 'campId': 2, 'level': 20, 'difficulty': 9, 'roleId': 58, 'avatar': 'avatar 58' } ] },
         'PVP_ROOM_REQ': { 'ownRank': { 'pvpRank': 2, 'honor': 20 }, 'rankInfoList': [ { 'pvpRank': 1, 'roleName': 'warlord 1', 'campId': 2, 'generalDegree': 20, 'honor': 99, 'roleId': 59, 'avatar': 'avatar 59' } ] }
     }")))
@@ -239,14 +239,14 @@ public class TouchSocialTests : IClassFixture<TouchSocialFixture>
     [Fact]
     public void System_mail_attachment_is_claimed()
     {
-        game.SetAnswer("MAIL_GET_CONTENT_RES", JObject.FromObject(new { mailId = 2, subject = "mail 2", content = "gift", sendTime = "09:30", mailTypeEnum = "SYSTEM", attachment = "[[150300001,3]]" }));
+        game.SetAnswer("MAIL_GET_CONTENT_RES", JObject.FromObject(new { mailId = 2, subject = "mail 2", content = "gift", sendTime = "09:30", mailTypeEnum = "SYSTEM", attachment = "{ 'gold': 500, 'diamond': 20 }" }));
         game.Touch("HuoDongMail");
         GUIMail mail = game.Shown<GUIMail>();
         UIGrid list = mail.transform.FindChild("Anchor/Main/ScrollView/Grid").GetComponent<UIGrid>();
         Assert.True(game.RunUntil(() => list.GetComponentsInChildren<UIMail.MailItem>().Length == 2, 10f), "the mail list was not shown");
         game.Touch(list.GetComponentsInChildren<UIMail.MailItem>()[0].gameObject);
         Assert.True(game.RunUntil(() => mail.mailContent.gameObject.activeInHierarchy, 10f), "the mail was not opened");
-        Assert.Equal("3", mail.mailContent.GetComponentsInChildren<ItemInMail>().Single().labelNum.text);
+        Assert.Equal(new[] { "500", "20" }, mail.mailContent.GetComponentsInChildren<ItemInMail>().Select(i => i.labelNum.text));
         Assert.Equal("word 80001420", mail.mailContent.transform.FindChild("sysmail/ButtonOK/Label").GetComponent<UILabel>().text);
         game.Touch("ButtonOK");
         game.Shown<GUIGetRewardAnimation>();
