@@ -39,13 +39,16 @@ public class TouchHudTests
 
     static GameSession Enter(int degree)
     {
-        // The first recharge and the super-unit activity running, so that their entries show; a
+        // The first recharge (its gift not yet taken), the carnival (its item and a task) and the
+        // super-unit activity (a rank's reward) running, so that their entries show and open; a
         // point of the semi-automatic PVP map (its level is the map of its points).
         JObject answers = JObject.Parse(@"{
-            'Carnival_Info': { 'surplusTime': 3600, 'task': [ { 'taskId': 1, 'finishNum': 0 } ] },
+            'Carnival_Info': { 'surplusTime': 3600000, 'item': { 'itemId': 150300001, 'num': 5 }, 'task': [ { 'taskId': 1001, 'finishNum': 0 } ] },
             'Mall_Gift_Info': { 'itemID': 74, 'name': 'gift 74', 'costPrice': 600, 'discountPrice': 300, 'amountType': 1 },
             'ACTIVITY_OPERATION_INFO_REQ': { 'activityId': [1] },
-            'Activity_Limited_Res': { 'limitTime': 3600000 },
+            'PAY_DIC_GIFT_REQ': { 'payType': 'FIRST', 'firstGift': { 'giftInfo': '[[150300001,5]]' } },
+            'PAY_GIFT_QUERY_REQ': { 'payType': 'FIRST', 'playerGift': [ { 'stepId': 1, 'isGifted': false } ] },
+            'Activity_Limited_Res': { 'limitTime': 3600000, 'rankRewardInfo': [ { 'ranking': 1, 'rewardItems': '[[150300001,5]]' } ] },
             'SEMIAUTOMATIC_INFO_REQ': { 'pointList': [ { 'positionID': 101, 'difficulty': 1, 'type': 1 } ] }
         }");
         answers["ENTER_GAME_RES"] = JObject.Parse("{ 'playerRole': { 'playerRoleDegree': { 'generalDegree': " + degree + " } } }");
@@ -108,9 +111,12 @@ public class TouchHudTests
         GameSession game = null;
         int degree = 0;
         bool stale = true;
+        List<string> thrown = new List<string>();
         // An answer's handler that throws ends the receive loop: later entries start again.
         Action<string, string, LogType> log = (text, trace, type) =>
         {
+            if (type == LogType.Exception)
+                thrown.Add(text + trace);
             if (type == LogType.Exception && (text + trace).Contains("ForceReceive"))
                 stale = true;
         };
@@ -154,5 +160,6 @@ public class TouchHudTests
                 game.Dispose();
         }
         Assert.True(failed.Count == 0, "not reached from the HUD: " + string.Join(", ", failed));
+        Assert.True(thrown.Count == 0, "thrown on the way: " + string.Join("\n", thrown));
     }
 }
