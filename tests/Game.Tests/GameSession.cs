@@ -204,6 +204,14 @@ public sealed class GameSession : IDisposable
         return answer;
     }
 
+    /// <summary>The last request of the opcode that the server got, as the game sent it.</summary>
+    public T Request<T>(rennotia.PacketOpcode opcode) where T : class
+    {
+        System.Collections.Generic.KeyValuePair<rennotia.PacketOpcode, byte[]> request = Server.Requests.LastOrDefault(r => r.Key == opcode);
+        Assert.True(request.Value != null, "no " + opcode + " request was sent");
+        return (T)PacketManager.Instance.GetSerializerType(typeof(T)).Deserialize(new MemoryStream(request.Value), null, typeof(T));
+    }
+
     /// <summary>
     /// A message the server pushes, handed to the game's handlers as its receive loop hands it on
     /// (in this frame; Server.Push sends one over the connection).

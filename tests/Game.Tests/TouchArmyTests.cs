@@ -235,6 +235,14 @@ public class TouchArmyTests : IClassFixture<TouchArmyFixture>
         // The mask around the card puts it away.
         game.Touch("GUIHandBookSixAngle/Mask_Hide");
         Assert.False(card.IsShow);
-        book.Hide();
+        // Depot answers that come while the handbook is open (its elite cards follow the depot) are
+        // handled, and so are the ones after them.
+        foreach (int num in new[] { 11, 10 })
+        {
+            game.Server.Push(rennotia.PacketOpcode.Item_Player_Own, "{ 'item': [ { 'itemId': 150300001, 'num': " + num + " } ] }");
+            Assert.True(game.RunUntil(() => GameDataManager.Instance.depotData.GetDepotItem(150300001).Num == num, 10f), "the depot answer was not handled");
+        }
+        game.Touch("GUIHandBook/BtnBack");
+        Assert.False(book.IsShow);
     }
 }

@@ -148,7 +148,8 @@ public class TouchBaseTests : IClassFixture<TouchBaseFixture>
         Assert.Equal(rows.Length, rows.Select(r => r.UILabelName.text).Distinct().Count());
         BRAVIREN.ItemBuildingList car = rows.Single(r => r.mItemData.buildingData.buildingID == 120233001);
         Assert.Equal("word 120233001", car.UILabelName.text);
-        list.Hide();
+        game.Touch("GUIBuildingList/CloseBtn");
+        Assert.False(list.IsShow);
     }
 
     [Fact]

@@ -32,6 +32,8 @@ public class TouchChallengeTests
             // Rank 5 is in the tier from rank 4 on.
             Assert.Equal("300", game.Text("PVPSemi/label_content"));
             Assert.False(rules.transform.Find("Top/Ladder").gameObject.activeSelf);
+            game.Touch("GUIRankingRewardRule/CloseBtn");
+            Assert.False(rules.IsShow);
             // The mode's shop.
             game.Touch("GUIChallenge/Shop");
             game.Shown<GUIShop>();

@@ -56,11 +56,12 @@ public class TouchCorpsJoinTests
             GUIMyCorpsInfo info = Corps.Open(game);
             Assert.True(info.createCorpsTrans.gameObject.activeSelf);
             game.Touch("createCorpsTrans/BtnChangeToCreateCorps");
-            GUICorpsBaseInfo create = game.Shown<GUICorpsBaseInfo>();
-            create.corpsName.value = "corps 7";
+            game.Shown<GUICorpsBaseInfo>();
+            game.Type("GUICorpsBaseInfo/corpsName", "corps 7");
             game.Touch("BtnCreateCorps");
             game.Confirm("word 80000736 500");
             game.Shows("corpsNameAfter", "corps 7");
+            Assert.Equal("corps 7", game.Request<rennotia.Faction_Create_Req>(rennotia.PacketOpcode.FACTION_CREATE).factionName);
             Assert.Equal(7, CorpsData.Instance.GetPlayerFaction().factionId);
             Assert.True(info.BtnQuitCorps.gameObject.activeSelf);
         }
@@ -213,9 +214,10 @@ public class TouchCorpsManageTests : IClassFixture<TouchCorpsManageFixture>
     public void Leader_changes_the_corps_bulletin()
     {
         GUICorpsModify modify = Manage();
-        modify.corpsBroadcast.value = "bulletin 8";
+        game.Type("GUICorpsModify/corpsBroadcast", "bulletin 8");
         game.Touch("BtnAlterCorpsInfo");
         game.Tipped("word 80000733");
+        Assert.Equal("bulletin 8", game.Request<rennotia.Faction_Modify_Req>(rennotia.PacketOpcode.FACTION_MODIFY).@base.factionBulletin);
         game.Touch(modify.transform.Find("BackBtnClick").gameObject);
     }
 
@@ -439,7 +441,9 @@ public class TouchCorpsServiceTests : IClassFixture<TouchCorpsServiceFixture>
         game.Shows("AllMoneyLabel", "77");
         CorpsShopItem row = ShopRow("50");
         game.Touch(row.ClickToBuyItem.gameObject);
-        Assert.True(row.BuyPanel.gameObject.activeSelf);
+        // The panel opened by the first touch stays open over the next frames.
+        game.RunUntil(() => false, 0.1f);
+        Assert.True(row.BuyPanel.gameObject.activeSelf, "the buy panel did not stay open");
         game.Touch(row.BuyPanel.Find("buyBtn").gameObject);
         game.Tipped("word 80000500 word 160100001");
         Assert.False(row.BuyPanel.gameObject.activeSelf);

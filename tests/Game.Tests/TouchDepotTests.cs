@@ -79,7 +79,8 @@ public class TouchDepotTests : IClassFixture<TouchDepotFixture>
             EngineHost.LogMessage -= log;
         }
         Assert.Null(fault);
-        depot.Hide();
+        game.Touch("GUIDepot/CloseBtn");
+        Assert.False(depot.IsShow);
     }
 
     [Fact]
@@ -118,7 +119,8 @@ public class TouchDepotTests : IClassFixture<TouchDepotFixture>
         GUIDepotItemDesc desc = depot.GUICurrentDepotItemDesc;
         Assert.Equal("[CDCDCD]word 160100001", desc.GUICurrentItemName.text);
         Assert.Equal("word 160100001", desc.GUIPropDesc.DepotDesc.text);
-        depot.Hide();
+        game.Touch("GUIDepot/CloseBtn");
+        Assert.False(depot.IsShow);
     }
 
     [Fact]
@@ -139,7 +141,8 @@ public class TouchDepotTests : IClassFixture<TouchDepotFixture>
         finally
         {
             game.SetAnswer("Item_Use", JObject.Parse("{ 'item': [ { 'itemId': 150300001, 'num': 1 } ] }"));
-            depot.Hide();
         }
+        game.Touch("GUIDepot/CloseBtn");
+        Assert.False(depot.IsShow);
     }
 }

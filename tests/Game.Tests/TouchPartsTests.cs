@@ -33,11 +33,14 @@ public class TouchPartsTests : IClassFixture<TouchPartsFixture>
         game = fixture.Game;
     }
 
-    /// <summary>Closes windows and runs the frames that destroy them.</summary>
+    /// <summary>Closes windows by their close buttons and runs the frames that destroy them.</summary>
     void Close(params GUIWindow[] windows)
     {
         foreach (GUIWindow w in windows)
-            w.Hide();
+        {
+            game.Touch(w.transform.Find("CloseBtn").gameObject);
+            Assert.False(w.IsShow);
+        }
         game.RunUntil(() => false, 0.2f);
     }
 

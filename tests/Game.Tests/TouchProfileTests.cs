@@ -62,7 +62,7 @@ public class TouchProfileTests : IClassFixture<TouchProfileFixture>
     {
         game.Touch("TouXiang/Sprite-avater");
         GUIRoleInfo info = game.Shown<GUIRoleInfo>();
-        info.newName.value = "commander 9";
+        game.Type("GUIRoleInfo/newName", "commander 9");
         game.Touch("GUIRoleInfo/BtnChangeName");
         game.Touch(game.Shown<GUIConfirm>().transform.Find("BtnOK").gameObject);
         Assert.True(game.RunUntil(() => info.lbRoleName.text == "commander 9", 10f), "the new name was not shown");
@@ -99,7 +99,8 @@ public class TouchProfileTests : IClassFixture<TouchProfileFixture>
         Assert.Contains("Lv3", promotion.transform.Find("LabelContent").GetComponent<UILabel>().text);
         game.Touch("GUIRankUpgrade/bg");
         Assert.False(promotion.IsShow);
-        depot.Hide();
+        game.Touch("GUIDepot/CloseBtn");
+        Assert.False(depot.IsShow);
     }
 
     [Fact]
@@ -119,8 +120,8 @@ public class TouchProfileTests : IClassFixture<TouchProfileFixture>
     {
         string name = PlayerData.Instance.playerRoleBase.name;
         game.Touch("TouXiang/Sprite-avater");
-        GUIRoleInfo info = game.Shown<GUIRoleInfo>();
-        info.newName.value = "   ";
+        game.Shown<GUIRoleInfo>();
+        game.Type("GUIRoleInfo/newName", "   ");
         game.Touch("GUIRoleInfo/BtnChangeName");
         game.RunUntil(() => false, 0.5f);
         GUIConfirm confirm = GUIManager.Instance.GetWindow<GUIConfirm>();

@@ -295,8 +295,10 @@ public class TouchRuntimePvpTests
             OpenRanking(game);
             // The ranking's rewards: the player's rank 5 is in the tier from rank 4 on.
             game.Touch("BtnRankReward");
-            game.Shown<GUIRankingRewardRule>();
+            GUIRankingRewardRule rules = game.Shown<GUIRankingRewardRule>();
             Assert.Equal("400", game.Text("PVPWarlord/reward1/label_content"));
+            game.Touch("GUIRankingRewardRule/CloseBtn");
+            Assert.False(rules.IsShow);
             game.Touch("BtnMatch");
             GUIPVPRuntime matching = game.Shown<GUIPVPRuntime>();
             game.Touch("Button_Match");

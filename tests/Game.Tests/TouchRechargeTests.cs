@@ -114,8 +114,7 @@ public class TouchFirstRechargeTests : IClassFixture<TouchFirstRechargeFixture>
     {
         GUIActivity gui = game.OpenTab("btnActivitySignIn_exchang");
         Transform page = gui.ActivityContainer.exchangeContainer;
-        game.Touch(page.Find("InputCode").gameObject);
-        page.Find("InputCode").GetComponent<UIInput>().value = "CODE1234";
+        game.Type("exchangeContainer/InputCode", "CODE1234");
         game.Touch(page.Find("Btn_exchange").gameObject);
         Assert.True(game.TipShown(80000340), "the code was not confirmed");
     }

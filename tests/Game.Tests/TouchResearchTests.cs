@@ -40,6 +40,8 @@ public class TouchResearchTests : IClassFixture<TouchResearchFixture>
         Assert.True(game.RunUntil(() => list.rootUping.activeSelf, 10f), "the research was not shown running");
         Assert.Equal("LV.1)", list.Level_up.text);
         Assert.Contains(list.Time_up.text, new[] { "01:00:00", "00:59:59" });
+        game.Touch("GUITechnology/BtnBack");
+        Assert.False(list.IsShow);
     }
 
     [Fact]
@@ -68,6 +70,8 @@ public class TouchResearchTests : IClassFixture<TouchResearchFixture>
         Assert.True(game.RunUntil(() => BlackTechData.Instance.GetSingleBlackTech(911010001).IsProducing(), 10f), "the production did not start");
         Assert.False(row.produceBtn.gameObject.activeSelf);
         Assert.Equal("00:10:00", row.produceTime.text);
+        game.Touch("GUISuperTech/CloseBtn");
+        Assert.False(window.IsShow);
     }
 }
 

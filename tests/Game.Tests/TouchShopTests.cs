@@ -388,6 +388,8 @@ public class TouchVipTests : IClassFixture<TouchVipFixture>
         game.Shown<GUIGetRewardAnimation>();
         Assert.Equal(LocalConfigManager.Instance.GetScriptWordByID(80001129, null), vip.buyBtn.GetComponentInChildren<UILabel>().text);
         game.CloseReward();
+        game.Touch("GUIVipInfo/CloseBtn");
+        Assert.False(vip.IsShow);
     }
 
     [Fact]
@@ -402,6 +404,8 @@ public class TouchVipTests : IClassFixture<TouchVipFixture>
         Assert.True(confirm == null || !confirm.IsShow, "a pack above the player's level was offered");
         game.Touch("GUIVipInfo/BtnquenePrevnew");
         Assert.Equal("100", vip.needPriceNum.text);
+        game.Touch("GUIVipInfo/CloseBtn");
+        Assert.False(vip.IsShow);
     }
 
     [Fact]

@@ -63,15 +63,17 @@ public class TouchSocialTests : IClassFixture<TouchSocialFixture>
         Assert.True(game.RunUntil(() => GameSession.Texts(chat, "Label_msg").Length == 2, 5f), "the history was not shown");
         Assert.Equal(new[] { "line 1", "line 2" }, GameSession.Texts(chat, "Label_msg"));
         Assert.Equal(new[] { "talker 20", "talker 21" }, GameSession.Texts(chat, "Label_name"));
-        chat.inputChat.value = "hello";
+        game.Type("GUIChat/inputChat", "hello");
         game.Touch("BtnSend");
         Assert.True(game.RunUntil(() => chat.inputChat.value == string.Empty, 10f), "the line was not sent");
+        Assert.Equal("hello", game.Request<rennotia.World_Chat_Req>(rennotia.PacketOpcode.WORLD_CHAT_REQ).message);
         Assert.Equal(10, SocialData.Instance.WorldChatTimes);
-        // Past the free lines a world line costs diamonds: the player is asked first.
-        chat.inputChat.value = "hello again";
+        // Past the free lines a world line costs diamonds: the player is asked first, and agrees.
+        game.Type("GUIChat/inputChat", "hello again");
         game.Touch("BtnSend");
-        game.Shown<GUIConfirm>();
-        Assert.Equal("hello again", chat.inputChat.value);
+        game.Confirm("word 80001258");
+        Assert.True(game.RunUntil(() => chat.inputChat.value == string.Empty, 10f), "the paid line was not sent");
+        Assert.Equal("hello again", game.Request<rennotia.World_Chat_Req>(rennotia.PacketOpcode.WORLD_CHAT_REQ).message);
     }
 
     [Fact]
@@ -79,7 +81,7 @@ public class TouchSocialTests : IClassFixture<TouchSocialFixture>
     {
         game.Touch("HuoDongChat");
         GUIChat chat = game.Shown<GUIChat>();
-        chat.inputChat.value = "   ";
+        game.Type("GUIChat/inputChat", "   ");
         game.Touch("BtnSend");
         Assert.True(game.TipShown("word 80000163"), "the empty line was not refused");
         // The close button shows once the chat has slid in; the chat slides out and its entry is back.
@@ -96,7 +98,7 @@ public class TouchSocialTests : IClassFixture<TouchSocialFixture>
         GUIChat chat = game.Shown<GUIChat>();
         game.Touch("TabCorpsPrefab");
         Assert.True(game.RunUntil(() => GameSession.Texts(chat, "Label_msg").Contains("corps news 1"), 5f), "the corps news were not shown");
-        chat.inputChat.value = "to the corps";
+        game.Type("GUIChat/inputChat", "to the corps");
         game.Touch("BtnSend");
         Assert.True(game.RunUntil(() => chat.inputChat.value == string.Empty, 10f), "the corps line was not sent");
     }
@@ -115,7 +117,7 @@ public class TouchSocialTests : IClassFixture<TouchSocialFixture>
         game.Touch("BtnPrivatechat");
         GUIChat chat = game.Shown<GUIChat>();
         Assert.Equal("friend 10", chat.chatPlayerName.text);
-        chat.inputChat.value = "hi friend";
+        game.Type("GUIChat/inputChat", "hi friend");
         game.Touch("BtnSend");
         Assert.True(game.RunUntil(() => chat.inputChat.value == string.Empty, 10f), "the private line was not sent");
     }
@@ -126,7 +128,7 @@ public class TouchSocialTests : IClassFixture<TouchSocialFixture>
         game.Touch("HuoDongFriend");
         GUISocial social = game.Shown<GUISocial>();
         Assert.True(game.RunUntil(() => GameSession.Texts(social, "Label_name").Length == 2, 10f), "the friends were not listed");
-        social.inputFind.value = "newcomer 12";
+        game.Type("GUISocial/inputFind", "newcomer 12");
         game.SetAnswer("FRIEND_LIST_REQ", JObject.FromObject(new { friendRes = new object[] {
             new { roleId = 10, roleName = "friend 10", campId = 2, avatar = "avatar 10", generalDegree = 15, isOnline = 1 },
             new { roleId = 11, roleName = "friend 11", campId = 2, avatar = "avatar 11", generalDegree = 9, isOnline = 0 },
@@ -174,10 +176,11 @@ public class TouchSocialTests : IClassFixture<TouchSocialFixture>
     {
         game.SetAnswer("FIND_LIST_REQ", JObject.FromObject(new { errorCode = 11001 }));
         game.Touch("HuoDongFriend");
-        GUISocial social = game.Shown<GUISocial>();
-        social.inputFind.value = "nobody";
+        game.Shown<GUISocial>();
+        game.Type("GUISocial/inputFind", "nobody");
         game.Touch("buttonFind");
         Assert.True(game.TipShown("word 80001477"), "the unknown player was not told");
+        Assert.Equal("nobody", game.Request<rennotia.Find_Friend_Req>(rennotia.PacketOpcode.FIND_LIST_REQ).roleName);
         Assert.Null(GUIManager.Instance.GetWindow<GUIDialog>());
     }
 
@@ -211,9 +214,11 @@ public class TouchSocialTests : IClassFixture<TouchSocialFixture>
         game.Touch("ButtonReceive");
         GUIWriteMail write = game.Shown<GUIWriteMail>();
         Assert.Equal("sender 41", write.roleNameInput.value);
-        write.contentInput.value = "my answer";
+        game.Type("GUIWriteMail/contentInput", "my answer");
         game.Touch("SendBtn");
         Assert.True(game.TipShown("word 80001310"), "the mail was not sent");
+        rennotia.Mail_Write_Content_Req sent = game.Request<rennotia.Mail_Write_Content_Req>(rennotia.PacketOpcode.MAIL_WRITE_CONTENT_RES);
+        Assert.Equal(new[] { "sender 41", "my answer" }, new[] { sent.receiverName, sent.content });
         Assert.Equal(string.Empty, write.contentInput.value);
     }
 
@@ -227,11 +232,11 @@ public class TouchSocialTests : IClassFixture<TouchSocialFixture>
         game.Touch(list.GetComponentsInChildren<UIMail.MailItem>()[0].gameObject);
         Assert.True(game.RunUntil(() => mail.mailContent.gameObject.activeInHierarchy, 10f), "the mail was not opened");
         game.Touch("ButtonReceive");
-        GUIWriteMail write = game.Shown<GUIWriteMail>();
+        game.Shown<GUIWriteMail>();
         game.Touch("SendBtn");
         Assert.True(game.TipShown("word 80001308"), "the empty text was not refused");
-        write.roleNameInput.value = "player 1";
-        write.contentInput.value = "to me";
+        game.Type("GUIWriteMail/roleNameInput", "player 1");
+        game.Type("GUIWriteMail/contentInput", "to me");
         game.Touch("SendBtn");
         Assert.True(game.TipShown("word 80001309"), "the mail to oneself was not refused");
     }
@@ -276,6 +281,8 @@ public class TouchSocialTests : IClassFixture<TouchSocialFixture>
         // The player's own row: his name and the rank the last tab's answer gave him.
         Assert.Equal("player 1", ranking.transform.FindChild("Right/Own/LabelName").GetComponent<UILabel>().text);
         Assert.Equal("3", ranking.transform.FindChild("Right/Own/LabelIndex").GetComponent<UILabel>().text);
+        game.Touch("GUIRanking/CloseBtn");
+        Assert.False(ranking.IsShow);
     }
 
     [Fact]
