@@ -39,6 +39,9 @@ public class TouchProfileTests : IClassFixture<TouchProfileFixture>
         game.Touch("PlayerBuff/buff_shengming");
         UILabel tip = game.Find("PlayerBuff/bufftips/tiplabel").GetComponent<UILabel>();
         Assert.Contains("15%", tip.text);
+        // A touch on the tip hides it.
+        game.Touch("PlayerBuff/bufftips/hidetip");
+        Assert.False(buffs.bufftips.gameObject.activeSelf);
     }
 
     [Fact]
