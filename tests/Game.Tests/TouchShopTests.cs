@@ -377,6 +377,8 @@ public class TouchVipTests : IClassFixture<TouchVipFixture>
         game.Shown<GUIGetRewardAnimation>();
         Assert.Equal(LocalConfigManager.Instance.GetScriptWordByID(80001129, null), vip.buyBtn.GetComponentInChildren<UILabel>().text);
         game.CloseReward();
+        game.Touch("GUIVipInfo/CloseBtn");
+        Assert.False(vip.IsShow);
     }
 
     [Fact]
@@ -394,6 +396,8 @@ public class TouchVipTests : IClassFixture<TouchVipFixture>
         game.Touch("GUIVipInfo/BtnquenePrevnew");
         game.Touch("GUIVipInfo/BtnquenePrevnew");
         Assert.Equal("100", vip.needPriceNum.text);
+        game.Touch("GUIVipInfo/CloseBtn");
+        Assert.False(vip.IsShow);
     }
 
     [Fact]
