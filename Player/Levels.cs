@@ -278,12 +278,16 @@ public static class Levels
         point.JianTou_WangPai3 = new GameObject("JianTou_WangPai3");
     }
 
-    /// <summary>A level's camera (see SceneCamera) at the end of its pan and zoom axes, which the axes' control moves.</summary>
+    /// <summary>
+    /// A level's camera (see SceneCamera) at the end of its pan and zoom axes, which the axes' control
+    /// moves; the zoom axis stands up and back from the pan axis (the control keeps its direction).
+    /// </summary>
     static void CameraOnAxes(string pan, string zoom)
     {
         GameObject axis = new GameObject(pan);
         GameObject zoomAxis = new GameObject(zoom);
         zoomAxis.transform.parent = axis.transform;
+        zoomAxis.transform.localPosition = new Vector3(0, 1, -1);
         SceneCamera().transform.parent = zoomAxis.transform;
         axis.AddComponent<CameraAxisControl>();
     }

@@ -6,8 +6,9 @@
 // does (ENTER_GAME_RES and RECONNECTION_RES in the clear; the key is the one the login agreed for
 // that account), and answers every request with the response type that the client registers for
 // its opcode: errorCode 10000 where there is one, the other fields from the data file's entry for
-// the opcode's name, defaults otherwise (a heartbeat gives back the client's time). A test may push
-// a message or drop the connections. It keeps no game rules.
+// the opcode's name, defaults otherwise (a heartbeat gives back the client's time, a finished guide
+// step the step that it names). A test may push a message or drop the connections. It keeps no game
+// rules.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -268,6 +269,10 @@ namespace GameServer
                 case PacketOpcode.HEARTBEAT_RES:
                     // The heartbeat gives back the client's time, which the client's time sync reads.
                     ((Heartbeat_Res)res).clientTime = Decode<Heartbeat_Req>(body).clientTime;
+                    break;
+                case PacketOpcode.Guide_Finsh_REQ:
+                    // The guide's step finished: the server's record of the step is the one the request names.
+                    ((Guide_Finish_Res)res).finishStep = Decode<Guide_Finish_Req>(body).pointId;
                     break;
             }
             Send(c, opcode, res, clear);

@@ -1,7 +1,8 @@
 // Stand-in for the FingerGestures plug-in (FingerGestures, its recognizers, gestures, enums and
 // FingerGesturesExtensions), written from how the game's code calls it. No finger touches this
-// machine, so no gesture is ever recognised: recognizers register themselves and hold their
-// settings, and their OnGesture events and the OnTap/OnDrag/… messages never fire on their own.
+// machine: recognizers register themselves and hold their settings, and the one gesture made is a tap
+// that the host or a test makes on an object (FingerGestures.Tap), which each tap recognizer hands on
+// as the device's tap would; drags, pinches, twists and swipes never fire.
 // Distances convert between pixels and centimetres at a fixed 160 dots per inch.
 using System.Collections.Generic;
 using UnityEngine;
@@ -65,6 +66,30 @@ public class FingerGestures : MonoBehaviour
     internal static readonly List<GestureRecognizer> recognizers = new List<GestureRecognizer>();
 
     public static List<GestureRecognizer> RegisteredGestureRecognizers { get { return recognizers; } }
+
+    /// <summary>
+    /// A finger's tap on the object's collider (the host's or a test's call, as a finger would make
+    /// it on the device): the finger is put on the collider (EngineHost.PutFinger: rays cast from its
+    /// point of the screen hit it), each active tap recognizer raises its OnGesture event and sends
+    /// "OnTap" to its object with a tap gesture at that point, and the finger is lifted.
+    /// </summary>
+    public static void Tap(GameObject go)
+    {
+        Vector2 at = EngineHost.PutFinger(go.GetComponent<Collider>());
+        try
+        {
+            foreach (GestureRecognizer r in recognizers.ToArray())
+            {
+                TapRecognizer tap = r as TapRecognizer;
+                if (tap != null && tap.enabled && tap.gameObject.activeInHierarchy)
+                    tap.Raise(new TapGesture { Position = at, State = GestureRecognitionState.Ended }, "OnTap");
+            }
+        }
+        finally
+        {
+            EngineHost.PutFinger(null);
+        }
+    }
 
     /// <summary>The main direction (right, left, up or down) of a move on the screen.</summary>
     public static SwipeDirection GetSwipeDirection(Vector2 dir)
@@ -166,6 +191,13 @@ public abstract class GestureRecognizerTS<T> : GestureRecognizer where T : Gestu
     public delegate void GestureEventHandler(T gesture);
 
     public event GestureEventHandler OnGesture;
+
+    /// <summary>The gesture recognised: the OnGesture event, then the message (OnTap …) to this object's scripts.</summary>
+    internal void Raise(T gesture, string message)
+    {
+        if (OnGesture != null) OnGesture(gesture);
+        gameObject.SendMessage(message, gesture, SendMessageOptions.DontRequireReceiver);
+    }
 }
 
 public class TapRecognizer : GestureRecognizerTS<TapGesture>

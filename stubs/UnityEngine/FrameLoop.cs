@@ -71,6 +71,19 @@ namespace UnityEngine
         }
 
         /// <summary>
+        /// Puts a finger on the collider (null: lifts it) at the point of the screen where the main
+        /// camera shows the collider's centre, and returns that point: while it is there, a ray that a
+        /// camera casts from that point hits the collider (Physics). A tap (FingerGestures.Tap) puts it there and lifts it.
+        /// </summary>
+        public static Vector2 PutFinger(Collider on)
+        {
+            Physics.s_FingerOn = on;
+            if (on == null) return Physics.s_FingerAt = Vector2.zero;
+            Vector3 at = Camera.main.WorldToScreenPoint(on.bounds.center);
+            return Physics.s_FingerAt = new Vector2(at.x, at.y);
+        }
+
+        /// <summary>
         /// Starts over: every object is destroyed (OnDestroy runs), coroutines, Invoke calls and the loaded
         /// prefabs are dropped, the clock and frame count start again and the quit request is cleared; the
         /// host's LogMessage and LevelLoaded handlers stay.
@@ -89,6 +102,7 @@ namespace UnityEngine
             Resources.ClearCache();
             Application.ResetState();
             Time.ResetClock();
+            PutFinger(null);
             s_QuitRequested = false;
         }
     }

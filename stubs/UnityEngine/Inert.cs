@@ -1,4 +1,5 @@
-// Stand-in for Unity's engine (part: what does nothing on this machine — Screen, Input, Physics, Camera,
+// Stand-in for Unity's engine (part: what does nothing on this machine — Screen, Input, Physics (a ray
+// hits only the collider a finger is on), Camera,
 // Animator, audio, particles, renderers, colliders, Rigidbody, Handheld, Caching, Android calls, GUI,
 // Gizmos, RenderSettings …), written from the game's callers.
 using System;
@@ -46,14 +47,49 @@ namespace UnityEngine
         public static Vector3 mousePosition { get { return Vector3.zero; } }
     }
 
-    /// <summary>No physics world: rays hit nothing.</summary>
+    /// <summary>
+    /// No physics world: a ray hits only the collider that a finger is on (EngineHost.PutFinger), when
+    /// a camera casts the ray from the finger's point of the screen and the collider's layer is in the
+    /// mask (by default every layer but Ignore Raycast); the hit is at the collider's centre.
+    /// </summary>
     public static class Physics
     {
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return new RaycastHit[0]; }
+        public const int DefaultRaycastLayers = ~(1 << 2);
+
+        internal static Collider s_FingerOn;
+        internal static Vector2 s_FingerAt;
+
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, Mathf.Infinity, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask); }
+
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        {
+            hitInfo = new RaycastHit();
+            Collider c = s_FingerOn;
+            if (c == null || !c.enabled || !c.gameObject.activeInHierarchy || (layerMask & (1 << c.gameObject.layer)) == 0 || !FromFinger(ray))
+                return false;
+            Vector3 point = c.bounds.center;
+            hitInfo = new RaycastHit { collider = c, point = point, normal = -ray.direction, distance = Vector3.Distance(ray.origin, point) };
+            return true;
+        }
+
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance)
+        {
+            RaycastHit hit;
+            return Raycast(ray, out hit, maxDistance) ? new[] { hit } : new RaycastHit[0];
+        }
+
+        /// <summary>Whether a camera casts the ray from the finger's point of the screen.</summary>
+        private static bool FromFinger(Ray ray)
+        {
+            foreach (Object o in Scene.FindObjects(typeof(Camera), false))
+            {
+                Ray from = ((Camera)o).ScreenPointToRay(s_FingerAt);
+                if (from.origin == ray.origin && from.direction == ray.direction) return true;
+            }
+            return false;
+        }
     }
 
     /// <summary>Renders nothing; the screen mapping is a plain pinhole (or orthographic) projection on Screen's size.</summary>

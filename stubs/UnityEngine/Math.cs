@@ -1,6 +1,7 @@
 // Stand-in for Unity's engine (part: value types and maths — Vector2/3/4, Quaternion, Color, Color32,
 // Rect, Bounds, Ray, RaycastHit, LayerMask, Mathf, Random), written from the game's callers.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -443,16 +444,17 @@ namespace UnityEngine
         public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
         public static implicit operator LayerMask(int intVal) { LayerMask m; m.m_Mask = intVal; return m; }
 
-        // The built-in layers of a new project; the game's own names are not known here.
-        private static readonly string[] s_Names = { "Default", "TransparentFX", "Ignore Raycast", null, "Water", "UI" };
+        // The built-in layers of a new project (0-7); the project's own names are not known here, so
+        // each name asked for takes the next free user layer (8-31) as it is first asked for.
+        private static readonly List<string> s_Names = new List<string> { "Default", "TransparentFX", "Ignore Raycast", null, "Water", "UI", null, null };
 
         public static int NameToLayer(string layerName)
         {
-            for (int i = 0; i < s_Names.Length; i++)
-            {
-                if (s_Names[i] == layerName) return i;
-            }
-            return -1;
+            if (string.IsNullOrEmpty(layerName)) return -1;
+            int i = s_Names.IndexOf(layerName);
+            if (i >= 0 || s_Names.Count == 32) return i;
+            s_Names.Add(layerName);
+            return s_Names.Count - 1;
         }
     }
 

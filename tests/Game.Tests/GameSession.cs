@@ -307,10 +307,10 @@ public sealed class GameSession : IDisposable
         Assert.True(RunUntil(() => BattleData.Instance.isBattleFinish, 90f), "the battle did not end");
     }
 
-    /// <summary>Touches a base building's tap area, then the button of the given command (CommandFunction …) on the ring it opens.</summary>
+    /// <summary>Taps a base building's tap area, then touches the button of the given command (CommandFunction …) on the ring it opens.</summary>
     public void Command(int building, string command)
     {
-        Touch(building + "/Cube");
+        Tap(Find(building + "/Cube"));
         GameObject button = null;
         Assert.True(RunUntil(() => (button = UnityEngine.Object.FindObjectsOfType<MainUI.BuildPopComandItem>().Select(i => i.gameObject).FirstOrDefault(g => g.name == command && g.activeInHierarchy)) != null, 10f), command + " was not offered");
         Touch(button);
@@ -451,6 +451,17 @@ public sealed class GameSession : IDisposable
         {
             UICamera.currentTouch = null;
         }
+    }
+
+    /// <summary>
+    /// Taps a world object as a finger does (FingerGestures.Tap): the tap lands only on an active
+    /// object with a collider; the tap recognizers' handlers get it at the object's point of the
+    /// screen, where the rays they cast hit its collider if they take its layer.
+    /// </summary>
+    public static void Tap(GameObject go)
+    {
+        Assert.True(go.activeInHierarchy && go.GetComponent<Collider>() != null, go.name + " is not shown with a collider: a tap does not land on it");
+        FingerGestures.Tap(go);
     }
 
     /// <summary>A fresh engine and a game not yet logged in.</summary>

@@ -42,7 +42,7 @@ public class TouchArmyShortageTests : IClassFixture<TouchArmyShortageFixture>
     [Fact]
     public void Locked_elite_short_of_papers_leads_to_the_paper_exchange()
     {
-        game.Touch(BuildingData.Instance.GetBuildingByBuildingId(120236001).transform.Find("Cube").gameObject);
+        GameSession.Tap(BuildingData.Instance.GetBuildingByBuildingId(120236001).transform.Find("Cube").gameObject);
         GUIProduce produce = game.Shown<GUIProduce>();
         ItemUnitProduce card = null;
         Assert.True(game.RunUntil(() => (card = produce.grid.GetComponentsInChildren<ItemUnitProduce>().FirstOrDefault(c => c.name == "Lock:110210002")) != null, 10f), "the locked elite unit was not shown");

@@ -110,7 +110,7 @@ public class TouchArmyTests : IClassFixture<TouchArmyFixture>
     public void Locked_elite_card_touched_unlocks_the_unit()
     {
         // The elite factory's tap opens its production window straight away.
-        game.Touch(BuildingData.Instance.GetBuildingByBuildingId(120236001).transform.Find("Cube").gameObject);
+        GameSession.Tap(BuildingData.Instance.GetBuildingByBuildingId(120236001).transform.Find("Cube").gameObject);
         GUIProduce produce = game.Shown<GUIProduce>();
         ItemUnitProduce card = null;
         Assert.True(game.RunUntil(() => (card = produce.grid.GetComponentsInChildren<ItemUnitProduce>().FirstOrDefault(c => c.name == "Lock:110210002")) != null, 10f), "the locked elite unit was not shown");

@@ -79,13 +79,13 @@ public class TouchBaseTests : IClassFixture<TouchBaseFixture>
         // An unlocked, unbuilt building's tap opens the building window straight away.
         BuildingControl car = Building(120232001);
         BuildingData.EBuildingWorkType unbuilt = car.buildingData.buildingWorkType;
-        game.Touch(car.transform.Find("Cube").gameObject);
+        GameSession.Tap(car.transform.Find("Cube").gameObject);
         GUIBuildingInfo info = game.Shown<GUIBuildingInfo>();
         // Closed, the window leaves the site as it was.
         game.Touch("GUIBuildingInfo/CloseBtn");
         Assert.False(info.IsShow);
         Assert.Equal(unbuilt, car.buildingData.buildingWorkType);
-        game.Touch(car.transform.Find("Cube").gameObject);
+        GameSession.Tap(car.transform.Find("Cube").gameObject);
         info = game.Shown<GUIBuildingInfo>();
         Assert.Equal(string.Format(LocalConfigManager.Instance.GetScriptWordByID(80001013, ""), "word 120232001"), info.labelBuildingName.text);
         Assert.Equal("word 80000137", info.labelBtnDO.text);

@@ -75,15 +75,10 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
         return copy;
     }
 
-    /// <summary>
-    /// A tap on a copy's stage, as the map's camera control hands a tap that hits the stage's
-    /// collider (CopyCameraControl.OnTap: the hit collider's CopySingleItem).
-    /// </summary>
+    /// <summary>A tap on a copy's stage, which the map's camera control takes (CopyCameraControl.OnTap).</summary>
     void TapStage(int copyID)
     {
-        GameObject stage = game.Find("Arrow/" + copyID + "/JianTou_DiZuo_D");
-        Assert.True(stage.GetComponent<BoxCollider>() != null, "the stage has no collider");
-        stage.GetComponent<CopySingleItem>().OnTap();
+        GameSession.Tap(game.Find("Arrow/" + copyID + "/JianTou_DiZuo_D"));
     }
 
     void BackToBase()

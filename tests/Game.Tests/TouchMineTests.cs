@@ -28,16 +28,10 @@ public static class MineMap
             || ResourceMineData.Instance.listzoneBuildingData.Any(z => z.Zone_Info_Mes != null), 10f), "the mine list did not fill the mines and zones");
     }
 
-    /// <summary>
-    /// Taps a building of the map: MineCameraControl.OnTap casts its ray on the Building layer and
-    /// sends "OnTap" to the hit collider's object, so a tap lands on an active building with a BoxCollider.
-    /// </summary>
+    /// <summary>Taps a building of the map, which the map's camera control takes (MineCameraControl.OnTap).</summary>
     public static void Tap(string building)
     {
-        GameObject go = UnityEngine.Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).Single(g => g.name == building && g.transform.parent == null);
-        Assert.True(go.activeInHierarchy, building + " is not shown");
-        Assert.True(go.GetComponent<BoxCollider>() != null && go.layer == LayerMaskDefine.Building, building + " has no tap area");
-        UICamera.Notify(go, "OnTap", null);
+        GameSession.Tap(UnityEngine.Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).Single(g => g.name == building && g.transform.parent == null));
     }
 }
 

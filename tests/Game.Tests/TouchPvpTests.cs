@@ -22,14 +22,10 @@ static class PvpTouch
         return GameSession.EnterBase(JObject.Parse("{" + Player + "," + answers + "}"));
     }
 
-    /// <summary>
-    /// Taps a semi-automatic PVP map's object as its camera control does on a ray hit (the tap lands
-    /// only on an active object with a collider): the map control takes the object hit.
-    /// </summary>
+    /// <summary>Taps a semi-automatic PVP map's object, which the map's camera control takes (PVPCameraControl.OnTap).</summary>
     public static void TapMap(GameObject go)
     {
-        Assert.True(go.activeInHierarchy && go.GetComponent<BoxCollider>() != null, go.name + " cannot be tapped");
-        PVPMapControl.Instance.clickOnGuanka3D(go);
+        GameSession.Tap(go);
     }
 
     /// <summary>The map's marker at a point.</summary>

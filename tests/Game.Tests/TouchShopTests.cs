@@ -102,7 +102,7 @@ public class TouchShopTests : IClassFixture<TouchShopFixture>
     [Fact]
     public void Daily_exchange_from_the_ship_exchanges_the_server_s_offer()
     {
-        game.Touch("Ship/Cube");
+        GameSession.Tap(game.Find("Ship/Cube"));
         GUIExchange exchange = game.Shown<GUIExchange>();
         BRAVIREN.ItemExchange offer = null;
         Assert.True(game.RunUntil(() => (offer = exchange.ExchangeRoot.Find("Item3").GetComponent<BRAVIREN.ItemExchange>()).UILabelExchangeNum.text == "300", 10f), "the offers were not shown");
@@ -116,7 +116,7 @@ public class TouchShopTests : IClassFixture<TouchShopFixture>
     [Fact]
     public void Daily_exchange_refresh_is_for_vip_players_only()
     {
-        game.Touch("Ship/Cube");
+        GameSession.Tap(game.Find("Ship/Cube"));
         GUIExchange exchange = game.Shown<GUIExchange>();
         game.Touch("GUIExchange/refreshBtn");
         Assert.True(game.TipShown(80001027), "the player was not told to become a VIP");
@@ -143,7 +143,7 @@ public class TouchShopTests : IClassFixture<TouchShopFixture>
     [Fact]
     public void Shop_building_sells_its_goods_and_the_flag_shop_its_own()
     {
-        game.Touch("Shop/Shop");
+        GameSession.Tap(game.Find("Shop/Shop"));
         GUIShop shop = game.Shown<GUIShop>();
         ShopItem item = null;
         Assert.True(game.RunUntil(() => (item = shop.gird.GetComponentInChildren<ShopItem>()) != null, 10f), "the shop's goods were not shown");
@@ -166,7 +166,7 @@ public class TouchShopTests : IClassFixture<TouchShopFixture>
     [Fact]
     public void Token_shops_are_paged_and_refreshed_for_their_tokens()
     {
-        game.Touch("Shop/Shop");
+        GameSession.Tap(game.Find("Shop/Shop"));
         GUIShop shop = game.Shown<GUIShop>();
         // Back from the main shop comes round to the arena's shop, whose goods are refreshed for its tokens.
         game.Touch("GUIShop/BtnPrevnew");
@@ -186,16 +186,6 @@ public class TouchShopTests : IClassFixture<TouchShopFixture>
         game.Touch("GUIShop/CloseBtn");
     }
 
-    /// <summary>
-    /// A tap on a landed airdrop case as the base's camera control takes it (BaseCameraControl.OnTap):
-    /// a ray hit on the StaffOnGround layer claims the case through its parent's control.
-    /// </summary>
-    static void TapCase(GameObject box)
-    {
-        Assert.True(box.activeInHierarchy && box.GetComponent<BoxCollider>() != null && box.layer == LayerMaskDefine.StaffOnGround, box.name + " is not a case a tap lands on");
-        box.transform.parent.GetComponent<PutInStaffCaseContrl>().OnClick();
-    }
-
     [Fact]
     public void Airdropped_case_tapped_shows_its_goods()
     {
@@ -204,7 +194,7 @@ public class TouchShopTests : IClassFixture<TouchShopFixture>
         // The plane's animation drops the case at its event; landed, the case hides its falling model (the camp's).
         Transform drop = box.transform.parent;
         Assert.True(game.RunUntil(() => drop.Cast<Transform>().All(t => t == box.transform || !t.gameObject.activeSelf), 10f), "the case did not land");
-        TapCase(box);
+        GameSession.Tap(box);
         GUIGetRewardAnimation result = game.Shown<GUIGetRewardAnimation>();
         Assert.Equal(new[] { "5000" }, game.RewardAmounts());
         Assert.True(game.RunUntil(() => GameObject.Find("BaoXiang/JiangLidanyaoxiang") == null, 10f), "the case was not taken away");
