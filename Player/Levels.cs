@@ -106,11 +106,15 @@ public static class Levels
             new GameObject(n).transform.parent = drop.transform;
     }
 
-    /// <summary>A battle level's path finder, formation cells, fog of war with the attacker's and defender's sides, and local avoidance; an elite copy's birth point.</summary>
+    /// <summary>A battle level's path finder, formation cells, ground, fog of war with the attacker's and defender's sides, and local avoidance; an elite copy's birth point.</summary>
     static void Battle(FOWManager.EType fog)
     {
         new GameObject("AStar").AddComponent<AstarPath>();
         new GameObject("FormationCell").AddComponent<FormationCellManager>();
+        // The field's ground, which a tap on the field hits (the Ground layer), centred on the formation's cells.
+        BoxCollider ground = new GameObject("Ground").AddComponent<BoxCollider>();
+        ground.gameObject.layer = LayerMaskDefine.Ground;
+        ground.size = new Vector3(150, 0, 75);
         Fog("FOW", fog);
         new GameObject("RVO").AddComponent<Pathfinding.RVO.RVOSimulator>();
         WatchPoints();

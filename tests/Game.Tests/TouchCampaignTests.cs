@@ -100,10 +100,13 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
         GUIBattleResult result = game.FightToTheEnd(() =>
         {
             GUIBattle hud = game.Shown<GUIBattle>();
-            // The paratroopers' tactic is chosen for the next tap on the field.
+            // The paratroopers' tactic is chosen and placed by a tap on the field: they land and join the attack.
             GameObject tactic = game.Find("Tactics/tacticsItemPrefab(Clone)");
             game.Touch(tactic);
             Assert.True(tactic.GetComponent<UITacticsItemControl>().SelectedMark.activeSelf);
+            int attackers = BattleData.Instance.listArmyControlAttacker.Count;
+            GameSession.Tap(game.Find("Ground"));
+            Assert.True(game.RunUntil(() => BattleData.Instance.listArmyControlAttacker.Count > attackers, 10f), "the paratroopers did not land");
             game.Touch("btnForceDefend");
             Assert.Equal(EBattleInstructionType.ForceDefend, BattleInstructionManager.Instance.AttackerInstructionType);
             game.Touch("btnForceAttack");
@@ -113,11 +116,8 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
             Assert.Equal("1", game.Text("GUIBattle/Reinforcements"));
             game.Touch("GUIBattle/Reinforcements");
             Assert.True(game.RunUntil(() => hud.transform.Find("Reinforcements").GetComponent<UILabel>().text == "2", 5f), "the reinforcements were not bought");
-            // On its own the battle casts the player's tactic: the paratroopers land and join the attack.
-            int attackers = BattleData.Instance.listArmyControlAttacker.Count;
             game.Touch("btnAutoBattle");
             Assert.True(AutoBattleAIControl.Instance.isAutoBattle);
-            Assert.True(game.RunUntil(() => BattleData.Instance.listArmyControlAttacker.Count > attackers, 10f), "the paratroopers did not land");
         });
         Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
         Assert.True(result.rootWin.activeSelf);
