@@ -132,24 +132,30 @@ public class TouchStartTests
     }
 
     [Fact]
-    public void The_guide_talks_over_the_base_and_each_touch_on_it_goes_a_step_on()
+    public void A_new_players_guide_talks_then_a_tap_on_the_soldier_camp_goes_a_step_on_to_its_build_button()
     {
-        // The server's guide point: the soldier camp sped up; the next step is the talk that ends it.
-        using (GameSession game = GameSession.EnterBase(JObject.Parse("{ 'Guide_Status_REQ': { 'currentPointId': 4 }, 'Guide_Finsh_REQ': { 'finishStep': 5 } }")))
+        // A new player: the guide at its start (point 0) and the soldier camp unlocked, not built; the
+        // server records each finished step as its request names it.
+        JObject role = (JObject)JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()))["ENTER_GAME_RES"]["playerRole"];
+        ((JArray)role["roleBuildingList"]).Single(b => (int)b["buildingID"] == 120231001).Remove();
+        role["unlockedBuildingList"] = new JArray(120231001);
+        JObject answers = JObject.Parse("{ 'Guide_Status_REQ': { 'currentPointId': 0 } }");
+        answers["ENTER_GAME_RES"] = new JObject { { "playerRole", role } };
+        using (GameSession game = GameSession.EnterBase(answers))
         {
             GuiGuide guide = null;
-            Assert.True(game.RunUntil(() => (guide = GuiGuide.Instance) != null && guide.talkLabel.text == LocalConfigManager.Instance.GetGuideWordById(10000001)
+            Assert.True(game.RunUntil(() => (guide = GuiGuide.Instance) != null && guide.talkLabel.text == LocalConfigManager.Instance.GetGuideWordById(10000000)
                 && game.Shown("GuiGuide/bg"), 10f), "the guide's talk was not shown");
             Assert.True(GuideManager.Instance.ableGuide);
-            // The talk touched: the step is finished at the server and the next one talks.
+            // The talk touched: it goes and the arrow points at the soldier camp.
             game.Touch("GuiGuide/bg");
-            Assert.True(game.RunUntil(() => guide.talkLabel.text == LocalConfigManager.Instance.GetGuideWordById(10000002), 10f), "the next step did not talk");
-            Assert.Equal((int)BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_ClickCamp3D, GuideManager.Instance.clientStepId);
-            // Touched again: the talk goes and the arrow points at the soldier camp.
-            game.RunUntil(() => false, 0.5f);
-            game.Touch("GuiGuide/bg");
-            Assert.False(guide.npc.gameObject.activeInHierarchy);
             Assert.False(game.Shown("GuiGuide/bg"));
+            Assert.True(guide.jiantou.gameObject.activeInHierarchy);
+            // The camp tapped: its building window opens, the step is finished at the server and the
+            // next one points at the build button (the build itself needs the camp's level-0 row).
+            GameSession.Tap(BuildingData.Instance.GetBuildingByBuildingId(120231001).transform.Find("Cube").gameObject);
+            game.Shown<GUIBuildingInfo>();
+            Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideBuildeCamp_ClickBuild, 10f), "the step was not finished");
             Assert.True(guide.jiantou.gameObject.activeInHierarchy);
         }
     }
