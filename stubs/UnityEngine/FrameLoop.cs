@@ -73,7 +73,8 @@ namespace UnityEngine
         /// <summary>
         /// Puts a finger on the collider (null: lifts it) at the point of the screen where the main
         /// camera shows the collider's centre, and returns that point: while it is there, a ray that a
-        /// camera casts from that point hits the collider (Physics). A tap (FingerGestures.Tap) puts it there and lifts it.
+        /// camera casts from that point hits the collider (Physics). A tap (FingerGestures.Tap) puts it
+        /// there and lifts it.
         /// </summary>
         public static Vector2 PutFinger(Collider on)
         {

@@ -50,11 +50,11 @@ namespace UnityEngine
     /// <summary>
     /// No physics world: a ray hits only the collider that a finger is on (EngineHost.PutFinger), when
     /// a camera casts the ray from the finger's point of the screen and the collider's layer is in the
-    /// mask (by default every layer but Ignore Raycast); the hit is at the collider's centre.
+    /// mask (by default every layer but Ignore Raycast), at any distance; the hit is at the collider's centre.
     /// </summary>
     public static class Physics
     {
-        public const int DefaultRaycastLayers = ~(1 << 2);
+        private const int DefaultRaycastLayers = ~(1 << 2);
 
         internal static Collider s_FingerOn;
         internal static Vector2 s_FingerAt;
