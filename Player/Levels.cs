@@ -115,11 +115,15 @@ public static class Levels
             new GameObject(n).transform.parent = drop.transform;
     }
 
-    /// <summary>A battle level's path finder, formation cells, fog of war with the attacker's and defender's sides, and local avoidance; an elite copy's birth point.</summary>
+    /// <summary>A battle level's path finder, formation cells, ground, fog of war with the attacker's and defender's sides, and local avoidance; an elite copy's birth point.</summary>
     static void Battle(FOWManager.EType fog)
     {
         new GameObject("AStar").AddComponent<AstarPath>();
         new GameObject("FormationCell").AddComponent<FormationCellManager>();
+        // The field's ground, which a tap on the field hits (the Ground layer), centred on the formation's cells.
+        BoxCollider ground = new GameObject("Ground").AddComponent<BoxCollider>();
+        ground.gameObject.layer = LayerMaskDefine.Ground;
+        ground.size = new Vector3(150, 0, 75);
         Fog("FOW", fog);
         new GameObject("RVO").AddComponent<Pathfinding.RVO.RVOSimulator>();
         WatchPoints();
@@ -287,12 +291,16 @@ public static class Levels
         point.JianTou_WangPai3 = new GameObject("JianTou_WangPai3");
     }
 
-    /// <summary>A level's camera (see SceneCamera) at the end of its pan and zoom axes, which the axes' control moves.</summary>
+    /// <summary>
+    /// A level's camera (see SceneCamera) at the end of its pan and zoom axes, which the axes' control
+    /// moves; the zoom axis stands up and back from the pan axis (the control keeps its direction).
+    /// </summary>
     static void CameraOnAxes(string pan, string zoom)
     {
         GameObject axis = new GameObject(pan);
         GameObject zoomAxis = new GameObject(zoom);
         zoomAxis.transform.parent = axis.transform;
+        zoomAxis.transform.localPosition = new Vector3(0, 1, -1);
         SceneCamera().transform.parent = zoomAxis.transform;
         axis.AddComponent<CameraAxisControl>();
     }

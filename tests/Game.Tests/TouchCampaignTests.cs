@@ -75,15 +75,10 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
         return copy;
     }
 
-    /// <summary>
-    /// A tap on a copy's stage, as the map's camera control hands a tap that hits the stage's
-    /// collider (CopyCameraControl.OnTap: the hit collider's CopySingleItem).
-    /// </summary>
+    /// <summary>A tap on a copy's stage, which the map's camera control takes (CopyCameraControl.OnTap).</summary>
     void TapStage(int copyID)
     {
-        GameObject stage = game.Find("Arrow/" + copyID + "/JianTou_DiZuo_D");
-        Assert.True(stage.GetComponent<BoxCollider>() != null, "the stage has no collider");
-        stage.GetComponent<CopySingleItem>().OnTap();
+        GameSession.Tap(game.Find("Arrow/" + copyID + "/JianTou_DiZuo_D"));
     }
 
     void BackToBase()
@@ -105,10 +100,13 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
         GUIBattleResult result = game.FightToTheEnd(() =>
         {
             GUIBattle hud = game.Shown<GUIBattle>();
-            // The paratroopers' tactic is chosen for the next tap on the field.
+            // The paratroopers' tactic is chosen and placed by a tap on the field: they land and join the attack.
             GameObject tactic = game.Find("Tactics/tacticsItemPrefab(Clone)");
             game.Touch(tactic);
             Assert.True(tactic.GetComponent<UITacticsItemControl>().SelectedMark.activeSelf);
+            int attackers = BattleData.Instance.listArmyControlAttacker.Count;
+            GameSession.Tap(game.Find("Ground"));
+            Assert.True(game.RunUntil(() => BattleData.Instance.listArmyControlAttacker.Count > attackers, 10f), "the paratroopers did not land");
             game.Touch("btnForceDefend");
             Assert.Equal(EBattleInstructionType.ForceDefend, BattleInstructionManager.Instance.AttackerInstructionType);
             game.Touch("btnForceAttack");
@@ -118,11 +116,8 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
             Assert.Equal("1", game.Text("GUIBattle/Reinforcements"));
             game.Touch("GUIBattle/Reinforcements");
             Assert.True(game.RunUntil(() => hud.transform.Find("Reinforcements").GetComponent<UILabel>().text == "2", 5f), "the reinforcements were not bought");
-            // On its own the battle casts the player's tactic: the paratroopers land and join the attack.
-            int attackers = BattleData.Instance.listArmyControlAttacker.Count;
             game.Touch("btnAutoBattle");
             Assert.True(AutoBattleAIControl.Instance.isAutoBattle);
-            Assert.True(game.RunUntil(() => BattleData.Instance.listArmyControlAttacker.Count > attackers, 10f), "the paratroopers did not land");
         });
         Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
         Assert.True(result.rootWin.activeSelf);

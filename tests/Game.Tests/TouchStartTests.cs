@@ -135,7 +135,7 @@ public class TouchStartTests
     public void The_guide_talks_over_the_base_and_leads_a_new_player_to_build_the_soldier_camp()
     {
         // A new player at guide point 0: the soldier camp is unlocked, not built (its level 0).
-        JObject answers = JObject.Parse("{ 'Guide_Status_REQ': { 'currentPointId': 0 }, 'Guide_Finsh_REQ': { 'finishStep': 1 } }");
+        JObject answers = JObject.Parse("{ 'Guide_Status_REQ': { 'currentPointId': 0 } }");
         foreach (string role in new[] { "ENTER_GAME_RES", "SEND_PLAYER_ROLE" })
         {
             JObject player = (JObject)JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()))[role]["playerRole"];
@@ -154,12 +154,11 @@ public class TouchStartTests
             game.Touch("GuiGuide/bg");
             Assert.False(guide.npc.gameObject.activeInHierarchy);
             Assert.True(guide.jiantou.gameObject.activeInHierarchy);
-            // The camp touched: its building window opens, the step is finished at the server, and the arrow points at the build button.
+            // The camp tapped: its building window opens, the server records the finished step, and the arrow points at the build button.
             BuildingControl camp = BuildingData.Instance.GetBuildingByBuildingId(120231001);
-            game.Touch(camp.transform.Find("Cube").gameObject);
+            GameSession.Tap(camp.transform.Find("Cube").gameObject);
             GUIBuildingInfo info = game.Shown<GUIBuildingInfo>();
             Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideBuildeCamp_ClickBuild, 10f), "the build step was not reached");
-            game.SetAnswer("Guide_Finsh_REQ", JObject.Parse("{ 'finishStep': 2 }"));
             game.Touch("guiButtons/DoBtn");
             Assert.True(game.RunUntil(() => camp.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingConstructing, 10f), "the camp was not queued");
             Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideSpeedCamp_ClickCamp3D, 10f), "the guide did not go on to the speed-up");
