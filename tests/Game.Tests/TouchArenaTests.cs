@@ -6,7 +6,7 @@ using Xunit;
 
 /// <summary>
 /// Job 34, the arena, from the base by touches: the ladder with the player's rank and challengers,
-/// a challenger's fight to its result and the rank change back in the arena, the defence lineup,
+/// a challenger's fight (its paratroopers dropped) to its result and the rank change back in the arena, the defence lineup,
 /// the points rewards.
 /// </summary>
 [Collection("Game")]
@@ -30,7 +30,7 @@ public class TouchArenaTests
     public void Challenger_fought_to_a_win_shows_the_rank_change_back_in_the_arena()
     {
         using (GameSession game = PvpTouch.Enter(Ladder + @",
-            'Ladder_Battle_Start': { 'enemyUnit': [ " + PvpTouch.Enemy + @" ],
+            'Ladder_Battle_Start': { 'enemyTactic': { 'tacticsList': [ { 'tacticsID': 140200001, 'tacticsLevel': 1 } ], 'playerPower': 10 }, 'enemyUnit': [ " + PvpTouch.Enemy + @" ],
                 'enemyPosition': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'xPosition': 6000, 'zPosition': 0 } ] }"))
         {
             EnterArena(game);
@@ -38,7 +38,9 @@ public class TouchArenaTests
             game.Touch("Challenger_0");
             game.Fight();
             Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
-            Assert.Equal(110210001, (int)BattleData.Instance.listArmyControlDefenderDead.Single().armyData.unitData.battleUnitID);
+            // The challenger's tank fell, and the paratroopers its tactic dropped (the tactic's unit).
+            Assert.Equal(new[] { 110210001, 110210011 }, BattleData.Instance.listArmyControlDefenderDead.Select(a => (int)a.armyData.unitData.battleUnitID).Distinct().OrderBy(id => id));
+            Assert.Contains(BattleData.Instance.listArmyControlDefenderDead, a => a.armyData.isParatrooper);
             game.Shown<GUIBattleResult>();
             // The win took the challenger's place.
             game.SetAnswer("Ladder_Info", JObject.Parse("{ 'rankNum': 30, 'isLineup': true }"));
