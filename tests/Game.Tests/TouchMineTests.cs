@@ -194,7 +194,7 @@ public class TouchMineBattleTests
     [Fact]
     public void Npc_mine_attacked_is_fought_to_a_win_and_its_result()
     {
-        const string npcMine = "{ 'resMineInstanceID': 5002, 'resMineID': 102, 'mineBuildingLevel': 1, 'produceResType': 4, 'mineState': 1, 'isUnlock': true, 'rewardRes': 100 }";
+        const string npcMine = "{ 'resMineInstanceID': 5001, 'resMineID': 101, 'mineBuildingLevel': 1, 'produceResType': 4, 'mineState': 1, 'isUnlock': true, 'rewardRes': 100 }";
         using (GameSession game = MineMap.Enter(@"{
             'MINE_LIST_RES': { 'mineList': [ " + npcMine + @" ] },
             'MINE_INFO_REQ': { 'mineList': " + npcMine + @" },
@@ -202,11 +202,11 @@ public class TouchMineBattleTests
             " + GameSession.Units + "}"))
         {
             MineMap.Open(game);
-            MineMap.Tap("102");
+            MineMap.Tap("101");
             game.Shows("TransMineNPC/Title", "word 80000049");
             game.Shows("TransMineNPC/ResourceRewardCount", "550");
             game.Touch("TransMineNPC/BtnAttack");
-            Assert.True(game.RunUntil(() => Application.loadedLevelName == "map 102", 10f), "the mine's battle map was not loaded");
+            Assert.True(game.RunUntil(() => Application.loadedLevelName == "map 101", 10f), "the mine's battle map was not loaded");
             game.Fight();
             // The mine building is the defence: its fall wins the battle.
             Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
