@@ -31,8 +31,8 @@ public sealed class TouchCampaignFixture : GameFixture
     public TouchCampaignFixture() : base(GameSession.EnterBase(JObject.Parse(@"{
         'BATTLE_LIST_REQ': { 'currentBattle': 130101001, 'battleRes': [ { 'battleID': 130101001, 'requireRoleLevel': 1, 'battleName': 130101001 } ] },
         'COPY_LIST_REQ': { 'copyRes': [
-            { 'copyID': 130101102, 'copyName': 130101102, 'isPassed': true, 'maxStar': 3, 'limitTime': 180, 'mapScence': 'map 130101102', 'enterCostGold': 2, 'limitMaxTimes': 5, 'passNum': 4 },
-            { 'copyID': 130101103, 'copyName': 130101103, 'isPassed': false, 'limitTime': 180, 'mapScence': 'map 130101103', 'enterCostGold': 6, 'rewardGold': 50 } ],
+            { 'copyID': 130101101, 'copyName': 80000049, 'isPassed': true, 'maxStar': 3, 'limitTime': 180, 'mapScence': 'map 130101101', 'enterCostGold': 2, 'limitMaxTimes': 5, 'passNum': 4 },
+            { 'copyID': 130101102, 'copyName': 130101102, 'isPassed': false, 'limitTime': 180, 'mapScence': 'map 130101102', 'enterCostGold': 6, 'rewardGold': 50 } ],
           'boxInfo': [ { 'boxId': 7, 'needStar': 3, 'itemInfo': '[[320150001,2]]' }, { 'boxId': 8, 'needStar': 9 } ] },
         'Item_Player_Own': { 'item': [ { 'itemId': 320150001, 'num': 5 } ] },
         'Battle_Raid': { 'reward': [ { 'gold': 40, 'iron': 10 } ] },
@@ -71,7 +71,7 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
         game.Touch("BtnZhanYi");
         game.In(GameStatusManager.EGameState.Copy, "Copy_Maps");
         GUICopy copy = game.Shown<GUICopy>();
-        Assert.True(game.RunUntil(() => GameObject.Find("Arrow/130101103/JianTou_DiZuo_D") != null, 15f), "the stages were not laid out");
+        Assert.True(game.RunUntil(() => GameObject.Find("Arrow/130101102/JianTou_DiZuo_D") != null, 15f), "the stages were not laid out");
         return copy;
     }
 
@@ -97,9 +97,9 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
     {
         EnterMap();
         // The copy's stars as the server counts them: the won copy's three.
-        Assert.Equal(3, game.Find("Arrow/130101102/JianTou_DiZuo_D").transform.Cast<Transform>().Count(t => t.name.StartsWith("Star")));
-        TapStage(130101103);
-        Assert.Equal("103.word 130101103", game.Text("rootBattle/LabelCopyName"));
+        Assert.Equal(3, game.Find("Arrow/130101101/JianTou_DiZuo_D").transform.Cast<Transform>().Count(t => t.name.StartsWith("Star")));
+        TapStage(130101102);
+        Assert.Equal("102.word 130101102", game.Text("rootBattle/LabelCopyName"));
         Assert.Equal("6", game.Text("rootBattle/LabelCost"));
         game.Touch("rootBattle/BtnEnterBattle");
         GUIBattleResult result = game.FightToTheEnd(() =>
@@ -138,14 +138,14 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
     {
         game.In(GameStatusManager.EGameState.Copy, "Copy_Maps");
         game.Shown<GUICopy>();
-        Assert.True(game.RunUntil(() => GameObject.Find("Arrow/130101103/JianTou_DiZuo_D") != null, 15f), "the stages were not laid out");
+        Assert.True(game.RunUntil(() => GameObject.Find("Arrow/130101102/JianTou_DiZuo_D") != null, 15f), "the stages were not laid out");
     }
 
     [Fact]
     public void Won_copy_is_raided_with_tickets_and_its_used_up_passes_are_renewed()
     {
         EnterMap();
-        TapStage(130101102);
+        TapStage(130101101);
         Assert.Equal("5", game.Text("rootBattle/LabelRaidNum"));
         Assert.Equal("1/5", game.Text("rootBattle/LabelTimes"));
         Assert.False(game.Find("rootBattle").transform.Find("BtnRefresh").gameObject.activeSelf);
@@ -191,12 +191,12 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
     public void Formation_return_and_retreat_go_back_to_the_map()
     {
         EnterMap();
-        TapStage(130101103);
+        TapStage(130101102);
         game.Touch("rootBattle/BtnEnterBattle");
         game.Shown<GUIBattleFormation>();
         game.Touch("Normal/BtnReturn");
         EnterMapAgain();
-        TapStage(130101103);
+        TapStage(130101102);
         game.Touch("rootBattle/BtnEnterBattle");
         game.Shown<GUIBattleFormation>();
         game.Touch("Bottom/BtnAutoFormationBattle");
