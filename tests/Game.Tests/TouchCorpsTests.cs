@@ -314,12 +314,12 @@ public sealed class TouchCorpsServiceFixture : GameFixture
 {
     public TouchCorpsServiceFixture() : base(Corps.Enter(true, @"{
         'FACTION_MEMBER_INFO': { 'factionMember': " + Corps.Member(2) + @" },
-        'Faction_Donate_Info': { 'contribution': 50, 'remiansInfo': [ { 'remainsId': 1, 'remainsLevel': 1, 'crit': 0.25, 'critCount': 3, 'part': [ { 'partId': 11, 'partLevel': 1, 'nowExp': 20 } ] } ] },
+        'Faction_Donate_Info': { 'contribution': 50, 'remiansInfo': [ { 'remainsId': 1, 'remainsLevel': 1, 'crit': 0.25, 'critCount': 3, 'part': [ { 'partId': 11, 'partLevel': 1, 'nowExp': 20 }, { 'partId': 12, 'partLevel': 1, 'nowExp': 40 } ] } ] },
         'Faction_Donate': { 'rewardCntbt': 30 },
         'Faction_Donate_Rank_Today': { 'player': [ { 'rankNum': 1, 'name': 'donor 4', 'value': 300, 'level': 9 } ] },
         'Faction_Donate_Rank_All': { 'player': [ { 'rankNum': 1, 'name': 'donor 6', 'value': 900, 'level': 12 } ] },
-        'Faction_Tech_List': { 'tech': [ { 'techId': 1, 'techLevel': 1 } ], 'contribution': 66 },
-        'Faction_Tech_Info': { 'level': 1, 'exp': 30, 'stage': [ 1, 2, 3 ] },
+        'Faction_Tech_List': { 'tech': [ { 'techId': 1, 'techLevel': 1 }, { 'techId': 2, 'techLevel': 2 } ], 'contribution': 66 },
+        'Faction_Tech_Info': { 'level': 2, 'exp': 30, 'stage': [ 1, 2, 3 ] },
         'Faction_Tech_Research': { },
         'FACTION_HELP_INFO': { 'info': [ { 'helpType': 1, 'helpId': 5, 'level': 3, 'helpNum': 1, 'helpLimit': 5, 'name': 'helper 5', 'avatar': 'avatar 5', 'valueId': 1, 'roleId': 5 } ] },
         'FACTION_HELP_OTHER': { },
@@ -362,9 +362,11 @@ public class TouchCorpsServiceTests : IClassFixture<TouchCorpsServiceFixture>
         game.Shows("ExpPrcessLabel", "word 80001019 50 500");
         game.Shows("remainsName", "word 80100001  LV1");
         game.Shows("remainsAttribute", "word 80100002 5");
-        game.Shows("FinishProcess", "word 80001021 20");
+        // The relic's two parts: 60 of their 200 exp.
+        game.Shows("FinishProcess", "word 80001021 30");
         game.Shows("item01/labelExp", "20/100");
-        game.Touch("item01/btnDonate1");
+        game.Shows("item02/labelExp", "40/100");
+        game.Touch("item02/btnDonate1");
         game.Tipped("word 80001167 30");
         game.Shows("gridLabel", "word 80001167 30\n");
         game.RunUntil(() => false, 1f);
@@ -389,9 +391,12 @@ public class TouchCorpsServiceTests : IClassFixture<TouchCorpsServiceFixture>
         game.Shown<GUICorpsTech>();
         game.Shows("ExpPrcessLabel", "word 80001019 66 500");
         game.Shows("Itemprefab(Clone)/techLevel", "LV 1");
-        game.Touch("Itemprefab(Clone)/clickToshowDetails");
+        game.Shows("Itemprefab(Clone)/techLevel", "LV 2");
+        // The second technology, at level 2 of 3.
+        game.Touch(UnityEngine.Object.FindObjectsOfType<CorpsTechItem>().Single(i => i.techName.text == "word 3").clickToshowDetails.gameObject);
         game.Shown<GUICorpsTechDetails>();
-        game.Shows("processLabel", "30/100");
+        game.Shows("processLabel", "30/200");
+        game.Shows("afterLvLabel", "LV3");
         game.Touch("primaryItem/PrimaryBtn");
         game.Tipped("word 80001166 10");
         game.Tipped("word 80001167 10");
@@ -406,7 +411,7 @@ public class TouchCorpsServiceTests : IClassFixture<TouchCorpsServiceFixture>
         GUICorpsTech tech = game.Shown<GUICorpsTech>();
         game.Shows("Itemprefab(Clone)/techLevel", "LV 1");
         game.Touch("Tab_Advanced");
-        game.Shows("UnlockMask/Label", "word 80001022 1 5");
+        game.Shows("UnlockMask/Label", "word 80001022 3 5");
         Assert.True(tech.UnlockMask.activeSelf);
         Back<GUICorpsTech>();
     }
