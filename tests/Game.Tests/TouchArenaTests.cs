@@ -30,9 +30,13 @@ public class TouchArenaTests
     public void Challenger_fought_to_a_win_shows_the_rank_change_back_in_the_arena()
     {
         using (GameSession game = PvpTouch.Enter(Ladder + @",
-            'Ladder_Battle_Start': { 'enemyTactic': { 'tacticsList': [ { 'tacticsID': 140200001, 'tacticsLevel': 1 } ], 'playerPower': 10 }, 'enemyUnit': [ " + PvpTouch.Enemy + @" ],
-                'enemyPosition': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'xPosition': 6000, 'zPosition': 0 } ] }"))
+            'Ladder_Battle_Start': { 'enemyTactic': { 'tacticsList': [ { 'tacticsID': 140200001, 'tacticsLevel': 1 } ], 'playerPower': 2 }, 'enemyUnit': [ " + PvpTouch.Enemy + @" ],
+                'enemyPosition': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'xPosition': 6000, 'zPosition': 0 } ] },
+            'PLAYER_TACTICS_REQ': { 'tacticsList': [ ] },
+            'PLAYER_BATTLE_UNIT_REQ': { 'battleUnitList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 2, 'campID': 2, 'health': 1000, 'attackDamage': 100, " + GameSession.Unit + " } ] }"))
         {
+            // The challenger's power pays for one drop of paratroopers; the player, with no tactics
+            // of its own, meets it with two strong tanks.
             EnterArena(game);
             Assert.Equal("rival 9", game.Text("Challenger_0/Label_Name"));
             game.Touch("Challenger_0");
