@@ -6,7 +6,7 @@ using Xunit;
 
 /// <summary>
 /// Job 34, the arena, from the base by touches: the ladder with the player's rank and challengers,
-/// a challenger's fight to its result and the rank change back in the arena, the defence lineup,
+/// a challenger's fight (its paratroopers dropped) to its result and the rank change back in the arena, the defence lineup,
 /// the points rewards.
 /// </summary>
 [Collection("Game")]
@@ -30,15 +30,21 @@ public class TouchArenaTests
     public void Challenger_fought_to_a_win_shows_the_rank_change_back_in_the_arena()
     {
         using (GameSession game = PvpTouch.Enter(Ladder + @",
-            'Ladder_Battle_Start': { 'enemyUnit': [ " + PvpTouch.Enemy + @" ],
-                'enemyPosition': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'xPosition': 6000, 'zPosition': 0 } ] }"))
+            'Ladder_Battle_Start': { 'enemyTactic': { 'tacticsList': [ { 'tacticsID': 140200001, 'tacticsLevel': 1 } ], 'playerPower': 2 }, 'enemyUnit': [ " + PvpTouch.Enemy + @" ],
+                'enemyPosition': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'xPosition': 6000, 'zPosition': 0 } ] },
+            'PLAYER_TACTICS_REQ': { 'tacticsList': [ ] },
+            'PLAYER_BATTLE_UNIT_REQ': { 'battleUnitList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 2, 'campID': 2, 'health': 1000, 'attackDamage': 100, " + GameSession.Unit + " } ] }"))
         {
+            // The challenger's power pays for one drop of paratroopers; the player, with no tactics
+            // of its own, meets it with two strong tanks.
             EnterArena(game);
             Assert.Equal("rival 9", game.Text("Challenger_0/Label_Name"));
             game.Touch("Challenger_0");
             game.Fight();
             Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
-            Assert.Equal(110210001, (int)BattleData.Instance.listArmyControlDefenderDead.Single().armyData.unitData.battleUnitID);
+            // The challenger's tank fell, and the paratroopers its tactic dropped (the tactic's unit).
+            Assert.Equal(new[] { 110210001, 110210011 }, BattleData.Instance.listArmyControlDefenderDead.Select(a => (int)a.armyData.unitData.battleUnitID).Distinct().OrderBy(id => id));
+            Assert.Contains(BattleData.Instance.listArmyControlDefenderDead, a => a.armyData.isParatrooper);
             game.Shown<GUIBattleResult>();
             // The win took the challenger's place.
             game.SetAnswer("Ladder_Info", JObject.Parse("{ 'rankNum': 30, 'isLineup': true }"));
