@@ -47,7 +47,7 @@ public class ActivityData : GameData {
 			Activity_Limited_Res res = p.data as Activity_Limited_Res;
 			if (res.errorCode == 10000) {
 				currentActivityLimitData = res;
-				ObserverManager.Instance.Notify (ObserverManager.EType.RefreshActivityStatus);
+				ObserverManager.Instance.Notify (ObserverManager.EType.RefreshActivityStatus, "BtnSuperUnite");
 				if(successCallback != null)
 				{
 					successCallback ();
@@ -604,7 +604,7 @@ public class ActivityData : GameData {
 						if(currentActivityLimitData.limitTime <=0)
 						{
 							currentActivityLimitData.limitTime = 0;
-							ObserverManager.Instance.Notify(ObserverManager.EType.RefreshActivityStatus);
+							ObserverManager.Instance.Notify(ObserverManager.EType.RefreshActivityStatus, "BtnSuperUnite");
 						}
 					}
 					// The first unclaimed strength window containing the current second of the day

@@ -375,7 +375,7 @@ public class GUISuperUnitsActivity : GUIWindow, DevelopEventHandler
                                 }
                             }
 
-                            ObserverManager.Instance.Notify(ObserverManager.EType.RefreshActivityStatus);
+                            ObserverManager.Instance.Notify(ObserverManager.EType.RefreshActivityStatus, "BtnSuperUnite");
                             if (rewardList.Count > 0)
                             {
                                 // The preview's rotation is captured before the reward window

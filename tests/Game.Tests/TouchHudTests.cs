@@ -22,9 +22,9 @@ public class TouchHudTests
         public int Degree = 30;
     }
 
-    static Entry Window<T>(string name, int degree = 30) where T : GUIWindow
+    static Entry Window<T>(string name, int degree = 30, Func<bool> also = null) where T : GUIWindow
     {
-        return new Entry { Name = name, Degree = degree, Result = () => { T w = GUIManager.Instance.GetWindow<T>(); return w != null && w.IsShow; } };
+        return new Entry { Name = name, Degree = degree, Result = () => { T w = GUIManager.Instance.GetWindow<T>(); return w != null && w.IsShow && (also == null || also()); } };
     }
 
     static Entry Tip(string name, string text, int degree)
@@ -40,7 +40,8 @@ public class TouchHudTests
     static GameSession Enter(int degree)
     {
         // The first recharge (its gift not yet taken), the carnival (its item and a task) and the
-        // super-unit activity (a rank's reward) running, so that their entries show and open; a
+        // super-unit activity (a rank's reward; in its last second, which the strength timer that
+        // the challenge hub starts counts down) running, so that their entries show and open; a
         // point of the semi-automatic PVP map (its level is the map of its points).
         JObject answers = JObject.Parse(@"{
             'Carnival_Info': { 'surplusTime': 3600000, 'item': { 'itemId': 150300001, 'num': 5 }, 'task': [ { 'taskId': 1001, 'finishNum': 0 } ] },
@@ -48,7 +49,7 @@ public class TouchHudTests
             'ACTIVITY_OPERATION_INFO_REQ': { 'activityId': [1] },
             'PAY_DIC_GIFT_REQ': { 'payType': 'FIRST', 'firstGift': { 'giftInfo': '[[150300001,5]]' } },
             'PAY_GIFT_QUERY_REQ': { 'payType': 'FIRST', 'playerGift': [ { 'stepId': 1, 'isGifted': false } ] },
-            'Activity_Limited_Res': { 'limitTime': 3600000, 'rankRewardInfo': [ { 'ranking': 1, 'rewardItems': '[[150300001,5]]' } ] },
+            'Activity_Limited_Res': { 'limitTime': 1000, 'rankRewardInfo': [ { 'ranking': 1, 'rewardItems': '[[150300001,5]]' } ] },
             'SEMIAUTOMATIC_INFO_REQ': { 'pointList': [ { 'positionID': 101, 'difficulty': 1, 'type': 1 } ] }
         }");
         answers["ENTER_GAME_RES"] = JObject.Parse("{ 'playerRole': { 'playerRoleDegree': { 'generalDegree': " + degree + " } } }");
@@ -68,7 +69,9 @@ public class TouchHudTests
             Tip("BtnCorps", "word 80001175", 5),
             Window<GUIMallGift>("BtnGiftPack"),
             Window<GUIHandBook>("BtnUnitHandBook"),
-            Window<GUIChallenge>("BtnChallenge"),
+            Window<GUISuperUnitsActivity>("BtnSuperUnite"),
+            // The super-unit activity ends with the hub open.
+            Window<GUIChallenge>("BtnChallenge", 30, () => !GameDataManager.Instance.activityData.IsHaveActivityLimit()),
             Window<GUITask>("BtnTask"),
             Window<GUIMall>("ButtonbuyDiamond"),
             Window<GUIMall>("BtnbuyDiamondShancheng"),
@@ -94,7 +97,6 @@ public class TouchHudTests
             Window<GUIMyCorpsInfo>("BtnCorps"),
             Window<GUIDevelop>("BtnChouKa"),
             Window<GUIActivity>("BtnFirstCharge"),
-            Window<GUISuperUnitsActivity>("BtnSuperUnite"),
             // Not touched, as the game's own code keeps them from the player: the faction battle's
             // entry (FactionBattleEntry), which GUIMain.ShowFactionBattle hides at every show, and the
             // login count's (BtnLoginCount), shown only while the activity list holds activity 26,
