@@ -85,6 +85,16 @@ namespace UnityEngine
         }
 
         /// <summary>
+        /// A finger pressed on the screen (a host's or a test's touch): runs the frame in which it comes
+        /// down, where Input tells a touch that began and the left button down.
+        /// </summary>
+        public static void PressScreen()
+        {
+            Input.s_DownFrame = Time.frameCount + 1;
+            RunFrame();
+        }
+
+        /// <summary>
         /// Starts over: every object is destroyed (OnDestroy runs), coroutines, Invoke calls and the loaded
         /// prefabs are dropped, the clock and frame count start again and the quit request is cleared; the
         /// host's LogMessage and LevelLoaded handlers stay.
@@ -104,6 +114,7 @@ namespace UnityEngine
             Application.ResetState();
             Time.ResetClock();
             PutFinger(null);
+            Input.s_DownFrame = -1;
             s_QuitRequested = false;
         }
     }

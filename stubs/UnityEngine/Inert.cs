@@ -1,4 +1,5 @@
-// Stand-in for Unity's engine (part: what does nothing on this machine — Screen, Input, Physics (a ray
+// Stand-in for Unity's engine (part: what does nothing on this machine — Screen, Input (but a press
+// on the screen that a host or a test makes), Physics (a ray
 // hits only the collider a finger is on), Camera,
 // Animator, audio, particles, renderers, colliders, Rigidbody, Handheld, Caching, Android calls, GUI,
 // Gizmos, RenderSettings …), written from the game's callers.
@@ -35,15 +36,23 @@ namespace UnityEngine
         public TouchPhase phase { get; set; }
     }
 
-    /// <summary>No input device: no touches, no keys, no buttons.</summary>
+    /// <summary>
+    /// No input device: no keys; the one touch is a press on the screen that a host or a test makes
+    /// (EngineHost.PressScreen), told in the frame in which it comes down as a touch that began and
+    /// the left button down.
+    /// </summary>
     public static class Input
     {
-        public static int touchCount { get { return 0; } }
-        public static Touch GetTouch(int index) { return new Touch(); }
+        internal static int s_DownFrame = -1;
+
+        private static bool Down { get { return Time.frameCount == s_DownFrame; } }
+
+        public static int touchCount { get { return Down ? 1 : 0; } }
+        public static Touch GetTouch(int index) { return new Touch { phase = TouchPhase.Began }; }
         public static bool GetKeyDown(KeyCode key) { return false; }
         public static bool GetKey(KeyCode key) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButton(int button) { return false; }
+        public static bool GetMouseButtonDown(int button) { return button == 0 && Down; }
+        public static bool GetMouseButton(int button) { return button == 0 && Down; }
         public static Vector3 mousePosition { get { return Vector3.zero; } }
     }
 

@@ -80,7 +80,9 @@ public class TouchMedalTests : IClassFixture<TouchMedalFixture>
         game.Touch("BattleUnit_110210001/Medals/MedalIcon");
         GUIMedalTooltip tip = game.Shown<GUIMedalTooltip>();
         Assert.Equal(LocalConfigManager.Instance.GetWordByID(1), tip.lbName.text);
-        tip.Hide();
+        // A touch anywhere on the screen closes the tip.
+        EngineHost.PressScreen();
+        Assert.False(tip.IsShow);
         game.Touch("GUIMedal/CloseBtn");
         Assert.False(grant.IsShow);
     }
