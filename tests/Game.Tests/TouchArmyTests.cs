@@ -119,13 +119,20 @@ public class TouchArmyTests : IClassFixture<TouchArmyFixture>
         game.Touch("GUIProduce/BG_Half/CloseBtn");
     }
 
-    [Fact]
-    public void Unit_upgrade_from_the_unit_center_starts_the_upgrade_timer()
+    /// <summary>The unit center's upgrade list, opened by its command, once it lists the tank; the tank's row.</summary>
+    BRAVIREN.ItemBattleUnitUpgrade UpgradeListCell()
     {
         game.Command(120234001, "CommandFunction");
         GUIBattleUnitUpList list = game.Shown<GUIBattleUnitUpList>();
         BRAVIREN.ItemBattleUnitUpgrade cell = null;
         Assert.True(game.RunUntil(() => (cell = list.uiGrid.GetComponentsInChildren<BRAVIREN.ItemBattleUnitUpgrade>().FirstOrDefault(c => c.mItemData.unitData.battleUnitId == 110210001)) != null, 10f), "the unit was not listed");
+        return cell;
+    }
+
+    [Fact]
+    public void Unit_upgrade_from_the_unit_center_starts_the_upgrade_timer()
+    {
+        BRAVIREN.ItemBattleUnitUpgrade cell = UpgradeListCell();
         game.Touch(cell.gameObject);
         GUIBattleUnitUpdate update = game.Shown<GUIBattleUnitUpdate>();
         Assert.True(game.RunUntil(() => update.rootDoBtn.gameObject.activeSelf, 10f), "the unit's upgrade was not offered");
@@ -139,10 +146,8 @@ public class TouchArmyTests : IClassFixture<TouchArmyFixture>
     [Fact]
     public void Unit_icon_in_the_upgrade_list_shows_the_unit_s_tip_until_the_mask_is_touched()
     {
-        game.Command(120234001, "CommandFunction");
+        BRAVIREN.ItemBattleUnitUpgrade cell = UpgradeListCell();
         GUIBattleUnitUpList list = game.Shown<GUIBattleUnitUpList>();
-        BRAVIREN.ItemBattleUnitUpgrade cell = null;
-        Assert.True(game.RunUntil(() => (cell = list.uiGrid.GetComponentsInChildren<BRAVIREN.ItemBattleUnitUpgrade>().FirstOrDefault(c => c.mItemData.unitData.battleUnitId == 110210001)) != null, 10f), "the unit was not listed");
         game.Touch(cell.transform.Find("SpriteInfo").gameObject);
         GUIBattleUnitTip tip = game.Shown<GUIBattleUnitTip>();
         Assert.Equal("word 110210001", tip.Label_Name.text);
