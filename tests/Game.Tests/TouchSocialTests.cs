@@ -206,6 +206,14 @@ public class TouchSocialTests : IClassFixture<TouchSocialFixture>
         UIGrid list = mail.transform.FindChild("Anchor/Main/ScrollView/Grid").GetComponent<UIGrid>();
         Assert.True(game.RunUntil(() => list.GetComponentsInChildren<UIMail.MailItem>().Length == 2, 10f), "the mail list was not shown");
         Assert.Equal(new[] { "mail 2", "mail 1" }, list.GetComponentsInChildren<UIMail.MailItem>().Select(m => m.labelSubject.text));
+        // The list's own return button leaves it to the base, and the mail button opens it again.
+        game.Touch("Anchor/Main/BtnReturn");
+        Assert.True(game.RunUntil(() => !mail.IsShow, 10f), "the mail list was not left");
+        Assert.True(GUIManager.Instance.GetWindow<GUIMain>().IsShow);
+        game.Touch("HuoDongMail");
+        mail = game.Shown<GUIMail>();
+        list = mail.transform.FindChild("Anchor/Main/ScrollView/Grid").GetComponent<UIGrid>();
+        Assert.True(game.RunUntil(() => list.GetComponentsInChildren<UIMail.MailItem>().Length == 2, 10f), "the mail list was not shown again");
         game.Touch(list.GetComponentsInChildren<UIMail.MailItem>()[0].gameObject);
         Assert.True(game.RunUntil(() => mail.mailContent.gameObject.activeInHierarchy, 10f), "the mail was not opened");
         Assert.Equal("text of mail 2", mail.mailContent.transform.FindChild("playermail/contentContainer/Grid/Label").GetComponent<UILabel>().text);
@@ -256,6 +264,11 @@ public class TouchSocialTests : IClassFixture<TouchSocialFixture>
         game.Touch("ButtonOK");
         game.Shown<GUIGetRewardAnimation>();
         Assert.False(mail.mailContent.gameObject.activeSelf);
+        // With the mail read, the list's return button leaves the list to the base.
+        game.CloseReward();
+        game.Touch("Anchor/Main/BtnReturn");
+        Assert.True(game.RunUntil(() => !mail.IsShow, 10f), "the mail list was not left");
+        Assert.True(GUIManager.Instance.GetWindow<GUIMain>().IsShow);
     }
 
     [Fact]
