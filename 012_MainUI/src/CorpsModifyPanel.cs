@@ -83,7 +83,7 @@ public class CorpsModifyPanel : MonoBehaviour {
             Faction_Modify_Req.Faction_Base fbase = new Faction_Modify_Req.Faction_Base();
             // The modify request carries the whole base block, so the current settings are copied
             // in to keep them unchanged. Only the icon id differs from what is already set.
-            fbase.cambatLimit = faction.factionBase.campIDLimit;
+            fbase.cambatLimit = faction.factionBase.cambatLimit;
             fbase.campIDLimit = faction.factionBase.campIDLimit;
             fbase.factionType = faction.factionBase.factionType;
             fbase.factionBulletin = faction.factionBulletin.factionBulletin;
@@ -153,7 +153,7 @@ public class CorpsModifyPanel : MonoBehaviour {
             GUIRadar.Instance.Show();
             Faction faction = CorpsData.Instance.GetPlayerFaction();
             Faction_Modify_Req.Faction_Base fbase = new Faction_Modify_Req.Faction_Base();
-            fbase.cambatLimit = faction.factionBase.campIDLimit;
+            fbase.cambatLimit = faction.factionBase.cambatLimit;
             fbase.campIDLimit = faction.factionBase.campIDLimit;
             fbase.factionType = faction.factionBase.factionType;
             fbase.factionBulletin = faction.factionBulletin.factionBulletin;

@@ -222,7 +222,7 @@ public class TouchCorpsManageTests : IClassFixture<TouchCorpsManageFixture>
     }
 
     [Fact]
-    public void Leader_changes_the_corps_icon_to_one_bought()
+    public void Leader_changes_the_corps_icon_to_one_bought_and_its_name()
     {
         GUICorpsModify modify = Manage();
         game.Touch("AlterCorpsIcon");
@@ -230,6 +230,16 @@ public class TouchCorpsManageTests : IClassFixture<TouchCorpsManageFixture>
         game.Confirm("word 80000486 0");
         game.Tipped("word 80000487");
         Assert.False(modify.AlterPanel.gameObject.activeSelf);
+        // Both changes send the corps' other settings as they are: no combat limit (-1).
+        Assert.Equal(-1, game.Request<rennotia.Faction_Modify_Req>(rennotia.PacketOpcode.FACTION_MODIFY).@base.cambatLimit);
+        game.Touch("AlterCorpsNameIcon");
+        game.Type("AlterPanel/corpsName", "corps 8");
+        game.Touch("AlterPanel/AlterBtn");
+        game.Confirm("word 80000490 500");
+        game.Tipped("word 80000491");
+        rennotia.Faction_Modify_Req renamed = game.Request<rennotia.Faction_Modify_Req>(rennotia.PacketOpcode.FACTION_MODIFY);
+        Assert.Equal("corps 8", renamed.factionName);
+        Assert.Equal(-1, renamed.@base.cambatLimit);
         game.Touch(modify.transform.Find("BackBtnClick").gameObject);
     }
 
