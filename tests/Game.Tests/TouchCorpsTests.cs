@@ -103,6 +103,12 @@ public class TouchCorpsJoinTests
             game.Touch("BtnJoin");
             game.Tipped("word 80000494");
             Assert.Null(CorpsData.Instance.GetPlayerFaction());
+            // The applied corps' window has closed; the corps list's close button leaves to the base.
+            GUICorpsRank rank = game.Shown<GUICorpsRank>();
+            game.Touch("GUICorpsRank/CloseBtn");
+            Assert.False(rank.IsShow);
+            Assert.Null(GUIManager.Instance.GetWindow<GUIMyCorpsInfo>());
+            Assert.True(GUIManager.Instance.GetWindow<GUIMain>().IsShow);
         }
     }
 
@@ -117,6 +123,11 @@ public class TouchCorpsJoinTests
             game.Confirm("word 80000464");
             Assert.True(game.RunUntil(() => info.createCorpsTrans.gameObject.activeSelf, 10f), "the create view was not shown");
             Assert.Null(CorpsData.Instance.playerCorpsData);
+            // Out of the corps, its window's close button leaves to the base, drawn again.
+            game.Touch("GUIMyCorpsInfo/CloseBtn");
+            Assert.False(info.IsShow);
+            Assert.Equal(LayerMaskDefine.LayerMaskWithoutGUI, Camera.main.cullingMask);
+            Assert.True(GUIManager.Instance.GetWindow<GUIMain>().IsShow);
         }
     }
 
@@ -487,6 +498,13 @@ public class TouchCorpsServiceTests : IClassFixture<TouchCorpsServiceFixture>
         game.Shows("scoreitemPrefab(Clone)/corpsName", "scorer 3");
         game.Shows("rankLabel", "4");
         Back<GUICorpsRank>();
+        // The corps window's close button leaves to the base, drawn again.
+        GUIMyCorpsInfo info = game.Shown<GUIMyCorpsInfo>();
+        game.Touch("GUIMyCorpsInfo/CloseBtn");
+        Assert.False(info.IsShow);
+        Assert.Null(GUIManager.Instance.GetWindow<GUICorpsRank>());
+        Assert.Equal(LayerMaskDefine.LayerMaskWithoutGUI, Camera.main.cullingMask);
+        Assert.True(GUIManager.Instance.GetWindow<GUIMain>().IsShow);
     }
 
     /// <summary>
