@@ -155,8 +155,9 @@ public class GUIManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Loads T when it is not live, shows it with data and hands it to callback. A window that has
-    /// not started yet is shown after its Start, on a later frame.
+    /// Loads T when it is not live, shows it with data and hands it to callback. A shown window that
+    /// its own code deactivated (GUITactics under its upgrade window) is activated again first. A
+    /// window that has not started yet is shown after its Start, on a later frame.
     /// </summary>
     public void ShowWindowAsync<T>(object data = null, Action<T> callback = null) where T : GUIWindow
     {
@@ -176,6 +177,10 @@ public class GUIManager : MonoBehaviour
             listWindows.Add(win);
         }
 
+        if (win.isShow && !win.gameObject.activeSelf)
+        {
+            win.gameObject.SetActive(true);
+        }
         if (win.isStart)
         {
             DoShow(win, data, callback);

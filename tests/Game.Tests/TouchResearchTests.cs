@@ -55,7 +55,30 @@ public class TouchResearchTests : IClassFixture<TouchResearchFixture>
         Assert.True(game.RunUntil(() => (row = list.GetComponentsInChildren<BRAVIREN.ItemTacticsUpgrade>().Where(i => i.mData.tacticsID == 140200006).Select(i => i.gameObject).FirstOrDefault()) != null, 5f), "the tactic past the center was not listed");
         game.Touch(row);
         game.Tipped("word 80000147word 80000192 2");
-        Assert.True(game.RunUntil(() => (row = list.GetComponentsInChildren<BRAVIREN.ItemTacticsUpgrade>().Where(i => i.mData.tacticsID == 140200001).Select(i => i.gameObject).FirstOrDefault()) != null, 5f), "the tactic was not listed");
+        Func<GameObject> tactic = () => list.GetComponentsInChildren<BRAVIREN.ItemTacticsUpgrade>().Where(i => i.mData.tacticsID == 140200001).Select(i => i.gameObject).FirstOrDefault();
+        Assert.True(game.RunUntil(() => (row = tactic()) != null, 5f), "the tactic was not listed");
+        string fault = null;
+        Action<string, string, LogType> log = (text, trace, kind) => { if (kind == LogType.Exception) fault = fault ?? text; };
+        EngineHost.LogMessage += log;
+        try
+        {
+            // The upgrade window's back brings the list back, its close leaves both.
+            game.Touch(row);
+            game.Touch(game.Shown<GUITacticsUpdate>().transform.Find("BtnBack").gameObject);
+            Assert.True(game.RunUntil(() => list.gameObject.activeInHierarchy && (row = tactic()) != null, 5f), "the list did not come back");
+            game.Touch(row);
+            GUITacticsUpdate shut = game.Shown<GUITacticsUpdate>();
+            game.Touch(shut.transform.Find("CloseBtn").gameObject);
+            Assert.True(game.RunUntil(() => !shut.IsShow && !list.IsShow, 5f), "the close left a window");
+        }
+        finally
+        {
+            EngineHost.LogMessage -= log;
+        }
+        Assert.Null(fault);
+        game.Command(120235001, "CommandFunction");
+        list = game.Shown<GUITactics>();
+        Assert.True(game.RunUntil(() => (row = tactic()) != null, 5f), "the tactic was not listed again");
         game.Touch(row);
         GUITacticsUpdate up = game.Shown<GUITacticsUpdate>();
         game.Touch(up.transform.Find("DoBtn").gameObject);
