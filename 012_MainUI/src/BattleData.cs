@@ -936,6 +936,7 @@ public class BattleData : GameData
 			rennotia.Battle_Elite_End_Res res = p.data as rennotia.Battle_Elite_End_Res;
 			
 			if(res.errorCode == 10000){
+				battleEliteCopyEndData = res;
 				TalkingDataUtil.Instance.missionControl(CopyData.Instance.selectCopyData.copyID, "副本:"+LocalConfigManager.Instance.GetWordByID(CopyData.Instance.selectCopyData.copyName),Instance.battleResult == EBattleResult.Success?2:3,string.Empty);
 				callback();
 			}

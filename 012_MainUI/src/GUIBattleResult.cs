@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The end-of-battle window: win or loss as BattleData.battleResult holds it, the stars that a PVE
 /// battle's end worked out (BattleData.battleEndStarCount) and the resources that the end's answer
-/// gave (a copy's or a fight against the Japanese). Its button leaves the battle for where the
+/// gave (a copy's, an elite copy's, a zone's or a fight against the Japanese). Its button leaves the battle for where the
 /// battle came from, as the formation's return does; a won copy is marked for the map's star
 /// animation, a won semi-automatic PVP point may lead on to the next map.
 /// </summary>
@@ -50,6 +50,22 @@ public class GUIBattleResult : GUIWindow
             iron = end.iron;
             oil = end.oil;
             stone = end.stone;
+        }
+        else if (BattleData.Instance.battleType == BattleData.EBattleType.EliteCopy && BattleData.Instance.battleEliteCopyEndData != null)
+        {
+            rennotia.Battle_Elite_End_Res end = BattleData.Instance.battleEliteCopyEndData;
+            gold = end.gold;
+            iron = end.iron;
+            oil = end.oil;
+            stone = end.stone;
+        }
+        else if (BattleData.Instance.battleType == BattleData.EBattleType.ZoneMine && BattleData.Instance.battleEndZoneData != null)
+        {
+            rennotia.Zone_Battle_End_Res end = BattleData.Instance.battleEndZoneData;
+            gold = end.rewardGold;
+            iron = end.rewardIron;
+            oil = end.rewardOil;
+            stone = end.rewardStone;
         }
         labelGold.text = gold.ToString();
         labelIron.text = iron.ToString();

@@ -215,12 +215,13 @@ public class TouchEliteCopyTests
     [Fact]
     public void Elite_copy_from_a_fresh_login_is_fought_to_a_win_and_back_to_the_base()
     {
-        using (GameSession game = GameSession.EnterBase(JObject.Parse("{ " + GameSession.Units + " }")))
+        using (GameSession game = GameSession.EnterBase(JObject.Parse("{ 'Battle_Elite_End': { 'gold': 95, 'iron': 6, 'oil': 7, 'stone': 8 }, " + GameSession.Units + " }")))
         {
             game.Touch("BtnEliteCopy");
             GUIBattleResult result = game.FightToTheEnd();
             Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
             Assert.True(result.rootWin.activeSelf);
+            Assert.Equal(new[] { "95", "6", "7", "8" }, new[] { "Gold", "Iron", "Oil", "Stone" }.Select(r => game.Text("Rewards/Label" + r)));
             Assert.Equal(new[] { 1010101, 1010102 }, SuperCopyData.Instance.selectSuperCopyData.listBattleAreaData.Select(a => a.dicElite.copyID));
             game.Touch("GUIBattleResult/BtnBack");
             game.In(GameStatusManager.EGameState.Base, "Germany");

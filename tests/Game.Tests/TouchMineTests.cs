@@ -251,6 +251,7 @@ public class TouchMineBattleTests
                     'model': 'Prefab/Battle/Unit110210002', 'nameInCh': 110210002, 'nameInEn': 110210002, 'health': 50, 'attackDamage': 1, 'attackFrequency': 1,
                     'attackRange': 10, 'sightRange': 10, 'accurateRate': 1, 'speedOnRoad': 1, 'rotationSpeed': 90, 'cannonType': 1, 'effectID': 1 } ],
                 'battleUnitMapInfo': [ { 'battleUnitID': 110210002, 'unitLevel': 1, 'xPosition': -3000, 'zPosition': 0, 'battleUnitInstanceID': 1, 'health': 50 } ] },
+            'ZONE_BATTLE_END_REQ': { 'rewardGold': 85, 'rewardIron': 3, 'rewardOil': 4, 'rewardStone': 5 },
             " + GameSession.Units + "}"))
         {
             MineMap.Open(game);
@@ -263,7 +264,7 @@ public class TouchMineBattleTests
             Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
             Assert.Equal(110210002, (int)BattleData.Instance.listArmyControlDefenderDead.Single().armyData.unitData.battleUnitID);
             Assert.True(game.Shown<GUIBattleResult>().rootWin.activeSelf);
-            Assert.NotNull(BattleData.Instance.battleEndZoneData);
+            Assert.Equal(new[] { "85", "3", "4", "5" }, new[] { "Gold", "Iron", "Oil", "Stone" }.Select(r => game.Text("Rewards/Label" + r)));
         }
     }
 
