@@ -206,4 +206,142 @@ public class TouchStartTests
             Assert.False(BaseData.Instance.isShouldShowBaseAnimation);
         }
     }
+
+    [Fact]
+    public void The_guide_leads_a_player_past_the_auto_design_battle_through_the_develop_lesson_to_its_end()
+    {
+        // A player at guide point 57 (the auto-design battle's lesson done): the base as the earlier
+        // lessons left it, the car factory built, the elite factory that the lesson opens and its elite
+        // unit unlocked, the soldiers and cars that the lessons made, room for 100 troops.
+        JObject answers = JObject.Parse(@"{ 'Guide_Status_REQ': { 'currentPointId': 57 },
+            'PLAYER_BATTLE_UNIT_REQ': { 'unlockBattleUnitList': [
+                { 'battleUnitID': 110210001, 'unitLevel': 1, 'buildingID': 120231001 },
+                { 'battleUnitID': 110210006, 'unitLevel': 1, 'buildingID': 120232001 },
+                { 'battleUnitID': 110400012, 'unitLevel': 1, 'buildingID': 120236001 } ] },
+            'Parts_Item_Draw': { 'item': [ { 'itemId': 150400012, 'num': 1 } ] } }");
+        foreach (string role in new[] { "ENTER_GAME_RES", "SEND_PLAYER_ROLE" })
+        {
+            JObject player = (JObject)JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()))[role]["playerRole"];
+            ((JArray)player["roleBuildingList"]).Add(JObject.Parse("{ 'buildingID': 120232001, 'buildingLevel': 1 }"));
+            ((JArray)player["roleBuildingList"]).Add(JObject.Parse("{ 'buildingID': 120236001, 'buildingLevel': 1 }"));
+            player["unlockedBuildingList"] = new JArray();
+            player["playerRoleWealth"]["roleTon"] = 100;
+            answers[role] = new JObject { { "playerRole", player } };
+        }
+        using (GameSession game = GameSession.EnterBase(answers))
+        {
+            Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideDevelop_ClickDevelop3D, 10f), "the develop lesson was not reached");
+            PlayDevelopLesson(game);
+        }
+    }
+
+    /// <summary>The step ids of the guide's finished steps that the server was told of, in order.</summary>
+    static int[] Finished(GameSession game)
+    {
+        return game.Server.Requests.Where(r => r.Key == rennotia.PacketOpcode.Guide_Finsh_REQ)
+            .Select(r => ((rennotia.Guide_Finish_Req)PacketManager.Instance.GetSerializerType(typeof(rennotia.Guide_Finish_Req))
+                .Deserialize(new System.IO.MemoryStream(r.Value), null, typeof(rennotia.Guide_Finish_Req))).pointId).ToArray();
+    }
+
+    /// <summary>Runs frames until the guide is at the step, the server told of the step before it.</summary>
+    static void At(GameSession game, BaseGuide.guideStep step)
+    {
+        Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)step && GuiGuide.Instance.gameObject.activeSelf, 15f), "the guide did not go on to " + step + " (it is at " + GuideManager.Instance.clientStepId + ")");
+        Assert.Equal((int)step - 1, Finished(game).Last());
+    }
+
+    /// <summary>Runs frames until the guide's talk shows the word in full, then touches it.</summary>
+    static void Talk(GameSession game, int word)
+    {
+        string talk = LocalConfigManager.Instance.GetGuideWordById(word);
+        Assert.True(game.RunUntil(() => GuiGuide.Instance.talkLabel.text == talk && GuiGuide.Instance.npc.gameObject.activeInHierarchy && game.Shown("GuiGuide/bg"), 10f), "the talk " + talk + " was not shown");
+        game.RunUntil(() => false, 0.2f);
+        game.Touch("GuiGuide/bg");
+    }
+
+    /// <summary>The object that the guide's arrow points at, once the arrow is shown on it for the guide's step.</summary>
+    static GameObject Arrow(GameSession game)
+    {
+        FieldInfo shown = typeof(GuiGuide).GetField("currentStepDesc", BindingFlags.NonPublic | BindingFlags.Instance);
+        GameObject target = null;
+        Assert.True(game.RunUntil(() =>
+        {
+            GuideManager.GuideStepDesc step = (GuideManager.GuideStepDesc)shown.GetValue(GuiGuide.Instance);
+            target = step == null ? null : step.descFor3D.obj3D;
+            return step != null && (int)step.step == GuideManager.Instance.clientStepId && target != null
+                && GuiGuide.Instance.jiantou.gameObject.activeInHierarchy && GuiGuide.Instance.jiantou.localScale == Vector3.one;
+        }, 10f), "the arrow was not shown at step " + GuideManager.Instance.clientStepId);
+        return target;
+    }
+
+    /// <summary>
+    /// The guide's develop lesson (steps 58-67) by touches, from its first talk: the parts draw's free
+    /// blueprint draw and its unit shown, the elite factory's elite unit made and sped up, the last
+    /// talks; then the guide ends.
+    /// </summary>
+    static void PlayDevelopLesson(GameSession game)
+    {
+        // 58: the talk, then the arrow at the main window's develop button, which opens the draw window.
+        Talk(game, 10000027);
+        GameObject target = Arrow(game);
+        Assert.Same(game.Find("RootBottomRight/Clip/Anchor/BtnChouKa"), target);
+        game.Touch(target);
+        GUIDevelop develop = game.Shown<GUIDevelop>();
+        // 59: the blueprints' free draw; the server's draw gives the elite unit's paper and tells of the unit unlocked.
+        At(game, BaseGuide.guideStep.GUIMain_GuideDevelop_ClickBtnDevelopFreeOnce);
+        target = Arrow(game);
+        Assert.Same(develop.devButtonTank.Draw_1, target);
+        game.Touch(target);
+        game.Server.Push(rennotia.PacketOpcode.Send_Unit_Pic_Get, "{ 'itemId': 150400012, 'isUnlock': true }");
+        GUIGetRewardAnimation result = game.Shown<GUIGetRewardAnimation>();
+        // The unit's model is shown, then (two seconds on) a touch on it closes it.
+        Assert.True(game.RunUntil(() => result.uiname.text == LocalConfigManager.Instance.GetWordByID(150400012) && result.clickToCloseAnimation.onClick.Method.Name != "OnClick", 10f), "the drawn unit was not shown");
+        game.Touch(result.clickToCloseAnimation.gameObject);
+        // 60: the draw's end, by the result's close button.
+        At(game, BaseGuide.guideStep.GUIMain_GuideDevelop_ClickBtnEndDevelopFree);
+        target = Arrow(game);
+        Assert.Same(game.Find("GUIGetRewardAnimation/bg/CloseBtn"), target);
+        game.Touch(target);
+        // 61: the draw window closed.
+        At(game, BaseGuide.guideStep.GUIMain_GuideDevelop_CloseDevelop);
+        target = Arrow(game);
+        Assert.Same(game.Find("GUIDevelop/BG_Half/CloseBtn"), target);
+        game.Touch(target);
+        Assert.True(game.RunUntil(() => !develop.IsShow && !result.IsShow, 5f), "the draw's windows stayed");
+        // 62: the talk, then the arrow at the elite factory, tapped: its production window.
+        At(game, BaseGuide.guideStep.GUIMain_GuideDevelop_ClickSpecial3D);
+        Talk(game, 10000028);
+        BuildingControl factory = BuildingData.Instance.GetBuildingByBuildingIdWithCamp(BuildingData.EBuildingFunctionType.EliteFactory);
+        Assert.Same(factory.gameObject, Arrow(game));
+        GameSession.Tap(factory.transform.Find("Cube").gameObject);
+        GUIProduce produce = game.Shown<GUIProduce>();
+        // 63: the elite unit's card held until the guide's two are queued.
+        At(game, BaseGuide.guideStep.GUIMain_GuideDevelop_ClickJingYingPaiji);
+        target = Arrow(game);
+        Assert.Equal("Add:110400012", target.name);
+        game.Hold(target, () => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideDevelop_ClickJingYingPaijiSpawnNow);
+        // 64: the production finished at once, free in the guide (its confirmation says so).
+        At(game, BaseGuide.guideStep.GUIMain_GuideDevelop_ClickJingYingPaijiSpawnNow);
+        target = Arrow(game);
+        Assert.Same(produce.btnFinish, target);
+        game.Touch(target);
+        if (GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideDevelop_ClickJingYingPaijiSpawnNow)
+            game.Touch(game.Shown<GUIConfirm>().tBtnOK.gameObject);
+        // 65: the production window closed.
+        At(game, BaseGuide.guideStep.GUIMain_GuideDevelop_CloseSpecial);
+        target = Arrow(game);
+        Assert.Same(game.Find("GUIProduce/BG_Half/CloseBtn"), target);
+        game.Touch(target);
+        // 66, 67: the last talks, each touched; the last one's arrow at the main window's bottom.
+        At(game, BaseGuide.guideStep.GUIMain_GuideEndTalk_ClickTalk1);
+        Assert.False(produce.IsShow);
+        Talk(game, 10000024);
+        At(game, BaseGuide.guideStep.GUIMain_GuideEndTalk_ClickTalk3);
+        Assert.Same(game.Find("RootBottomLeft/RootBottomCenter"), Arrow(game));
+        Talk(game, 20000012);
+        // The list's end: the guide is off and hidden, every step told to the server in order.
+        Assert.True(game.RunUntil(() => !GuideManager.Instance.ableGuide, 10f), "the guide did not end");
+        Assert.False(GuiGuide.Instance.gameObject.activeSelf, "the guide stayed shown");
+        Assert.Equal(Enumerable.Range(58, 10), Finished(game).SkipWhile(s => s != 58));
+    }
 }
