@@ -338,10 +338,14 @@ public class TouchStartTests
         Talk(game, 10000024);
         At(game, BaseGuide.guideStep.GUIMain_GuideEndTalk_ClickTalk3);
         Assert.Same(game.Find("RootBottomLeft/RootBottomCenter"), Arrow(game));
+        System.Func<int> logs = () => game.Server.Requests.Count(r => r.Key == rennotia.PacketOpcode.ZONE_BATTLE_LOG_REQ);
+        int asked = logs();
         Talk(game, 20000012);
-        // The list's end: the guide is off and hidden, every step told to the server in order.
+        // The list's end: the guide is off and hidden, every step told to the server in order, and the
+        // start's queue that waited for it goes on (the mine's battle reports asked for).
         Assert.True(game.RunUntil(() => !GuideManager.Instance.ableGuide, 10f), "the guide did not end");
         Assert.False(GuiGuide.Instance.gameObject.activeSelf, "the guide stayed shown");
         Assert.Equal(Enumerable.Range(58, 10), Finished(game).SkipWhile(s => s != 58));
+        Assert.True(game.RunUntil(() => logs() > asked, 5f), "the start's queue did not go on");
     }
 }
