@@ -211,8 +211,9 @@ public class TouchStartTests
     public void The_guide_leads_a_player_past_the_auto_design_battle_through_the_develop_lesson_to_its_end()
     {
         // A player at guide point 57 (the auto-design battle's lesson done): the base as the earlier
-        // lessons left it, the car factory built, the elite factory that the lesson opens and its elite
-        // unit unlocked, the soldiers and cars that the lessons made, room for 100 troops.
+        // lessons left it (the car factory built, the camp's and the factory's units unlocked, room for
+        // 100 troops), the elite factory that the lesson opens, its elite unit unlocked, and the paper
+        // of that unit that the blueprints' free draw gives.
         JObject answers = JObject.Parse(@"{ 'Guide_Status_REQ': { 'currentPointId': 57 },
             'PLAYER_BATTLE_UNIT_REQ': { 'unlockBattleUnitList': [
                 { 'battleUnitID': 110210001, 'unitLevel': 1, 'buildingID': 120231001 },
