@@ -38,6 +38,11 @@ public class GUIMall : GUIWindow
     {
         base.Show(data);
         OpenTabPage(currPage);
+        if (GuideManager.Instance.ableGuide)
+        {
+            GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIMain_GuideBuyWorker_ClickDiamondPanel);
+            GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIMain_GuideBuyOil_ClickStore);
+        }
     }
 
     public void OpenTabPage(TabPageId page)
@@ -73,6 +78,11 @@ public class GUIMall : GUIWindow
             UIUtil.SetChildSpriteInSafe(go.transform, "Icon", items[i].itemIcon);
             UIUtil.SetChildTextInSafe(go.transform, "Price", GameDataManager.Instance.mMalldata.GetCostStringWithSymbol(items[i].costPrice, items[i].priceType));
             UIEventListener.Get(go).onClick = OnClickItem;
+            // The guide's worker lesson points at the worker page's first slot.
+            if (i == 0 && currPage == TabPageId.Worker && GuideManager.Instance.ableGuide)
+            {
+                GuideManager.Instance.setDicForGuideStepAndTrans(BaseGuide.guideStep.GUIMain_GuideBuyWorker_ClickBuyWorker, go);
+            }
         }
         grid.Reposition();
     }
@@ -95,7 +105,18 @@ public class GUIMall : GUIWindow
             ThirdSDKManager.Instance.DoPlayerBuyItem(item.itemID, item.value, item.costPrice, item.priceType, item.name, item.itemDesc, item.typeId);
             return;
         }
-        numCtrl.Confirm(item, LocalConfigManager.Instance.GetDicItemMall(item.itemID), num => NetSender.Instance.Mall_Insource_Buy_Item_Req(item.itemID, null, num));
+        numCtrl.Confirm(item, LocalConfigManager.Instance.GetDicItemMall(item.itemID), num =>
+        {
+            NetSender.Instance.Mall_Insource_Buy_Item_Req(item.itemID, null, num);
+            // The guide's purchases (the worker, the oil) end at the buy, as at a confirmation's OK
+            // (GUIConfirm), and the shop closes.
+            if (GuideManager.Instance.ableGuide)
+            {
+                GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIMain_GuideBuyWorker_ClickBuyWorker);
+                GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GuiMain_GuideBuyOil_BuyOilMax);
+                Hide();
+            }
+        });
     }
 
     protected override void OnClick(GameObject go)
