@@ -7,7 +7,7 @@
 // that account), and answers every request with the response type that the client registers for
 // its opcode: errorCode 10000 where there is one, the other fields from the data file's entry for
 // the opcode's name, defaults otherwise (a heartbeat gives back the client's time, a finished guide
-// step the step that it names). A test may push a message or drop the connections. It keeps no game
+// step the step that it names, a mall's list the sheet that it asks for). A test may push a message or drop the connections. It keeps no game
 // rules.
 using System;
 using System.Collections.Concurrent;
@@ -273,6 +273,10 @@ namespace GameServer
                 case PacketOpcode.Guide_Finsh_REQ:
                     // The guide's step finished: the server's record of the step is the one the request names.
                     ((Guide_Finish_Res)res).finishStep = Decode<Guide_Finish_Req>(body).pointId;
+                    break;
+                case PacketOpcode.Mall_Insource_Item_list:
+                    // The mall's sheet: the one the request asks for.
+                    ((Insource_Item_list_Res)res).sheetID = Decode<Insource_Item_list_Req>(body).sheetId;
                     break;
             }
             Send(c, opcode, res, clear);
