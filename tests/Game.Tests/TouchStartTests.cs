@@ -166,6 +166,35 @@ public class TouchStartTests
     }
 
     [Fact]
+    public void A_player_past_the_battle_lesson_is_led_through_the_base_lessons_up_to_the_second_battle()
+    {
+        // The guide at point 26 (the battle lesson done): the headquarters at level 1, the soldier
+        // camp and the tactics centre built, the stone factory and the car factory unlocked, not
+        // built, 300 oil, room for 100 troops, the car factory's first car unlocked. A building's
+        // construction answers level 2 in a minute; the mall lists a worker and the oil.
+        JObject answers = JObject.Parse(@"{ 'Guide_Status_REQ': { 'currentPointId': 26 },
+            'BUILDING_CONSTRUCT_REQ': { 'buildingLevel': 2, 'startTime': 0, 'endTime': 60000 },
+            'Mall_Insource_Item_list': { 'items': [ { 'itemID': 31, 'typeId': 3, 'itemIcon': 'Icon_shangchenggongren', 'costPrice': 300, 'priceType': 6 },
+                { 'itemID': 21, 'typeId': 2, 'itemIcon': 'Icon_shangchengshiyou03', 'costPrice': 10, 'priceType': 6 } ] } }");
+        JObject units = (JObject)JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()))["PLAYER_BATTLE_UNIT_REQ"];
+        ((JArray)units["unlockBattleUnitList"]).Add(JObject.Parse("{ 'battleUnitID': 110210003, 'unitLevel': 1, 'buildingID': 120232001 }"));
+        answers["PLAYER_BATTLE_UNIT_REQ"] = units;
+        foreach (string role in new[] { "ENTER_GAME_RES", "SEND_PLAYER_ROLE" })
+        {
+            JObject player = (JObject)JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()))[role]["playerRole"];
+            player["roleBuildingList"] = JArray.Parse(@"[ { 'buildingID': 120211001, 'buildingLevel': 1 }, { 'buildingID': 120231001, 'buildingLevel': 1 },
+                { 'buildingID': 120235001, 'buildingLevel': 1 }, { 'buildingID': 120233001, 'buildingLevel': 1 } ]");
+            player["unlockedBuildingList"] = JArray.Parse("[ 120224001, 120232001 ]");
+            player["productivity"]["productivityList"] = new JArray();
+            player["playerRoleWealth"]["roleOil"] = 300;
+            player["playerRoleWealth"]["roleTon"] = 100;
+            answers[role] = new JObject { { "playerRole", player } };
+        }
+        using (GameSession game = GameSession.EnterBase(answers))
+            PlayBaseLessons(game);
+    }
+
+    [Fact]
     public void A_new_player_chooses_a_camp_an_avatar_and_a_name_by_touches_and_enters_the_base()
     {
         // The server makes the new player's role: the start's base, named as typed, of the chosen
@@ -205,5 +234,151 @@ public class TouchStartTests
             Assert.False(game.Shown("GuiGuide/clickToend"));
             Assert.False(BaseData.Instance.isShouldShowBaseAnimation);
         }
+    }
+
+    /// <summary>
+    /// The guide's base lessons (steps 27-49) by touches and taps, from the headquarters' talk on:
+    /// the headquarters upgraded and sped up, a worker bought, the stone and car factories built,
+    /// oil bought, a car made and sped up, up to the campaign's button; each step's finish sent in
+    /// order.
+    /// </summary>
+    static void PlayBaseLessons(GameSession game)
+    {
+        GuiGuide guide = GuiGuide.Instance;
+        int sent = game.Server.Requests.Count(r => r.Key == rennotia.PacketOpcode.Guide_Finsh_REQ);
+        System.Action<BaseGuide.guideStep> at = step => Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)step, 10f),
+            step + " was not reached (the guide is at " + (BaseGuide.guideStep)GuideManager.Instance.clientStepId + ")");
+        // The guide's talk, read to its end, touched away.
+        System.Action<string> talk = text =>
+        {
+            Assert.True(game.RunUntil(() => guide.talkLabel.text == text && game.Shown("GuiGuide/bg"), 10f), "the talk " + text + " was not shown");
+            game.RunUntil(() => false, 0.1f);
+            game.Touch("GuiGuide/bg");
+        };
+        // The arrow on a control.
+        System.Action<GameObject> points = target => Assert.True(game.RunUntil(() => guide.jiantou.gameObject.activeInHierarchy && guide.jiantou.localScale == Vector3.one
+            && guide.jiantou.position == target.transform.position, 10f), "the arrow does not point at " + target.name);
+        // The arrow on a building: shown, its place following the building once the camera has
+        // centred on it (on the stand-in engine the camera's centring does not end once the
+        // camera is ready: with no ground under its rays its drag factor is 0).
+        System.Action<BuildingControl> pointsAtBuilding = b => Assert.True(game.RunUntil(() => guide.jiantou.gameObject.activeInHierarchy
+            && (guide.jiantou.localScale == Vector3.zero || guide.jiantou.position == HelpUtil.WorldPositon2UIPosition(b.transform.position)), 10f), "the arrow is not on " + b.name);
+        BuildingControl hq = BuildingData.Instance.GetBuildingByBuildingIdWithCamp(BuildingData.EBuildingFunctionType.Headquarters);
+        BuildingControl stone = BuildingData.Instance.GetBuildingByBuildingIdWithCamp(BuildingData.EBuildingFunctionType.StoneFactory);
+        BuildingControl cars = BuildingData.Instance.GetBuildingByBuildingIdWithCamp(BuildingData.EBuildingFunctionType.CarFactory);
+
+        // 27-28: the headquarters' talk; the headquarters tapped, its ring's upgrade, the building
+        // window's upgrade button.
+        at(BaseGuide.guideStep.GUIMain_GuideUpgradeCommand_clickCommand3D);
+        talk(LocalConfigManager.Instance.GetGuideWordById(10000015));
+        pointsAtBuilding(hq);
+        GameSession.Tap(hq.transform.Find("Cube").gameObject);
+        at(BaseGuide.guideStep.GUIMain_GuideUpgradeCommand_clickUpgradeBtn);
+        GameObject upgrade = null;
+        Assert.True(game.RunUntil(() => (upgrade = UnityEngine.Object.FindObjectsOfType<MainUI.BuildPopComandItem>().Select(i => i.gameObject).FirstOrDefault(g => g.name == "CommandUpgrade" && g.activeInHierarchy)) != null, 10f), "the ring offers no upgrade");
+        game.Touch(upgrade);
+        game.Shown<GUIBuildingInfo>();
+        points(game.Find("DoBtn/labelBtnDO"));
+        game.Touch("guiButtons/DoBtn");
+        // 29-31: the headquarters under construction tapped: sped up free (five minutes or less
+        // left), which closes the speed-up's steps as the guide's code does; the reward's talk.
+        at(BaseGuide.guideStep.GUIMain_GuideUpgradeSpeedCommand_clickCommand3D);
+        Assert.Equal(BuildingData.EBuildingWorkType.BuildingConstructing, hq.buildingData.buildingWorkType);
+        pointsAtBuilding(hq);
+        GameSession.Tap(hq.transform.Find("Cube").gameObject);
+        at(BaseGuide.guideStep.GUIMain_GuideUpgradeSpeedCommand_finish);
+        Assert.Equal(2, hq.buildingData.buildingLevel);
+        talk(LocalConfigManager.Instance.GetGuideWordById(10000001));
+        // 32-34: the worker's talk; the shop's button, the worker's slot, the purchase's OK; the
+        // reward's talk.
+        at(BaseGuide.guideStep.GUIMain_GuideBuyWorker_ClickDiamondPanel);
+        talk(LocalConfigManager.Instance.GetGuideWordById(10000016));
+        points(game.Find("RootTopRight/BtnbuyDiamondShancheng"));
+        game.Touch("RootTopRight/BtnbuyDiamondShancheng");
+        GUIMall mall = game.Shown<GUIMall>();
+        at(BaseGuide.guideStep.GUIMain_GuideBuyWorker_ClickBuyWorker);
+        Assert.Equal(GUIMall.TabPageId.Worker, mall.CurrPage);
+        Assert.True(game.RunUntil(() => mall.grid.transform.Find("MallItem_0") != null, 10f), "the worker was not listed");
+        points(mall.grid.transform.Find("MallItem_0").gameObject);
+        game.Touch(mall.grid.transform.Find("MallItem_0").gameObject);
+        game.Touch("numCtrl/RootButton/BtnOK");
+        at(BaseGuide.guideStep.GUIMain_GuideBuyWorker_finish);
+        Assert.False(mall.IsShow);
+        talk(LocalConfigManager.Instance.GetGuideWordById(10000001));
+        // 35-36: the stone factory's talk; the factory tapped, its building window's build button.
+        at(BaseGuide.guideStep.GUIMain_GuideBuildStone_clickStone3D);
+        talk(LocalConfigManager.Instance.GetGuideWordById(10000017));
+        pointsAtBuilding(stone);
+        GameSession.Tap(stone.transform.Find("Cube").gameObject);
+        game.Shown<GUIBuildingInfo>();
+        at(BaseGuide.guideStep.GUIMain_GuideBuildStone_clickBuildStone);
+        points(game.Find("DoBtn/labelBtnDO"));
+        game.Touch("guiButtons/DoBtn");
+        // 37-38: the car factory's talk; the factory tapped, its build button.
+        at(BaseGuide.guideStep.GUIMain_GuideBuildCarFactory_clickCarFactory3D);
+        Assert.Equal(BuildingData.EBuildingWorkType.BuildingConstructing, stone.buildingData.buildingWorkType);
+        talk(LocalConfigManager.Instance.GetGuideWordById(10000018));
+        pointsAtBuilding(cars);
+        GameSession.Tap(cars.transform.Find("Cube").gameObject);
+        game.Shown<GUIBuildingInfo>();
+        at(BaseGuide.guideStep.GUIMain_GuideBuildCarFactory_clickBuildCarFactoryPanel);
+        points(game.Find("DoBtn/labelBtnDO"));
+        game.Touch("guiButtons/DoBtn");
+        // 39-42: the oil's talk; the shop's button opens the resources, where the shop itself brings
+        // the oil's slot to the middle (the drag step); the slot touched, its purchase's OK; the
+        // reward touched.
+        at(BaseGuide.guideStep.GUIMain_GuideBuyOil_ClickStore);
+        Assert.Equal(BuildingData.EBuildingWorkType.BuildingConstructing, cars.buildingData.buildingWorkType);
+        talk(LocalConfigManager.Instance.GetGuideWordById(10000019));
+        points(game.Find("RootTopRight/BtnbuyDiamondShancheng"));
+        game.Touch("RootTopRight/BtnbuyDiamondShancheng");
+        mall = game.Shown<GUIMall>();
+        at(BaseGuide.guideStep.GUIMain_GuideBuyOil_DragOil);
+        Assert.Equal(GUIMall.TabPageId.Resource, mall.CurrPage);
+        Assert.True(game.Shown("GuiGuide/dragJiantou"), "the drag's arrow was not shown");
+        at(BaseGuide.guideStep.GuiMain_GuideBuyOil_BuyOilMax);
+        GameObject oil = mall.grid.transform.Find("MallItem_1").gameObject;
+        points(oil);
+        game.Touch(oil);
+        game.Touch("numCtrl/RootButton/BtnOK");
+        at(BaseGuide.guideStep.GuiMain_GuideBuyOil_finish);
+        Assert.False(mall.IsShow);
+        Assert.True(game.RunUntil(() => game.Shown("GuiGuide/bg"), 10f), "the oil's reward was not shown");
+        game.Touch("GuiGuide/bg");
+        // 43-48: the car factory under construction tapped is sped up free; tapped again, its ring's
+        // production, the car's card held, the finish button and its confirmation, the close button;
+        // the reward's talk.
+        at(BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_clickCarFactory3D);
+        pointsAtBuilding(cars);
+        GameSession.Tap(cars.transform.Find("Cube").gameObject);
+        Assert.True(game.RunUntil(() => cars.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingNormal && cars.buildingData.buildingLevel == 2, 10f), "the car factory was not sped up");
+        GameSession.Tap(cars.transform.Find("Cube").gameObject);
+        at(BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_ClickCarPanel);
+        GameObject function = null;
+        Assert.True(game.RunUntil(() => (function = UnityEngine.Object.FindObjectsOfType<MainUI.BuildPopComandItem>().Select(i => i.gameObject).FirstOrDefault(g => g.name == "CommandFunction" && g.activeInHierarchy)) != null, 10f), "the ring offers no production");
+        points(function);
+        game.Touch(function);
+        GUIProduce produce = game.Shown<GUIProduce>();
+        at(BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_ClickCarMoto);
+        Assert.True(game.RunUntil(() => guide.talkLabel.text == LocalConfigManager.Instance.GetGuideWordById(10000021), 10f), "the car's talk was not shown");
+        GameObject car = produce.grid.GetComponentsInChildren<ItemUnitProduce>().Single(c => c.name == "Add:110210003").gameObject;
+        points(car);
+        // Held: cars are added until the lesson's four are queued.
+        game.Hold(car, () => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_ClickCarSpawnNow);
+        points(produce.btnFinish);
+        game.Touch(produce.btnFinish);
+        game.Touch(game.Shown<GUIConfirm>().tBtnOK.gameObject);
+        at(BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_ClickCarSpawnClose);
+        points(game.Find("BG_Half/CloseBtn"));
+        game.Touch("BG_Half/CloseBtn");
+        at(BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_finish);
+        talk(LocalConfigManager.Instance.GetGuideWordById(10000001));
+        // 49: the campaign's button, which opens the campaign's map.
+        at(BaseGuide.guideStep.GUIMain_GuideAutoDesign_ClickReadyBattle);
+        points(game.Find("RootBottomRight/BtnZhanYi"));
+        game.Touch("RootBottomRight/BtnZhanYi");
+        at(BaseGuide.guideStep.GUIBattle_GuideAutoDesign_ClickGuank3D);
+        Assert.Equal(Enumerable.Range(27, 23), game.Server.Requests.Where(r => r.Key == rennotia.PacketOpcode.Guide_Finsh_REQ).Skip(sent)
+            .Select(r => ((rennotia.Guide_Finish_Req)PacketManager.Instance.GetSerializerType(typeof(rennotia.Guide_Finish_Req)).Deserialize(new System.IO.MemoryStream(r.Value), null, typeof(rennotia.Guide_Finish_Req))).pointId));
     }
 }
