@@ -7,8 +7,8 @@
 // that account), and answers every request with the response type that the client registers for
 // its opcode: errorCode 10000 where there is one, the other fields from the data file's entry for
 // the opcode's name, defaults otherwise (a heartbeat gives back the client's time, a finished guide
-// step the step that it names, a mall's list the sheet that it asks for). A test may push a message or drop the connections. It keeps no game
-// rules.
+// step the step that it names, a mall's list the sheet that it asks for). A test may push a message
+// or drop the connections. It keeps no game rules.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
