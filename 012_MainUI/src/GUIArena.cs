@@ -78,6 +78,9 @@ public class GUIArena : GUIWindow
 
     private void UpdateUI(rennotia.Ladder_Info_Res res)
     {
+        // An answer that comes after the window closed (it is left at once) has no view to fill.
+        if (this == null)
+            return;
         challengers.Clear();
         HelpUtil.ClearChild(grid.transform);
         for (int i = 0; i < res.enemy.Count; i++)
@@ -101,6 +104,10 @@ public class GUIArena : GUIWindow
     /// <summary>The points rewards: each row's points, its claim button while it can be claimed, and its mark once claimed.</summary>
     private void UpdateRewards()
     {
+        // An answer that comes after the window closed (a challenger touched before the rewards
+        // came) has no view to fill.
+        if (this == null)
+            return;
         HelpUtil.ClearChild(rewardGrid.transform);
         List<rennotia.Ladder_Integration_Info_Res.Ladder_Integration_Info> list = ArenaData.Instance.currentRankData;
         for (int i = 0; i < list.Count; i++)
