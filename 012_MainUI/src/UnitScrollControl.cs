@@ -37,18 +37,29 @@ public class UnitScrollControl : MonoBehaviour
             go.name = "Unit:" + unit.battleUnitID;
             UIUtil.SetChildSpriteInSafe(go.transform, "Icon", (string)unit.icon);
             UIUtil.SetChildTextInSafe(go.transform, "Num", unit.storageNum.ToString());
-            UIEventListener.Get(go).onClick = OnClickUnit;
+            BattleUnitData data = unit;
+            UIEventListener.Get(go).onClick = (card) => OnClickUnit(card, data);
         }
         grid.Reposition();
     }
 
-    private void OnClickUnit(GameObject go)
+    /// <summary>
+    /// A card's touch selects its unit for placement by the next tap on the ground
+    /// (AutoFormationControl.OnTap), as the mine button selects a mine, and clears the mine's select.
+    /// </summary>
+    private void OnClickUnit(GameObject go, BattleUnitData unit)
     {
         if (selectMark != null)
         {
             selectMark.SetActive(true);
             selectMark.transform.position = go.transform.position;
         }
+        if (mRoot != null)
+        {
+            mRoot.SetBtnMineSelectShow(false);
+        }
+        BattleData.Instance.load2FormationData.type = BattleData.Load2FormationData.EType.BattleUnit;
+        BattleData.Instance.load2FormationData.unitData = unit;
     }
 
     public void HideSelect()

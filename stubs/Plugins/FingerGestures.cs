@@ -75,7 +75,13 @@ public class FingerGestures : MonoBehaviour
     /// </summary>
     public static void Tap(GameObject go)
     {
-        Vector2 at = EngineHost.PutFinger(go.GetComponent<Collider>());
+        Tap(go, go.GetComponent<Collider>().bounds.center);
+    }
+
+    /// <summary>A finger's tap (as Tap(go)) on this point of the object's collider.</summary>
+    public static void Tap(GameObject go, Vector3 point)
+    {
+        Vector2 at = EngineHost.PutFinger(go.GetComponent<Collider>(), point);
         try
         {
             foreach (GestureRecognizer r in recognizers.ToArray())

@@ -78,9 +78,16 @@ namespace UnityEngine
         /// </summary>
         public static Vector2 PutFinger(Collider on)
         {
+            return PutFinger(on, on == null ? Vector3.zero : on.bounds.center);
+        }
+
+        /// <summary>As PutFinger(on), at the point of the screen that shows this point of the collider, which the ray hits.</summary>
+        public static Vector2 PutFinger(Collider on, Vector3 point)
+        {
             Physics.s_FingerOn = on;
+            Physics.s_FingerPoint = point;
             if (on == null) return Physics.s_FingerAt = Vector2.zero;
-            Vector3 at = Camera.main.WorldToScreenPoint(on.bounds.center);
+            Vector3 at = Camera.main.WorldToScreenPoint(point);
             return Physics.s_FingerAt = new Vector2(at.x, at.y);
         }
 

@@ -67,6 +67,7 @@ namespace UnityEngine
 
         internal static Collider s_FingerOn;
         internal static Vector2 s_FingerAt;
+        internal static Vector3 s_FingerPoint;
 
         public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, Mathf.Infinity, DefaultRaycastLayers); }
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers); }
@@ -78,7 +79,7 @@ namespace UnityEngine
             Collider c = s_FingerOn;
             if (c == null || !c.enabled || !c.gameObject.activeInHierarchy || (layerMask & (1 << c.gameObject.layer)) == 0 || !FromFinger(ray))
                 return false;
-            Vector3 point = c.bounds.center;
+            Vector3 point = s_FingerPoint;
             hitInfo = new RaycastHit { collider = c, point = point, normal = -ray.direction, distance = Vector3.Distance(ray.origin, point) };
             return true;
         }

@@ -472,6 +472,14 @@ public sealed class GameSession : IDisposable
         FingerGestures.Tap(go);
     }
 
+    /// <summary>Taps a world object as Tap(go) does, at this point of its collider (a point of the ground).</summary>
+    public static void Tap(GameObject go, Vector3 point)
+    {
+        Collider collider = go.GetComponent<Collider>();
+        Assert.True(go.activeInHierarchy && collider != null && collider.bounds.Contains(point), go.name + " is not shown with a collider at " + point + ": a tap does not land on it");
+        FingerGestures.Tap(go, point);
+    }
+
     /// <summary>A fresh engine and a game not yet logged in.</summary>
     static void Clean()
     {

@@ -8,13 +8,16 @@ using Xunit;
 static class TouchCampaign
 {
     /// <summary>
-    /// Lays the formation out and starts the battle by the formation's buttons, then runs it to its
-    /// end and returns the result window.
+    /// Lays the formation out (by its auto button, or as the formation action does it) and starts the
+    /// battle by the formation's buttons, then runs it to its end and returns the result window.
     /// </summary>
-    public static GUIBattleResult FightToTheEnd(this GameSession game, Action inBattle = null)
+    public static GUIBattleResult FightToTheEnd(this GameSession game, Action inBattle = null, Action formation = null)
     {
         game.Shown<GUIBattleFormation>();
-        game.Touch("Bottom/BtnAutoFormationBattle");
+        if (formation != null)
+            formation();
+        else
+            game.Touch("Bottom/BtnAutoFormationBattle");
         Assert.NotEmpty(BattleData.Instance.listArmyControlAttacker);
         game.Touch("Bottom/BtnStartBattle");
         Assert.True(game.RunUntil(() => BattleData.Instance.isBattleOn, 15f), "the battle did not start");
@@ -118,6 +121,18 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
             Assert.True(game.RunUntil(() => hud.transform.Find("Reinforcements").GetComponent<UILabel>().text == "2", 5f), "the reinforcements were not bought");
             game.Touch("btnAutoBattle");
             Assert.True(AutoBattleAIControl.Instance.isAutoBattle);
+        }, () =>
+        {
+            // A tank's card touched (the strip holds a card for each stored tank), each tap on the
+            // ground on the attacker's side places one; the two stored are placed, a third is refused.
+            game.Touch(game.Find("Normal/grid").transform.Cast<Transform>().First(t => t.name == "Unit:110210001").gameObject);
+            GameObject ground = game.Find("Ground");
+            GameSession.Tap(ground, new Vector3(-60, 0, -20));
+            GameSession.Tap(ground, new Vector3(-60, 0, 20));
+            Assert.Equal(new[] { 110210001, 110210001 }, BattleData.Instance.listArmyControlAttacker.Select(a => (int)a.armyData.unitData.battleUnitID));
+            GameSession.Tap(ground, new Vector3(-45, 0, 0));
+            Assert.True(game.TipShown(80000004), "the third tank was not refused");
+            Assert.Equal(2, BattleData.Instance.listArmyControlAttacker.Count);
         });
         Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
         Assert.True(result.rootWin.activeSelf);
