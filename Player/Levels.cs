@@ -120,10 +120,10 @@ public static class Levels
     {
         new GameObject("AStar").AddComponent<AstarPath>();
         new GameObject("FormationCell").AddComponent<FormationCellManager>();
-        // The field's ground, which a tap on the field hits (the Ground layer), centred on the formation's cells.
+        // The field's ground, which a tap on the field hits (the Ground layer): the formation's cells (the battle's bounds).
         BoxCollider ground = new GameObject("Ground").AddComponent<BoxCollider>();
         ground.gameObject.layer = LayerMaskDefine.Ground;
-        ground.size = new Vector3(150, 0, 75);
+        ground.size = new Vector3(180, 0, 75);
         Fog("FOW", fog);
         new GameObject("RVO").AddComponent<Pathfinding.RVO.RVOSimulator>();
         WatchPoints();

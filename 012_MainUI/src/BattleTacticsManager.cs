@@ -106,6 +106,10 @@ public class BattleTacticsManager
         DicTactics data = GetAttackerTactics(TacticsData.ETacticsType.Flare);
         SetTacticsFlare(data, position, false);
         SyncAttackerTactics2Server(data, position);
+        if (GuideManager.Instance.ableGuide)
+        {
+            GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIBattle_GuideBattle_ClickSkillLightTarget);
+        }
     }
 
     public void SetTacticsParatrooper(Vector3 position)
@@ -113,6 +117,10 @@ public class BattleTacticsManager
         DicTactics data = GetAttackerTactics(TacticsData.ETacticsType.Paratrooper);
         SetTacticsParatrooper(data, position, false);
         SyncAttackerTactics2Server(data, position);
+        if (GuideManager.Instance.ableGuide)
+        {
+            GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIMain_GuideAutoDesign_ParatrooperTarget);
+        }
     }
 
     public void SetTacticsAircraftBomb(Vector3 position)
@@ -158,6 +166,10 @@ public class BattleTacticsManager
         DicTactics data = GetAttackerTactics(TacticsData.ETacticsType.AircraftBomb);
         TacticsAircraftBombThree bomb = TacticsAircraftBombThree.FactoryCreator();
         bomb.Initialize(data, position, false, true);
+        if (GuideManager.Instance.ableGuide)
+        {
+            GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIBattle_GuideBattle_CallAerialBombardment);
+        }
     }
 
     #endregion

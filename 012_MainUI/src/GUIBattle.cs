@@ -131,6 +131,7 @@ public class GUIBattle : GUIWindow
                     GuideManager.Instance.setDicForGuideStepAndTrans(BaseGuide.guideStep.GUIBattle_GuideBattle_ClickSkillLightTarget, gameObject.gameObject);
                     GuideManager.Instance.setDicForGuideStepAndTrans(BaseGuide.guideStep.GUIMain_GuideAutoDesign_ParatrooperTarget, gameObject.gameObject);
                 }
+                GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIBattle_GuideBattle_ClickStartFight);
                 GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIMain_GuideAutoDesign_clickStartFightBtn);
             }
             if (GuideManager2.instance.ableGuide)

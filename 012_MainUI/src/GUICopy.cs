@@ -95,6 +95,16 @@ public class GUICopy : GUIWindow
         if (type == EType.Battle)
         {
             ShowBattle();
+            // The stage tapped (its battle panel opens): the guide's stage steps are done, and the
+            // next ones point at the enter button.
+            if (GuideManager.Instance.ableGuide && rootBattle != null)
+            {
+                GameObject btnEnter = rootBattle.transform.FindChild("BtnEnterBattle").gameObject;
+                GuideManager.Instance.setDicForGuideStepAndTrans(BaseGuide.guideStep.GUIBattle_GuideBattle_ClickEnterBattle, btnEnter);
+                GuideManager.Instance.setDicForGuideStepAndTrans(BaseGuide.guideStep.GUIBattle_GuideAutoDesign_ClickEnterBattle, btnEnter);
+                GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIBattle_GuideBattle_ClickGuank3D);
+                GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIBattle_GuideAutoDesign_ClickGuank3D);
+            }
         }
     }
 
@@ -176,6 +186,11 @@ public class GUICopy : GUIWindow
             if (CopyData.Instance.IsNotifyStrenthInvalid())
             {
                 return;
+            }
+            if (GuideManager.Instance.ableGuide)
+            {
+                GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIBattle_GuideBattle_ClickEnterBattle);
+                GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIBattle_GuideAutoDesign_ClickEnterBattle);
             }
             // The selected copy's battle (its level is the copy's map scene); the battle and
             // formation types are set before entering the Battle state.

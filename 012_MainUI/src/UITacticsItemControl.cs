@@ -27,6 +27,23 @@ public class UITacticsItemControl : MonoBehaviour
     private void OnClickItem(GameObject go)
     {
         TacticsData.ETacticsType type = TacticsData.Instance.ConvertTacticsID2Type((int)tacticsData.dic.tacticsID);
+        // Under the guide, the battle's tactics wait for its tactic step; the flare's and the
+        // paratroopers' buttons are those steps.
+        if (GuideManager.Instance.ableGuide)
+        {
+            if (!GuideManager.Instance.estimateIfGoByStep(BaseGuide.guideStep.GUIBattle_GuideBattle_ClickSkillLight))
+            {
+                return;
+            }
+            if (type == TacticsData.ETacticsType.Flare)
+            {
+                GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIBattle_GuideBattle_ClickSkillLight);
+            }
+            else if (type == TacticsData.ETacticsType.Paratrooper)
+            {
+                GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIMain_GuideAutoDesign_ParatrooperSkill);
+            }
+        }
         bool select = BattleTacticsManager.Instance.type != type;
         BattleTacticsManager.Instance.type = select ? type : TacticsData.ETacticsType.Invalid;
         if (SelectedMark != null)

@@ -60,6 +60,10 @@ public class UnitScrollControl : MonoBehaviour
         }
         BattleData.Instance.load2FormationData.type = BattleData.Load2FormationData.EType.BattleUnit;
         BattleData.Instance.load2FormationData.unitData = unit;
+        if (GuideManager.Instance.ableGuide)
+        {
+            GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIBattle_GuideBattle_ClickDesignByHand);
+        }
     }
 
     public void HideSelect()
