@@ -134,13 +134,22 @@ public class TouchStartTests
     [Fact]
     public void The_guide_talks_over_the_base_and_leads_a_new_player_to_build_the_soldier_camp()
     {
-        // A new player at guide point 0: the soldier camp is unlocked, not built (its level 0).
-        JObject answers = JObject.Parse("{ 'Guide_Status_REQ': { 'currentPointId': 0 } }");
+        // A new player at guide point 0: the soldier camp and the tactics centre are unlocked, not
+        // built (their level 0), troops for twenty; a construction takes a minute. The campaign's first stage is the
+        // guide's, the player's tactics the flare and the air strike.
+        JObject answers = JObject.Parse(@"{ 'Guide_Status_REQ': { 'currentPointId': 0 },
+            'BUILDING_CONSTRUCT_REQ': { 'buildingLevel': 1, 'startTime': 0, 'endTime': 60000 },
+            'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1, 'battleName': 130201001 } ] },
+            'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'copyName': 131201001, 'isPassed': false, 'limitTime': 180, 'mapScence': 'map 131201001' } ] },
+            'PLAYER_TACTICS_REQ': { 'tacticsList': [ { 'tacticsID': 140200006, 'tacticsLevel': 1 }, { 'tacticsID': 140200003, 'tacticsLevel': 1 } ] },
+            'BATTLE_START_REQ': { 'copyNPCInfo': '[[110210002,1,""45,0,0"",0]]' },
+            " + GameSession.Units + " }");
         foreach (string role in new[] { "ENTER_GAME_RES", "SEND_PLAYER_ROLE" })
         {
             JObject player = (JObject)JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()))[role]["playerRole"];
-            player["roleBuildingList"] = new JArray(player["roleBuildingList"].Where(b => (int)b["buildingID"] != 120231001));
-            player["unlockedBuildingList"] = JArray.Parse("[ 120232001, 120231001 ]");
+            player["roleBuildingList"] = new JArray(player["roleBuildingList"].Where(b => (int)b["buildingID"] != 120231001 && (int)b["buildingID"] != 120235001));
+            player["unlockedBuildingList"] = JArray.Parse("[ 120232001, 120231001, 120235001 ]");
+            player["playerRoleWealth"]["roleTon"] = 20;
             answers[role] = new JObject { { "playerRole", player } };
         }
         using (GameSession game = GameSession.EnterBase(answers))
@@ -161,7 +170,56 @@ public class TouchStartTests
             Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideBuildeCamp_ClickBuild, 10f), "the build step was not reached");
             game.Touch("guiButtons/DoBtn");
             Assert.True(game.RunUntil(() => camp.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingConstructing, 10f), "the camp was not queued");
-            Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideSpeedCamp_ClickCamp3D, 10f), "the guide did not go on to the speed-up");
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideBuildeCamp_ClickBuild);
+            // The camp tapped again: its construction is sped up (the free speed-up of the
+            // player's VIP level), which finishes the speed-up steps; the reward's talk touched.
+            GameSession.Tap(camp.transform.Find("Cube").gameObject);
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideSpeedCamp_ClickSpeed);
+            Assert.Equal(BuildingData.EBuildingLockType.BuildNormal, camp.buildingData.buildingLockType);
+            TalkAway(game);
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideSpeedCamp_finish);
+            // Soldiers made: the camp's produce command, the infantry added, made at once, the
+            // window closed, the reward's talk touched.
+            TalkAway(game);
+            game.Command(120231001, "CommandFunction");
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_ClickCamp3D);
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_ClickSoldierPanel);
+            // Added one at a time until the owned and the queued are the guide's eight.
+            for (int i = 0; i < 8 && GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_ClicksoldierBuBing; i++)
+            {
+                game.Touch("Add:110210001");
+                game.RunUntil(() => false, 0.3f);
+            }
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_ClicksoldierBuBing);
+            game.Touch("GUIProduce/FinishBtn");
+            game.Shown<GUIConfirm>();
+            game.Touch("GUIConfirm/BtnOK");
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_ClickSoldierSpawnNow);
+            game.Touch("BG_Half/CloseBtn");
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_ClickSoldierSpawnClose);
+            TalkAway(game);
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_finish);
+            // The tactics centre: tapped, built, tapped again (sped up), the reward's talk touched.
+            BuildingControl tactics = BuildingData.Instance.GetBuildingByBuildingId(120235001);
+            TalkAway(game);
+            GameSession.Tap(tactics.transform.Find("Cube").gameObject);
+            game.Shown<GUIBuildingInfo>();
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideBuildTacticalCenter_ClickTactical3D);
+            TalkAway(game);
+            game.Touch("guiButtons/DoBtn");
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideBuildTacticalCenter_ClickBuild);
+            Assert.True(game.RunUntil(() => tactics.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingConstructing, 10f), "the tactics centre was not queued");
+            GameSession.Tap(tactics.transform.Find("Cube").gameObject);
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideSpeedTacticalCenter_ClickSpeed);
+            TalkAway(game);
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideSpeedTacticalCenter_finish);
+            // The campaign: its button, then the battle lesson.
+            TalkAway(game);
+            game.Touch("BtnZhanYi");
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideBattle_ClickReadyBattle);
+            PlayBattleLesson(game);
+            // Each step's finish was sent once, in order.
+            Assert.Equal(Enumerable.Range(1, 26), GuideFinished(game));
         }
     }
 
@@ -205,5 +263,145 @@ public class TouchStartTests
             Assert.False(game.Shown("GuiGuide/clickToend"));
             Assert.False(BaseData.Instance.isShouldShowBaseAnimation);
         }
+    }
+
+    /// <summary>All the guide's steps that the game reported finished, in the order sent.</summary>
+    static int[] GuideFinished(GameSession game)
+    {
+        return game.Server.Requests.Where(r => r.Key == rennotia.PacketOpcode.Guide_Finsh_REQ).Select(r => ((rennotia.Guide_Finish_Req)PacketManager.Instance
+            .GetSerializerType(typeof(rennotia.Guide_Finish_Req)).Deserialize(new System.IO.MemoryStream(r.Value), null, typeof(rennotia.Guide_Finish_Req))).pointId).ToArray();
+    }
+
+    /// <summary>Runs frames until the guide has gone past the step, which the game reported finished.</summary>
+    static void Finished(GameSession game, BaseGuide.guideStep step)
+    {
+        Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId > (int)step, 10f), step + " was not finished (the guide is at " + GuideManager.Instance.clientStepId + ")");
+        Assert.Contains((int)step, GuideFinished(game));
+    }
+
+    /// <summary>
+    /// The guide's talk, once shown, touched until it goes (a touch while it is typed shows it whole)
+    /// or the guide goes on.
+    /// </summary>
+    static void TalkAway(GameSession game)
+    {
+        Assert.True(game.RunUntil(() => game.Shown("GuiGuide/bg"), 10f), "the guide's talk was not shown");
+        int step = GuideManager.Instance.clientStepId;
+        for (int i = 0; i < 3 && game.Shown("GuiGuide/bg") && GuideManager.Instance.clientStepId == step; i++)
+        {
+            game.Touch("GuiGuide/bg");
+            game.RunUntil(() => false, 0.1f);
+        }
+    }
+
+    /// <summary>
+    /// Steps 18-26, from the campaign map that the campaign button opened at step 17: the guide's
+    /// stage tapped, its battle entered, a unit placed by hand, the battle started, the flare used on
+    /// the guide's mark, the bombardment called, the battle won and back in the base, the lesson's
+    /// reward touched.
+    /// </summary>
+    static void PlayBattleLesson(GameSession game)
+    {
+        game.In(GameStatusManager.EGameState.Copy, "Copy_Maps");
+        Assert.True(game.RunUntil(() => GameObject.Find("Arrow/131201001/JianTou_DiZuo_D/cheku_tai02") != null, 15f), "the guide's stage was not laid out");
+        TalkAway(game);
+        GameSession.Tap(game.Find("Arrow/131201001/JianTou_DiZuo_D"));
+        Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_ClickGuank3D);
+        TalkAway(game);
+        game.Touch("rootBattle/BtnEnterBattle");
+        Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_ClickEnterBattle);
+        game.Shown<GUIBattleFormation>(60f);
+        TalkAway(game);
+        game.Touch(game.Find("Normal/grid").transform.Cast<Transform>().First(t => t.name == "Unit:110210001").gameObject);
+        Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_ClickDesignByHand);
+        GameSession.Tap(game.Find("Ground"), new Vector3(-60, 0, 0));
+        Assert.Single(BattleData.Instance.listArmyControlAttacker);
+        TalkAway(game);
+        game.Touch("Bottom/BtnStartBattle");
+        Assert.True(game.RunUntil(() => BattleData.Instance.isBattleOn, 15f), "the battle did not start");
+        Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_ClickStartFight);
+        TalkAway(game);
+        game.Touch("Tactics/tacticsItemPrefab(Clone)");
+        Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_ClickSkillLight);
+        GameObject mark = null;
+        Assert.True(game.RunUntil(() => (mark = GameObject.Find("HelpDianJi")) != null, 5f), "the flare's mark was not shown");
+        GameSession.Tap(game.Find("Ground"), mark.transform.position);
+        Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_ClickSkillLightTarget);
+        TalkAway(game);
+        Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_CallAerialBombardment);
+        Assert.True(game.RunUntil(() => BattleData.Instance.isBattleFinish, 90f), "the battle did not end");
+        Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
+        game.Shown<GUIBattleResult>();
+        // Under the guide the result's back button leads to the base.
+        game.Touch("GUIBattleResult/BtnBack");
+        game.In(GameStatusManager.EGameState.Base, "Germany");
+        Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_ClickEndBattleBtn);
+        TalkAway(game);
+        Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_finish);
+    }
+
+    /// <summary>
+    /// Temporary, to be folded into the guide's test from point 0: a player at the guide's point 48
+    /// (its auto lay-out lesson next) goes through that lesson.
+    /// </summary>
+    [Fact]
+    public void Temp_auto_design_lesson()
+    {
+        JObject answers = JObject.Parse(@"{ 'Guide_Status_REQ': { 'currentPointId': 48 },
+            'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1, 'battleName': 130201001 } ] },
+            'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'copyName': 131201001, 'isPassed': true, 'maxStar': 3, 'limitTime': 180, 'mapScence': 'map 131201001' },
+                { 'copyID': 131201002, 'copyName': 131201002, 'isPassed': false, 'limitTime': 180, 'mapScence': 'map 131201002' } ] },
+            'PLAYER_TACTICS_REQ': { 'tacticsList': [ { 'tacticsID': 140200001, 'tacticsLevel': 1 }, { 'tacticsID': 140200006, 'tacticsLevel': 1 }, { 'tacticsID': 140200003, 'tacticsLevel': 1 } ] },
+            'BATTLE_START_REQ': { 'copyNPCInfo': '[[110210002,1,""45,0,0"",0]]' },
+            " + GameSession.Units + " }");
+        using (GameSession game = GameSession.EnterBase(answers))
+        {
+            Assert.True(game.RunUntil(() => GuiGuide.Instance != null && GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideAutoDesign_ClickReadyBattle, 10f), "the guide did not point at the campaign");
+            game.RunUntil(() => false, 0.5f);
+            game.Touch("BtnZhanYi");
+            Finished(game, BaseGuide.guideStep.GUIMain_GuideAutoDesign_ClickReadyBattle);
+            PlayAutoDesignLesson(game);
+            Assert.Equal(Enumerable.Range(49, 9), GuideFinished(game));
+        }
+    }
+
+    /// <summary>
+    /// Steps 50-57, from the campaign map that the campaign button opened at step 49: the guide's
+    /// next stage tapped, its battle entered, the auto lay-out touched and touched again, the battle
+    /// started, the paratroopers dropped on the guide's mark, the battle won and back in the base.
+    /// </summary>
+    static void PlayAutoDesignLesson(GameSession game)
+    {
+        game.In(GameStatusManager.EGameState.Copy, "Copy_Maps");
+        Assert.True(game.RunUntil(() => GameObject.Find("Arrow/131201002/JianTou_DiZuo_D/cheku_tai02") != null, 15f), "the guide's stage was not laid out");
+        GameSession.Tap(game.Find("Arrow/131201002/JianTou_DiZuo_D"));
+        Finished(game, BaseGuide.guideStep.GUIBattle_GuideAutoDesign_ClickGuank3D);
+        game.Touch("rootBattle/BtnEnterBattle");
+        Finished(game, BaseGuide.guideStep.GUIBattle_GuideAutoDesign_ClickEnterBattle);
+        game.Shown<GUIBattleFormation>(60f);
+        game.Touch("Bottom/BtnAutoFormationBattle");
+        Finished(game, BaseGuide.guideStep.GUIMain_GuideAutoDesign_clickAutoBtn);
+        Assert.NotEmpty(BattleData.Instance.listArmyControlAttacker);
+        game.Touch("Bottom/BtnAutoFormationBattle");
+        Finished(game, BaseGuide.guideStep.GUIMain_GuideAutoDesign_clickChangeDesignBtn);
+        game.Touch("Bottom/BtnStartBattle");
+        Assert.True(game.RunUntil(() => BattleData.Instance.isBattleOn, 15f), "the battle did not start");
+        Finished(game, BaseGuide.guideStep.GUIMain_GuideAutoDesign_clickStartFightBtn);
+        TalkAway(game);
+        GameObject paratroopers = game.Find("Tactics").GetComponentsInChildren<UITacticsItemControl>().Single(t => TacticsData.Instance.ConvertTacticsID2Type(t.tacticsData.dic.tacticsID) == TacticsData.ETacticsType.Paratrooper).gameObject;
+        game.Touch(paratroopers);
+        Finished(game, BaseGuide.guideStep.GUIMain_GuideAutoDesign_ParatrooperSkill);
+        GameObject mark = null;
+        Assert.True(game.RunUntil(() => (mark = GameObject.Find("HelpDianJi")) != null, 5f), "the paratroopers' mark was not shown");
+        int attackers = BattleData.Instance.listArmyControlAttacker.Count;
+        GameSession.Tap(game.Find("Ground"), mark.transform.position);
+        Finished(game, BaseGuide.guideStep.GUIMain_GuideAutoDesign_ParatrooperTarget);
+        Assert.True(game.RunUntil(() => BattleData.Instance.listArmyControlAttacker.Count > attackers, 10f), "the paratroopers did not land");
+        Assert.True(game.RunUntil(() => BattleData.Instance.isBattleFinish, 90f), "the battle did not end");
+        Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
+        game.Shown<GUIBattleResult>();
+        game.Touch("GUIBattleResult/BtnBack");
+        game.In(GameStatusManager.EGameState.Base, "Germany");
+        Finished(game, BaseGuide.guideStep.GUIMain_GuideAutoDesign_ClickEndBattleBtn);
     }
 }
