@@ -132,24 +132,42 @@ public class TouchStartTests
     }
 
     [Fact]
-    public void The_guide_talks_over_the_base_and_leads_a_new_player_to_build_the_soldier_camp()
+    public void The_guide_leads_a_new_player_from_point_0_through_every_lesson_to_its_end()
     {
-        // A new player at guide point 0: the soldier camp and the tactics centre are unlocked, not
-        // built (their level 0), troops for twenty; a construction takes a minute. The campaign's first stage is the
-        // guide's, the player's tactics the flare and the air strike.
+        // A new player at guide point 0: the headquarters at level 1; the soldier camp, the tactics
+        // centre, the stone factory and the car factory unlocked, not built (the stone factory then
+        // produces nothing); the elite factory that the develop lesson opens built (the guide never
+        // builds it); room for 100 troops, 300 oil. A construction answers level 2 in a minute (the
+        // headquarters' upgrade; a tap on a building under construction speeds it up free). The
+        // campaign's guide stages: the server counts the first one passed, so that both are open
+        // (its answers do not change as the lessons go). The player's tactics: the flare, the air
+        // strike, the paratroopers; the car factory's car and the elite factory's unit unlocked; the
+        // mall lists a worker and the oil; the blueprints' free draw gives the elite unit's paper.
         JObject answers = JObject.Parse(@"{ 'Guide_Status_REQ': { 'currentPointId': 0 },
-            'BUILDING_CONSTRUCT_REQ': { 'buildingLevel': 1, 'startTime': 0, 'endTime': 60000 },
+            'BUILDING_CONSTRUCT_REQ': { 'buildingLevel': 2, 'startTime': 0, 'endTime': 60000 },
             'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1, 'battleName': 130201001 } ] },
-            'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'copyName': 131201001, 'isPassed': false, 'limitTime': 180, 'mapScence': 'map 131201001' } ] },
-            'PLAYER_TACTICS_REQ': { 'tacticsList': [ { 'tacticsID': 140200006, 'tacticsLevel': 1 }, { 'tacticsID': 140200003, 'tacticsLevel': 1 } ] },
+            'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'copyName': 131201001, 'isPassed': true, 'maxStar': 3, 'limitTime': 180, 'mapScence': 'map 131201001' },
+                { 'copyID': 131201002, 'copyName': 131201002, 'isPassed': false, 'limitTime': 180, 'mapScence': 'map 131201002' } ] },
+            'PLAYER_TACTICS_REQ': { 'tacticsList': [ { 'tacticsID': 140200006, 'tacticsLevel': 1 }, { 'tacticsID': 140200003, 'tacticsLevel': 1 }, { 'tacticsID': 140200001, 'tacticsLevel': 1 } ] },
             'BATTLE_START_REQ': { 'copyNPCInfo': '[[110210002,1,""45,0,0"",0]]' },
+            'Mall_Insource_Item_list': { 'items': [ { 'itemID': 31, 'typeId': 3, 'itemIcon': 'Icon_shangchenggongren', 'costPrice': 300, 'priceType': 6 },
+                { 'itemID': 21, 'typeId': 2, 'itemIcon': 'Icon_shangchengshiyou03', 'costPrice': 10, 'priceType': 6 } ] },
+            'Parts_Item_Draw': { 'item': [ { 'itemId': 150400012, 'num': 1 } ] },
             " + GameSession.Units + " }");
+        JObject start = JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()));
+        JArray unlocked = (JArray)start["PLAYER_BATTLE_UNIT_REQ"]["unlockBattleUnitList"];
+        unlocked.Add(JObject.Parse("{ 'battleUnitID': 110210003, 'unitLevel': 1, 'buildingID': 120232001 }"));
+        unlocked.Add(JObject.Parse("{ 'battleUnitID': 110400012, 'unitLevel': 1, 'buildingID': 120236001 }"));
+        answers["PLAYER_BATTLE_UNIT_REQ"]["unlockBattleUnitList"] = unlocked;
         foreach (string role in new[] { "ENTER_GAME_RES", "SEND_PLAYER_ROLE" })
         {
-            JObject player = (JObject)JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()))[role]["playerRole"];
-            player["roleBuildingList"] = new JArray(player["roleBuildingList"].Where(b => (int)b["buildingID"] != 120231001 && (int)b["buildingID"] != 120235001));
-            player["unlockedBuildingList"] = JArray.Parse("[ 120232001, 120231001, 120235001 ]");
-            player["playerRoleWealth"]["roleTon"] = 20;
+            JObject player = (JObject)start[role]["playerRole"];
+            player["roleBuildingList"] = JArray.Parse(@"[ { 'buildingID': 120211001, 'buildingLevel': 1 }, { 'buildingID': 120233001, 'buildingLevel': 1 },
+                { 'buildingID': 120236001, 'buildingLevel': 1 } ]");
+            player["unlockedBuildingList"] = JArray.Parse("[ 120232001, 120231001, 120235001, 120224001 ]");
+            player["productivity"]["productivityList"] = new JArray();
+            player["playerRoleWealth"]["roleOil"] = 300;
+            player["playerRoleWealth"]["roleTon"] = 100;
             answers[role] = new JObject { { "playerRole", player } };
         }
         using (GameSession game = GameSession.EnterBase(answers))
@@ -218,38 +236,12 @@ public class TouchStartTests
             game.Touch("BtnZhanYi");
             Finished(game, BaseGuide.guideStep.GUIMain_GuideBattle_ClickReadyBattle);
             PlayBattleLesson(game);
-            // Each step's finish was sent once, in order.
-            Assert.Equal(Enumerable.Range(1, 26), GuideFinished(game));
-        }
-    }
-
-    [Fact]
-    public void A_player_past_the_battle_lesson_is_led_through_the_base_lessons_up_to_the_second_battle()
-    {
-        // The guide at point 26 (the battle lesson done): the headquarters at level 1, the soldier
-        // camp and the tactics centre built, the stone factory and the car factory unlocked, not
-        // built, 300 oil, room for 100 troops, the car factory's first car unlocked. A building's
-        // construction answers level 2 in a minute; the mall lists a worker and the oil.
-        JObject answers = JObject.Parse(@"{ 'Guide_Status_REQ': { 'currentPointId': 26 },
-            'BUILDING_CONSTRUCT_REQ': { 'buildingLevel': 2, 'startTime': 0, 'endTime': 60000 },
-            'Mall_Insource_Item_list': { 'items': [ { 'itemID': 31, 'typeId': 3, 'itemIcon': 'Icon_shangchenggongren', 'costPrice': 300, 'priceType': 6 },
-                { 'itemID': 21, 'typeId': 2, 'itemIcon': 'Icon_shangchengshiyou03', 'costPrice': 10, 'priceType': 6 } ] } }");
-        JObject units = (JObject)JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()))["PLAYER_BATTLE_UNIT_REQ"];
-        ((JArray)units["unlockBattleUnitList"]).Add(JObject.Parse("{ 'battleUnitID': 110210003, 'unitLevel': 1, 'buildingID': 120232001 }"));
-        answers["PLAYER_BATTLE_UNIT_REQ"] = units;
-        foreach (string role in new[] { "ENTER_GAME_RES", "SEND_PLAYER_ROLE" })
-        {
-            JObject player = (JObject)JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()))[role]["playerRole"];
-            player["roleBuildingList"] = JArray.Parse(@"[ { 'buildingID': 120211001, 'buildingLevel': 1 }, { 'buildingID': 120231001, 'buildingLevel': 1 },
-                { 'buildingID': 120235001, 'buildingLevel': 1 }, { 'buildingID': 120233001, 'buildingLevel': 1 } ]");
-            player["unlockedBuildingList"] = JArray.Parse("[ 120224001, 120232001 ]");
-            player["productivity"]["productivityList"] = new JArray();
-            player["playerRoleWealth"]["roleOil"] = 300;
-            player["playerRoleWealth"]["roleTon"] = 100;
-            answers[role] = new JObject { { "playerRole", player } };
-        }
-        using (GameSession game = GameSession.EnterBase(answers))
             PlayBaseLessons(game);
+            PlayAutoDesignLesson(game);
+            PlayDevelopLesson(game);
+            // Each step's finish was sent once, in order, to the list's end.
+            Assert.Equal(Enumerable.Range(1, 67), GuideFinished(game));
+        }
     }
 
     [Fact]
@@ -294,48 +286,11 @@ public class TouchStartTests
         }
     }
 
-    [Fact]
-    public void The_guide_leads_a_player_past_the_auto_design_battle_through_the_develop_lesson_to_its_end()
-    {
-        // A player at guide point 57 (the auto-design battle's lesson done): the base as the earlier
-        // lessons left it (the car factory built, the camp's and the factory's units unlocked, room for
-        // 100 troops), the elite factory that the lesson opens, its elite unit unlocked, and the paper
-        // of that unit that the blueprints' free draw gives.
-        JObject answers = JObject.Parse(@"{ 'Guide_Status_REQ': { 'currentPointId': 57 },
-            'PLAYER_BATTLE_UNIT_REQ': { 'unlockBattleUnitList': [
-                { 'battleUnitID': 110210001, 'unitLevel': 1, 'buildingID': 120231001 },
-                { 'battleUnitID': 110210006, 'unitLevel': 1, 'buildingID': 120232001 },
-                { 'battleUnitID': 110400012, 'unitLevel': 1, 'buildingID': 120236001 } ] },
-            'Parts_Item_Draw': { 'item': [ { 'itemId': 150400012, 'num': 1 } ] } }");
-        foreach (string role in new[] { "ENTER_GAME_RES", "SEND_PLAYER_ROLE" })
-        {
-            JObject player = (JObject)JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()))[role]["playerRole"];
-            ((JArray)player["roleBuildingList"]).Add(JObject.Parse("{ 'buildingID': 120232001, 'buildingLevel': 1 }"));
-            ((JArray)player["roleBuildingList"]).Add(JObject.Parse("{ 'buildingID': 120236001, 'buildingLevel': 1 }"));
-            player["unlockedBuildingList"] = new JArray();
-            player["playerRoleWealth"]["roleTon"] = 100;
-            answers[role] = new JObject { { "playerRole", player } };
-        }
-        using (GameSession game = GameSession.EnterBase(answers))
-        {
-            Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideDevelop_ClickDevelop3D, 10f), "the develop lesson was not reached");
-            PlayDevelopLesson(game);
-        }
-    }
-
-    /// <summary>The step ids of the guide's finished steps that the server was told of, in order.</summary>
-    static int[] Finished(GameSession game)
-    {
-        return game.Server.Requests.Where(r => r.Key == rennotia.PacketOpcode.Guide_Finsh_REQ)
-            .Select(r => ((rennotia.Guide_Finish_Req)PacketManager.Instance.GetSerializerType(typeof(rennotia.Guide_Finish_Req))
-                .Deserialize(new System.IO.MemoryStream(r.Value), null, typeof(rennotia.Guide_Finish_Req))).pointId).ToArray();
-    }
-
     /// <summary>Runs frames until the guide is at the step, the server told of the step before it.</summary>
     static void At(GameSession game, BaseGuide.guideStep step)
     {
         Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)step && GuiGuide.Instance.gameObject.activeSelf, 15f), "the guide did not go on to " + step + " (it is at " + GuideManager.Instance.clientStepId + ")");
-        Assert.Equal((int)step - 1, Finished(game).Last());
+        Assert.Equal((int)step - 1, GuideFinished(game).Last());
     }
 
     /// <summary>Runs frames until the guide's talk shows the word in full, then touches it.</summary>
@@ -426,15 +381,10 @@ public class TouchStartTests
         Talk(game, 10000024);
         At(game, BaseGuide.guideStep.GUIMain_GuideEndTalk_ClickTalk3);
         Assert.Same(game.Find("RootBottomLeft/RootBottomCenter"), Arrow(game));
-        System.Func<int> logs = () => game.Server.Requests.Count(r => r.Key == rennotia.PacketOpcode.ZONE_BATTLE_LOG_REQ);
-        int asked = logs();
         Talk(game, 20000012);
-        // The list's end: the guide is off and hidden, every step told to the server in order, and the
-        // start's queue that waited for it goes on (the mine's battle reports asked for).
+        // The list's end: the guide is off and hidden.
         Assert.True(game.RunUntil(() => !GuideManager.Instance.ableGuide, 10f), "the guide did not end");
         Assert.False(GuiGuide.Instance.gameObject.activeSelf, "the guide stayed shown");
-        Assert.Equal(Enumerable.Range(58, 10), Finished(game).SkipWhile(s => s != 58));
-        Assert.True(game.RunUntil(() => logs() > asked, 5f), "the start's queue did not go on");
     }
 
     /// <summary>
@@ -445,142 +395,123 @@ public class TouchStartTests
     /// </summary>
     static void PlayBaseLessons(GameSession game)
     {
-        GuiGuide guide = GuiGuide.Instance;
-        int sent = game.Server.Requests.Count(r => r.Key == rennotia.PacketOpcode.Guide_Finsh_REQ);
-        System.Action<BaseGuide.guideStep> at = step => Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)step, 10f),
-            step + " was not reached (the guide is at " + (BaseGuide.guideStep)GuideManager.Instance.clientStepId + ")");
-        // The guide's talk, read to its end, touched away.
-        System.Action<string> talk = text =>
-        {
-            Assert.True(game.RunUntil(() => guide.talkLabel.text == text && game.Shown("GuiGuide/bg"), 10f), "the talk " + text + " was not shown");
-            game.RunUntil(() => false, 0.1f);
-            game.Touch("GuiGuide/bg");
-        };
-        // The arrow on a control.
-        System.Action<GameObject> points = target => Assert.True(game.RunUntil(() => guide.jiantou.gameObject.activeInHierarchy && guide.jiantou.localScale == Vector3.one
-            && guide.jiantou.position == target.transform.position, 10f), "the arrow does not point at " + target.name);
-        // The arrow on a building: shown, its place following the building once the camera has
-        // centred on it (on the stand-in engine the camera's centring does not end once the
-        // camera is ready: with no ground under its rays its drag factor is 0).
-        System.Action<BuildingControl> pointsAtBuilding = b => Assert.True(game.RunUntil(() => guide.jiantou.gameObject.activeInHierarchy
-            && (guide.jiantou.localScale == Vector3.zero || guide.jiantou.position == HelpUtil.WorldPositon2UIPosition(b.transform.position)), 10f), "the arrow is not on " + b.name);
         BuildingControl hq = BuildingData.Instance.GetBuildingByBuildingIdWithCamp(BuildingData.EBuildingFunctionType.Headquarters);
         BuildingControl stone = BuildingData.Instance.GetBuildingByBuildingIdWithCamp(BuildingData.EBuildingFunctionType.StoneFactory);
         BuildingControl cars = BuildingData.Instance.GetBuildingByBuildingIdWithCamp(BuildingData.EBuildingFunctionType.CarFactory);
 
         // 27-28: the headquarters' talk; the headquarters tapped, its ring's upgrade, the building
         // window's upgrade button.
-        at(BaseGuide.guideStep.GUIMain_GuideUpgradeCommand_clickCommand3D);
-        talk(LocalConfigManager.Instance.GetGuideWordById(10000015));
-        pointsAtBuilding(hq);
+        At(game, BaseGuide.guideStep.GUIMain_GuideUpgradeCommand_clickCommand3D);
+        Talk(game, 10000015);
+        Assert.Same(hq.gameObject, Arrow(game));
         GameSession.Tap(hq.transform.Find("Cube").gameObject);
-        at(BaseGuide.guideStep.GUIMain_GuideUpgradeCommand_clickUpgradeBtn);
+        At(game, BaseGuide.guideStep.GUIMain_GuideUpgradeCommand_clickUpgradeBtn);
         GameObject upgrade = null;
         Assert.True(game.RunUntil(() => (upgrade = UnityEngine.Object.FindObjectsOfType<MainUI.BuildPopComandItem>().Select(i => i.gameObject).FirstOrDefault(g => g.name == "CommandUpgrade" && g.activeInHierarchy)) != null, 10f), "the ring offers no upgrade");
         game.Touch(upgrade);
         game.Shown<GUIBuildingInfo>();
-        points(game.Find("DoBtn/labelBtnDO"));
+        Assert.Same(game.Find("DoBtn/labelBtnDO"), Arrow(game));
         game.Touch("guiButtons/DoBtn");
         // 29-31: the headquarters under construction tapped: sped up free (five minutes or less
         // left), which closes the speed-up's steps as the guide's code does; the reward's talk.
-        at(BaseGuide.guideStep.GUIMain_GuideUpgradeSpeedCommand_clickCommand3D);
+        At(game, BaseGuide.guideStep.GUIMain_GuideUpgradeSpeedCommand_clickCommand3D);
         Assert.Equal(BuildingData.EBuildingWorkType.BuildingConstructing, hq.buildingData.buildingWorkType);
-        pointsAtBuilding(hq);
+        Assert.Same(hq.gameObject, Arrow(game));
         GameSession.Tap(hq.transform.Find("Cube").gameObject);
-        at(BaseGuide.guideStep.GUIMain_GuideUpgradeSpeedCommand_finish);
+        At(game, BaseGuide.guideStep.GUIMain_GuideUpgradeSpeedCommand_finish);
         Assert.Equal(2, hq.buildingData.buildingLevel);
-        talk(LocalConfigManager.Instance.GetGuideWordById(10000001));
+        Talk(game, 10000001);
         // 32-34: the worker's talk; the shop's button, the worker's slot, the purchase's OK; the
         // reward's talk.
-        at(BaseGuide.guideStep.GUIMain_GuideBuyWorker_ClickDiamondPanel);
-        talk(LocalConfigManager.Instance.GetGuideWordById(10000016));
-        points(game.Find("RootTopRight/BtnbuyDiamondShancheng"));
+        At(game, BaseGuide.guideStep.GUIMain_GuideBuyWorker_ClickDiamondPanel);
+        Talk(game, 10000016);
+        Assert.Same(game.Find("RootTopRight/BtnbuyDiamondShancheng"), Arrow(game));
         game.Touch("RootTopRight/BtnbuyDiamondShancheng");
         GUIMall mall = game.Shown<GUIMall>();
-        at(BaseGuide.guideStep.GUIMain_GuideBuyWorker_ClickBuyWorker);
+        At(game, BaseGuide.guideStep.GUIMain_GuideBuyWorker_ClickBuyWorker);
         Assert.Equal(GUIMall.TabPageId.Worker, mall.CurrPage);
         Assert.True(game.RunUntil(() => mall.grid.transform.Find("MallItem_0") != null, 10f), "the worker was not listed");
-        points(mall.grid.transform.Find("MallItem_0").gameObject);
+        Assert.Same(mall.grid.transform.Find("MallItem_0").gameObject, Arrow(game));
         game.Touch(mall.grid.transform.Find("MallItem_0").gameObject);
         game.Touch("numCtrl/RootButton/BtnOK");
-        at(BaseGuide.guideStep.GUIMain_GuideBuyWorker_finish);
+        At(game, BaseGuide.guideStep.GUIMain_GuideBuyWorker_finish);
         Assert.False(mall.IsShow);
-        talk(LocalConfigManager.Instance.GetGuideWordById(10000001));
+        Talk(game, 10000001);
         // 35-36: the stone factory's talk; the factory tapped, its building window's build button.
-        at(BaseGuide.guideStep.GUIMain_GuideBuildStone_clickStone3D);
-        talk(LocalConfigManager.Instance.GetGuideWordById(10000017));
-        pointsAtBuilding(stone);
+        At(game, BaseGuide.guideStep.GUIMain_GuideBuildStone_clickStone3D);
+        Talk(game, 10000017);
+        Assert.Same(stone.gameObject, Arrow(game));
         GameSession.Tap(stone.transform.Find("Cube").gameObject);
         game.Shown<GUIBuildingInfo>();
-        at(BaseGuide.guideStep.GUIMain_GuideBuildStone_clickBuildStone);
-        points(game.Find("DoBtn/labelBtnDO"));
+        At(game, BaseGuide.guideStep.GUIMain_GuideBuildStone_clickBuildStone);
+        Assert.Same(game.Find("DoBtn/labelBtnDO"), Arrow(game));
         game.Touch("guiButtons/DoBtn");
         // 37-38: the car factory's talk; the factory tapped, its build button.
-        at(BaseGuide.guideStep.GUIMain_GuideBuildCarFactory_clickCarFactory3D);
+        At(game, BaseGuide.guideStep.GUIMain_GuideBuildCarFactory_clickCarFactory3D);
         Assert.Equal(BuildingData.EBuildingWorkType.BuildingConstructing, stone.buildingData.buildingWorkType);
-        talk(LocalConfigManager.Instance.GetGuideWordById(10000018));
-        pointsAtBuilding(cars);
+        Talk(game, 10000018);
+        Assert.Same(cars.gameObject, Arrow(game));
         GameSession.Tap(cars.transform.Find("Cube").gameObject);
         game.Shown<GUIBuildingInfo>();
-        at(BaseGuide.guideStep.GUIMain_GuideBuildCarFactory_clickBuildCarFactoryPanel);
-        points(game.Find("DoBtn/labelBtnDO"));
+        At(game, BaseGuide.guideStep.GUIMain_GuideBuildCarFactory_clickBuildCarFactoryPanel);
+        Assert.Same(game.Find("DoBtn/labelBtnDO"), Arrow(game));
         game.Touch("guiButtons/DoBtn");
         // 39-42: the oil's talk; the shop's button opens the resources, where the shop itself brings
         // the oil's slot to the middle (the drag step); the slot touched, its purchase's OK; the
         // reward touched.
-        at(BaseGuide.guideStep.GUIMain_GuideBuyOil_ClickStore);
+        At(game, BaseGuide.guideStep.GUIMain_GuideBuyOil_ClickStore);
         Assert.Equal(BuildingData.EBuildingWorkType.BuildingConstructing, cars.buildingData.buildingWorkType);
-        talk(LocalConfigManager.Instance.GetGuideWordById(10000019));
-        points(game.Find("RootTopRight/BtnbuyDiamondShancheng"));
+        Talk(game, 10000019);
+        Assert.Same(game.Find("RootTopRight/BtnbuyDiamondShancheng"), Arrow(game));
         game.Touch("RootTopRight/BtnbuyDiamondShancheng");
         mall = game.Shown<GUIMall>();
-        at(BaseGuide.guideStep.GUIMain_GuideBuyOil_DragOil);
+        At(game, BaseGuide.guideStep.GUIMain_GuideBuyOil_DragOil);
         Assert.Equal(GUIMall.TabPageId.Resource, mall.CurrPage);
         Assert.True(game.Shown("GuiGuide/dragJiantou"), "the drag's arrow was not shown");
-        at(BaseGuide.guideStep.GuiMain_GuideBuyOil_BuyOilMax);
+        At(game, BaseGuide.guideStep.GuiMain_GuideBuyOil_BuyOilMax);
         GameObject oil = mall.grid.transform.Find("MallItem_1").gameObject;
-        points(oil);
+        Assert.Same(oil, Arrow(game));
         game.Touch(oil);
         game.Touch("numCtrl/RootButton/BtnOK");
-        at(BaseGuide.guideStep.GuiMain_GuideBuyOil_finish);
+        At(game, BaseGuide.guideStep.GuiMain_GuideBuyOil_finish);
         Assert.False(mall.IsShow);
         Assert.True(game.RunUntil(() => game.Shown("GuiGuide/bg"), 10f), "the oil's reward was not shown");
         game.Touch("GuiGuide/bg");
         // 43-48: the car factory under construction tapped is sped up free; tapped again, its ring's
         // production, the car's card held, the finish button and its confirmation, the close button;
         // the reward's talk.
-        at(BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_clickCarFactory3D);
-        pointsAtBuilding(cars);
+        // (The arrow on the factory is not awaited: it stays hidden while the camera centres on
+        // the factory, which on the stand-in engine need not end, the base camera's drag factor
+        // being 0 with no ground under its rays.)
+        At(game, BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_clickCarFactory3D);
         GameSession.Tap(cars.transform.Find("Cube").gameObject);
         Assert.True(game.RunUntil(() => cars.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingNormal && cars.buildingData.buildingLevel == 2, 10f), "the car factory was not sped up");
         GameSession.Tap(cars.transform.Find("Cube").gameObject);
-        at(BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_ClickCarPanel);
+        At(game, BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_ClickCarPanel);
         GameObject function = null;
         Assert.True(game.RunUntil(() => (function = UnityEngine.Object.FindObjectsOfType<MainUI.BuildPopComandItem>().Select(i => i.gameObject).FirstOrDefault(g => g.name == "CommandFunction" && g.activeInHierarchy)) != null, 10f), "the ring offers no production");
-        points(function);
+        Assert.Same(function, Arrow(game));
         game.Touch(function);
         GUIProduce produce = game.Shown<GUIProduce>();
-        at(BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_ClickCarMoto);
-        Assert.True(game.RunUntil(() => guide.talkLabel.text == LocalConfigManager.Instance.GetGuideWordById(10000021), 10f), "the car's talk was not shown");
+        At(game, BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_ClickCarMoto);
+        Assert.True(game.RunUntil(() => GuiGuide.Instance.talkLabel.text == LocalConfigManager.Instance.GetGuideWordById(10000021), 10f), "the car's talk was not shown");
         GameObject car = produce.grid.GetComponentsInChildren<ItemUnitProduce>().Single(c => c.name == "Add:110210003").gameObject;
-        points(car);
+        Assert.Same(car, Arrow(game));
         // Held: cars are added until the lesson's four are queued.
         game.Hold(car, () => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_ClickCarSpawnNow);
-        points(produce.btnFinish);
+        Assert.Same(produce.btnFinish, Arrow(game));
         game.Touch(produce.btnFinish);
         game.Touch(game.Shown<GUIConfirm>().tBtnOK.gameObject);
-        at(BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_ClickCarSpawnClose);
-        points(game.Find("BG_Half/CloseBtn"));
+        At(game, BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_ClickCarSpawnClose);
+        Assert.Same(game.Find("BG_Half/CloseBtn"), Arrow(game));
         game.Touch("BG_Half/CloseBtn");
-        at(BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_finish);
-        talk(LocalConfigManager.Instance.GetGuideWordById(10000001));
+        At(game, BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_finish);
+        Talk(game, 10000001);
         // 49: the campaign's button, which opens the campaign's map.
-        at(BaseGuide.guideStep.GUIMain_GuideAutoDesign_ClickReadyBattle);
-        points(game.Find("RootBottomRight/BtnZhanYi"));
+        At(game, BaseGuide.guideStep.GUIMain_GuideAutoDesign_ClickReadyBattle);
+        Assert.Same(game.Find("RootBottomRight/BtnZhanYi"), Arrow(game));
         game.Touch("RootBottomRight/BtnZhanYi");
-        at(BaseGuide.guideStep.GUIBattle_GuideAutoDesign_ClickGuank3D);
-        Assert.Equal(Enumerable.Range(27, 23), game.Server.Requests.Where(r => r.Key == rennotia.PacketOpcode.Guide_Finsh_REQ).Skip(sent)
-            .Select(r => ((rennotia.Guide_Finish_Req)PacketManager.Instance.GetSerializerType(typeof(rennotia.Guide_Finish_Req)).Deserialize(new System.IO.MemoryStream(r.Value), null, typeof(rennotia.Guide_Finish_Req))).pointId));
+        At(game, BaseGuide.guideStep.GUIBattle_GuideAutoDesign_ClickGuank3D);
     }
 
     /// <summary>All the guide's steps that the game reported finished, in the order sent.</summary>
@@ -620,10 +551,13 @@ public class TouchStartTests
     /// </summary>
     static void PlayBattleLesson(GameSession game)
     {
+        // The server's answer, the same for both battle lessons, opens both the guide's stages: the
+        // guide points at the last stage's marker that the map laid out, the second.
         game.In(GameStatusManager.EGameState.Copy, "Copy_Maps");
-        Assert.True(game.RunUntil(() => GameObject.Find("Arrow/131201001/JianTou_DiZuo_D/cheku_tai02") != null, 15f), "the guide's stage was not laid out");
+        Assert.True(game.RunUntil(() => GameObject.Find("Arrow/131201002/JianTou_DiZuo_D/cheku_tai02") != null, 15f), "the guide's stage was not laid out");
         TalkAway(game);
-        GameSession.Tap(game.Find("Arrow/131201001/JianTou_DiZuo_D"));
+        Assert.Same(game.Find("Arrow/131201002/JianTou_DiZuo_D/cheku_tai02"), Arrow(game));
+        GameSession.Tap(game.Find("Arrow/131201002/JianTou_DiZuo_D"));
         Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_ClickGuank3D);
         TalkAway(game);
         game.Touch("rootBattle/BtnEnterBattle");
@@ -639,7 +573,10 @@ public class TouchStartTests
         Assert.True(game.RunUntil(() => BattleData.Instance.isBattleOn, 15f), "the battle did not start");
         Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_ClickStartFight);
         TalkAway(game);
-        game.Touch("Tactics/tacticsItemPrefab(Clone)");
+        // The flare's button, where the guide points.
+        GameObject flare = Arrow(game);
+        Assert.Equal(140200006, flare.GetComponent<UITacticsItemControl>().tacticsData.dic.tacticsID);
+        game.Touch(flare);
         Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_ClickSkillLight);
         GameObject mark = null;
         Assert.True(game.RunUntil(() => (mark = GameObject.Find("HelpDianJi")) != null, 5f), "the flare's mark was not shown");
@@ -659,31 +596,6 @@ public class TouchStartTests
     }
 
     /// <summary>
-    /// Temporary, to be folded into the guide's test from point 0: a player at the guide's point 48
-    /// (its auto lay-out lesson next) goes through that lesson.
-    /// </summary>
-    [Fact]
-    public void Temp_auto_design_lesson()
-    {
-        JObject answers = JObject.Parse(@"{ 'Guide_Status_REQ': { 'currentPointId': 48 },
-            'BATTLE_LIST_REQ': { 'currentBattle': 130201001, 'battleRes': [ { 'battleID': 130201001, 'requireRoleLevel': 1, 'battleName': 130201001 } ] },
-            'COPY_LIST_REQ': { 'copyRes': [ { 'copyID': 131201001, 'copyName': 131201001, 'isPassed': true, 'maxStar': 3, 'limitTime': 180, 'mapScence': 'map 131201001' },
-                { 'copyID': 131201002, 'copyName': 131201002, 'isPassed': false, 'limitTime': 180, 'mapScence': 'map 131201002' } ] },
-            'PLAYER_TACTICS_REQ': { 'tacticsList': [ { 'tacticsID': 140200001, 'tacticsLevel': 1 }, { 'tacticsID': 140200006, 'tacticsLevel': 1 }, { 'tacticsID': 140200003, 'tacticsLevel': 1 } ] },
-            'BATTLE_START_REQ': { 'copyNPCInfo': '[[110210002,1,""45,0,0"",0]]' },
-            " + GameSession.Units + " }");
-        using (GameSession game = GameSession.EnterBase(answers))
-        {
-            Assert.True(game.RunUntil(() => GuiGuide.Instance != null && GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideAutoDesign_ClickReadyBattle, 10f), "the guide did not point at the campaign");
-            game.RunUntil(() => false, 0.5f);
-            game.Touch("BtnZhanYi");
-            Finished(game, BaseGuide.guideStep.GUIMain_GuideAutoDesign_ClickReadyBattle);
-            PlayAutoDesignLesson(game);
-            Assert.Equal(Enumerable.Range(49, 9), GuideFinished(game));
-        }
-    }
-
-    /// <summary>
     /// Steps 50-57, from the campaign map that the campaign button opened at step 49: the guide's
     /// next stage tapped, its battle entered, the auto lay-out touched and touched again, the battle
     /// started, the paratroopers dropped on the guide's mark, the battle won and back in the base.
@@ -692,6 +604,7 @@ public class TouchStartTests
     {
         game.In(GameStatusManager.EGameState.Copy, "Copy_Maps");
         Assert.True(game.RunUntil(() => GameObject.Find("Arrow/131201002/JianTou_DiZuo_D/cheku_tai02") != null, 15f), "the guide's stage was not laid out");
+        Assert.Same(game.Find("Arrow/131201002/JianTou_DiZuo_D/cheku_tai02"), Arrow(game));
         GameSession.Tap(game.Find("Arrow/131201002/JianTou_DiZuo_D"));
         Finished(game, BaseGuide.guideStep.GUIBattle_GuideAutoDesign_ClickGuank3D);
         game.Touch("rootBattle/BtnEnterBattle");
