@@ -61,7 +61,7 @@ public static class Levels
     /// <summary>
     /// The base's camera that the windows use (the scene's, tagged MainCamera, at the end of its pan
     /// and zoom axes; the UI's lasts from the first scene); the buildings (every one of the camp's, named by id, a model with
-    /// its tap area and its label's point), the plane whose shader unbuilt ones borrow, the pop-up
+    /// its tap area and its label's point), the ground under them, the plane whose shader unbuilt ones borrow, the pop-up
     /// tips' manager, the unit square with the marching units' templates, the opening cutscene's
     /// control with the mines' supply trucks and the train it hides, the daily reward train, the exchange ship, the shop and
     /// the airdrops' landing points.
@@ -81,6 +81,11 @@ public static class Levels
             new GameObject("Build_UI").transform.parent = building.transform;
         }
         new GameObject("BuildNormal");
+        // The base's ground (the Ground layer), which the camera control's rays from the screen's
+        // centre hit to measure a drag: a plane under the buildings and the camera's moves.
+        BoxCollider ground = new GameObject("Ground").AddComponent<BoxCollider>();
+        ground.gameObject.layer = LayerMaskDefine.Ground;
+        ground.size = new Vector3(500, 0, 500);
         GameObject screen = new GameObject("Screen");
         new GameObject("PlaneT").AddComponent<MeshRenderer>().transform.parent = screen.transform;
         GameObject pop = new GameObject("PopUpTip");
@@ -293,7 +298,8 @@ public static class Levels
 
     /// <summary>
     /// A level's camera (see SceneCamera) at the end of its pan and zoom axes, which the axes' control
-    /// moves; the zoom axis stands up and back from the pan axis (the control keeps its direction).
+    /// moves; the zoom axis stands up and back from the pan axis (the control keeps its direction),
+    /// and the camera looks down along it at the pan axis.
     /// </summary>
     static void CameraOnAxes(string pan, string zoom)
     {
@@ -301,7 +307,9 @@ public static class Levels
         GameObject zoomAxis = new GameObject(zoom);
         zoomAxis.transform.parent = axis.transform;
         zoomAxis.transform.localPosition = new Vector3(0, 1, -1);
-        SceneCamera().transform.parent = zoomAxis.transform;
+        GameObject camera = SceneCamera();
+        camera.transform.parent = zoomAxis.transform;
+        camera.transform.localEulerAngles = new Vector3(45, 0, 0);
         axis.AddComponent<CameraAxisControl>();
     }
 

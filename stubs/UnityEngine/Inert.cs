@@ -1,6 +1,6 @@
 // Stand-in for Unity's engine (part: what does nothing on this machine — Screen, Input (but a press
-// on the screen that a host or a test makes), Physics (a ray
-// hits only the collider a finger is on), Camera,
+// on the screen that a host or a test makes), Physics (a finger's ray hits only the collider the
+// finger is on, any other ray the nearest collider whose box it crosses), Camera,
 // Animator, audio, particles, renderers, colliders, Rigidbody, Handheld, Caching, Android calls, GUI,
 // Gizmos, RenderSettings …), written from the game's callers.
 using System;
@@ -57,9 +57,11 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// No physics world: a ray hits only the collider that a finger is on (EngineHost.PutFinger), when
-    /// a camera casts the ray from the finger's point of the screen and the collider's layer is in the
-    /// mask (by default every layer but Ignore Raycast), at any distance; the hit is at the collider's centre.
+    /// No physics world: a ray that a camera casts from a finger's point of the screen hits only the
+    /// collider that the finger is on (EngineHost.PutFinger), at the finger's point, at any distance;
+    /// any other ray hits the nearest collider whose box (Collider.bounds) it enters within maxDistance,
+    /// not one it starts in. A hit collider is active and enabled, its layer in the mask (by default
+    /// every layer but Ignore Raycast).
     /// </summary>
     public static class Physics
     {
@@ -77,11 +79,42 @@ namespace UnityEngine
         {
             hitInfo = new RaycastHit();
             Collider c = s_FingerOn;
-            if (c == null || !c.enabled || !c.gameObject.activeInHierarchy || (layerMask & (1 << c.gameObject.layer)) == 0 || !FromFinger(ray))
-                return false;
-            Vector3 point = s_FingerPoint;
-            hitInfo = new RaycastHit { collider = c, point = point, normal = -ray.direction, distance = Vector3.Distance(ray.origin, point) };
-            return true;
+            if (c != null && FromFinger(ray))
+            {
+                if (!c.enabled || !c.gameObject.activeInHierarchy || (layerMask & (1 << c.gameObject.layer)) == 0)
+                    return false;
+                Vector3 point = s_FingerPoint;
+                hitInfo = new RaycastHit { collider = c, point = point, normal = -ray.direction, distance = Vector3.Distance(ray.origin, point) };
+                return true;
+            }
+            foreach (Object o in Scene.FindObjects(typeof(Collider), false))
+            {
+                Collider box = (Collider)o;
+                float d = Enter(ray, box.bounds);
+                if (box.enabled && (layerMask & (1 << box.gameObject.layer)) != 0 && d >= 0f && d <= maxDistance && (hitInfo.collider == null || d < hitInfo.distance))
+                    hitInfo = new RaycastHit { collider = box, point = ray.origin + ray.direction * d, normal = -ray.direction, distance = d };
+            }
+            return hitInfo.collider != null;
+        }
+
+        /// <summary>The distance along the ray at which it enters the box (a slab test), or -1 when it misses the box or starts in it.</summary>
+        private static float Enter(Ray ray, Bounds b)
+        {
+            if (b.Contains(ray.origin)) return -1f;
+            float near = 0f, far = float.PositiveInfinity;
+            for (int i = 0; i < 3; i++)
+            {
+                float o = ray.origin[i], d = ray.direction[i];
+                if (d == 0f)
+                {
+                    if (o < b.min[i] || o > b.max[i]) return -1f;
+                    continue;
+                }
+                float t1 = (b.min[i] - o) / d, t2 = (b.max[i] - o) / d;
+                near = Mathf.Max(near, Mathf.Min(t1, t2));
+                far = Mathf.Min(far, Mathf.Max(t1, t2));
+            }
+            return near <= far ? near : -1f;
         }
 
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance)
