@@ -181,8 +181,12 @@ public class TouchStartTests
             game.Touch("GuiGuide/bg");
             Assert.False(guide.npc.gameObject.activeInHierarchy);
             Assert.True(guide.jiantou.gameObject.activeInHierarchy);
-            // The camp tapped: its building window opens, the server records the finished step, and the arrow points at the build button.
+            // The camera centres on the camp (its pan axis stops 30 back from it), then the arrow shows on the camp.
             BuildingControl camp = BuildingData.Instance.GetBuildingByBuildingId(120231001);
+            CameraAxisControl axes = Object.FindObjectOfType<CameraAxisControl>();
+            Assert.True(game.RunUntil(() => axes.transform.position == camp.transform.position + new Vector3(0, 0, -30), 10f), "the camera did not centre on the camp");
+            Assert.Same(camp.gameObject, Arrow(game));
+            // The camp tapped: its building window opens, the server records the finished step, and the arrow points at the build button.
             GameSession.Tap(camp.transform.Find("Cube").gameObject);
             GUIBuildingInfo info = game.Shown<GUIBuildingInfo>();
             Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideBuildeCamp_ClickBuild, 10f), "the build step was not reached");
@@ -480,10 +484,8 @@ public class TouchStartTests
         // 43-48: the car factory under construction tapped is sped up free; tapped again, its ring's
         // production, the car's card held, the finish button and its confirmation, the close button;
         // the reward's talk.
-        // (The arrow on the factory is not awaited: it stays hidden while the camera centres on
-        // the factory, which on the stand-in engine need not end, the base camera's drag factor
-        // being 0 with no ground under its rays.)
         At(game, BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_clickCarFactory3D);
+        Assert.Same(cars.gameObject, Arrow(game));
         GameSession.Tap(cars.transform.Find("Cube").gameObject);
         Assert.True(game.RunUntil(() => cars.buildingData.buildingWorkType == BuildingData.EBuildingWorkType.BuildingNormal && cars.buildingData.buildingLevel == 2, 10f), "the car factory was not sped up");
         GameSession.Tap(cars.transform.Find("Cube").gameObject);
