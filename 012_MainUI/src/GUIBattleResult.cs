@@ -33,40 +33,29 @@ public class GUIBattleResult : GUIWindow
         {
             stars[i].SetActive(i < starCount);
         }
-        int gold = 0, iron = 0, oil = 0, stone = 0;
-        if (BattleData.Instance.battleType == BattleData.EBattleType.PVE && BattleData.Instance.battleEndPVEData != null)
+        BattleData battle = BattleData.Instance;
+        ShowResources(0, 0, 0, 0);
+        if (battle.battleType == BattleData.EBattleType.PVE && battle.battleEndPVEData != null)
         {
-            rennotia.Battle_End_Res end = BattleData.Instance.battleEndPVEData;
-            gold = end.gold;
-            iron = end.iron;
-            oil = end.oil;
-            stone = end.stone;
+            ShowResources(battle.battleEndPVEData.gold, battle.battleEndPVEData.iron, battle.battleEndPVEData.oil, battle.battleEndPVEData.stone);
         }
-        else if (BattleData.Instance.battleType == BattleData.EBattleType.FuckJapanese && BattleData.Instance.battleEndFuckJapanData != null
-            && BattleData.Instance.battleEndFuckJapanData.resouce != null)
+        else if (battle.battleType == BattleData.EBattleType.FuckJapanese && battle.battleEndFuckJapanData != null && battle.battleEndFuckJapanData.resouce != null)
         {
-            rennotia.Resource_Mes end = BattleData.Instance.battleEndFuckJapanData.resouce;
-            gold = end.gold;
-            iron = end.iron;
-            oil = end.oil;
-            stone = end.stone;
+            rennotia.Resource_Mes end = battle.battleEndFuckJapanData.resouce;
+            ShowResources(end.gold, end.iron, end.oil, end.stone);
         }
-        else if (BattleData.Instance.battleType == BattleData.EBattleType.EliteCopy && BattleData.Instance.battleEliteCopyEndData != null)
+        else if (battle.battleType == BattleData.EBattleType.EliteCopy && battle.battleEliteCopyEndData != null)
         {
-            rennotia.Battle_Elite_End_Res end = BattleData.Instance.battleEliteCopyEndData;
-            gold = end.gold;
-            iron = end.iron;
-            oil = end.oil;
-            stone = end.stone;
+            ShowResources(battle.battleEliteCopyEndData.gold, battle.battleEliteCopyEndData.iron, battle.battleEliteCopyEndData.oil, battle.battleEliteCopyEndData.stone);
         }
-        else if (BattleData.Instance.battleType == BattleData.EBattleType.ZoneMine && BattleData.Instance.battleEndZoneData != null)
+        else if (battle.battleType == BattleData.EBattleType.ZoneMine && battle.battleEndZoneData != null)
         {
-            rennotia.Zone_Battle_End_Res end = BattleData.Instance.battleEndZoneData;
-            gold = end.rewardGold;
-            iron = end.rewardIron;
-            oil = end.rewardOil;
-            stone = end.rewardStone;
+            ShowResources(battle.battleEndZoneData.rewardGold, battle.battleEndZoneData.rewardIron, battle.battleEndZoneData.rewardOil, battle.battleEndZoneData.rewardStone);
         }
+    }
+
+    private void ShowResources(int gold, int iron, int oil, int stone)
+    {
         labelGold.text = gold.ToString();
         labelIron.text = iron.ToString();
         labelOil.text = oil.ToString();
