@@ -392,6 +392,21 @@ public class TouchStartTests
     }
 
     /// <summary>
+    /// A build step of the base lessons: the talk touched away, the arrow on the building, the building
+    /// tapped, then the arrow on its building window's build button (the build step), which is touched.
+    /// </summary>
+    static void BuildWherePointed(GameSession game, int word, BuildingControl building, BaseGuide.guideStep buildStep)
+    {
+        Talk(game, word);
+        Assert.Same(building.gameObject, Arrow(game));
+        GameSession.Tap(building.transform.Find("Cube").gameObject);
+        game.Shown<GUIBuildingInfo>();
+        At(game, buildStep);
+        Assert.Same(game.Find("DoBtn/labelBtnDO"), Arrow(game));
+        game.Touch("guiButtons/DoBtn");
+    }
+
+    /// <summary>
     /// The guide's base lessons (steps 27-49) by touches and taps, from the headquarters' talk on:
     /// the headquarters upgraded and sped up, a worker bought, the stone and car factories built,
     /// oil bought, a car made and sped up, up to the campaign's button; each step's finish sent in
@@ -443,23 +458,11 @@ public class TouchStartTests
         Talk(game, 10000001);
         // 35-36: the stone factory's talk; the factory tapped, its building window's build button.
         At(game, BaseGuide.guideStep.GUIMain_GuideBuildStone_clickStone3D);
-        Talk(game, 10000017);
-        Assert.Same(stone.gameObject, Arrow(game));
-        GameSession.Tap(stone.transform.Find("Cube").gameObject);
-        game.Shown<GUIBuildingInfo>();
-        At(game, BaseGuide.guideStep.GUIMain_GuideBuildStone_clickBuildStone);
-        Assert.Same(game.Find("DoBtn/labelBtnDO"), Arrow(game));
-        game.Touch("guiButtons/DoBtn");
+        BuildWherePointed(game, 10000017, stone, BaseGuide.guideStep.GUIMain_GuideBuildStone_clickBuildStone);
         // 37-38: the car factory's talk; the factory tapped, its build button.
         At(game, BaseGuide.guideStep.GUIMain_GuideBuildCarFactory_clickCarFactory3D);
         Assert.Equal(BuildingData.EBuildingWorkType.BuildingConstructing, stone.buildingData.buildingWorkType);
-        Talk(game, 10000018);
-        Assert.Same(cars.gameObject, Arrow(game));
-        GameSession.Tap(cars.transform.Find("Cube").gameObject);
-        game.Shown<GUIBuildingInfo>();
-        At(game, BaseGuide.guideStep.GUIMain_GuideBuildCarFactory_clickBuildCarFactoryPanel);
-        Assert.Same(game.Find("DoBtn/labelBtnDO"), Arrow(game));
-        game.Touch("guiButtons/DoBtn");
+        BuildWherePointed(game, 10000018, cars, BaseGuide.guideStep.GUIMain_GuideBuildCarFactory_clickBuildCarFactoryPanel);
         // 39-42: the oil's talk; the shop's button opens the resources, where the shop itself brings
         // the oil's slot to the middle (the drag step); the slot touched, its purchase's OK; the
         // reward touched.
