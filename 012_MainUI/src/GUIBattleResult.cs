@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The end-of-battle window: win or loss as BattleData.battleResult holds it, the stars that a PVE
 /// battle's end worked out (BattleData.battleEndStarCount) and the resources that the end's answer
-/// gave (a copy's, an elite copy's, a zone's or a fight against the Japanese). Its button leaves the battle for where the
+/// gave (a copy's, an elite copy's, a mine's, a zone's or a fight against the Japanese). Its button leaves the battle for where the
 /// battle came from, as the formation's return does; a won copy is marked for the map's star
 /// animation, a won semi-automatic PVP point may lead on to the next map.
 /// </summary>
@@ -51,6 +51,10 @@ public class GUIBattleResult : GUIWindow
         else if (battle.battleType == BattleData.EBattleType.ZoneMine && battle.battleEndZoneData != null)
         {
             ShowResources(battle.battleEndZoneData.rewardGold, battle.battleEndZoneData.rewardIron, battle.battleEndZoneData.rewardOil, battle.battleEndZoneData.rewardStone);
+        }
+        else if (battle.battleType == BattleData.EBattleType.ResourceMine && battle.battleEndMineData != null)
+        {
+            ShowResources(battle.battleEndMineData.gold, battle.battleEndMineData.iron, battle.battleEndMineData.oil, battle.battleEndMineData.stone);
         }
     }
 

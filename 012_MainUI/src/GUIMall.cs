@@ -4,7 +4,7 @@ using rennotia;
 
 /// <summary>
 /// The shop: three pages (diamonds, resources, workers), each a sheet of the server's mall list.
-/// OpenTabPage selects a page and asks the server for its sheet; the answer comes back through
+/// OpenTabPage selects a page (closing the count panel) and asks the server for its sheet; the answer comes back through
 /// NetReceiver into UpdateDate.
 /// </summary>
 public class GUIMall : GUIWindow
@@ -51,6 +51,8 @@ public class GUIMall : GUIWindow
         if (tabDiamond != null) tabDiamond.value = page == TabPageId.Diamond;
         if (tabResource != null) tabResource.value = page == TabPageId.Resource;
         if (tabWorker != null) tabWorker.value = page == TabPageId.Worker;
+        // The count panel belongs to the page it was opened on.
+        numCtrl.Hide();
         NetSender.Instance.Mall_Insource_Item_list_Req((int)page, null);
     }
 

@@ -4,12 +4,13 @@ using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One session in the base with a medal building, a stocked medal and the medal machine's answers.</summary>
+/// <summary>One session in the base with a medal building (and the other producers: the tech and tactics centres, the unit center, the camp), a stocked medal and the medal machine's answers.</summary>
 public sealed class TouchMedalFixture : GameFixture
 {
     public const string Buildings = @"[
         { 'buildingID': 120211001, 'buildingLevel': 2 }, { 'buildingID': 120224001, 'buildingLevel': 1 }, { 'buildingID': 120231001, 'buildingLevel': 1 },
-        { 'buildingID': 120235001, 'buildingLevel': 1 }, { 'buildingID': 120233001, 'buildingLevel': 1 }, { 'buildingID': 120237001, 'buildingLevel': 1 } ]";
+        { 'buildingID': 120235001, 'buildingLevel': 1 }, { 'buildingID': 120233001, 'buildingLevel': 1 }, { 'buildingID': 120237001, 'buildingLevel': 1 },
+        { 'buildingID': 120234001, 'buildingLevel': 1 } ]";
 
     public TouchMedalFixture()
         : base(GameSession.EnterBase(JObject.Parse(@"{
@@ -23,7 +24,7 @@ public sealed class TouchMedalFixture : GameFixture
     }
 }
 
-/// <summary>Medals (job 17) and the medal machine (job 18), from the base by touches.</summary>
+/// <summary>Medals (job 17) and the medal machine (job 18), and each producer's speed-up and cancel from its ring (jobs 11, 12, 14, 15, 17), from the base by touches.</summary>
 [Collection("Game")]
 public class TouchMedalTests : IClassFixture<TouchMedalFixture>
 {
@@ -59,6 +60,54 @@ public class TouchMedalTests : IClassFixture<TouchMedalFixture>
         game.Touch("GUIConfirm/BtnCancel");
         game.Touch("GUIMedal/CloseBtn");
         Assert.False(medals.IsShow);
+    }
+
+    [Fact]
+    public void A_working_producer_s_ring_speeds_up_and_cancels_its_own_work()
+    {
+        int[] producers = { 120233001, 120235001, 120234001, 120231001, 120237001 };
+        // The ring's command touched while the producers work, the OK of what it asks (a confirmation, or a dialog) touched, the producer's request out with its operation.
+        void Ask(int building, string command, string text, rennotia.PacketOpcode request, Func<int> op, int expected)
+        {
+            // The server tells the base its work: a tech research, a tactics upgrade, a unit upgrade, three soldiers in the camp, a medal forging.
+            game.Server.Push(rennotia.PacketOpcode.PLAYER_QUEUE_REQ, @"{ 'techType': 1, 'roleTech': { 'techTypeID': 170200001, 'techLevel': 1, 'leftTime': 3600000 },
+                'tacticsType': 1, 'roleTactics': { 'tacticsID': 140200001, 'tacticsLevel': 2, 'leftTime': 3600000 },
+                'unitUpdateType': 1, 'roleUnitUpdate': { 'battleUnitID': 110210001, 'unitLevel': 2, 'leftTime': 3600000 },
+                'battleUnitType': 1, 'roleBattleUnitList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'leftTime': 1500000, 'produceNum': 3, 'buildingID': 120231001, 'consumeTime': 600 } ] }");
+            game.Server.Push(rennotia.PacketOpcode.MEDAL_LIST_REQ, "{ 'stockMes': [ { 'medalID': 1, 'stockNum': 2 } ], 'queueMes': [ { 'medalID': 1, 'startTime': 0, 'endTime': 3600000, 'leftTime': 3600000 } ] }");
+            Assert.True(game.RunUntil(() => MedalData.Instance.GetConstructingMedal() != null
+                && producers.All(b => BuildingData.Instance.GetSingleBuildingData(b).buildingWorkType == BuildingData.EBuildingWorkType.BuildingProducing), 10f), "the producers were not at work");
+            int sent = game.Server.Requests.Count(r => r.Key == request);
+            game.Command(building, command);
+            GUIDialog dialog = null;
+            GUIConfirm confirm = null;
+            Assert.True(game.RunUntil(() => ((dialog = GUIManager.Instance.GetWindow<GUIDialog>()) != null && dialog.IsShow) || ((confirm = GUIManager.Instance.GetWindow<GUIConfirm>()) != null && confirm.IsShow), 10f), building + "'s " + command + " asked nothing");
+            Assert.Equal(text, dialog != null && dialog.IsShow ? dialog.labelContent.text : confirm.lbContent.text);
+            game.Touch(dialog != null && dialog.IsShow ? dialog.btnOK.gameObject : confirm.tBtnOK.gameObject);
+            Assert.True(game.RunUntil(() => game.Server.Requests.Count(r => r.Key == request) > sent, 10f), building + "'s " + command + " sent nothing");
+            Assert.Equal(expected, op());
+            // Its answer comes in.
+            game.RunUntil(() => false, 0.3f);
+        }
+        Func<int> tech = () => game.Request<rennotia.Tech_Update_Req>(rennotia.PacketOpcode.TECH_UPDATE_REQ).techOp;
+        Func<int> tactics = () => game.Request<rennotia.Tactics_Update_Req>(rennotia.PacketOpcode.TACTICS_UPDATE_REQ).tacticsOp;
+        Func<int> unit = () => game.Request<rennotia.Battle_Unit_Update_Req>(rennotia.PacketOpcode.BATTLE_UNIT_UPDATE_REQ).unitOp;
+        Func<int> camp = () => game.Request<rennotia.Battle_Unit_Construct_Req>(rennotia.PacketOpcode.BATTLE_UNIT_CONSTRUCT_REQ).unitOp;
+        Func<int> medal = () => game.Request<rennotia.Medal_Construct_Req>(rennotia.PacketOpcode.MEDAL_CONSTRUCT_REQ).opcode;
+        // Each speed-up asks the diamonds for what is left and is operation 2; each cancel asks for it (the camp's names the building) and is 4, the camp's 6.
+        Ask(120233001, "CommandAcceleration", "word 80000073word 80000551", rennotia.PacketOpcode.TECH_UPDATE_REQ, tech, 2);
+        Ask(120233001, "CommandCancel", "word 80000994", rennotia.PacketOpcode.TECH_UPDATE_REQ, tech, 4);
+        Ask(120235001, "CommandAcceleration", "word 80000073word 80000552", rennotia.PacketOpcode.TACTICS_UPDATE_REQ, tactics, 2);
+        Ask(120235001, "CommandCancel", "word 80000994", rennotia.PacketOpcode.TACTICS_UPDATE_REQ, tactics, 4);
+        Ask(120234001, "CommandAcceleration", "word 80000073word 80000553", rennotia.PacketOpcode.BATTLE_UNIT_UPDATE_REQ, unit, 2);
+        Ask(120234001, "CommandCancel", "word 80000994", rennotia.PacketOpcode.BATTLE_UNIT_UPDATE_REQ, unit, 4);
+        Ask(120231001, "CommandAcceleration", "word 80000073word 80000942", rennotia.PacketOpcode.BATTLE_UNIT_CONSTRUCT_REQ, camp, 2);
+        Ask(120231001, "CommandCancel", "word 80000057word 120231001word 80001313", rennotia.PacketOpcode.BATTLE_UNIT_CONSTRUCT_REQ, camp, 6);
+        Ask(120237001, "CommandAcceleration", "word 80001002 60 word 1", rennotia.PacketOpcode.MEDAL_CONSTRUCT_REQ, medal, 2);
+        Ask(120237001, "CommandCancel", "word 80001001 word 1 50", rennotia.PacketOpcode.MEDAL_CONSTRUCT_REQ, medal, 4);
+        // The server's list after the cancel holds no forging: the medal building is idle again.
+        game.Server.Push(rennotia.PacketOpcode.MEDAL_LIST_REQ, "{ 'stockMes': [ { 'medalID': 1, 'stockNum': 2 } ] }");
+        Assert.True(game.RunUntil(() => BuildingData.Instance.GetSingleBuildingData(120237001).buildingWorkType == BuildingData.EBuildingWorkType.BuildingNormal, 10f), "the medal building was not idle");
     }
 
     [Fact]

@@ -193,6 +193,7 @@ public class TouchMineBattleTests
             'MINE_LIST_RES': { 'mineList': [ " + npcMine + @" ] },
             'MINE_INFO_REQ': { 'mineList': " + npcMine + @" },
             'MINE_BATTLE_START_RES': { 'isPlayer': false, 'limitTime': 180, 'mineInfo': '[""-30,0,0"",""0,0,0""]' },
+            'MINE_BATTLE_END_RES': { 'gold': 70, 'oil': 180, 'stone': 25 },
             " + GameSession.Units + "}"))
         {
             MineMap.Open(game);
@@ -207,7 +208,7 @@ public class TouchMineBattleTests
             Assert.True(BattleData.Instance.listArmyControlDefenderDead.Single().armyData.isMineBuilding);
             GUIBattleResult result = game.Shown<GUIBattleResult>();
             Assert.True(result.rootWin.activeSelf);
-            Assert.NotNull(BattleData.Instance.battleEndMineData);
+            Assert.Equal(new[] { "70", "0", "180", "25" }, new[] { "Gold", "Iron", "Oil", "Stone" }.Select(r => game.Text("Rewards/Label" + r)));
         }
     }
 

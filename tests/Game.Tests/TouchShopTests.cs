@@ -317,8 +317,13 @@ public class TouchMallTests : IClassFixture<TouchMallFixture>
         Assert.Equal("3300", count.lbDiamond.text);
         game.Touch("RootButton/BtnOK");
         Assert.True(game.TipShown(80000010), "the shortage was not told");
-        game.Touch("RootButton/BtnCancel");
+        // The offer to buy diamonds turns the mall to its diamond page, the count panel closed.
+        game.Shown<GUIDialog>();
+        game.Touch("btnOK");
+        GUIMall mall = game.Shown<GUIMall>();
+        Assert.True(game.RunUntil(() => mall.CurrPage == GUIMall.TabPageId.Diamond && mall.tabDiamond.value, 10f), "the diamond page was not shown");
         Assert.False(count.gameObject.activeSelf);
+        game.Touch("GUIMall/CloseBtn");
     }
 }
 
