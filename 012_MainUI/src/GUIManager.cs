@@ -111,17 +111,9 @@ public class GUIManager : MonoBehaviour
     }
 
     /// <summary>
-    /// The live window of type T, or null. A window loaded on this frame is live from its Start on:
-    /// a net answer handled before then (the player's role as GUIMain loads) finds none, as if it
-    /// came before the load, and the window's Show reads the data.
+    /// The live window of type T, or null.
     /// </summary>
     public T GetWindow<T>() where T : GUIWindow
-    {
-        T win = FindWindow<T>();
-        return win != null && win.isStart ? win : null;
-    }
-
-    private T FindWindow<T>() where T : GUIWindow
     {
         for (int i = listWindows.Count - 1; i >= 0; i--)
         {
@@ -169,7 +161,7 @@ public class GUIManager : MonoBehaviour
     /// </summary>
     public void ShowWindowAsync<T>(object data = null, Action<T> callback = null) where T : GUIWindow
     {
-        T win = FindWindow<T>();
+        T win = GetWindow<T>();
         if (win == null)
         {
             win = LoadWindow(typeof(T)) as T;

@@ -222,12 +222,14 @@ public class PlayerData
             generalExp = data.generalExp;
             nextLevelExp = data.nextLevelExp;
 
+            // A main window loaded but not yet shown (the role answered on the frame that it loads) has
+            // not found its resource icons; its Show reads this data.
             var mainUI = GUIManager.Instance.GetWindow<GUIMain>();
             // oldGenDegree is 0 before the first update, so the initial login load never counts as
             // a level-up and never fires analytics or unlock popups.
             if (oldGenDegree > 0 && oldGenDegree != (int)generalDegree)
             {
-                if (mainUI)
+                if (mainUI && mainUI.isShow)
                 {
                     //等级升级
                     mainUI.SetPlayerGegree(oldGenDegree, oldGenExp, true);
@@ -254,7 +256,7 @@ public class PlayerData
             }
             else
             {
-                if (mainUI)
+                if (mainUI && mainUI.isShow)
                     mainUI.SetPlayerGegree(data.generalDegree, data.nextLevelExp, false);
             }
         }

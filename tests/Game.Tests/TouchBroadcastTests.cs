@@ -10,13 +10,13 @@ using Xunit;
 [Collection("Game")]
 public class TouchBroadcastTests
 {
-    /// <summary>Runs frames until the broadcast bar scrolls the text.</summary>
-    static void Scrolls(GameSession game, string text)
+    /// <summary>Runs frames until the broadcast bar scrolls the text, with this many broadcasts left to scroll after it.</summary>
+    static void Scrolls(GameSession game, string text, int left = 0)
     {
         GUIBroadCast broadcast = null;
         Assert.True(game.RunUntil(() => (broadcast = GUIManager.Instance.GetWindow<GUIBroadCast>()) != null && broadcast.IsShow
-            && broadcast.mitem.GetComponent<UILabel>().text == text, 10f), "the broadcast did not scroll '" + text + "'");
-        Assert.Empty(GameDataManager.Instance.activityData.broadCastList);
+            && broadcast.mitem.GetComponent<UILabel>().text == text, 20f), "the broadcast did not scroll '" + text + "'");
+        Assert.Equal(left, GameDataManager.Instance.activityData.broadCastList.Count);
     }
 
     [Fact]
@@ -30,13 +30,21 @@ public class TouchBroadcastTests
     }
 
     [Fact]
-    public void A_players_feat_pushed_by_the_server_is_told_in_its_broadcast_text()
+    public void Players_feats_pushed_by_the_server_in_one_frame_are_told_one_after_the_other()
     {
         using (GameSession game = GameSession.EnterBaseAfterGuide())
         {
             // Type 7: a shop's chest drawn, the player's name and the table id in the table's text.
-            game.Server.Push(rennotia.PacketOpcode.Notify_Message_Send, "{ 'type': 7, 'param': [ 'hero 7', 'chest 7' ] }");
-            Scrolls(game, "broadcast 7 hero 7 chest 7");
+            // Two in one frame: the bar loaded for the first scrolls both, in their order, the second
+            // after the first's time (16 s).
+            foreach (string hero in new[] { "7", "8" })
+            {
+                rennotia.Notify_Message_Send feat = new rennotia.Notify_Message_Send { type = 7 };
+                feat.param.AddRange(new[] { "hero " + hero, "chest " + hero });
+                game.Push(rennotia.PacketOpcode.Notify_Message_Send, feat);
+            }
+            Scrolls(game, "broadcast 7 hero 7 chest 7", 1);
+            Scrolls(game, "broadcast 7 hero 8 chest 8");
         }
     }
 

@@ -11,8 +11,12 @@ public sealed class TouchMedalFixture : GameFixture
         { 'buildingID': 120211001, 'buildingLevel': 2 }, { 'buildingID': 120224001, 'buildingLevel': 1 }, { 'buildingID': 120231001, 'buildingLevel': 1 },
         { 'buildingID': 120235001, 'buildingLevel': 1 }, { 'buildingID': 120233001, 'buildingLevel': 1 }, { 'buildingID': 120237001, 'buildingLevel': 1 } ]";
 
+    /// <summary>
+    /// The base entered with the player's role answered on the frame that the main window loads (its
+    /// Start and Show come a frame later), as the medal machine's answer at the launch can ask for it.
+    /// </summary>
     public TouchMedalFixture()
-        : base(GameSession.EnterBase(JObject.Parse(@"{
+        : base(GameSession.EnterGameServer(JObject.Parse(@"{
             'ENTER_GAME_RES': { 'playerRole': { 'roleBuildingList': " + Buildings + @" } },
             'SEND_PLAYER_ROLE': { 'playerRole': { 'roleBuildingList': " + Buildings + @" } },
             'MEDAL_LIST_REQ': { 'stockMes': [ { 'medalID': 1, 'stockNum': 2 } ] },
@@ -20,6 +24,12 @@ public sealed class TouchMedalFixture : GameFixture
             'BATTLE_UNIT_INFO': { 'unitInfo': { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 10, 'campID': 2, 'type': 1 } }
         }")))
     {
+        GUIMain main = null;
+        Assert.True(Game.RunUntil(() => (main = GUIManager.Instance.GetWindow<GUIMain>()) != null), "the main window was not loaded");
+        Assert.False(main.isStart);
+        Game.Push(rennotia.PacketOpcode.SEND_PLAYER_ROLE, Game.Data["SEND_PLAYER_ROLE"].ToObject<rennotia.Send_Player_Role>());
+        Game.In(GameStatusManager.EGameState.Base);
+        Game.RunUntil(() => false, 1f);
     }
 }
 
