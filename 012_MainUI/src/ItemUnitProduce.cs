@@ -133,7 +133,8 @@ public class ItemUnitProduce : MonoBehaviour
 
     /// <summary>
     /// One more unit of the card's type in its building's queue, shown below at once, if the card is
-    /// unlocked, the troops can pay for it and the queue has room; else null.
+    /// unlocked, the troops can pay for it, the queue has room and the guide's production step has not
+    /// reached its count; else null. The unit that reaches the guide's count finishes its step.
     /// </summary>
     private ArmyData.SingleBattleUnitProduce AddOne()
     {
@@ -144,6 +145,7 @@ public class ItemUnitProduce : MonoBehaviour
         ArmyData.SingleBattleUnitProduce produce = mUnit.GetProduce(QueueData());
         produce.TrigerProduceMulti();
         mRoot.TrigerProduce(produce);
+        mRoot.IsGuideMatch(mUnit.battleUnitId);
         return produce;
     }
 

@@ -206,11 +206,15 @@ public class TouchStartTests
             game.Command(120231001, "CommandFunction");
             Finished(game, BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_ClickCamp3D);
             Finished(game, BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_ClickSoldierPanel);
-            // Added one at a time until the owned and the queued are the guide's eight.
-            for (int i = 0; i < 8 && GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_ClicksoldierBuBing; i++)
+            // Added one at a time to the camp's two: each touch orders one, and the touch that makes
+            // the owned and the queued the guide's eight (the sixth) finishes the step.
+            System.Func<int> orders = () => game.Server.Requests.Count(r => r.Key == rennotia.PacketOpcode.BATTLE_UNIT_CONSTRUCT_REQ);
+            int ordered = orders();
+            for (int i = 1; i <= 6; i++)
             {
+                Assert.DoesNotContain((int)BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_ClicksoldierBuBing, GuideFinished(game));
                 game.Touch("Add:110210001");
-                game.RunUntil(() => false, 0.3f);
+                Assert.True(game.RunUntil(() => orders() == ordered + i, 10f), "touch " + i + " ordered no soldier");
             }
             Finished(game, BaseGuide.guideStep.GUIMain_GuideSpawnSoldier_ClicksoldierBuBing);
             game.Touch("GUIProduce/FinishBtn");
@@ -362,11 +366,15 @@ public class TouchStartTests
         Assert.Same(factory.gameObject, Arrow(game));
         GameSession.Tap(factory.transform.Find("Cube").gameObject);
         GUIProduce produce = game.Shown<GUIProduce>();
-        // 63: the elite unit's card held until the guide's two are queued.
+        // 63: the elite unit's card held until the guide's two are queued, which finishes the step;
+        // the release orders the two.
         At(game, BaseGuide.guideStep.GUIMain_GuideDevelop_ClickJingYingPaiji);
         target = Arrow(game);
         Assert.Equal("Add:110400012", target.name);
-        game.Hold(target, () => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideDevelop_ClickJingYingPaijiSpawnNow);
+        int ordered = game.Server.Requests.Count(r => r.Key == rennotia.PacketOpcode.BATTLE_UNIT_CONSTRUCT_REQ);
+        game.Hold(target, () => produce.removeGrid.GetComponentsInChildren<ItemUnitProduce>().Any(r => r.LabelNum.text == "2"));
+        Assert.True(game.RunUntil(() => game.Server.Requests.Count(r => r.Key == rennotia.PacketOpcode.BATTLE_UNIT_CONSTRUCT_REQ) > ordered, 10f), "the elite units were not ordered");
+        Assert.Equal(2, game.Request<rennotia.Battle_Unit_Construct_Req>(rennotia.PacketOpcode.BATTLE_UNIT_CONSTRUCT_REQ).num);
         // 64: the production finished at once, free in the guide (its confirmation says so).
         At(game, BaseGuide.guideStep.GUIMain_GuideDevelop_ClickJingYingPaijiSpawnNow);
         target = Arrow(game);
@@ -502,8 +510,13 @@ public class TouchStartTests
         Assert.True(game.RunUntil(() => GuiGuide.Instance.talkLabel.text == LocalConfigManager.Instance.GetGuideWordById(10000021), 10f), "the car's talk was not shown");
         GameObject car = produce.grid.GetComponentsInChildren<ItemUnitProduce>().Single(c => c.name == "Add:110210003").gameObject;
         Assert.Same(car, Arrow(game));
-        // Held: cars are added until the lesson's four are queued.
-        game.Hold(car, () => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_ClickCarSpawnNow);
+        // Held: cars are added until the lesson's four are queued, which finishes the step; the
+        // release orders the four.
+        int ordered = game.Server.Requests.Count(r => r.Key == rennotia.PacketOpcode.BATTLE_UNIT_CONSTRUCT_REQ);
+        game.Hold(car, () => produce.removeGrid.GetComponentsInChildren<ItemUnitProduce>().Any(r => r.LabelNum.text == "4"));
+        Assert.True(game.RunUntil(() => game.Server.Requests.Count(r => r.Key == rennotia.PacketOpcode.BATTLE_UNIT_CONSTRUCT_REQ) > ordered, 10f), "the cars were not ordered");
+        Assert.Equal(4, game.Request<rennotia.Battle_Unit_Construct_Req>(rennotia.PacketOpcode.BATTLE_UNIT_CONSTRUCT_REQ).num);
+        At(game, BaseGuide.guideStep.GUIMain_GuideSpeedCarFactory_ClickCarSpawnNow);
         Assert.Same(produce.btnFinish, Arrow(game));
         game.Touch(produce.btnFinish);
         game.Touch(game.Shown<GUIConfirm>().tBtnOK.gameObject);
