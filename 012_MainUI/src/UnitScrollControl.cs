@@ -2,8 +2,9 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// The unit strip of the formation window: the player's stored units of one kind (SetUnitType),
-/// a card each; the selected card is marked until HideSelect.
+/// The unit strip of the formation window: the battle's units of one kind (SetUnitType), those that
+/// the auto lay-out places (BattleData.listAttackerAllAttendBattleData), a card each; the selected
+/// card is marked until HideSelect.
 /// </summary>
 public class UnitScrollControl : MonoBehaviour
 {
@@ -29,7 +30,7 @@ public class UnitScrollControl : MonoBehaviour
             return;
         }
         HelpUtil.ClearChild(grid.transform);
-        List<BattleUnitData> units = type == ArmyData.EType.All ? ArmyData.Instance.GetPlayerStoreBattleUnitByType(ArmyData.EType.Soldier, ArmyData.EType.Armor, ArmyData.EType.Cannon) : ArmyData.Instance.GetPlayerStoreBattleUnitByType(type);
+        List<BattleUnitData> units = type == ArmyData.EType.All ? BattleData.Instance.GetAttackerAttendBattleUnitByType(ArmyData.EType.Soldier, ArmyData.EType.Armor, ArmyData.EType.Cannon, ArmyData.EType.Flight) : BattleData.Instance.GetAttackerAttendBattleUnitByType(type);
         foreach (BattleUnitData unit in units)
         {
             GameObject go = NGUITools.AddChild(grid.gameObject, itemPrefab);

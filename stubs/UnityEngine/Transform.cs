@@ -127,7 +127,7 @@ namespace UnityEngine
 
         // --- local values ---
 
-        public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; } }
+        public Vector3 localPosition { get { return m_LocalPosition; } set { if (Valid(value, "localPosition")) m_LocalPosition = value; } }
         public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
         public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; } }
         public Vector3 localEulerAngles
@@ -141,8 +141,18 @@ namespace UnityEngine
         public Vector3 position
         {
             get { return m_Parent != null ? m_Parent.TransformPoint(m_LocalPosition) : m_LocalPosition; }
-            set { m_LocalPosition = m_Parent != null ? m_Parent.InverseTransformPoint(value) : value; }
+            set { if (Valid(value, "position")) m_LocalPosition = m_Parent != null ? m_Parent.InverseTransformPoint(value) : value; }
         }
+
+        /// <summary>The engine refuses a position that is not a finite number (NaN, infinity): it logs an error and keeps the old one.</summary>
+        private bool Valid(Vector3 value, string what)
+        {
+            if (Finite(value.x) && Finite(value.y) && Finite(value.z)) return true;
+            Debug.LogError("transform." + what + " assignment attempted for '" + name + "' is not valid. Input " + what + " is { " + value.x + ", " + value.y + ", " + value.z + " }.");
+            return false;
+        }
+
+        private static bool Finite(float f) { return !float.IsNaN(f) && !float.IsInfinity(f); }
 
         public Quaternion rotation
         {

@@ -233,8 +233,18 @@ public class TouchEliteCopyTests
         using (GameSession game = GameSession.EnterBase(JObject.Parse("{ 'Battle_Elite_End': { 'gold': 95, 'iron': 6, 'oil': 7, 'stone': 8 }, " + GameSession.Units + " }")))
         {
             game.Touch("BtnEliteCopy");
-            GUIBattleResult result = game.FightToTheEnd();
+            GUIBattleResult result = game.FightToTheEnd(null, () =>
+            {
+                // Both tanks placed by hand on the elite's birth point: they stand on the field where tapped.
+                game.Touch(game.Find("Normal/grid").transform.Cast<Transform>().First(t => t.name == "Unit:110210001").gameObject);
+                GameObject ground = game.Find("Ground");
+                GameSession.Tap(ground, new Vector3(-75, 0, -20));
+                GameSession.Tap(ground, new Vector3(-75, 0, 20));
+                Assert.Equal(2, BattleData.Instance.listArmyControlAttacker.Count);
+                Assert.All(BattleData.Instance.listArmyControlAttacker, a => Assert.InRange(a.transform.position.x, -90f, -60f));
+            });
             Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
+            Assert.NotEmpty(BattleData.Instance.listArmyControlDefenderDead);
             Assert.True(result.rootWin.activeSelf);
             Assert.Equal(new[] { "95", "6", "7", "8" }, new[] { "Gold", "Iron", "Oil", "Stone" }.Select(r => game.Text("Rewards/Label" + r)));
             Assert.Equal(new[] { 1010101, 1010102 }, SuperCopyData.Instance.selectSuperCopyData.listBattleAreaData.Select(a => a.dicElite.copyID));
@@ -282,7 +292,7 @@ public class TouchBloodDefenderTests
     public void Blood_defender_enters_picks_an_army_fights_a_wave_and_opens_its_reward_box()
     {
         const string unit = "{ 'id': 110210011, 'level': 1, 'num': 1 }";
-        string group = "'unit': [ " + unit + ", " + unit + " ]";
+        string group = "'unit': [ " + unit + ", " + unit + ", " + unit + " ]";
         using (GameSession game = GameSession.EnterBase(JObject.Parse(@"{
             'Copy_Blood_Info': { 'isFree': false, 'costDiamond': 30, 'isDayFirstFree': false },
             'Copy_Blood_Enter': { 'level': 0, 'selectInfo': { 'index': 1, 'sonList': [ { 'id': 1, " + group + " }, { 'id': 2, " + group + " }, { 'id': 3, " + group + @" } ] },
@@ -301,11 +311,23 @@ public class TouchBloodDefenderTests
             Assert.True(game.RunUntil(() => blood.CurrTab == GUIBloodDefender.Tab.SelectArmy, 10f), "no army to pick");
             game.Touch("Army2/Select_button");
             Assert.True(game.RunUntil(() => blood.CurrTab == GUIBloodDefender.Tab.ViewArmy && game.Text("pageViewArmy/roleResVal1") == "20", 10f), "the towers were not shown");
-            Assert.Equal(2, BloodDefenderData.Instance.GetArmyList().Single().resData.num);
+            Assert.Equal(3, BloodDefenderData.Instance.GetArmyList().Single().resData.num);
             game.Touch("tower1/button");
             game.Touch("pageViewArmy/BtnStartBattle");
-            GUIBattleResult result = game.FightToTheEnd();
+            GUIBattleResult result = game.FightToTheEnd(null, () =>
+            {
+                // The strip holds the chosen army (three, one more than the base's two tanks), not the base's
+                // units; the three are placed by hand.
+                Transform[] cards = game.Find("Normal/grid").transform.Cast<Transform>().Where(t => t.name.StartsWith("Unit:")).ToArray();
+                Assert.Equal(new[] { "Unit:110210011", "Unit:110210011", "Unit:110210011" }, cards.Select(t => t.name));
+                game.Touch(cards[0].gameObject);
+                GameObject ground = game.Find("Ground");
+                foreach (int z in new[] { -20, 0, 20 })
+                    GameSession.Tap(ground, new Vector3(-60, 0, z));
+                Assert.Equal(new[] { 110210011, 110210011, 110210011 }, BattleData.Instance.listArmyControlAttacker.Select(a => (int)a.armyData.unitData.battleUnitID));
+            });
             Assert.True(result.rootWin.activeSelf);
+            Assert.Equal(110210012, (int)BattleData.Instance.listArmyControlDefenderDead.Single().armyData.unitData.battleUnitID);
             game.Touch("GUIBattleResult/BtnBack");
             game.In(GameStatusManager.EGameState.BloodDefender, "Empty");
             blood = game.Shown<GUIBloodDefender>();

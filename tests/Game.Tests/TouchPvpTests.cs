@@ -47,7 +47,8 @@ public class TouchSemiPvpTests
         'SEMIAUTOMATIC_INFO_REQ': { 'resetNum': 1, 'pointList': [
             { 'positionID': 101, 'difficulty': 1, 'type': 1, 'chestType': 0, 'enemyName': 'enemy 101' },
             { 'positionID': 102, 'difficulty': 1, 'type': 1, 'chestType': 1 },
-            { 'positionID': 103, 'difficulty': 2, 'type': 2, 'chestType': 0, 'enemyName': 'enemy 103', 'enemyAvatar': 'avatar 103' } ] },
+            { 'positionID': 103, 'difficulty': 2, 'type': 2, 'chestType': 0, 'enemyName': 'enemy 103', 'enemyAvatar': 'avatar 103' } ],
+            'addList': [ { 'addType': 1, 'addPercent': 0.2 }, { 'addType': 2, 'addPercent': 0.5 } ] },
         'SEMIAUTOMATIC_REWARD_REQ': { 'gold': 300, 'rankExp': 20 },
         'RANKING_SEMIAUTOMATIC_RES': { 'rankNum': 5 }";
 
@@ -71,7 +72,15 @@ public class TouchSemiPvpTests
             GUIPvpPreview preview = game.Shown<GUIPvpPreview>();
             Assert.Equal("enemy 103", preview.roleName.text);
             game.Touch("btnHandle");
-            game.Fight();
+            game.Shown<GUIBattleFormation>(60f);
+            game.FightToTheEnd(null, () =>
+            {
+                // A tank placed by hand carries the map's bonuses: health +20 %, attack +50 %.
+                game.Touch(game.Find("Normal/grid").transform.Cast<Transform>().First(t => t.name == "Unit:110210001").gameObject);
+                GameSession.Tap(game.Find("Ground"), new Vector3(-60, 0, 0));
+                BattleUnitData tank = BattleData.Instance.listArmyControlAttacker.Single().armyData.unitData;
+                Assert.Equal(new[] { 120, 75 }, new[] { (int)tank.health, (int)tank.attackDamage });
+            });
             Assert.Equal("Pvp_0", Application.loadedLevelName);
             Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
             Assert.Equal(110210001, (int)BattleData.Instance.listArmyControlDefenderDead.Single().armyData.unitData.battleUnitID);
