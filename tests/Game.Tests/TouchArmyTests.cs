@@ -7,7 +7,7 @@ using Xunit;
 /// <summary>One session in the base for the army jobs' touch tests, with the answers they read.</summary>
 public sealed class TouchArmyFixture : GameFixture
 {
-    // Start.json's player with room for 100 troops, the unit center and the elite factory, a locked elite unit and the ten papers that unlock it, three soldiers queued in the camp, a unit upgrade's answer, a unit's skill, five skill points and four soldiers to resupply.
+    // Start.json's player with room for 100 troops, the unit center and the elite factory, a car at its top level (20) beside start.json's unlocked units, a locked elite unit and the ten papers that unlock it, three soldiers queued in the camp, a unit upgrade's answer, a unit's skill, five skill points and four soldiers to resupply.
     const string role = @"{ 'playerRole': { 'roleCdConsumeDiamond': 60, 'roleResourceCostDiamond': 100, 'playerRoleWealth': { 'roleTon': 100 }, 'roleBuildingList': [
             { 'buildingID': 120211001, 'buildingLevel': 2 }, { 'buildingID': 120224001, 'buildingLevel': 1 }, { 'buildingID': 120231001, 'buildingLevel': 1 },
             { 'buildingID': 120235001, 'buildingLevel': 1 }, { 'buildingID': 120233001, 'buildingLevel': 1 }, { 'buildingID': 120234001, 'buildingLevel': 1 },
@@ -21,7 +21,8 @@ public sealed class TouchArmyFixture : GameFixture
             'BATTLE_UNIT_UPDATE_REQ': { 'battleUnitID': 110210001, 'unitLevel': 2, 'startTime': 0, 'endTime': 600000 },
             'BATTLE_UNIT_INFO': { 'unitInfo': { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 10, 'campID': 2, 'type': 1, 'skill': [ { 'skill': 301, 'level': 1 } ] } },
             'UNIT_SKILL_NUM': { 'num': 5 },
-            'PLAYER_BATTLE_UNIT_REQ': { 'lockedBattleUnitList': [ { 'battleUnitID': 110210002, 'unitLevel': 1, 'buildingID': 120236001 } ] },
+            'PLAYER_BATTLE_UNIT_REQ': { 'unlockBattleUnitList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'buildingID': 120231001 }, { 'battleUnitID': 110210006, 'unitLevel': 1, 'buildingID': 120231001 },
+                { 'battleUnitID': 110210003, 'unitLevel': 20, 'buildingID': 120232001 } ], 'lockedBattleUnitList': [ { 'battleUnitID': 110210002, 'unitLevel': 1, 'buildingID': 120236001 } ] },
             'Item_Player_Own': { 'item': [ { 'itemId': 150300001, 'num': 10 } ] },
             'BATTLE_SUPPLEMENT_INFO': { 'supplementAvailable': 1, 'damageList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'unitNum': 4 } ] }
         }")))
@@ -119,24 +120,39 @@ public class TouchArmyTests : IClassFixture<TouchArmyFixture>
         game.Touch("GUIProduce/BG_Half/CloseBtn");
     }
 
-    /// <summary>The unit center's upgrade list, opened by its command, once it lists the tank; the tank's row.</summary>
-    BRAVIREN.ItemBattleUnitUpgrade UpgradeListCell()
+    /// <summary>The unit center's upgrade list, opened by its command (if not shown), once it lists the unit; the unit's row.</summary>
+    BRAVIREN.ItemBattleUnitUpgrade UpgradeListCell(int unitId = 110210001)
     {
-        game.Command(120234001, "CommandFunction");
-        GUIBattleUnitUpList list = game.Shown<GUIBattleUnitUpList>();
+        GUIBattleUnitUpList list = GUIManager.Instance.GetWindow<GUIBattleUnitUpList>();
+        if (list == null || !list.IsShow)
+        {
+            game.Command(120234001, "CommandFunction");
+            list = game.Shown<GUIBattleUnitUpList>();
+        }
         BRAVIREN.ItemBattleUnitUpgrade cell = null;
-        Assert.True(game.RunUntil(() => (cell = list.uiGrid.GetComponentsInChildren<BRAVIREN.ItemBattleUnitUpgrade>().FirstOrDefault(c => c.mItemData.unitData.battleUnitId == 110210001)) != null, 10f), "the unit was not listed");
+        Assert.True(game.RunUntil(() => list.gameObject.activeInHierarchy && (cell = list.uiGrid.GetComponentsInChildren<BRAVIREN.ItemBattleUnitUpgrade>().FirstOrDefault(c => c.mItemData.unitData.battleUnitId == unitId)) != null, 10f), "the unit was not listed");
         return cell;
     }
 
     [Fact]
     public void Unit_upgrade_from_the_unit_center_starts_the_upgrade_timer()
     {
+        // The car at its top level shows its upgrade window in place of the list, without costs; its back brings the list back.
+        game.Touch(UpgradeListCell(110210003).gameObject);
+        GUIBattleUnitUpdate update = game.Shown<GUIBattleUnitUpdate>();
+        Assert.True(game.RunUntil(() => update.rootDoBtn.gameObject.activeSelf, 10f), "the unit's window was not filled");
+        Assert.True(update.gameObject.activeInHierarchy && !game.Shown<GUIBattleUnitUpList>().gameObject.activeSelf, "the upgrade window was not shown in place of the list");
+        Assert.Equal("word 80000044(20word 80000713)", update.lableDesc.text);
+        Assert.False(update.lableNeedGold.gameObject.activeInHierarchy);
+        Assert.False(update.lableNeedDia.gameObject.activeInHierarchy);
+        game.Touch("GUIBattleUnitUpdate/BackBtn");
+        Assert.False(update.IsShow);
         BRAVIREN.ItemBattleUnitUpgrade cell = UpgradeListCell();
         game.Touch(cell.gameObject);
-        GUIBattleUnitUpdate update = game.Shown<GUIBattleUnitUpdate>();
+        update = game.Shown<GUIBattleUnitUpdate>();
         Assert.True(game.RunUntil(() => update.rootDoBtn.gameObject.activeSelf, 10f), "the unit's upgrade was not offered");
-        game.Touch("rootDoBtn/DoBtn");
+        Assert.True(update.lableNeedGold.gameObject.activeInHierarchy && update.lableNeedDia.gameObject.activeInHierarchy, "the costs were not shown");
+        game.Touch("NeedGold/DoBtn");
         ArmyData.BattleUnitUpgradeData upgrading = ArmyData.Instance.battleUnitUpgradeData;
         Assert.True(game.RunUntil(() => upgrading.IsAnyUnitUpdating(), 10f), "the upgrade did not start");
         Assert.Equal(2, upgrading.upgradeData.unitLevel);

@@ -41,6 +41,14 @@ public class TouchResearchTests : IClassFixture<TouchResearchFixture>
         Assert.True(game.RunUntil(() => list.rootUping.activeSelf, 10f), "the research was not shown running");
         Assert.Equal("LV.1)", list.Level_up.text);
         Assert.Contains(list.Time_up.text, new[] { "01:00:00", "00:59:59" });
+        // The running research's FinishBtn finishes it now (an acceleration), and the list comes back without it.
+        GameObject row = list.grid.transform.GetChild(0).gameObject;
+        game.Touch("GUITechnology/rootUping/FinishBtn");
+        Assert.True(game.RunUntil(() => !list.rootUping.activeSelf && list.rootNormal.activeSelf && row == null, 10f), "the list was not refreshed");
+        rennotia.Tech_Update_Req finish = game.Request<rennotia.Tech_Update_Req>(rennotia.PacketOpcode.TECH_UPDATE_REQ);
+        Assert.Equal((int)rennotia.Tech_Update_Req.TechUpdate_Type.TUT_Accelerate, finish.techOp);
+        Assert.Equal(170200001, finish.techTypeID);
+        Assert.True(list.grid.transform.childCount > 0, "the list was left empty");
         game.Touch("GUITechnology/BtnBack");
         Assert.False(list.IsShow);
     }
@@ -55,34 +63,51 @@ public class TouchResearchTests : IClassFixture<TouchResearchFixture>
         Assert.True(game.RunUntil(() => (row = list.GetComponentsInChildren<BRAVIREN.ItemTacticsUpgrade>().Where(i => i.mData.tacticsID == 140200006).Select(i => i.gameObject).FirstOrDefault()) != null, 5f), "the tactic past the center was not listed");
         game.Touch(row);
         game.Tipped("word 80000147word 80000192 2");
-        Func<GameObject> tactic = () => list.GetComponentsInChildren<BRAVIREN.ItemTacticsUpgrade>().Where(i => i.mData.tacticsID == 140200001).Select(i => i.gameObject).FirstOrDefault();
-        Assert.True(game.RunUntil(() => (row = tactic()) != null, 5f), "the tactic was not listed");
+        Func<int, GameObject> tactic = id => list.GetComponentsInChildren<BRAVIREN.ItemTacticsUpgrade>().Where(i => i.mData.tacticsID == id).Select(i => i.gameObject).FirstOrDefault();
         string fault = null;
         Action<string, string, LogType> log = (text, trace, kind) => { if (kind == LogType.Exception) fault = fault ?? text; };
+        Action open = () =>
+        {
+            if (list.IsShow)
+                return;
+            game.Command(120235001, "CommandFunction");
+            list = game.Shown<GUITactics>();
+        };
+        // The tactic's upgrade window shows in place of the list, its costs only where it can be upgraded now; its back brings the list back, its close leaves both.
+        Action<int, bool> backAndClose = (id, costs) =>
+        {
+            foreach (string way in new[] { "BtnBack", "CloseBtn" })
+            {
+                open();
+                Assert.True(game.RunUntil(() => list.gameObject.activeInHierarchy && (row = tactic(id)) != null, 5f), "the tactic " + id + " was not listed");
+                game.Touch(row);
+                GUITacticsUpdate up = game.Shown<GUITacticsUpdate>();
+                Assert.True(up.gameObject.activeInHierarchy && !list.gameObject.activeSelf, "the upgrade window was not shown in place of the list");
+                Assert.Equal(costs, up.lableNeedGold.gameObject.activeInHierarchy);
+                Assert.Equal(costs, up.lableNeedDia.gameObject.activeInHierarchy);
+                game.Touch(up.transform.Find(way).gameObject);
+                Assert.True(game.RunUntil(() => !up.IsShow && (way == "BtnBack" ? list.gameObject.activeInHierarchy : !list.IsShow), 5f), "the " + way + " left the wrong windows");
+            }
+        };
         EngineHost.LogMessage += log;
         try
         {
-            // The upgrade window's back brings the list back, its close leaves both.
+            backAndClose(140200001, true);
+            // A tactic at its top level (DicTactics: one level).
+            backAndClose(140200101, false);
+            open();
+            Assert.True(game.RunUntil(() => (row = tactic(140200001)) != null, 5f), "the tactic was not listed again");
             game.Touch(row);
-            game.Touch(game.Shown<GUITacticsUpdate>().transform.Find("BtnBack").gameObject);
-            Assert.True(game.RunUntil(() => list.gameObject.activeInHierarchy && (row = tactic()) != null, 5f), "the list did not come back");
-            game.Touch(row);
-            GUITacticsUpdate shut = game.Shown<GUITacticsUpdate>();
-            game.Touch(shut.transform.Find("CloseBtn").gameObject);
-            Assert.True(game.RunUntil(() => !shut.IsShow && !list.IsShow, 5f), "the close left a window");
+            game.Touch(game.Shown<GUITacticsUpdate>().transform.Find("NeedGold/DoBtn").gameObject);
+            Assert.True(game.RunUntil(() => TacticsData.Instance.tacticsUpgradeData.IsUpgrding, 10f), "the upgrade did not start");
+            // Another tactic, with a next level, while the first upgrades.
+            backAndClose(140200003, false);
         }
         finally
         {
             EngineHost.LogMessage -= log;
         }
         Assert.Null(fault);
-        game.Command(120235001, "CommandFunction");
-        list = game.Shown<GUITactics>();
-        Assert.True(game.RunUntil(() => (row = tactic()) != null, 5f), "the tactic was not listed again");
-        game.Touch(row);
-        GUITacticsUpdate up = game.Shown<GUITacticsUpdate>();
-        game.Touch(up.transform.Find("DoBtn").gameObject);
-        Assert.True(game.RunUntil(() => TacticsData.Instance.tacticsUpgradeData.IsUpgrding, 10f), "the upgrade did not start");
         BuildingControl center = BuildingData.Instance.GetBuildingByFunctionType(BuildingData.EBuildingFunctionType.TacticsCenter);
         Assert.Equal("2", center.mUIHandler.ProgressTimer.GetComponentInChildren<MainUI.BuildProgressTimerContentTactics>().lbNum.text);
     }
