@@ -134,29 +134,61 @@ public class TouchArmyTests : IClassFixture<TouchArmyFixture>
         return cell;
     }
 
+    /// <summary>Runs frames until the server has the unit upgrade request after those it had (sent) and the game has its answer; that request.</summary>
+    rennotia.Battle_Unit_Update_Req UpgradeRequest(int sent)
+    {
+        Assert.True(game.RunUntil(() => game.Server.Requests.Skip(sent).Any(r => r.Key == rennotia.PacketOpcode.BATTLE_UNIT_UPDATE_REQ) && !GUIRadar.Instance.IsShow, 10f), "no unit upgrade request was answered");
+        return game.Request<rennotia.Battle_Unit_Update_Req>(rennotia.PacketOpcode.BATTLE_UNIT_UPDATE_REQ);
+    }
+
     [Fact]
     public void Unit_upgrade_from_the_unit_center_starts_the_upgrade_timer()
     {
-        // The car at its top level shows its upgrade window in place of the list, without costs; its back brings the list back.
-        game.Touch(UpgradeListCell(110210003).gameObject);
-        GUIBattleUnitUpdate update = game.Shown<GUIBattleUnitUpdate>();
-        Assert.True(game.RunUntil(() => update.rootDoBtn.gameObject.activeSelf, 10f), "the unit's window was not filled");
-        Assert.True(update.gameObject.activeInHierarchy && !game.Shown<GUIBattleUnitUpList>().gameObject.activeSelf, "the upgrade window was not shown in place of the list");
-        Assert.Equal("word 80000044(20word 80000713)", update.lableDesc.text);
-        Assert.False(update.lableNeedGold.gameObject.activeInHierarchy);
-        Assert.False(update.lableNeedDia.gameObject.activeInHierarchy);
-        game.Touch("GUIBattleUnitUpdate/BackBtn");
-        Assert.False(update.IsShow);
+        // The car at its top level shows its upgrade window in place of the list, without costs; its back brings the list back, its close leaves both.
+        foreach (string way in new[] { "BackBtn", "CloseBtn" })
+        {
+            game.Touch(UpgradeListCell(110210003).gameObject);
+            GUIBattleUnitUpdate top = game.Shown<GUIBattleUnitUpdate>();
+            GUIBattleUnitUpList list = game.Shown<GUIBattleUnitUpList>();
+            Assert.True(game.RunUntil(() => top.rootDoBtn.gameObject.activeSelf, 10f), "the unit's window was not filled");
+            Assert.True(top.gameObject.activeInHierarchy && !list.gameObject.activeSelf, "the upgrade window was not shown in place of the list");
+            Assert.Equal("word 80000044(20word 80000713)", top.lableDesc.text);
+            Assert.False(top.lableNeedGold.gameObject.activeInHierarchy);
+            Assert.False(top.lableNeedDia.gameObject.activeInHierarchy);
+            game.Touch("GUIBattleUnitUpdate/" + way);
+            Assert.True(game.RunUntil(() => !top.IsShow && (way == "BackBtn" ? list.gameObject.activeInHierarchy : !list.IsShow), 5f), "the " + way + " left the wrong windows");
+        }
+        Assert.True(game.Shown<GUIMain>().gameObject.activeInHierarchy, "the base was not shown");
         BRAVIREN.ItemBattleUnitUpgrade cell = UpgradeListCell();
         game.Touch(cell.gameObject);
-        update = game.Shown<GUIBattleUnitUpdate>();
+        GUIBattleUnitUpdate update = game.Shown<GUIBattleUnitUpdate>();
         Assert.True(game.RunUntil(() => update.rootDoBtn.gameObject.activeSelf, 10f), "the unit's upgrade was not offered");
         Assert.True(update.lableNeedGold.gameObject.activeInHierarchy && update.lableNeedDia.gameObject.activeInHierarchy, "the costs were not shown");
+        // The diamond cost's FinishBtn upgrades the unit at once (op 5), once confirmed.
+        int sent = game.Server.Requests.Count;
+        game.Touch("NeedDia/FinishBtn");
+        game.Touch(game.Shown<GUIConfirm>().tBtnOK.gameObject);
+        rennotia.Battle_Unit_Update_Req instant = UpgradeRequest(sent);
+        Assert.Equal(new[] { 110210001, 2, 5 }, new[] { instant.battleUnitID, instant.unitLevel, instant.unitOp });
+        Assert.True(update.IsShow, "the upgrade window was closed");
         game.Touch("NeedGold/DoBtn");
         ArmyData.BattleUnitUpgradeData upgrading = ArmyData.Instance.battleUnitUpgradeData;
         Assert.True(game.RunUntil(() => upgrading.IsAnyUnitUpdating(), 10f), "the upgrade did not start");
         Assert.Equal(2, upgrading.upgradeData.unitLevel);
         Assert.InRange(upgrading.leftTime, 590f, 600f);
+        // The list shows the running upgrade; its FinishBtn, once confirmed, finishes it now (op 2) and the list comes back without it.
+        GameObject row = UpgradeListCell().gameObject;
+        GUIBattleUnitUpList upList = game.Shown<GUIBattleUnitUpList>();
+        Assert.True(upList.rootUping.activeSelf && !upList.rootNormal.activeSelf, "the running upgrade was not shown");
+        sent = game.Server.Requests.Count;
+        game.Touch("GUIBattleUnitUpList/rootUping/FinishBtn");
+        game.Touch(game.Shown<GUIConfirm>().tBtnOK.gameObject);
+        rennotia.Battle_Unit_Update_Req finish = UpgradeRequest(sent);
+        Assert.Equal(new[] { 110210001, 2, 2 }, new[] { finish.battleUnitID, finish.unitLevel, finish.unitOp });
+        Assert.True(game.RunUntil(() => !upList.rootUping.activeSelf && upList.rootNormal.activeSelf && row == null && !upgrading.IsAnyUnitUpdating(), 10f), "the list was not refreshed");
+        Assert.True(upList.uiGrid.transform.childCount > 0, "the list was left empty");
+        game.Touch("GUIBattleUnitUpList/BtnBack");
+        Assert.False(upList.IsShow);
     }
 
     [Fact]
