@@ -7,7 +7,7 @@ using Xunit;
 /// <summary>One session in the base for the army jobs' touch tests, with the answers they read.</summary>
 public sealed class TouchArmyFixture : GameFixture
 {
-    // Start.json's player with room for 100 troops, the unit center and the elite factory, a locked elite unit and the ten papers that unlock it, three soldiers queued in the camp, a unit upgrade's answer, a unit's skill, five skill points and four soldiers to resupply.
+    // Start.json's player with room for 100 troops, the unit center and the elite factory, a car at its top level (20) beside start.json's unlocked units, a locked elite unit and the ten papers that unlock it, three soldiers queued in the camp, a unit upgrade's answer, a unit's skill, five skill points and four soldiers to resupply.
     const string role = @"{ 'playerRole': { 'roleCdConsumeDiamond': 60, 'roleResourceCostDiamond': 100, 'playerRoleWealth': { 'roleTon': 100 }, 'roleBuildingList': [
             { 'buildingID': 120211001, 'buildingLevel': 2 }, { 'buildingID': 120224001, 'buildingLevel': 1 }, { 'buildingID': 120231001, 'buildingLevel': 1 },
             { 'buildingID': 120235001, 'buildingLevel': 1 }, { 'buildingID': 120233001, 'buildingLevel': 1 }, { 'buildingID': 120234001, 'buildingLevel': 1 },
@@ -21,7 +21,8 @@ public sealed class TouchArmyFixture : GameFixture
             'BATTLE_UNIT_UPDATE_REQ': { 'battleUnitID': 110210001, 'unitLevel': 2, 'startTime': 0, 'endTime': 600000 },
             'BATTLE_UNIT_INFO': { 'unitInfo': { 'battleUnitID': 110210001, 'unitLevel': 1, 'storageNum': 10, 'campID': 2, 'type': 1, 'skill': [ { 'skill': 301, 'level': 1 } ] } },
             'UNIT_SKILL_NUM': { 'num': 5 },
-            'PLAYER_BATTLE_UNIT_REQ': { 'lockedBattleUnitList': [ { 'battleUnitID': 110210002, 'unitLevel': 1, 'buildingID': 120236001 } ] },
+            'PLAYER_BATTLE_UNIT_REQ': { 'unlockBattleUnitList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'buildingID': 120231001 }, { 'battleUnitID': 110210006, 'unitLevel': 1, 'buildingID': 120231001 },
+                { 'battleUnitID': 110210003, 'unitLevel': 20, 'buildingID': 120232001 } ], 'lockedBattleUnitList': [ { 'battleUnitID': 110210002, 'unitLevel': 1, 'buildingID': 120236001 } ] },
             'Item_Player_Own': { 'item': [ { 'itemId': 150300001, 'num': 10 } ] },
             'BATTLE_SUPPLEMENT_INFO': { 'supplementAvailable': 1, 'damageList': [ { 'battleUnitID': 110210001, 'unitLevel': 1, 'unitNum': 4 } ] }
         }")))
@@ -119,28 +120,75 @@ public class TouchArmyTests : IClassFixture<TouchArmyFixture>
         game.Touch("GUIProduce/BG_Half/CloseBtn");
     }
 
-    /// <summary>The unit center's upgrade list, opened by its command, once it lists the tank; the tank's row.</summary>
-    BRAVIREN.ItemBattleUnitUpgrade UpgradeListCell()
+    /// <summary>The unit center's upgrade list, opened by its command (if not shown), once it lists the unit; the unit's row.</summary>
+    BRAVIREN.ItemBattleUnitUpgrade UpgradeListCell(int unitId = 110210001)
     {
-        game.Command(120234001, "CommandFunction");
-        GUIBattleUnitUpList list = game.Shown<GUIBattleUnitUpList>();
+        GUIBattleUnitUpList list = GUIManager.Instance.GetWindow<GUIBattleUnitUpList>();
+        if (list == null || !list.IsShow)
+        {
+            game.Command(120234001, "CommandFunction");
+            list = game.Shown<GUIBattleUnitUpList>();
+        }
         BRAVIREN.ItemBattleUnitUpgrade cell = null;
-        Assert.True(game.RunUntil(() => (cell = list.uiGrid.GetComponentsInChildren<BRAVIREN.ItemBattleUnitUpgrade>().FirstOrDefault(c => c.mItemData.unitData.battleUnitId == 110210001)) != null, 10f), "the unit was not listed");
+        Assert.True(game.RunUntil(() => list.gameObject.activeInHierarchy && (cell = list.uiGrid.GetComponentsInChildren<BRAVIREN.ItemBattleUnitUpgrade>().FirstOrDefault(c => c.mItemData.unitData.battleUnitId == unitId)) != null, 10f), "the unit was not listed");
         return cell;
+    }
+
+    /// <summary>Runs frames until the server has the unit upgrade request after those it had (sent) and the game has its answer; that request.</summary>
+    rennotia.Battle_Unit_Update_Req UpgradeRequest(int sent)
+    {
+        Assert.True(game.RunUntil(() => game.Server.Requests.Skip(sent).Any(r => r.Key == rennotia.PacketOpcode.BATTLE_UNIT_UPDATE_REQ) && !GUIRadar.Instance.IsShow, 10f), "no unit upgrade request was answered");
+        return game.Request<rennotia.Battle_Unit_Update_Req>(rennotia.PacketOpcode.BATTLE_UNIT_UPDATE_REQ);
     }
 
     [Fact]
     public void Unit_upgrade_from_the_unit_center_starts_the_upgrade_timer()
     {
+        // The car at its top level shows its upgrade window in place of the list, without costs; its back brings the list back, its close leaves both.
+        foreach (string way in new[] { "BackBtn", "CloseBtn" })
+        {
+            game.Touch(UpgradeListCell(110210003).gameObject);
+            GUIBattleUnitUpdate top = game.Shown<GUIBattleUnitUpdate>();
+            GUIBattleUnitUpList list = game.Shown<GUIBattleUnitUpList>();
+            Assert.True(game.RunUntil(() => top.rootDoBtn.gameObject.activeSelf, 10f), "the unit's window was not filled");
+            Assert.True(top.gameObject.activeInHierarchy && !list.gameObject.activeSelf, "the upgrade window was not shown in place of the list");
+            Assert.Equal("word 80000044(20word 80000713)", top.lableDesc.text);
+            Assert.False(top.lableNeedGold.gameObject.activeInHierarchy);
+            Assert.False(top.lableNeedDia.gameObject.activeInHierarchy);
+            game.Touch("GUIBattleUnitUpdate/" + way);
+            Assert.True(game.RunUntil(() => !top.IsShow && (way == "BackBtn" ? list.gameObject.activeInHierarchy : !list.IsShow), 5f), "the " + way + " left the wrong windows");
+        }
+        Assert.True(game.Shown<GUIMain>().gameObject.activeInHierarchy, "the base was not shown");
         BRAVIREN.ItemBattleUnitUpgrade cell = UpgradeListCell();
         game.Touch(cell.gameObject);
         GUIBattleUnitUpdate update = game.Shown<GUIBattleUnitUpdate>();
         Assert.True(game.RunUntil(() => update.rootDoBtn.gameObject.activeSelf, 10f), "the unit's upgrade was not offered");
-        game.Touch("rootDoBtn/DoBtn");
+        Assert.True(update.lableNeedGold.gameObject.activeInHierarchy && update.lableNeedDia.gameObject.activeInHierarchy, "the costs were not shown");
+        // The diamond cost's FinishBtn upgrades the unit at once (op 5), once confirmed.
+        int sent = game.Server.Requests.Count;
+        game.Touch("NeedDia/FinishBtn");
+        game.Touch(game.Shown<GUIConfirm>().tBtnOK.gameObject);
+        rennotia.Battle_Unit_Update_Req instant = UpgradeRequest(sent);
+        Assert.Equal(new[] { 110210001, 2, 5 }, new[] { instant.battleUnitID, instant.unitLevel, instant.unitOp });
+        Assert.True(update.IsShow, "the upgrade window was closed");
+        game.Touch("NeedGold/DoBtn");
         ArmyData.BattleUnitUpgradeData upgrading = ArmyData.Instance.battleUnitUpgradeData;
         Assert.True(game.RunUntil(() => upgrading.IsAnyUnitUpdating(), 10f), "the upgrade did not start");
         Assert.Equal(2, upgrading.upgradeData.unitLevel);
         Assert.InRange(upgrading.leftTime, 590f, 600f);
+        // The list shows the running upgrade; its FinishBtn, once confirmed, finishes it now (op 2) and the list comes back without it.
+        GameObject row = UpgradeListCell().gameObject;
+        GUIBattleUnitUpList upList = game.Shown<GUIBattleUnitUpList>();
+        Assert.True(upList.rootUping.activeSelf && !upList.rootNormal.activeSelf, "the running upgrade was not shown");
+        sent = game.Server.Requests.Count;
+        game.Touch("GUIBattleUnitUpList/rootUping/FinishBtn");
+        game.Touch(game.Shown<GUIConfirm>().tBtnOK.gameObject);
+        rennotia.Battle_Unit_Update_Req finish = UpgradeRequest(sent);
+        Assert.Equal(new[] { 110210001, 2, 2 }, new[] { finish.battleUnitID, finish.unitLevel, finish.unitOp });
+        Assert.True(game.RunUntil(() => !upList.rootUping.activeSelf && upList.rootNormal.activeSelf && row == null && !upgrading.IsAnyUnitUpdating(), 10f), "the list was not refreshed");
+        Assert.True(upList.uiGrid.transform.childCount > 0, "the list was left empty");
+        game.Touch("GUIBattleUnitUpList/BtnBack");
+        Assert.False(upList.IsShow);
     }
 
     [Fact]
