@@ -55,6 +55,8 @@ public class TouchCorpsJoinTests
         {
             GUIMyCorpsInfo info = Corps.Open(game);
             Assert.True(info.createCorpsTrans.gameObject.activeSelf);
+            // With no corps, none of a corps' controls and labels is shown.
+            Assert.DoesNotContain(new Component[] { info.BtnQuitCorps, info.BtnCorpsMember, info.BtnJoinCorps, info.BtnContainer.transform, info.memberListContainer.transform, info.corpsNameAfter }, c => c.gameObject.activeInHierarchy);
             game.Touch("createCorpsTrans/BtnChangeToCreateCorps");
             game.Shown<GUICorpsBaseInfo>();
             game.Type("GUICorpsBaseInfo/corpsName", "corps 7");
@@ -63,7 +65,7 @@ public class TouchCorpsJoinTests
             game.Shows("corpsNameAfter", "corps 7");
             Assert.Equal("corps 7", game.Request<rennotia.Faction_Create_Req>(rennotia.PacketOpcode.FACTION_CREATE).factionName);
             Assert.Equal(7, CorpsData.Instance.GetPlayerFaction().factionId);
-            Assert.True(info.BtnQuitCorps.gameObject.activeSelf);
+            Assert.True(info.BtnQuitCorps.gameObject.activeInHierarchy);
         }
     }
 
@@ -186,13 +188,17 @@ public class TouchCorpsManageTests : IClassFixture<TouchCorpsManageFixture>
     public TouchCorpsManageTests(TouchCorpsManageFixture fixture)
     {
         game = fixture.Game;
-        Corps.Open(game);
+        // The tests before leave the corps window shown (a player does not reach the base's corps button under it).
+        if (GUIManager.Instance.GetWindow<GUIMyCorpsInfo>() == null)
+            Corps.Open(game);
         game.Shows("corpsNameAfter", "corps 7");
     }
 
-    /// <summary>Opens the management window by the corps window's manage button.</summary>
+    /// <summary>Opens the management window by the corps window's manage button (its member list's button first shows the functions again).</summary>
     GUICorpsModify Manage()
     {
+        if (!game.Find("GUIMyCorpsInfo").GetComponent<GUIMyCorpsInfo>().BtnContainer.activeSelf)
+            game.Touch("BtnMemberList");
         game.Touch("Btn_CorpsManage");
         return game.Shown<GUICorpsModify>();
     }
@@ -213,23 +219,26 @@ public class TouchCorpsManageTests : IClassFixture<TouchCorpsManageFixture>
     {
         GUICorpsModify modify = Manage();
         game.Touch("ApplyBtn");
+        Assert.False(game.Shown("BtnAlterCorpsInfo"), "the base info's controls stayed on the apply list");
         game.Shows("Applyitemprefab(Clone)/corpsName", "applicant 9 [FFFF00]VIP 0[-]");
         game.Touch("Applyitemprefab(Clone)/receiveBtn");
         game.Tipped("word 80000473 word 80000474 applicant 9");
         // The approval asks for the apply list again (its window's own refresh) before the player leaves.
         game.RunUntil(() => false, 1f);
         game.Touch(modify.transform.Find("BackBtnClick").gameObject);
+        game.Shown<GUIMyCorpsInfo>();
     }
 
     [Fact]
     public void Leader_changes_the_corps_bulletin()
     {
         GUICorpsModify modify = Manage();
-        game.Type("GUICorpsModify/corpsBroadcast", "bulletin 8");
+        game.Type("BaseInfoContent/corpsBroadcast", "bulletin 8");
         game.Touch("BtnAlterCorpsInfo");
         game.Tipped("word 80000733");
         Assert.Equal("bulletin 8", game.Request<rennotia.Faction_Modify_Req>(rennotia.PacketOpcode.FACTION_MODIFY).@base.factionBulletin);
         game.Touch(modify.transform.Find("BackBtnClick").gameObject);
+        game.Shown<GUIMyCorpsInfo>();
     }
 
     [Fact]
@@ -252,6 +261,7 @@ public class TouchCorpsManageTests : IClassFixture<TouchCorpsManageFixture>
         Assert.Equal("corps 8", renamed.factionName);
         Assert.Equal(-1, renamed.@base.cambatLimit);
         game.Touch(modify.transform.Find("BackBtnClick").gameObject);
+        game.Shown<GUIMyCorpsInfo>();
     }
 
     [Fact]
@@ -367,7 +377,9 @@ public class TouchCorpsServiceTests : IClassFixture<TouchCorpsServiceFixture>
     public TouchCorpsServiceTests(TouchCorpsServiceFixture fixture)
     {
         game = fixture.Game;
-        Corps.Open(game);
+        // The tests before leave the corps window shown (a player does not reach the base's corps button under it).
+        if (GUIManager.Instance.GetWindow<GUIMyCorpsInfo>() == null)
+            Corps.Open(game);
         game.Shows("corpsNameAfter", "corps 7");
     }
 
@@ -451,11 +463,11 @@ public class TouchCorpsServiceTests : IClassFixture<TouchCorpsServiceFixture>
         Back<GUICorpsHelp>();
     }
 
-    /// <summary>The shop row whose price is the given one.</summary>
+    /// <summary>The shop row whose price is the given one, once its buy panel has closed (BuyWindow.Start).</summary>
     CorpsShopItem ShopRow(string price)
     {
         CorpsShopItem row = null;
-        Assert.True(game.RunUntil(() => (row = UnityEngine.Object.FindObjectsOfType<CorpsShopItem>().FirstOrDefault(r => r.needMoney.text == price)) != null, 10f), "no shop row for " + price);
+        Assert.True(game.RunUntil(() => (row = UnityEngine.Object.FindObjectsOfType<CorpsShopItem>().FirstOrDefault(r => r.needMoney.text == price && !r.BuyPanel.gameObject.activeSelf)) != null, 10f), "no shop row for " + price);
         return row;
     }
 

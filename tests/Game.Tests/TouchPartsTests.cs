@@ -122,6 +122,14 @@ public class TouchPartsTests : IClassFixture<TouchPartsFixture>
         RewardResultItem drawn = null;
         Assert.True(game.RunUntil(() => (drawn = result.container.GetComponentsInChildren<RewardResultItem>(true).SingleOrDefault()) != null, 5f), "the drawn parts were not shown");
         Assert.Equal("2", drawn.num.text);
+        // The result's "again" button (set by PartsDrawResultCtrl) asks for the next ten draws and shows their result.
+        Assert.True(game.RunUntil(() => game.Shown("bg/Button_Option"), 5f), "the again button was not shown");
+        int sent = game.Server.Requests.Count;
+        game.Touch("bg/Button_Option");
+        Assert.True(game.RunUntil(() => game.Server.Requests.Skip(sent).Any(r => r.Key == rennotia.PacketOpcode.Parts_Draw), 5f), "the next draw was not asked for");
+        Assert.Equal(2, game.Request<rennotia.Parts_Draw_Req>(rennotia.PacketOpcode.Parts_Draw).typeId);
+        result = game.Shown<GUIGetRewardAnimation>();
+        Assert.True(game.RunUntil(() => result.container.GetComponentsInChildren<RewardResultItem>(true).Length == 1, 5f), "the next draw's parts were not shown");
         game.Touch("GUIGetRewardAnimation/DismissOnClick");
         Assert.True(game.RunUntil(() => !result.IsShow, 5f), "the draw result stayed open");
         // The draw window's close also closes the parts window it came from.
