@@ -222,14 +222,14 @@ public class PlayerData
             generalExp = data.generalExp;
             nextLevelExp = data.nextLevelExp;
 
-            // A main window loaded but not yet shown (the role answered on the frame that it loads) has
-            // not found its resource icons; its Show reads this data.
+            // A main window loaded but not yet started (the role answered on the frame that it loads) has
+            // not found its resource icons; its Show, replayed from its Start, reads this data.
             var mainUI = GUIManager.Instance.GetWindow<GUIMain>();
             // oldGenDegree is 0 before the first update, so the initial login load never counts as
             // a level-up and never fires analytics or unlock popups.
             if (oldGenDegree > 0 && oldGenDegree != (int)generalDegree)
             {
-                if (mainUI && mainUI.isShow)
+                if (mainUI && mainUI.isStart)
                 {
                     //等级升级
                     mainUI.SetPlayerGegree(oldGenDegree, oldGenExp, true);
@@ -256,7 +256,7 @@ public class PlayerData
             }
             else
             {
-                if (mainUI && mainUI.isShow)
+                if (mainUI && mainUI.isStart)
                     mainUI.SetPlayerGegree(data.generalDegree, data.nextLevelExp, false);
             }
         }
