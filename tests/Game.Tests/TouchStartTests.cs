@@ -602,13 +602,7 @@ public class TouchStartTests
         Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_ClickSkillLightTarget);
         TalkAway(game);
         Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_CallAerialBombardment);
-        Assert.True(game.RunUntil(() => BattleData.Instance.isBattleFinish, 90f), "the battle did not end");
-        Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
-        game.Shown<GUIBattleResult>();
-        // Under the guide the result's back button leads to the base.
-        game.Touch("GUIBattleResult/BtnBack");
-        game.In(GameStatusManager.EGameState.Base, "Germany");
-        Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_ClickEndBattleBtn);
+        WonAndBack(game, BaseGuide.guideStep.GUIBattle_GuideBattle_ClickEndBattleBtn);
         TalkAway(game);
         Finished(game, BaseGuide.guideStep.GUIBattle_GuideBattle_finish);
     }
@@ -646,11 +640,17 @@ public class TouchStartTests
         GameSession.Tap(game.Find("Ground"), mark.transform.position);
         Finished(game, BaseGuide.guideStep.GUIMain_GuideAutoDesign_ParatrooperTarget);
         Assert.True(game.RunUntil(() => BattleData.Instance.listArmyControlAttacker.Count > attackers, 10f), "the paratroopers did not land");
+        WonAndBack(game, BaseGuide.guideStep.GUIMain_GuideAutoDesign_ClickEndBattleBtn);
+    }
+
+    /// <summary>A guide's battle won, its result shown, and its back button (under the guide it leads to the base) finishing the step.</summary>
+    static void WonAndBack(GameSession game, BaseGuide.guideStep step)
+    {
         Assert.True(game.RunUntil(() => BattleData.Instance.isBattleFinish, 90f), "the battle did not end");
         Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
         game.Shown<GUIBattleResult>();
         game.Touch("GUIBattleResult/BtnBack");
         game.In(GameStatusManager.EGameState.Base, "Germany");
-        Finished(game, BaseGuide.guideStep.GUIMain_GuideAutoDesign_ClickEndBattleBtn);
+        Finished(game, step);
     }
 }
