@@ -123,12 +123,23 @@ public class GameSettingManager : MonoBehaviour
         GUIManager.Instance.ShowWindowAsync<GUIDialog>(info, null);
     }
 
+    /// <summary>
+    /// To the background: the timers' local notices go to the SDK. Back: they are taken back, and the
+    /// game refreshes unless the return is from the SDK's exit or service page (IsRefreshOnResume).
+    /// </summary>
     void OnApplicationPause(bool pause)
     {
         if (pause)
+        {
+            LocalPushHelper.DoLocalPushRegister();
             OnGameEnterBackground();
+        }
         else
-            OnGameEnterForeground();
+        {
+            LocalPushHelper.DoLocalPushUnRegister();
+            if (ThirdSDKManager.Instance.IsRefreshOnResume)
+                OnGameEnterForeground();
+        }
     }
 
     public void OnGameEnterBackground()

@@ -101,6 +101,9 @@ namespace UnityEngine
             RunFrame();
         }
 
+        /// <summary>The host goes to the background (true) or comes back (false): OnApplicationPause(paused) on the live components of active objects, as the engine sends it.</summary>
+        public static void Pause(bool paused) { Lifecycle.ApplicationPause(paused); }
+
         /// <summary>
         /// Starts over: every object is destroyed (OnDestroy runs), coroutines, Invoke calls and the loaded
         /// prefabs are dropped, the clock and frame count start again and the quit request is cleared; the
@@ -441,6 +444,17 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
             {
                 if (!mb.m_Destroyed) CallLifecycle(Of(mb).OnApplicationQuit, mb);
+            }
+        }
+
+        /// <summary>OnApplicationPause(paused) on every live component of an active object (EngineHost.Pause).</summary>
+        internal static void ApplicationPause(bool paused)
+        {
+            foreach (MonoBehaviour mb in s_Behaviours.ToArray())
+            {
+                if (mb.m_Destroyed || !mb.gameObject.activeInHierarchy) continue;
+                MethodInfo m = Messages.FindMethod(mb.GetType(), "OnApplicationPause", paused);
+                if (m != null) Call(m, mb, m.GetParameters().Length == 0 ? null : new object[] { paused });
             }
         }
     }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using GameServer;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
@@ -71,6 +73,37 @@ public class TouchConnectionTests
                 back.Start();
                 game.Touch("GUIDialog/btnOK");
                 Assert.True(game.RunUntil(() => GameSession.LoginShown() && game.Shown("Input/LoginBtn")), "the login was not shown again");
+            }
+        }
+    }
+
+    [Fact]
+    public void Going_to_the_background_hands_the_building_s_notice_to_the_SDK_and_the_return_takes_it_back_and_checks_the_link()
+    {
+        using (GameSession game = GameSession.EnterBaseAfterGuide(JObject.Parse(@"{ 'PLAYER_QUEUE_REQ': { 'buildingType': 1,
+            'buildingQueueList': [ { 'buildingID': 120224001, 'buildingLevel': 2, 'leftTime': 600000, 'consumeTime': 600, 'isHelp': false, 'isFinished': false } ] } }")))
+        {
+            // What ThirdSDKManager hands on to the SDK, as it tells it (this desktop channel's agent has no native side).
+            List<string> sdk = new List<string>();
+            Action<string, string, LogType> log = (text, trace, kind) => { if (text.StartsWith("RegisterLocalPush ") || text == "UnRegisterLocalPush") sdk.Add(text); };
+            Func<int> heartbeats = () => game.Server.Requests.Count(r => r.Key == rennotia.PacketOpcode.HEARTBEAT_RES);
+            int before = heartbeats();
+            EngineHost.LogMessage += log;
+            try
+            {
+                EngineHost.Pause(true);
+                Assert.Single(sdk);
+                JObject notice = JArray.Parse(sdk[0].Substring("RegisterLocalPush ".Length)).Children<JObject>().Single(n => (int)n["tag"] == 120224001);
+                string name = BuildingData.Instance.GetSingleBuildingData(120224001).buildingName;
+                Assert.Equal(string.Format(LocalConfigManager.Instance.GetScriptWordByID(80000215, null), name, 2), (string)notice["content"]);
+                Assert.InRange((int)notice["delay"], 590, 600);
+                EngineHost.Pause(false);
+                Assert.Equal(new[] { sdk[0], "UnRegisterLocalPush" }, sdk);
+                Assert.True(game.RunUntil(() => heartbeats() > before, 10f), "the link was not checked");
+            }
+            finally
+            {
+                EngineHost.LogMessage -= log;
             }
         }
     }
