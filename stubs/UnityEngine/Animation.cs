@@ -1,5 +1,6 @@
 // Stand-in for Unity's engine (part: the legacy Animation — a clip plays on the frame loop for its length,
-// at its state's speed, by its wrap mode, and sends its events; nothing is sampled, blended or layered),
+// at its state's speed, by its wrap mode, sends its events and sets the local positions that its curves move
+// (a clip described in place); nothing else is sampled, blended or layered),
 // written from the game's callers.
 using System;
 using System.Collections;
@@ -52,7 +53,7 @@ namespace UnityEngine
     /// Plays one clip at a time: Play/CrossFade start the named state's clip (or the default clip) and stop the
     /// others; each frame, after Update, a playing state's time goes on by Time.deltaTime × its speed, and the
     /// clip's events whose time it passes are sent (SendMessage to this object, with the parameter the
-    /// receiver takes). At its length a Once clip stops and rewinds, a Loop (or PingPong) clip starts over, a
+    /// receiver takes) and its curves set what they move. At its length a Once clip stops and rewinds, a Loop (or PingPong) clip starts over, a
     /// ClampForever clip stays playing. The default clip plays by itself the first time the object runs, unless
     /// the code played or stopped it first. Other clips, asked for by name, are blank placeholders (length 0:
     /// played, their events at or before 0 are sent and they stop).
@@ -190,10 +191,25 @@ namespace UnityEngine
                 lower = 0f;
                 inclusive = true;
             }
+            Sample(state.clip, Math.Min(to, length));
             if (wrap == WrapMode.ClampForever || loops) state.time = to;
             else if (to >= length) Halt(state);
             else state.time = to;
             return isPlaying;
+        }
+
+        /// <summary>Sets what the clip's curves move to their values at this time.</summary>
+        private void Sample(AnimationClip clip, float time)
+        {
+            if (clip == null) return;
+            foreach (AnimationClip.Curve c in clip.curves)
+            {
+                Transform t = c.path.Length == 0 ? transform : transform.Find(c.path);
+                if (t == null) continue;
+                Vector3 p = t.localPosition;
+                p["xyz".IndexOf(c.property[c.property.Length - 1])] = c.Evaluate(time);
+                t.localPosition = p;
+            }
         }
 
         /// <summary>Sends, in time order, the clip's events in (lower, upper] (from lower itself when inclusive); false when an event stopped or replaced the state.</summary>

@@ -136,6 +136,26 @@ namespace UnityEngine
             get { return m_Events.ToArray(); }
             set { m_Events.Clear(); if (value != null) m_Events.AddRange(value); }
         }
+
+        /// <summary>What a clip described in place moves (see PrefabLoader).</summary>
+        internal List<Curve> curves = new List<Curve>();
+
+        /// <summary>One axis of the local position ("localPosition.x", "…y", "…z") of the object at path under the animated one ("": itself), straight between its keys [time, value].</summary>
+        internal sealed class Curve
+        {
+            public string path = "";
+            public string property;
+            public float[][] keys;
+
+            internal float Evaluate(float time)
+            {
+                for (int i = keys.Length - 1; i > 0; i--)
+                {
+                    if (time > keys[i - 1][0]) return Mathf.Lerp(keys[i - 1][1], keys[i][1], (time - keys[i - 1][0]) / (keys[i][0] - keys[i - 1][0]));
+                }
+                return keys[0][1];
+            }
+        }
     }
 
     public sealed class AnimationEvent

@@ -184,7 +184,8 @@ namespace UnityEngine
     /// component. A string that starts with '@' is written "@@…". An asset field (an animation clip, a texture …)
     /// takes the asset's resources path, loaded as Resources.Load does (a blank placeholder where no file is there);
     /// an animation clip may instead be described in place: { "name": …, "length": …, "wrapMode": …, "events":
-    /// [ { "time": …, "functionName": … } ] }.
+    /// [ { "time": …, "functionName": … } ], "curves": [ { "path": "a/b", "property": "localPosition.x", "keys":
+    /// [ [time, value], … ] } ] }.
     /// Instantiate of a prefab's root (or of one of its root's components) builds a fresh tree from the description.
     /// </summary>
     internal static class PrefabLoader

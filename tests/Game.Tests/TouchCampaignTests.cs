@@ -40,7 +40,7 @@ public sealed class TouchCampaignFixture : GameFixture
         'Item_Player_Own': { 'item': [ { 'itemId': 320150001, 'num': 5 } ] },
         'Battle_Raid': { 'reward': [ { 'gold': 40, 'iron': 10 } ] },
         'BATTLE_REFRESH_INFO': { 'info': { 'cost': 20, 'num': 1, 'resource': 'DIAMOND' } },
-        'PLAYER_TACTICS_REQ': { 'tacticsList': [ { 'tacticsID': 140200101, 'tacticsLevel': 1 } ] },
+        'PLAYER_TACTICS_REQ': { 'tacticsList': [ { 'tacticsID': 140200101, 'tacticsLevel': 1 }, { 'tacticsID': 140200006, 'tacticsLevel': 1 } ] },
         'BATTLE_START_REQ': { 'copyNPCInfo': '[[110210002,1,""45,0,0"",0]]' },
         'BATTLE_END_REQ': { 'gold': 120, 'iron': 30 },
         " + GameSession.Units + @"
@@ -103,8 +103,21 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
         GUIBattleResult result = game.FightToTheEnd(() =>
         {
             GUIBattle hud = game.Shown<GUIBattle>();
+            Func<int, GameObject> tactics = id => game.Find("Tactics").GetComponentsInChildren<UITacticsItemControl>().Single(t => t.tacticsData.dic.tacticsID == id).gameObject;
+            // The flare, chosen and cast by a tap on the enemy: its burst lights it up for the flare's 10 seconds, under its timer.
+            BattleArmyControl enemy = BattleData.Instance.listArmyControlDefender.Single();
+            Assert.False(enemy.isInEnemyViewField);
+            game.Touch(tactics(140200006));
+            GameSession.Tap(game.Find("Ground"), new Vector3(enemy.transform.position.x, 0, enemy.transform.position.z));
+            Assert.True(game.RunUntil(() => enemy.isInEnemyViewField, 5f), "the flare lit nothing");
+            float lit = Time.time;
+            TacticsTimer3DControl timer = UnityEngine.Object.FindObjectOfType<TacticsFlare>().GetComponentInChildren<TacticsTimer3DControl>();
+            Assert.True(game.RunUntil(() => timer.progress.fillAmount < 0.5f, 10f), "the flare's timer did not run");
+            Assert.True(game.RunUntil(() => !enemy.isInEnemyViewField, 12f), "the flare did not go out");
+            Assert.InRange(Time.time - lit, 9f, 11f);
+            Assert.True(timer == null);
             // The paratroopers' tactic is chosen and placed by a tap on the field: they land and join the attack.
-            GameObject tactic = game.Find("Tactics/tacticsItemPrefab(Clone)");
+            GameObject tactic = tactics(140200101);
             game.Touch(tactic);
             Assert.True(tactic.GetComponent<UITacticsItemControl>().SelectedMark.activeSelf);
             int attackers = BattleData.Instance.listArmyControlAttacker.Count;
@@ -119,6 +132,7 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
             Assert.Equal("1", game.Text("GUIBattle/Reinforcements"));
             game.Touch("GUIBattle/Reinforcements");
             Assert.True(game.RunUntil(() => hud.transform.Find("Reinforcements").GetComponent<UILabel>().text == "2", 5f), "the reinforcements were not bought");
+            Assert.True(game.RunUntil(() => BattleData.Instance.listArmyControlAttacker.Any(a => a.armyData.isReinforceDiamond), 10f), "the reinforcements did not come");
             game.Touch("btnAutoBattle");
             Assert.True(AutoBattleAIControl.Instance.isAutoBattle);
         }, () =>
