@@ -41,6 +41,16 @@ public class TouchResearchTests : IClassFixture<TouchResearchFixture>
         Assert.True(game.RunUntil(() => list.rootUping.activeSelf, 10f), "the research was not shown running");
         Assert.Equal("LV.1)", list.Level_up.text);
         Assert.Contains(list.Time_up.text, new[] { "01:00:00", "00:59:59" });
+        // A row of the list rebuilt as the research started opens its upgrade window; its back brings the list back.
+        Action openRow = () =>
+        {
+            Assert.True(game.RunUntil(() => !GUIManager.Instance.GetWindow<GUITechnologyUpdate>(), 5f), "the upgrade window stayed");
+            game.Touch(list.grid.transform.GetChild(0).gameObject);
+            GUITechnologyUpdate win = game.Shown<GUITechnologyUpdate>();
+            game.Touch(win.transform.Find("BtnBack").gameObject);
+            Assert.True(game.RunUntil(() => !win && list.IsShow, 5f), "the back did not bring the list back");
+        };
+        openRow();
         // The running research's FinishBtn finishes it now (an acceleration), and the list comes back without it.
         GameObject row = list.grid.transform.GetChild(0).gameObject;
         game.Touch("GUITechnology/rootUping/FinishBtn");
@@ -49,6 +59,8 @@ public class TouchResearchTests : IClassFixture<TouchResearchFixture>
         Assert.Equal((int)rennotia.Tech_Update_Req.TechUpdate_Type.TUT_Accelerate, finish.techOp);
         Assert.Equal(170200001, finish.techTypeID);
         Assert.True(list.grid.transform.childCount > 0, "the list was left empty");
+        // So does a row of the list rebuilt as the research finished.
+        openRow();
         game.Touch("GUITechnology/BtnBack");
         Assert.False(list.IsShow);
     }

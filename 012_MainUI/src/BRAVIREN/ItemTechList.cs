@@ -24,10 +24,11 @@ namespace BRAVIREN
             if (UILabelName != null) UILabelName.text = LocalConfigManager.Instance.GetWordByID(itemInfo.name);
             if (UILabelLevel != null) UILabelLevel.text = itemInfo.lv.ToString();
             if (LockedMark != null) LockedMark.SetActive(!itemInfo.isOpen);
-            UIEventListener.Get(gameObject).onClick = OnClickItem;
         }
 
-        private void OnClickItem(GameObject go)
+        // NGUI sends OnClick to the row itself, so the touch outlasts the window's refresh, which points
+        // every collider's UIEventListener at the window's OnClick.
+        void OnClick()
         {
             GUIManager.Instance.ShowWindowAsync<GUITechnologyUpdate>(mItemInfo);
         }
