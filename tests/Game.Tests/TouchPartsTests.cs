@@ -124,6 +124,10 @@ public class TouchPartsTests : IClassFixture<TouchPartsFixture>
         Assert.Equal("2", drawn.num.text);
         // The result's "again" button (set by PartsDrawResultCtrl) asks for the next ten draws and shows their result.
         Assert.True(game.RunUntil(() => game.Shown("bg/Button_Option"), 5f), "the again button was not shown");
+        // It shows its name (the ten draws again) and price.
+        Transform again = result.bg.Find("Button_Option");
+        Assert.Equal("word 80000168", again.Find("Label").GetComponent<UILabel>().text);
+        Assert.Equal("270", again.Find("Label_Diamand").GetComponent<UILabel>().text);
         int sent = game.Server.Requests.Count;
         game.Touch("bg/Button_Option");
         Assert.True(game.RunUntil(() => game.Server.Requests.Skip(sent).Any(r => r.Key == rennotia.PacketOpcode.Parts_Draw), 5f), "the next draw was not asked for");
