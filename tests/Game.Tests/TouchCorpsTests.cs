@@ -230,6 +230,18 @@ public class TouchCorpsManageTests : IClassFixture<TouchCorpsManageFixture>
     }
 
     [Fact]
+    public void Leader_sees_the_five_positions_on_the_positions_tab()
+    {
+        GUICorpsModify modify = Manage();
+        game.Touch("ClassBtn");
+        Assert.True(game.RunUntil(() => modify.ClassContainer.gameObject.activeInHierarchy, 5f), "the positions tab was not shown");
+        // Each position's row shows its number and name; no row is left blank.
+        Assert.Equal(new[] { "1 stage 1", "2 stage 2", "3 stage 3", "4 stage 4", "5 stage 5" }, modify.ClassContainer.GetComponentsInChildren<CorpsClassItem>().Select(c => c.jobLabel.text + " " + c.nameLabel.text));
+        game.Touch(modify.transform.Find("BackBtnClick").gameObject);
+        game.Shown<GUIMyCorpsInfo>();
+    }
+
+    [Fact]
     public void Leader_changes_the_corps_bulletin()
     {
         GUICorpsModify modify = Manage();
