@@ -18,10 +18,11 @@ public class ItemDicBattleUnit : MonoBehaviour
         dicData = data;
         if (Icon != null) Icon.spriteName = data.icon;
         if (LabelNum != null) LabelNum.text = num.ToString();
-        UIEventListener.Get(gameObject).onClick = OnClickItem;
     }
 
-    private void OnClickItem(GameObject go)
+    // NGUI sends OnClick to the unit itself, so the touch outlasts its army group, which clears the unit's
+    // UIEventListener (GUIDefendeSelectArmy.SetUpUnitGroup).
+    void OnClick()
     {
         if (onUnitClick != null)
         {

@@ -309,6 +309,12 @@ public class TouchBloodDefenderTests
             game.Shown<GUIConfirm>();
             game.Touch("GUIConfirm/BtnOK");
             Assert.True(game.RunUntil(() => blood.CurrTab == GUIBloodDefender.Tab.SelectArmy, 10f), "no army to pick");
+            // A group's unit shows its tip (the unit 110210011's name, DicBattleUnit) until the mask is touched.
+            game.Touch("Army2/Icon_1");
+            GUIBattleUnitTip tip = game.Shown<GUIBattleUnitTip>();
+            Assert.Equal("word 110210001", tip.Label_Name.text);
+            game.Touch("GUIBattleUnitTip/Mask_Hide");
+            Assert.False(tip.IsShow);
             game.Touch("Army2/Select_button");
             Assert.True(game.RunUntil(() => blood.CurrTab == GUIBloodDefender.Tab.ViewArmy && game.Text("pageViewArmy/roleResVal1") == "20", 10f), "the towers were not shown");
             Assert.Equal(3, BloodDefenderData.Instance.GetArmyList().Single().resData.num);
