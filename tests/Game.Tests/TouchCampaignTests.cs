@@ -40,8 +40,8 @@ public sealed class TouchCampaignFixture : GameFixture
         'Item_Player_Own': { 'item': [ { 'itemId': 320150001, 'num': 5 } ] },
         'Battle_Raid': { 'reward': [ { 'gold': 40, 'iron': 10 } ] },
         'BATTLE_REFRESH_INFO': { 'info': { 'cost': 20, 'num': 1, 'resource': 'DIAMOND' } },
-        'PLAYER_TACTICS_REQ': { 'tacticsList': [ { 'tacticsID': 140200101, 'tacticsLevel': 1 } ] },
-        'BATTLE_START_REQ': { 'copyNPCInfo': '[[110210002,1,""45,0,0"",0]]' },
+        'PLAYER_TACTICS_REQ': { 'tacticsList': [ { 'tacticsID': 140200101, 'tacticsLevel': 1 }, { 'tacticsID': 140200003, 'tacticsLevel': 1 } ] },
+        'BATTLE_START_REQ': { 'copyNPCInfo': '[[110210002,1,""45,0,0"",0],[110210002,1,""45,0,20"",0]]' },
         'BATTLE_END_REQ': { 'gold': 120, 'iron': 30 },
         " + GameSession.Units + @"
     }")))
@@ -103,12 +103,39 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
         GUIBattleResult result = game.FightToTheEnd(() =>
         {
             GUIBattle hud = game.Shown<GUIBattle>();
+            Func<int, GameObject> tacticOf = id => hud.GetComponentsInChildren<UITacticsItemControl>().First(t => t.tacticsData.dic.tacticsID == id).gameObject;
+            GameObject ground = game.Find("Ground");
+            string fault = null;
+            Action<string, string, LogType> log = (text, trace, kind) => { if (kind == LogType.Exception) fault = fault ?? text; };
+            EngineHost.LogMessage += log;
+            try
+            {
+                // The air strike chosen and cast by a tap on an enemy, for 1 power: its bombs (50) kill it, the other is out of range.
+                BattleArmyControl enemy = BattleData.Instance.listArmyControlDefender[0];
+                int power = BattleData.Instance.battleAttackerActionPowerData.BattleActionPowerNow;
+                game.Touch(tacticOf(140200003));
+                GameSession.Tap(ground, new Vector3(enemy.transform.position.x, 0, enemy.transform.position.z));
+                Assert.Equal(power - 1, BattleData.Instance.battleAttackerActionPowerData.BattleActionPowerNow);
+                Assert.True(game.RunUntil(() => !enemy.isAlive, 1f), "the air strike did not kill the enemy");
+                Assert.Single(BattleData.Instance.listArmyControlDefender);
+                // A tap on the field's edge is refused with the bounds shown, each time.
+                GameSession.Tap(ground, new Vector3(90, 0, 0));
+                Assert.True(game.TipShown(80001177), "the edge was not refused");
+                Assert.NotNull(GameObject.Find("indicatorFanWei(Clone)"));
+                GameSession.Tap(ground, new Vector3(90, 0, 0));
+                game.RunUntil(() => false, 0.5f);
+            }
+            finally
+            {
+                EngineHost.LogMessage -= log;
+            }
+            Assert.Null(fault);
             // The paratroopers' tactic is chosen and placed by a tap on the field: they land and join the attack.
-            GameObject tactic = game.Find("Tactics/tacticsItemPrefab(Clone)");
+            GameObject tactic = tacticOf(140200101);
             game.Touch(tactic);
             Assert.True(tactic.GetComponent<UITacticsItemControl>().SelectedMark.activeSelf);
             int attackers = BattleData.Instance.listArmyControlAttacker.Count;
-            GameSession.Tap(game.Find("Ground"));
+            GameSession.Tap(ground);
             Assert.True(game.RunUntil(() => BattleData.Instance.listArmyControlAttacker.Count > attackers, 10f), "the paratroopers did not land");
             game.Touch("btnForceDefend");
             Assert.Equal(EBattleInstructionType.ForceDefend, BattleInstructionManager.Instance.AttackerInstructionType);
@@ -272,7 +299,12 @@ public class TouchFightJapanTests
             Assert.Equal("0/1", game.Text("GUIFuckJapan/LabelProgress"));
             Assert.Equal("word 170000001", game.Text("GUIFuckJapan/LabelBattleName"));
             game.Touch("GUIFuckJapan/BtnStart");
-            GUIBattleResult result = game.FightToTheEnd();
+            // A tap on the field's edge shows this fight's own bounds.
+            GUIBattleResult result = game.FightToTheEnd(() =>
+            {
+                GameSession.Tap(game.Find("Ground"), new Vector3(90, 0, 0));
+                Assert.NotNull(GameObject.Find("indicatorFanWei_YD(Clone)"));
+            });
             Assert.True(result.rootWin.activeSelf);
             Assert.Equal("70", game.Text("Rewards/LabelGold"));
             game.Touch("GUIBattleResult/BtnBack");
