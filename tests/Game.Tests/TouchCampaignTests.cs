@@ -40,8 +40,8 @@ public sealed class TouchCampaignFixture : GameFixture
         'Item_Player_Own': { 'item': [ { 'itemId': 320150001, 'num': 5 } ] },
         'Battle_Raid': { 'reward': [ { 'gold': 40, 'iron': 10 } ] },
         'BATTLE_REFRESH_INFO': { 'info': { 'cost': 20, 'num': 1, 'resource': 'DIAMOND' } },
-        'PLAYER_TACTICS_REQ': { 'tacticsList': [ { 'tacticsID': 140200101, 'tacticsLevel': 1 }, { 'tacticsID': 140200006, 'tacticsLevel': 1 } ] },
-        'BATTLE_START_REQ': { 'copyNPCInfo': '[[110210002,1,""45,0,0"",0]]' },
+        'PLAYER_TACTICS_REQ': { 'tacticsList': [ { 'tacticsID': 140200101, 'tacticsLevel': 1 }, { 'tacticsID': 140200006, 'tacticsLevel': 1 }, { 'tacticsID': 140200003, 'tacticsLevel': 1 } ] },
+        'BATTLE_START_REQ': { 'copyNPCInfo': '[[110210002,1,""45,0,0"",0],[110210002,1,""45,0,20"",0]]' },
         'BATTLE_END_REQ': { 'gold': 120, 'iron': 30 },
         " + GameSession.Units + @"
     }")))
@@ -103,25 +103,51 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
         GUIBattleResult result = game.FightToTheEnd(() =>
         {
             GUIBattle hud = game.Shown<GUIBattle>();
-            Func<int, GameObject> tactics = id => game.Find("Tactics").GetComponentsInChildren<UITacticsItemControl>().Single(t => t.tacticsData.dic.tacticsID == id).gameObject;
-            // The flare, chosen and cast by a tap on the enemy: its burst lights it up for the flare's 10 seconds, under its timer.
-            BattleArmyControl enemy = BattleData.Instance.listArmyControlDefender.Single();
-            Assert.False(enemy.isInEnemyViewField);
-            game.Touch(tactics(140200006));
-            GameSession.Tap(game.Find("Ground"), new Vector3(enemy.transform.position.x, 0, enemy.transform.position.z));
-            Assert.True(game.RunUntil(() => enemy.isInEnemyViewField, 5f), "the flare lit nothing");
-            float lit = Time.time;
-            TacticsTimer3DControl timer = UnityEngine.Object.FindObjectOfType<TacticsFlare>().GetComponentInChildren<TacticsTimer3DControl>();
-            Assert.True(game.RunUntil(() => timer.progress.fillAmount < 0.5f, 10f), "the flare's timer did not run");
-            Assert.True(game.RunUntil(() => !enemy.isInEnemyViewField, 12f), "the flare did not go out");
-            Assert.InRange(Time.time - lit, 9f, 11f);
-            Assert.True(timer == null);
+            Func<int, GameObject> tacticOf = id => hud.GetComponentsInChildren<UITacticsItemControl>().First(t => t.tacticsData.dic.tacticsID == id).gameObject;
+            GameObject ground = game.Find("Ground");
+            string fault = null;
+            Action<string, string, LogType> log = (text, trace, kind) => { if (kind == LogType.Exception) fault = fault ?? text; };
+            EngineHost.LogMessage += log;
+            try
+            {
+                // The flare, chosen and cast by a tap on an enemy: its burst lights it up for the flare's 10 seconds, under its timer.
+                BattleArmyControl enemy = BattleData.Instance.listArmyControlDefender[1];
+                Assert.False(enemy.isInEnemyViewField);
+                game.Touch(tacticOf(140200006));
+                GameSession.Tap(ground, new Vector3(enemy.transform.position.x, 0, enemy.transform.position.z));
+                Assert.True(game.RunUntil(() => enemy.isInEnemyViewField, 5f), "the flare lit nothing");
+                float lit = Time.time;
+                TacticsTimer3DControl timer = UnityEngine.Object.FindObjectOfType<TacticsFlare>().GetComponentInChildren<TacticsTimer3DControl>();
+                Assert.True(game.RunUntil(() => timer.progress.fillAmount < 0.5f, 10f), "the flare's timer did not run");
+                Assert.True(game.RunUntil(() => !enemy.isInEnemyViewField, 12f), "the flare did not go out");
+                Assert.InRange(Time.time - lit, 9f, 11f);
+                Assert.True(timer == null);
+                // The air strike chosen and cast by a tap on the other enemy, for 1 power: its bombs (50) kill it, the lit one is out of range.
+                enemy = BattleData.Instance.listArmyControlDefender[0];
+                int power = BattleData.Instance.battleAttackerActionPowerData.BattleActionPowerNow;
+                game.Touch(tacticOf(140200003));
+                GameSession.Tap(ground, new Vector3(enemy.transform.position.x, 0, enemy.transform.position.z));
+                Assert.Equal(power - 1, BattleData.Instance.battleAttackerActionPowerData.BattleActionPowerNow);
+                Assert.True(game.RunUntil(() => !enemy.isAlive, 1f), "the air strike did not kill the enemy");
+                Assert.Single(BattleData.Instance.listArmyControlDefender);
+                // A tap on the field's edge is refused with the bounds shown, each time.
+                GameSession.Tap(ground, new Vector3(90, 0, 0));
+                Assert.True(game.TipShown(80001177), "the edge was not refused");
+                Assert.NotNull(GameObject.Find("indicatorFanWei(Clone)"));
+                GameSession.Tap(ground, new Vector3(90, 0, 0));
+                game.RunUntil(() => false, 0.5f);
+            }
+            finally
+            {
+                EngineHost.LogMessage -= log;
+            }
+            Assert.Null(fault);
             // The paratroopers' tactic is chosen and placed by a tap on the field: they land and join the attack.
-            GameObject tactic = tactics(140200101);
+            GameObject tactic = tacticOf(140200101);
             game.Touch(tactic);
             Assert.True(tactic.GetComponent<UITacticsItemControl>().SelectedMark.activeSelf);
             int attackers = BattleData.Instance.listArmyControlAttacker.Count;
-            GameSession.Tap(game.Find("Ground"));
+            GameSession.Tap(ground);
             Assert.True(game.RunUntil(() => BattleData.Instance.listArmyControlAttacker.Count > attackers, 10f), "the paratroopers did not land");
             game.Touch("btnForceDefend");
             Assert.Equal(EBattleInstructionType.ForceDefend, BattleInstructionManager.Instance.AttackerInstructionType);
@@ -286,7 +312,12 @@ public class TouchFightJapanTests
             Assert.Equal("0/1", game.Text("GUIFuckJapan/LabelProgress"));
             Assert.Equal("word 170000001", game.Text("GUIFuckJapan/LabelBattleName"));
             game.Touch("GUIFuckJapan/BtnStart");
-            GUIBattleResult result = game.FightToTheEnd();
+            // A tap on the field's edge shows this fight's own bounds.
+            GUIBattleResult result = game.FightToTheEnd(() =>
+            {
+                GameSession.Tap(game.Find("Ground"), new Vector3(90, 0, 0));
+                Assert.NotNull(GameObject.Find("indicatorFanWei_YD(Clone)"));
+            });
             Assert.True(result.rootWin.activeSelf);
             Assert.Equal("70", game.Text("Rewards/LabelGold"));
             game.Touch("GUIBattleResult/BtnBack");
