@@ -7,11 +7,11 @@ using Xunit;
 /// <summary>One session in the base for the army jobs' touch tests, with the answers they read.</summary>
 public sealed class TouchArmyFixture : GameFixture
 {
-    // Start.json's player with room for 100 troops, the unit center and the elite factory, a car at its top level (20) beside start.json's unlocked units, a locked elite unit and the ten papers that unlock it, three soldiers queued in the camp, a unit upgrade's answer, a unit's skill, five skill points and four soldiers to resupply.
+    // Start.json's player with room for 100 troops, the unit center, the car factory and the elite factory, a car at its top level (20) beside start.json's unlocked units, a locked elite unit and the ten papers that unlock it, three soldiers queued in the camp, a unit upgrade's answer, a unit's skill, five skill points and four soldiers to resupply.
     const string role = @"{ 'playerRole': { 'roleCdConsumeDiamond': 60, 'roleResourceCostDiamond': 100, 'playerRoleWealth': { 'roleTon': 100 }, 'roleBuildingList': [
             { 'buildingID': 120211001, 'buildingLevel': 2 }, { 'buildingID': 120224001, 'buildingLevel': 1 }, { 'buildingID': 120231001, 'buildingLevel': 1 },
             { 'buildingID': 120235001, 'buildingLevel': 1 }, { 'buildingID': 120233001, 'buildingLevel': 1 }, { 'buildingID': 120234001, 'buildingLevel': 1 },
-            { 'buildingID': 120236001, 'buildingLevel': 1 } ] } }";
+            { 'buildingID': 120236001, 'buildingLevel': 1 }, { 'buildingID': 120232001, 'buildingLevel': 1 } ], 'unlockedBuildingList': [] } }";
 
     public TouchArmyFixture()
         : base(GameSession.EnterBase(JObject.Parse(@"{
@@ -95,15 +95,31 @@ public class TouchArmyTests : IClassFixture<TouchArmyFixture>
     public void Produce_speed_up_marches_the_queued_units_out()
     {
         Transform ground = UnityEngine.Object.FindObjectOfType<BaseUnitSquareControl>().transform.Find("ground");
-        Func<int> onSquare = () => ground.GetComponentsInChildren<BaseUnitCreateMoveAnimation>().Count(u => u.transform.parent == ground && u.battleUnitID == 110210001);
-        int before = onSquare();
+        Func<int, int> onSquare = id => ground.GetComponentsInChildren<BaseUnitCreateMoveAnimation>().Count(u => u.transform.parent == ground && u.battleUnitID == id);
+        // A car ordered in the car factory (the server then queues it beside the camp's soldiers) and
+        // sped up drives onto the square; the soldiers sped up after it march too.
+        int cars = onSquare(110210003);
+        game.Command(120232001, "CommandFunction");
+        GUIProduce factory = game.Shown<GUIProduce>();
+        ItemUnitProduce car = null;
+        Assert.True(game.RunUntil(() => (car = factory.grid.GetComponentsInChildren<ItemUnitProduce>().FirstOrDefault(c => c.name == "Add:110210003")) != null, 10f), "the car factory's car was not shown");
+        game.ChangeAnswer("PLAYER_QUEUE_REQ", JObject.Parse("{ 'roleBattleUnitList': [ { 'battleUnitID': 110210003, 'unitLevel': 20, 'leftTime': 1500000, 'produceNum': 1, 'buildingID': 120232001, 'consumeTime': 600 } ] }"));
+        game.Touch(car.gameObject);
+        Assert.True(game.RunUntil(() => Queued(factory, 110210003) != null && ArmyData.Instance.GetProducingBattleUnit(120232001).Any(p => p.leftTime > 100), 10f), "the server's queue did not hold the car");
+        game.ResetAnswers();
+        game.Touch("GUIProduce/FinishBtn");
+        game.Shown<GUIConfirm>();
+        game.Touch("GUIConfirm/BtnOK");
+        Assert.True(game.RunUntil(() => onSquare(110210003) == cars + 1, 15f), "the car did not drive onto the square");
+        game.Touch("GUIProduce/BG_Half/CloseBtn");
+        int before = onSquare(110210001);
         GUIProduce produce = Camp();
         Assert.Equal("3", Queued(produce, 110210001).LabelNum.text);
         game.Touch("GUIProduce/FinishBtn");
         game.Shown<GUIConfirm>();
         game.Touch("GUIConfirm/BtnOK");
         // Each unit marches out by its clip, whose end's event stands it on the square.
-        Assert.True(game.RunUntil(() => onSquare() == before + 3, 15f), "the produced units did not march onto the square");
+        Assert.True(game.RunUntil(() => onSquare(110210001) == before + 3, 15f), "the produced units did not march onto the square");
         game.Touch("GUIProduce/BG_Half/CloseBtn");
     }
 
