@@ -1,10 +1,12 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Linq;
 
 /// <summary>
 /// The unit strip of the formation window: the battle's units of one kind (SetUnitType), those that
-/// the auto lay-out places (BattleData.listAttackerAllAttendBattleData), a card each; the selected
-/// card is marked until HideSelect.
+/// the auto lay-out places (BattleData.listAttackerAllAttendBattleData), a card per kind showing how
+/// many are left to place, recounted on each placement and removal (BattleUnitFormationChange); the
+/// selected card is marked until HideSelect.
 /// </summary>
 public class UnitScrollControl : MonoBehaviour
 {
@@ -14,6 +16,7 @@ public class UnitScrollControl : MonoBehaviour
 
     private GUIBattleFormation mRoot;
     private ArmyData.EType unitType = ArmyData.EType.All;
+    private Dictionary<GameObject, BattleUnitData> cards = new Dictionary<GameObject, BattleUnitData>();
 
     public void Initialize(GUIBattleFormation root)
     {
@@ -30,18 +33,46 @@ public class UnitScrollControl : MonoBehaviour
             return;
         }
         HelpUtil.ClearChild(grid.transform);
+        cards.Clear();
         List<BattleUnitData> units = type == ArmyData.EType.All ? BattleData.Instance.GetAttackerAttendBattleUnitByType(ArmyData.EType.Soldier, ArmyData.EType.Armor, ArmyData.EType.Cannon, ArmyData.EType.Flight) : BattleData.Instance.GetAttackerAttendBattleUnitByType(type);
-        foreach (BattleUnitData unit in units)
+        foreach (BattleUnitData unit in units.Distinct())
         {
             GameObject go = NGUITools.AddChild(grid.gameObject, itemPrefab);
             go.SetActive(true);
             go.name = "Unit:" + unit.battleUnitID;
             UIUtil.SetChildSpriteInSafe(go.transform, "Icon", (string)unit.icon);
-            UIUtil.SetChildTextInSafe(go.transform, "Num", unit.storageNum.ToString());
+            cards[go] = unit;
             BattleUnitData data = unit;
             UIEventListener.Get(go).onClick = (card) => OnClickUnit(card, data);
         }
+        SetNum();
         grid.Reposition();
+    }
+
+    void OnEnable()
+    {
+        ObserverManager.Instance.Register(ObserverManager.EType.BattleUnitFormationChange, SetNum);
+    }
+
+    void OnDisable()
+    {
+        ObserverManager.Instance.UnRegister(ObserverManager.EType.BattleUnitFormationChange, SetNum);
+    }
+
+    /// <summary>
+    /// Each card's units left to place: its stock less those on the player's side, which mine and
+    /// arena formations place as defenders (as AutoFormationControl.LoadBattleUnitManual counts them).
+    /// </summary>
+    private void SetNum(params object[] data)
+    {
+        BattleData.EFormationType formation = BattleData.Instance.formationType;
+        bool defenders = formation == BattleData.EFormationType.ResourceMineFormation || formation == BattleData.EFormationType.ZoneMineFormation || formation == BattleData.EFormationType.ArenaFormation;
+        foreach (KeyValuePair<GameObject, BattleUnitData> card in cards)
+        {
+            int id = (int)card.Value.battleUnitID;
+            int placed = defenders ? BattleData.Instance.GetDefenderBattleArmyControlCount(id) : BattleData.Instance.GetAttackerBattleArmyControlCount(id);
+            UIUtil.SetChildTextInSafe(card.Key.transform, "Num", ((int)card.Value.storageNum - placed).ToString());
+        }
     }
 
     /// <summary>

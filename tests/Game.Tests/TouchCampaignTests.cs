@@ -317,13 +317,25 @@ public class TouchBloodDefenderTests
             GUIBattleResult result = game.FightToTheEnd(null, () =>
             {
                 // The strip holds the chosen army (three, one more than the base's two tanks), not the base's
-                // units; the three are placed by hand.
+                // units, on one card whose count goes down as the three are placed by hand, and back up when
+                // the delete button takes them back; then they are placed again.
                 Transform[] cards = game.Find("Normal/grid").transform.Cast<Transform>().Where(t => t.name.StartsWith("Unit:")).ToArray();
-                Assert.Equal(new[] { "Unit:110210011", "Unit:110210011", "Unit:110210011" }, cards.Select(t => t.name));
-                game.Touch(cards[0].gameObject);
+                Assert.Equal(new[] { "Unit:110210011" }, cards.Select(t => t.name));
+                UILabel num = cards[0].Find("Num").GetComponent<UILabel>();
                 GameObject ground = game.Find("Ground");
-                foreach (int z in new[] { -20, 0, 20 })
-                    GameSession.Tap(ground, new Vector3(-60, 0, z));
+                foreach (bool again in new[] { false, true })
+                {
+                    Assert.Equal("3", num.text);
+                    game.Touch(cards[0].gameObject);
+                    int left = 3;
+                    foreach (int z in new[] { -20, 0, 20 })
+                    {
+                        GameSession.Tap(ground, new Vector3(-60, 0, z));
+                        Assert.Equal((--left).ToString(), num.text);
+                    }
+                    if (!again)
+                        game.Touch("Normal/BtnDelete");
+                }
                 Assert.Equal(new[] { 110210011, 110210011, 110210011 }, BattleData.Instance.listArmyControlAttacker.Select(a => (int)a.armyData.unitData.battleUnitID));
             });
             Assert.True(result.rootWin.activeSelf);
