@@ -119,9 +119,12 @@ public class TouchCampaignTests : IClassFixture<TouchCampaignFixture>
                 float lit = Time.time;
                 TacticsTimer3DControl timer = UnityEngine.Object.FindObjectOfType<TacticsFlare>().GetComponentInChildren<TacticsTimer3DControl>();
                 Assert.True(game.RunUntil(() => timer.progress.fillAmount < 0.5f, 10f), "the flare's timer did not run");
-                Assert.True(game.RunUntil(() => !enemy.isInEnemyViewField, 12f), "the flare did not go out");
+                Assert.True(game.RunUntil(() => UnityEngine.Object.FindObjectOfType<TacticsFlare>() == null, 12f), "the flare did not go out");
                 Assert.InRange(Time.time - lit, 9f, 11f);
                 Assert.True(timer == null);
+                // Once it is out, the enemy is seen only if an attacker (still advancing) has it in sight.
+                game.RunUntil(() => false, 0.1f);
+                Assert.Equal(BattleData.Instance.listArmyControlAttacker.Any(a => Vector3.Distance(a.transform.position, enemy.transform.position) <= (float)a.armyData.unitData.sightRange), enemy.isInEnemyViewField);
                 // The air strike chosen and cast by a tap on the other enemy, for 1 power: its bombs (50) kill it, the lit one is out of range.
                 enemy = BattleData.Instance.listArmyControlDefender[0];
                 int power = BattleData.Instance.battleAttackerActionPowerData.BattleActionPowerNow;
