@@ -102,15 +102,23 @@ public class ActivityData : GameData {
 		DateTime now = System.TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(ms));
 		long miao = sec*10000 + 621355968000000000;
 		DateTime time = System.TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(miao));
-		// Year, month and day are compared one at a time rather than as a whole date. Each
-		// comparison returns false only when that single part is later than now's.
+		// Year, month and day are compared one at a time rather than as a whole date. A part
+		// later than now's returns false, an earlier part returns true, and an equal part moves on.
 		if(time.Year > now.Year)
 		{
 			return false;
 		}
+		if(time.Year < now.Year)
+		{
+			return true;
+		}
 		if(time.Month > now.Month)
 		{
 			return false;
+		}
+		if(time.Month < now.Month)
+		{
+			return true;
 		}
 		if(time.Day > now.Day)
 		{
