@@ -2348,9 +2348,9 @@ public class ArmyData : GameData
                     {
                         return true;
                     }
-                    // dicBattleUnit is read directly and may be null for a unit built from server
-                    // data alone.
-                    if (sgUnitInfo.unitLevel != dicBattleUnit.unitLevel)
+                    // The config is read through DicBattleUnitData, so it is loaded even for a
+                    // unit built from server data alone.
+                    if (sgUnitInfo.unitLevel != DicBattleUnitData.unitLevel)
                     {
                         return true;
                     }
@@ -3058,10 +3058,10 @@ public class ArmyData : GameData
                 if (mUnit.DicBattleUnitStar != null)
                 {
                     starNeed = GameDataManager.Instance.depotData.GetDepotItem(mUnit.DicBattleUnitStar.needItemId);
-                }
-                if (starNeed == null)
-                {
-                    starNeed = DepotData.FactoryCreate(mUnit.DicBattleUnitStar.needItemId);
+                    if (starNeed == null)
+                    {
+                        starNeed = DepotData.FactoryCreate(mUnit.DicBattleUnitStar.needItemId);
+                    }
                 }
             }
             else
