@@ -64,7 +64,7 @@ public class AttackRangeControl : MonoBehaviour {
         var c = material.GetColor("_Color");
 
         c = new Color(c.r, c.g, c.b, 0.4f);
-        material.SetColor("_TintColor", c);
+        material.SetColor("_Color", c);
 
         float speed = 0.3f;
 
