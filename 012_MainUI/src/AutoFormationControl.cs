@@ -2189,8 +2189,8 @@ public class AutoFormationControl : MonoBehaviour
         DoCreateBattleArmyRandom(listPoints, copyListArmy, ref index, true);
 
         // The listPoints left over from cells 45 to 49 are kept, and cells 50 to 59 are added to
-        // them. index is reset because copyListArmy still holds the units already placed, so this
-        // second pass can create a unit a second time.
+        // them. The units already placed are removed from copyListArmy before index is reset, so
+        // this second pass places only the remaining units.
         if (copyListArmy.Count > index)
         {
             for (int i = 50; i < 60; ++i)
@@ -2198,6 +2198,7 @@ public class AutoFormationControl : MonoBehaviour
                 listPoints.AddRange(FormationCellManager.Instance.dicFormationSmallCellPoints[i]);
             }
 
+            copyListArmy.RemoveRange(0, index);
             index = 0;
             DoCreateBattleArmyRandom(listPoints, copyListArmy, ref index, true);
         }
@@ -2627,8 +2628,8 @@ public class AutoFormationControl : MonoBehaviour
         index = 0;
         DoCreateBattleArmyRandom(listPoints, copyListArmy, ref index, true);
 
-        // As in the runtime NPC layout, index restarts at 0 over the same list for the second
-        // pass.
+        // As in the runtime NPC layout, the placed units are removed and index restarts at 0 for
+        // the second pass.
         if (copyListArmy.Count > index)
         {
             for (int i = 50; i < 60; ++i)
@@ -2636,6 +2637,7 @@ public class AutoFormationControl : MonoBehaviour
                 listPoints.AddRange(FormationCellManager.Instance.dicFormationSmallCellPoints[i]);
             }
 
+            copyListArmy.RemoveRange(0, index);
             index = 0;
             DoCreateBattleArmyRandom(listPoints, copyListArmy, ref index, true);
         }
