@@ -61,7 +61,7 @@ public static class Levels
     /// <summary>
     /// The base's camera that the windows use (the scene's, tagged MainCamera, at the end of its pan
     /// and zoom axes; the UI's lasts from the first scene); the buildings (every one of the camp's, named by id, a model with
-    /// its tap area and its label's point), the ground under them, the plane whose shader unbuilt ones borrow, the pop-up
+    /// its tap area (the Building layer) and its label's point), the ground under them, the plane whose shader unbuilt ones borrow, the pop-up
     /// tips' manager, the unit square with the marching units' templates, the opening cutscene's
     /// control with the mines' supply trucks and the train it hides, the daily reward train, the exchange ship, the shop and
     /// the airdrops' landing points.
@@ -77,7 +77,9 @@ public static class Levels
             GameObject building = new GameObject(b.buildingID.ToString());
             building.AddComponent<MeshRenderer>();
             building.transform.parent = build.transform;
-            new GameObject("Cube").AddComponent<BoxCollider>().transform.parent = building.transform;
+            BoxCollider cube = new GameObject("Cube").AddComponent<BoxCollider>();
+            cube.gameObject.layer = LayerMaskDefine.Building;
+            cube.transform.parent = building.transform;
             new GameObject("Build_UI").transform.parent = building.transform;
         }
         new GameObject("BuildNormal");
@@ -101,7 +103,7 @@ public static class Levels
         // truck with its icon's point and its arrival's clip of 2 s, which repeats); the daily reward
         // train at its station, x = 0, with its run's clip, found first by its name (with no reward
         // waiting it is destroyed, and the cutscene finds its own); the exchange ship and the shop (Shop/Shop), each
-        // with its tap area; the airdrop cases' three landing points.
+        // with its tap area on the Building layer; the airdrop cases' three landing points.
         new GameObject("StartAnimation").AddComponent<BaseStartAnimationControl>();
         GameObject trucks = new GameObject("ZiYuanChe");
         foreach (string n in new[] { "ZiYuanChe_A", "ZiYuanChe_B", "ZiYuanChe_C", "ZiYuanChe_D" })
@@ -113,8 +115,12 @@ public static class Levels
         }
         new GameObject("Train").AddComponent<Animation>().clip = new AnimationClip { name = "Train" };
         new GameObject("Train");
-        new GameObject("Cube").AddComponent<BoxCollider>().transform.parent = new GameObject("Ship").transform;
-        new GameObject("Shop").AddComponent<BoxCollider>().transform.parent = new GameObject("Shop").transform;
+        foreach (string[] tap in new[] { new[] { "Ship", "Cube" }, new[] { "Shop", "Shop" } })
+        {
+            BoxCollider area = new GameObject(tap[1]).AddComponent<BoxCollider>();
+            area.gameObject.layer = LayerMaskDefine.Building;
+            area.transform.parent = new GameObject(tap[0]).transform;
+        }
         GameObject drop = new GameObject("PutInStaffPos");
         foreach (string n in new[] { "PutInStaffPosA", "PutInStaffPosB", "PutInStaffPosC" })
             new GameObject(n).transform.parent = drop.transform;

@@ -149,7 +149,7 @@ public class BaseCameraControl : MonoBehaviour{
 			hitInfo.collider.transform.parent.gameObject.GetComponent<PutInStaffCaseContrl>().OnClick();
 		}
 		
-		bool b = Physics.Raycast(ray, out hitInfo, 1<<LayerMaskDefine.Building);
+		bool b = Physics.Raycast(ray, out hitInfo, Mathf.Infinity, 1<<LayerMaskDefine.Building);
         if (!b)
 		{
 			return;
