@@ -205,7 +205,7 @@ public class BattleCameraControl : MonoBehaviour
     private Vector3 CameraCastGroundPosition(float offsetX = 0, float offsetY = 0) // offset坐标, offset地面上的point
     {
         var position = Vector3.zero;
-        var ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2f + offsetX, Screen.height / 2f + offsetY, 0));
+        var ray = cameraAxisControl.GetComponentInChildren<Camera>().ScreenPointToRay(new Vector3(Screen.width / 2f + offsetX, Screen.height / 2f + offsetY, 0));
         RaycastHit rayCastInfo;
         if (Physics.Raycast(ray, out rayCastInfo, float.PositiveInfinity, 1 << LayerMaskDefine.UnderGround)) {
             position = rayCastInfo.point;
