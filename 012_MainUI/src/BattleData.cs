@@ -1728,7 +1728,7 @@ public class BattleData : GameData
 	
 	public bool ReleaseOneAttackerUnitData(BattleArmyControl unit)
 	{
-		if (formationType == EFormationType.BattleFormation || formationType == EFormationType.CorpsBattleFormation)
+		if (formationType == EFormationType.BattleFormation || formationType == EFormationType.CorpsBattleFormation || formationType == EFormationType.FactionBattleFormation)
 		{
 			if (Instance.battleType == EBattleType.BloodDefend && unit.armyData.isBlockHouse)
 			{
@@ -2369,9 +2369,9 @@ public class BattleData : GameData
 			control.initialRotation = new Vector3(0,-90,0);
 		}
 		control.Initialize();
-		// This defender-flagged unit is added through DoAddAttackerControl, so it joins the
-		// attacker list and takes an attacker instance ID.
-		DoAddAttackerControl(control);
+		// This defender-flagged unit is added through DoAddDefenderControl, so it joins the
+		// defender list and takes a defender instance ID.
+		DoAddDefenderControl(control);
 		if(isBattleOn){
 			control.taskControl.PrePareTask();
 		}
