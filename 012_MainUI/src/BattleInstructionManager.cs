@@ -258,7 +258,10 @@ public class BattleInstructionManager : MonoBehaviour
                 // exactly what each unit had.
                 armyControl.lastBattleInstructionType = armyControl.battleInstructionType;
                 armyControl.battleInstructionType = EBattleInstructionType.Idle;
-                armyControl.taskControl.PrePareTask();
+                if (armyControl.taskControl != null)
+                {
+                    armyControl.taskControl.PrePareTask();
+                }
             }
 
             foreach (BattleArmyControl armyControl in BattleData.Instance.listArmyControlAttacker)
@@ -273,7 +276,10 @@ public class BattleInstructionManager : MonoBehaviour
             foreach (BattleArmyControl armyControl in BattleData.Instance.listArmyControlDefender)
             {
                 armyControl.battleInstructionType = armyControl.lastBattleInstructionType;
-                armyControl.taskControl.PrePareTask();
+                if (armyControl.taskControl != null)
+                {
+                    armyControl.taskControl.PrePareTask();
+                }
             }
 
             foreach (BattleArmyControl armyControl in BattleData.Instance.listArmyControlAttacker)
