@@ -1001,7 +1001,7 @@ public class BattleUnitAbilityItem:MonoBehaviour
 
 	void OnDestroy(){
 		if(ObserverManager.Instance != null)
-            ObserverManager.Instance.Register(ObserverManager.EType.ChangeUnitInfo, changeUnitInfo);
+            ObserverManager.Instance.UnRegister(ObserverManager.EType.ChangeUnitInfo, changeUnitInfo);
     }
 
 }
