@@ -285,6 +285,11 @@ public class BuffTips : MonoBehaviour
         if (currFunctionType != BuildingData.EBuildingFunctionType.None)
         {
             BufferData.MallBuff db = BufferData.Instance.GetMallBuff((int)BuildingData.Instance.GetResourceType(currFunctionType));
+            if (db == null)
+            {
+                bufftips.gameObject.SetActive(false);
+                return;
+            }
             tiplabel.text = currString + LocalConfigManager.Instance.GetScriptWordByID(80001050,"生产效率提升[-][ff0000]100%[-]每小时\n剩余时间：[-][ff0000]") + HelpUtil.GetTimeFormatInSeconds(db.leftTimeInSecond) + string.Empty;
         }
         // Re-running the builder refreshes counts and times, so buffs that appear or expire change
