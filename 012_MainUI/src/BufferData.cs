@@ -109,6 +109,8 @@ public class BufferData : GameData
                 NetSender.Instance.Battle_Buff_Expired(mData.effectType - (int)EBuffType.MILITARY_HEALTH + 1);
             }
 
+            BufferData.Instance.delOutdataBuff(mData.effectType);
+
             ObserverManager.Instance.Notify(ObserverManager.EType.PlayerBuffChange);
             ObserverManager.Instance.Notify(ObserverManager.EType.RoleDataChange);
         }
@@ -116,6 +118,8 @@ public class BufferData : GameData
         public void Update(rennotia.Insource_Mall_Buff_Res.Mall_Buff_Mes res)
         {
             mData = res;
+            effectType = res.effectType;
+            pecent = res.effectPercent;
             UpdateTimer();
         }
 
