@@ -764,14 +764,13 @@ public class BuildingData : GameData {
             /// <param name="delta">Delta.</param>
             void OnTick(float remainTime, float passedTime, float delta) {
                 tick += delta;
-                // Output is added at most once per second of accumulated time. Only the delta of
-                // the frame that crosses the threshold is credited, and the leftover tick is
-                // dropped, so the accrued amount can trail real time.
+                // Output is added at most once per second of accumulated time. All time
+                // accumulated since the last credit is added at once.
                 if (tick >= 1) {
+                    // Accumulated share of the hourly rate: 3600 per hour with 1.0 accumulated
+                    // adds 1.
+                    actualHavestResource += (produceResourcePerHour * tick / 3600);
                     tick = 0;
-                    // Per-frame share of the hourly rate: 3600 per hour with a delta of 1.0 adds
-                    // 1.
-                    actualHavestResource += (produceResourcePerHour * delta / 3600);
                     // 如果当建筑的收获数量达到了仓库限制,停止当前的计时器(收获后重新启动计时器)
                     if (actualHavestResource >= _Root.dicBuilding.storageLimit) {
                         TimeManager.Instance.StopTimer(produceTimer);
