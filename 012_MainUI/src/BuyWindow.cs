@@ -123,9 +123,10 @@ public class BuyWindow : MonoBehaviour
     }
     void finishBuy(GameObject go)
     {
-        // mOnOK is optional in both init methods, so this call needs a callback to have been
+        // mOnOK is optional in both init methods, so it is only called when a callback was
         // passed in.
-        mOnOK();
+        if (mOnOK != null)
+            mOnOK();
     }
 
     string setMoneyIcon(ResourceEnum type)
