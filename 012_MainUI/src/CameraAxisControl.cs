@@ -383,7 +383,8 @@ public class CameraAxisControl : MonoBehaviour
         if (0 > targetvalue)
             targetvalue += 360;
 
-        euler.y = targetvalue;
+        euler.y += Mathf.DeltaAngle(euler.y, targetvalue);
+        TweenEndCallBack = null;
 
         // Completion goes through OnCompleteTween2Target. That clears manual control and runs
         // whatever TweenEndCallBack is stored.
@@ -780,7 +781,7 @@ public class CameraAxisControl : MonoBehaviour
         }
 
         iTween.ValueTo(this.gameObject, iTween.Hash("from", from, "to", to, "time", 0.5f,
-                              "onupdate", "OnUpdateMoveCloser",
+                              "onupdate", "OnUpdateFadeIn",
                               "oncomplete", "OnEndMoveCloser",
                               "easetype", iTween.EaseType.easeInOutQuad));
     }
