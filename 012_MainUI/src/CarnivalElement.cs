@@ -79,7 +79,8 @@ public class CarnivalElement : MonoBehaviour
 
                 GUIRadar.Instance.Show(null);
                 // Greyed before the reply comes so the button looks used while waiting; on a
-                // failed reply it stays grey and the radar stays up.
+                // failed reply the colour is restored and the radar is hidden.
+                Color oldColor = btn.GetComponent<UISprite>().color;
                 btn.GetComponent<UISprite>().color = Color.black;
                 NetSender.Instance.Carnival_Task_Rewardres(itemdata.taskId, (p) =>
                 {
@@ -99,6 +100,11 @@ public class CarnivalElement : MonoBehaviour
                         // Asks the carnival window to reload all tasks so the other rows and
                         // counts update.
                         container.GetComponent<GUICarnival>().getCarnivalInfo(true);
+                    }
+                    else
+                    {
+                        GUIRadar.Instance.Hide();
+                        btn.GetComponent<UISprite>().color = oldColor;
                     }
                 });
 
