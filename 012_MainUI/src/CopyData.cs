@@ -63,10 +63,11 @@ public class CopyData : GameData
         {
             if (selectBattleData != null)
             {
-                // Throws KeyNotFoundException if the selected battle's copy list has not been
-                // fetched into the cache yet; callers rely on UpdateDataFromServer having filled
-                // it first.
-                return dicCachedCopyList[selectBattleData.battleID];
+                // Yields null if the selected battle's copy list has not been fetched into the
+                // cache yet.
+                Copy_List_Res cachedCopyList;
+                dicCachedCopyList.TryGetValue(selectBattleData.battleID, out cachedCopyList);
+                return cachedCopyList;
             }
             return null;
         }
@@ -89,10 +90,14 @@ public class CopyData : GameData
                 }
             }
             // Falling through here pins customAttackCopyID to the furthest attackable copy, so
-            // this getter changes state; if no copy list is selected, the next line dereferences
-            // null.
+            // this getter changes state; if no copy list is selected, null is returned.
             customAttackCopyID = MaxCanAttackCopyID;
-            return selectCopyListData.copyRes.Find(f => f.copyID == customAttackCopyID);
+            var fallbackCopyList = selectCopyListData;
+            if (fallbackCopyList == null)
+            {
+                return null;
+            }
+            return fallbackCopyList.copyRes.Find(f => f.copyID == customAttackCopyID);
         }
     }
 
