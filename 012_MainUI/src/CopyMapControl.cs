@@ -46,6 +46,8 @@ public class CopyMapControl : MonoBehaviour
 
     CopyMapControl.ArrowController arrowToCtrl;
 
+    bool isRadarShowing = false;
+
     public void Awake()
     {
         this.shazi.SetActive(false);
@@ -133,6 +135,7 @@ public class CopyMapControl : MonoBehaviour
             // Stops any typing or marker coroutines so two of them never write the label at the
             // same time.
             StopAllCoroutines();
+            HideRadarIfShowing();
 
             if (isShowingIntroduce) {
                 isShowingIntroduce = false;
@@ -148,6 +151,7 @@ public class CopyMapControl : MonoBehaviour
         isShowIntroduce = false;
 
         StopAllCoroutines();
+        HideRadarIfShowing();
 
         texture.gameObject.SetActive(true);
 
@@ -445,6 +449,7 @@ public class CopyMapControl : MonoBehaviour
                     jiantou.transform.localScale = scale;
                 } else {
                     GUIRadar.Instance.Show(null);
+                    isRadarShowing = true;
                     jiantou.transform.localScale = Vector3.zero;
 
                     float ratio = 0f;
@@ -459,6 +464,7 @@ public class CopyMapControl : MonoBehaviour
                     }
 
                     GUIRadar.Instance.Hide();
+                    isRadarShowing = false;
                 }
             }
         }
@@ -535,6 +541,15 @@ public class CopyMapControl : MonoBehaviour
     public void Release()
     {
         StopAllCoroutines();
+        HideRadarIfShowing();
+    }
+
+    private void HideRadarIfShowing()
+    {
+        if (isRadarShowing) {
+            isRadarShowing = false;
+            GUIRadar.Instance.Hide();
+        }
     }
 
 
