@@ -212,7 +212,11 @@ public class DepotData : GameData
 			rennotia.Item item = new rennotia.Item();
 			item.itemId = res.item.itemId;
 			item.num = res.item.num;
-			this.dicDepotItem.Add(item.itemId, FactoryCreate(item));
+			BaseDepotItem baseDepotItem = FactoryCreate(item);
+			if (baseDepotItem != null)
+			{
+				this.dicDepotItem.Add(item.itemId, baseDepotItem);
+			}
 		}
 		ObserverManager.Instance.Notify(ObserverManager.EType.OnDepotOwnRes, new object[0]);
 	}
