@@ -9,9 +9,9 @@ public class DepotItemPlaneCanBeUse : DepotItemPlane, IDepotGroupUse
 	private int _num;
 	public DepotItemPlaneCanBeUse(DicItem itemId, int num) : base(itemId, num){}
 	/// <summary>
-	/// The num argument is ignored and 0 is passed, so this overload always starts at count 0.
+	/// The num argument is passed on as the starting count, which defaults to 0.
 	/// </summary>
-	public DepotItemPlaneCanBeUse(int itemId, int num = 0) : base(itemId, 0){}
+	public DepotItemPlaneCanBeUse(int itemId, int num = 0) : base(itemId, num){}
 	public bool CanBeUseByNum { get; set; }
 	public override int Num 
 	{ 
