@@ -9,9 +9,9 @@ public class DepotItemPlanePartsCanBeUse : DepotItemPlaneParts, IDepotGroupUse
 	private int _num;
 	public DepotItemPlanePartsCanBeUse(DicItem itemId, int num) : base(itemId, num){}
 	/// <summary>
-	/// The num argument is dropped and 0 is passed to the base.
+	/// The num argument is passed to the base.
 	/// </summary>
-	public DepotItemPlanePartsCanBeUse(int itemId, int num = 0) : base(itemId, 0){}
+	public DepotItemPlanePartsCanBeUse(int itemId, int num = 0) : base(itemId, num){}
 	public bool CanBeUseByNum { get; set; }
 	public override int Num 
 	{ 
