@@ -483,6 +483,16 @@ namespace EditorBattleNPC
                     // normal units only by npcBattleUnitData.type being 4.
                     showModel.isTrench                      =   false;
                     showModel.npcBattleUnitData             =   singleUnitData;
+
+                    if ( showModel.rigidbody != null )
+                    {
+                        showModel.rigidbody.useGravity  =   false;
+                    }
+
+                    if ( showModel.collider != null )
+                    {
+                        showModel.collider.enabled      =   false;
+                    }
                 }
             }
 
@@ -500,6 +510,16 @@ namespace EditorBattleNPC
                     showModel.transform.localEulerAngles    =   deploy.rotation;
                     showModel.isTrench                      =   false;
                     showModel.npcBattleUnitData             =   singleUnitData;
+
+                    if ( showModel.rigidbody != null )
+                    {
+                        showModel.rigidbody.useGravity  =   false;
+                    }
+
+                    if ( showModel.collider != null )
+                    {
+                        showModel.collider.enabled      =   false;
+                    }
                 }
             }
 
