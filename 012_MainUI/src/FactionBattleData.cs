@@ -578,10 +578,10 @@ public class FactionBattleData : GameData
     public List<Battle_Unit_Position> lastDeployFormationData;
     public void CreateSimulateUnits(List<BI_FactionBattle_Mes.BattlePublish> publishes)
     {
-        while(_simulateUnits.Count < Max_Simulate_Units)
+        while(_simulateUnits.Count < Max_Simulate_Units && publishes.Count > 0)
         {
-            // Each pick is removed, so no publish is used twice; fewer than Max_Simulate_Units
-            // remaining makes Random.Range(0, 0) return 0 and the index throw.
+            // Each pick is removed, so no publish is used twice; the loop ends early once no
+            // publishes remain.
             int index = Random.Range(0, publishes.Count);
 
             var publish = publishes[index];
