@@ -244,7 +244,7 @@ public class FileUtil
                     {
                         Directory.CreateDirectory(toFileOrDirectory);
                     }
-                    CopyDirectory(fromFileOrDirectory, toFileOrDirectory);
+                    CopyDirectory(fromFileOrDirectory, toFileOrDirectory, filter2remove);
                 }
                 else
                 {
@@ -262,8 +262,9 @@ public class FileUtil
                 }
             }
         }
-        catch (System.Exception)
+        catch (System.Exception e)
         {
+            UnityEngine.Debug.LogException(e);
         }
     }
 #endregion
