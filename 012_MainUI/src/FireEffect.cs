@@ -152,6 +152,7 @@ public class FireEffect : MonoBehaviour
         this.callback = callback;
         this.callbackFlyEffectPreOver = callbackFlyEffectPreOver;
         this.isTracking = true;
+        this.isFlyWithDamage = false;
 
         transform.parent = FireEffectFactory.Instance.transform;
 
@@ -197,6 +198,10 @@ public class FireEffect : MonoBehaviour
     {
         this.battleArmyControl = battleArmyControl;
         this.isFlyWithDamage = true;
+        this.listEnemyDamaged.Clear();
+        this.data = null;
+        this.callback = null;
+        this.callbackFlyEffectPreOver = null;
         this.fromPosition = fromPosition;
         this.toPosition = toPosition;
         this.speedHorizontal = speedHorizontal;
@@ -224,7 +229,7 @@ public class FireEffect : MonoBehaviour
     {
         gameObject.SetActive(true);
 
-        StartCoroutine(StartHitEffect(fromPosition, toPosition, time, callback));
+        CoroutineManager.Instance.StartCoroutine(StartHitEffect(fromPosition, toPosition, time, callback));
     }
 
     private IEnumerator StartHitEffect(Vector3 fromPosition, Vector3 toPosition, float time, System.Action callback)
