@@ -170,6 +170,7 @@ public class FirstBattleStatus : BattleStatus{
     }
 
     private List<TacticsData.SingleTacticsData> cachedTacticsData = new List<TacticsData.SingleTacticsData>();
+    private List<System.Action> tacticsCostRestores = new List<System.Action>();
     /// <summary>
     /// Saves the player's tactics, then offers only level-10 tactics of the player's camp, each
     /// costing 1 power with no recast increase. Artillery cover, attack aircraft and reconnaissance
@@ -203,8 +204,16 @@ public class FirstBattleStatus : BattleStatus{
                 continue;
             }
 
-            // These values are written onto the shared config objects, so the changed costs stay
-            // after the battle.
+            // These values are written onto the shared config objects, so the original costs are
+            // restored in Release.
+            var configItem = item;
+            var oldCastCostPower = item.castCostPower;
+            var oldRecastPlusValue = item.recastCostPowerPlusValue;
+            tacticsCostRestores.Add(() =>
+            {
+                configItem.castCostPower = oldCastCostPower;
+                configItem.recastCostPowerPlusValue = oldRecastPlusValue;
+            });
             item.castCostPower = 1;
             item.recastCostPowerPlusValue = 0;
 
@@ -271,6 +280,11 @@ public class FirstBattleStatus : BattleStatus{
             TacticsData.Instance.listPlayerAllTactics.Clear();
             TacticsData.Instance.listPlayerAllTactics.AddRange(cachedTacticsData);
         }
+        for (int i = tacticsCostRestores.Count - 1; i >= 0; i--)
+        {
+            tacticsCostRestores[i]();
+        }
+        tacticsCostRestores.Clear();
     }
 
     #endregion
