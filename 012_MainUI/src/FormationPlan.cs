@@ -292,6 +292,10 @@ public class FormationPlan
 
         foreach(BattleArmyControl armyControl in noMineArmyControls)
         {
+            if (listSpecialMine.Count < 1)
+            {
+                break;
+            }
             armyControl.transform.position = FormationCellManager.Instance.CellID2Position(listSpecialMine[0]);
             listSpecialMine.RemoveAt(0);
         }
@@ -357,6 +361,10 @@ public class FormationPlan
 
         foreach(BattleArmyControl armyControl in noMineArmyControls)
         {
+            if (listSpecialMine.Count < 1)
+            {
+                break;
+            }
             armyControl.transform.position = FormationCellManager.Instance.CellID2Position(listSpecialMine[0]);
             listSpecialMine.RemoveAt(0);
         }
