@@ -180,6 +180,7 @@ public class GUIAccelerateUseItem : GUIWindow
         }
         else
         {
+            iconitem1.transform.parent.gameObject.SetActive(true);
             // Sorting by ItemId keeps the three slots in a stable order between refreshes.
             tmpLis.Sort((l, r) =>
             {
