@@ -28,6 +28,7 @@ public class GUIActivity : GUIWindow
     {
         
         base.Show(data);
+        currentOpenIndex = int.MaxValue;
         if (data != null)
         {
             // The show data must be a boxed int event type; any other non-null type throws on this
