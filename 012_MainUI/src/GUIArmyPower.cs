@@ -161,14 +161,14 @@ public class GUIArmyPower : GUIWindow
 
         if (scrollView != null)
         {
-            // Walks backwards so Remove does not shift entries still to be visited. Units with no
-            // stored copies are removed from the shared list itself. Because rows are added in
-            // reverse, the grid order depends on how the grid sorts its children.
-            for (int i = ownList.Count - 1; i >= 0; --i)
+            // Walks forwards and steps the index back after each Remove so no entry is skipped. Units with no
+            // stored copies are removed from the shared list itself. Rows are added in list order,
+            // strongest first.
+            for (int i = 0; i < ownList.Count; ++i)
             {
                 if (ownList[i].storageNum < 1)
                 {
-                    ownList.Remove(ownList[i]);
+                    ownList.Remove(ownList[i--]);
                     continue;
                 }
                 GameObject go = NGUITools.AddChild(grid.gameObject, itemPrefab);
