@@ -360,6 +360,13 @@ public class GUIBattle : GUIWindow
         }
         else
         {
+            this.btnAutoBattle.collider.enabled = true;
+            this.btnForceAttack.collider.enabled = true;
+            this.btnForceDefend.collider.enabled = true;
+            if (GameStatusManager.Instance.currGameState != GameStatusManager.EGameState.FirstBattle)
+            {
+                this.btnAutoBattle.gameObject.SetActive(true);
+            }
             this.btnAutoBattle.value = false;
         }
         this.blackControl.Show();
