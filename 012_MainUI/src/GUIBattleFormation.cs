@@ -755,7 +755,7 @@ public class GUIBattleFormation: GUIWindow
 		if (label == null) {
 			return;
 		}
-		if (unitDeleteType == AutoFormationControl.EUnitDeleteType.AllUnits) {
+		if (unitDeleteType == AutoFormationControl.EUnitDeleteType.Single || unitDeleteType == AutoFormationControl.EUnitDeleteType.AllUnits) {
 			transBtnDelete.gameObject.SetActive(true);
 			label.text = LocalConfigManager.Instance.GetScriptWordByID(80000043,"删除");
 		} else if (unitDeleteType == AutoFormationControl.EUnitDeleteType.AllUnitsAndLandmine) {
