@@ -43,13 +43,14 @@ public class GUIBattleIntroduction : GUIWindow {
 		title.text = unitname;
 		content.text = introduction;
 		unlock.text = unlocknews;
+		spriteTacticsIcon.transform.parent.gameObject.SetActive (false);
 
 		Display3DModel(unit);
 	}
 
 	/// <summary>
-	/// The callback is kept and run on Hide. It is never cleared, so a later unit introduction also
-	/// runs it.
+	/// The callback is kept and run on Hide, also after a later unit introduction in the open
+	/// window, since the tactic waits for it; the window is destroyed on Hide, so it runs once.
 	/// </summary>
 	public void ShowTacticsIntroduction(rennotia.DicTactics unit,rennotia.DicStop dic,System.Action callback)
 	{
