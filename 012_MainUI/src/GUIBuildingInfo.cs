@@ -388,6 +388,8 @@ public class GUIBuildingInfo :GUIWindow {
 		
 		//升级资源需求
 		DicBuilding info = building.buildingData.dicBuilding;
+		if(info.buildingLevel == 0)
+			info = building.buildingData.dicBuildingNextLevel;
 		//当前资源数量
 		int resource = PlayerData.Instance.GetResourceNum(id);
 		
