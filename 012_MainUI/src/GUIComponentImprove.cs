@@ -92,6 +92,7 @@ public class GUIComponentImprove : GUIComponentReview
         }
 
         HelpUtil.ClearChild(grid.transform);
+        listItems.Clear();
         InitPartsData();
         InitTab();
         SetLevelUpInfo();
