@@ -27,6 +27,9 @@ public class GUIConfirm : GUIWindow
     public UIAtlas battle;
     public UIAtlas common2;
     bool isCheckVIP = false;
+    private bool iconDefaultSaved = false;
+    private UIAtlas iconDefaultAtlas;
+    private string iconDefaultSprite;
 
 
 	/// <summary>
@@ -70,13 +73,21 @@ public class GUIConfirm : GUIWindow
 			goDiamond.SetActive(true);
 			currDiamond = diamond;
             isdiamond = true;
+            UISprite icon = goDiamond.transform.FindChild("Icon").GetComponent<UISprite>();
+            if (!iconDefaultSaved)
+            {
+                iconDefaultAtlas = icon.atlas;
+                iconDefaultSprite = icon.spriteName;
+                iconDefaultSaved = true;
+            }
+            icon.atlas = iconDefaultAtlas;
+            icon.spriteName = iconDefaultSprite;
             switch (mtype)
             {
                 case moneyType.Gold:
                      isdiamond = false;
-                    // The icon sprite and atlas are only overwritten per currency and never set
-                    // back. After a Honor or Token popup, a later Diamond popup keeps whatever
-                    // icon was last set.
+                    // Each cost popup first sets back the icon the window had before its first
+                    // cost popup; the other currencies then overwrite it.
                     goDiamond.transform.FindChild("Icon").GetComponent<UISprite>().spriteName = "金币 大";
                     break;
                 case moneyType.OIL:
