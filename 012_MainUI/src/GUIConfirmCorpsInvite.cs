@@ -82,6 +82,7 @@ public class GUIConfirmCorpsInvite : GUIWindow
                 GUITips.ShowMessage(LocalConfigManager.Instance.GetScriptWordByID(80000237, "成功加入军团！"), UIUtil.Color32Define.Green);
 
                 CorpsData.Instance.CorpsInviteList.Clear();
+                Hide();
                 GUIRadar.Instance.Show();
                 NetSender.Instance.faction_member_info((p) =>
                 {
