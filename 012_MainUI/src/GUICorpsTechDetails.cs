@@ -216,6 +216,12 @@ public class GUICorpsTechDetails : GUIWindow {
         if (isHaveNextLevel)
         {
             afterLvLabel.text = string.Format("LV{0}",cdata.level + 1);
+            if (PrimayBtnSp.color == Color.black)
+            {
+                PrimayBtnSp.transform.parent.GetComponent<UIButtonScale>().enabled = true;
+                PrimayBtnSp.transform.parent.GetComponent<BoxCollider>().enabled = true;
+                PrimayBtnSp.color = Color.white;
+            }
             processContainer.GetComponent<UIProgressBar>().value = (cdata.exp * 1.0f) / nowTech.needExp;
 
             // The server level differs from the last one seen, so the list window is told to raise
