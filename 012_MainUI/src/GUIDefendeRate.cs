@@ -41,7 +41,7 @@ public class GUIDefendeRate : GUIWinContent
         {
             GameObject obj = (GameObject)(GameObject.Instantiate(prefabItem));
             Transform objTransform = obj.transform;
-            objTransform.parent = grid.transform;
+            objTransform.SetParent(grid.transform, false);
             UIUtil.SetChildTextInSafe(objTransform, "Label_Num", item.rankLevel.ToString());
             UIUtil.SetChildSpriteInSafe(objTransform, "Sprite_Camp", PlayerData.Instance.GetCampIcon(item.campID));
             UIUtil.SetChildTextInSafe(objTransform, "Label_RoleName", item.rankName);
