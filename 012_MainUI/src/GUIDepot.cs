@@ -127,9 +127,9 @@ public class GUIDepot : GUIWindow,IShowSpecialDepot
             });
         }
 
-        // These handlers are added again on every Show. EventDelegate.Add does not add a delegate
-        // that is already present, but a new lambda is a different delegate each time.
-        EventDelegate.Add(tab1.onChange, () =>
+        // These handlers are set again on every Show. EventDelegate.Set replaces the existing
+        // delegates, so each tab keeps a single handler.
+        EventDelegate.Set(tab1.onChange, () =>
         {
             if (tab1.value)
             {
@@ -138,7 +138,7 @@ public class GUIDepot : GUIWindow,IShowSpecialDepot
             }
         });
 
-        EventDelegate.Add(tab2.onChange, () =>
+        EventDelegate.Set(tab2.onChange, () =>
         {
             if (tab2.value)
             {
@@ -147,7 +147,7 @@ public class GUIDepot : GUIWindow,IShowSpecialDepot
             }
         });
 
-        EventDelegate.Add(tab3.onChange, () =>
+        EventDelegate.Set(tab3.onChange, () =>
         {
 
             if (tab3.value)
@@ -157,7 +157,7 @@ public class GUIDepot : GUIWindow,IShowSpecialDepot
             }
         });
 
-        EventDelegate.Add(tab4.onChange, () =>
+        EventDelegate.Set(tab4.onChange, () =>
         {
             if (tab4.value)
             {
@@ -502,8 +502,8 @@ public class GUIDepot : GUIWindow,IShowSpecialDepot
 
         this._currentListCtrip.AddRange(addColl);
 
-        // The wrap range is sized from oldList, with at least MaxScreen slots.
-        this.MaxItem = oldList.Count > this.MaxScreen ? oldList.Count : this.MaxScreen;
+        // The wrap range is sized from the merged list, with at least MaxScreen slots.
+        this.MaxItem = this._currentListCtrip.Count > this.MaxScreen ? this._currentListCtrip.Count : this.MaxScreen;
 
         var wrapContent = grid.GetComponent<UIWrapContent>();
         wrapContent.minIndex = -(this.MaxItem - 1) / 5;
