@@ -180,14 +180,18 @@ public class GUIDiscovering : GUIWindow
         {
             rennotia.Treasure_Hunt_Get_Res rp = (rennotia.Treasure_Hunt_Get_Res) p.data;
             isStartDiscover = false;
-            // Only 10000 counts as success; on any other code the flashing stops after 100 cycles
-            // but isEndDiscover stays true, blocking further hunts.
+            // Only 10000 counts as success; on any other code the flashing stops and another
+            // hunt may be started.
             if (rp.errorCode == 10000)
             {
                 ThirdSDKManager.Instance.DoCountPlayerResource(0, 0, 0, 0 , count*-10,
                     LocalConfigManager.Instance.GetScriptWordByID(80000765, "寻宝奖励"));
                 StopCoroutine("startToAnimation");
                 StartCoroutine("startToEndDiscover", rp);
+            }
+            else
+            {
+                isEndDiscover = false;
             }
         });
     }
