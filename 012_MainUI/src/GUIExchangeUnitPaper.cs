@@ -264,10 +264,12 @@ public class GUIExchangeUnitPaper : GUIWindow
 						tmpVal = 0;
 
 					// The typed number is the total held after the exchange, so the parts already
-					// held are subtracted; the result is not clamped to maxExchPart.
+					// held are subtracted; the result is clamped to maxExchPart.
 					currUnitPart = tmpVal - needUnitPart.Num;
 					if( currUnitPart < 0 )
 						currUnitPart = 0;
+					if( currUnitPart > maxExchPart )
+						currUnitPart = maxExchPart;
 
 					currUnitPaper = currUnitPart * exchParamer;
 				}
