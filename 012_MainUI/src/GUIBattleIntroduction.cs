@@ -93,14 +93,13 @@ public class GUIBattleIntroduction : GUIWindow {
 		string unitname = LocalConfigManager.Instance.GetWordByID((int)armyControl.armyData.unitData.nameInCh);
 
 		//--Rotate the Soldier
+		// 先销毁之前的模型
+		if(battleUnitModel != null)
+		{
+			Destroy(battleUnitModel);
+			battleUnitModel = null;
+		}
 		if (tPrefabInstance == null) {
-			// 先销毁之前的模型
-			if(battleUnitModel != null)
-			{
-				Destroy(battleUnitModel);
-				battleUnitModel = null;
-			}
-			
 			tPrefabInstance = UIRoot3DControl.Instance.GetPrefabInstance(512,256,24);
 		}
 		
@@ -109,8 +108,6 @@ public class GUIBattleIntroduction : GUIWindow {
 		tCamera.targetTexture.antiAliasing = 4;
 		modelDisplay.GetComponentInChildren<UITexture>().mainTexture = tCamera.targetTexture;
 		
-		// The previous model is not destroyed on this path, so calling this twice without Hide
-		// leaves both under the rig.
 		battleUnitModel = ResourceManager.Instance.LoadGameObjectInArtResources((string)armyControl.armyData.unitData.model);
 		battleUnitModel.transform.parent = tPrefabInstance;
 		battleUnitModel.transform.localPosition = Vector3.zero;

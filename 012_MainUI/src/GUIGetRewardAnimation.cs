@@ -181,7 +181,8 @@ public class GUIGetRewardAnimation : GUIWindow
                     UIUtil.SetChildTextInSafe(button, "Label_Diamand", DiamandNum);
                 if (Name != null)
                     UIUtil.SetChildTextInSafe(button, "Label", Name);
-                // Each call adds another handler to the same button.
+                // The handler is removed before it is added, so repeated calls keep a single one.
+                UIEventListener.Get(button.gameObject).onClick -= OnClick;
                 UIEventListener.Get(button.gameObject).onClick += OnClick;
             }
         }
@@ -443,15 +444,15 @@ public class GUIGetRewardAnimation : GUIWindow
         ArmyData.UnitClassStarInfo.SetUnitStarIcons(starIconArray, lv);
         starContainer.GetComponent<UIGrid>().Reposition();
         // The render-texture instance is requested once and reused for later units. Any old model
-        // is dropped only when a new instance is acquired. Hide returns the instance to
+        // is dropped before a new one is loaded. Hide returns the instance to
         // UIRoot3DControl.
+        if (battleUnitModel != null)
+        {
+            GameObject.Destroy(battleUnitModel);
+            battleUnitModel = null;
+        }
         if (tPrefabInstance == null)
         {
-            if (battleUnitModel != null)
-            {
-                GameObject.Destroy(battleUnitModel);
-                battleUnitModel = null;
-            }
             tPrefabInstance = UIRoot3DControl.Instance.GetPrefabInstance(512, 256, 24);
         }
         Camera cam = tPrefabInstance.GetComponentInChildren<Camera>();
