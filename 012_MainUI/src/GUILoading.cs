@@ -201,8 +201,8 @@ public class GUILoading : GUIWindow
     public void SetProgressAnim(float currentPercent,UILoadingBar.UILoadedEndDelegte del = null)
     {
         bar.loaded = del;
-        // Passes the gap between the target and the current value, not the target itself.
-        UpdateProgress(currentPercent - bar.value);
+        // Passes the target value itself.
+        UpdateProgress(currentPercent);
         if (currentPercent > 0 && bulletline.spriteName == anim01)
         {
             bulletline.spriteName = anim03;
