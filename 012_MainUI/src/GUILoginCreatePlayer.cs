@@ -412,6 +412,7 @@ public class GUILoginCreatePlayer : MonoBehaviour {
             if (index == 1)
             {
                 SetSelector(texture);
+                playergender = 1;
             }
             else
             {
