@@ -86,6 +86,8 @@ public class GUILoginInput : MonoBehaviour {
         }
 
         UIEventListener.Get(button).onClick = OnClick;
+        if (initerred)
+            UIEventListener.Get(button).onClick += OnLoginClick;
         bool showLoginBtn = ThirdSDKManager.Instance.currSDKAgent.IsShowLoginBtn(button);
         bool showLoginBtnExt1 = ThirdSDKManager.Instance.currSDKAgent.IsShowLoginBtnExt1(button1);
         bool showLoginBtnExt2 = ThirdSDKManager.Instance.currSDKAgent.IsShowLoginBtnExt2(button2);
