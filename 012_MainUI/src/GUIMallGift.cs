@@ -101,6 +101,8 @@ public class GUIMallGift : GUIWindow
         GameObject itemRoot = grid.gameObject;
 
         // 节省消耗，暂时隐藏后添加new ,Reposition后再显示
+        Vector3 gridPos = grid.transform.localPosition;
+        HelpUtil.ClearChild( grid.transform );
         grid.transform.localPosition = new Vector3( 0, 2000, 0 );
 
         int i = 0;
@@ -117,6 +119,7 @@ public class GUIMallGift : GUIWindow
         }
 
         grid.Reposition();
+        grid.transform.localPosition = gridPos;
         grid.GetComponentInParent<UIScrollView>().ResetPosition();
         buttonBuy.SetActive( true );
         labelTimer.gameObject.SetActive( GameDataManager.Instance.mMalldata.mMallGiftInfo.leftTime > 1 );
