@@ -132,7 +132,7 @@ public class GUIMedalGrant : GUIWindow
 	private void hideWindow_grant(params object[] data)
 	{
 		if (data[0].ToString() == "GUIMedal_2")
-			base.Hide();
+			Hide();
 	}
 	
 	override public void Hide()
