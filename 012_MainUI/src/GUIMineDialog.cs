@@ -15,7 +15,7 @@ public class GUIMineDialog : GUIWindow
 
     Transform MineNPCgrid, MinePlayergrid, MineSelfgrid,ZoneMinegrid,ZonePlayergrid;
 	/// <summary>
-	/// Awake runs in debug mode when no GUIManager exists. In that case Show(null) is called
+	/// Awake runs in debug mode when no GUIManager exists. In that case Show with an x of int.MaxValue is called
 	/// instead of base.Awake, and every *Show method returns early, so the panels stay empty.
 	/// </summary>
 	public override void  Awake ()
@@ -51,7 +51,7 @@ public class GUIMineDialog : GUIWindow
 
         if (debug)
         {
-            Show(null);
+            Show(new Vector3(int.MaxValue, 0, 0));
         }
         else
         {
@@ -359,7 +359,7 @@ public class GUIMineDialog : GUIWindow
             return;
 
         ResourceMineData.ZoneBuildingData buildingData = ResourceMineData.Instance.selectZoneData;
-        UIEventListener[] btns = currTrans.GetComponentsInChildren<UIEventListener>();
+        UIEventListener[] btns = currTrans.GetComponentsInChildren<UIEventListener>(true);
         foreach (UIEventListener btn in btns)
         {
             switch (btn.name)
