@@ -110,7 +110,8 @@ public class GUIMyCorpsInfo : GUIWindow {
             Faction_Member_Info_Res res = pd.data as Faction_Member_Info_Res;
             if (res.errorCode == (int)rennotia.PacketErrorCodeEnum.Code_OK)
             {
-                if (res.factionMember != null && res.factionMember.faction != null)
+                if (res.factionMember != null && res.factionMember.faction != null
+                    && (corpsData == null || corpsData.factionId == res.factionMember.faction.factionId))
                 {
                     setCorpBaseInfo(res.factionMember.faction);
                 }
@@ -142,7 +143,8 @@ public class GUIMyCorpsInfo : GUIWindow {
     /// </summary>
     void corpsDataChange(params object[] data)
     {
-            if (CorpsData.Instance.playerCorpsData != null && CorpsData.Instance.playerCorpsData.faction != null)
+            if (CorpsData.Instance.playerCorpsData != null && CorpsData.Instance.playerCorpsData.faction != null
+                && (corpsData == null || corpsData.factionId == CorpsData.Instance.playerCorpsData.faction.factionId))
             {
                 setCorpBaseInfo(CorpsData.Instance.playerCorpsData.faction);
                 setMemberInfo(CorpsData.Instance.playerCorpsData.faction.factionId);
