@@ -82,8 +82,8 @@ public class GUIPVP : GUIWindow
 
         btnBox.onClick = rewardBoxClick;
 
-        // Hide removes this handler and Show calls updateData, but init runs only once, so after a
-        // first Hide the handler is no longer registered.
+        // Hide removes this handler; init runs only once, so Show registers it again on later
+        // entries.
         ObserverManager.Instance.Register(ObserverManager.EType.showRewardBtn, showRewardBtn);
     }
 
@@ -251,6 +251,10 @@ public class GUIPVP : GUIWindow
     {
         // This window uses a Show that leaves out the usual event listeners.
         base.ShowWithOutAddEventListener();
+        if (beInit)
+        {
+            ObserverManager.Instance.Register(ObserverManager.EType.showRewardBtn, showRewardBtn);
+        }
         showRewardBtn();
         updateData();
         this.UIRewardContrl.hide();
