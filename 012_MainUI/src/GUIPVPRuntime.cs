@@ -142,6 +142,10 @@ public class GUIPVPRuntime : GUIWindow
 				    }
 			    });
 		    }
+		    else
+		    {
+			    lstBtnMatch.gameObject.SetActive(true);
+		    }
 	    });
     }
 
