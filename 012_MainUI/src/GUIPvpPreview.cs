@@ -67,11 +67,23 @@ public class GUIPvpPreview: GUIWindow
             );
             rewardItem.FindChild("AwardNum").GetComponent<UILabel>().text = Item.num.ToString();
         }
+        else
+        {
+            rewardItem.gameObject.SetActive(false);
+        }
 
         DicPointPosition info = LocalConfigManager.Instance.getDicPointPosition (PVPData.Instance.selectGuanKa.positionID);
         windowName.text = LocalConfigManager.Instance.GetWordByID(info.CityName);
         // Difficulty N turns on the children named "1" through "N" under hardDesc; a missing child
-        // is skipped. Stars are only ever turned on here, never off.
+        // is skipped. Numbered stars are turned off first, so only the current difficulty shows.
+        foreach (Transform star in hardDesc)
+        {
+            int n;
+            if (int.TryParse(star.name, out n) && n > 0)
+            {
+                star.gameObject.SetActive(false);
+            }
+        }
         for (int i = 1; i < PVPData.Instance.selectGuanKa.difficulty + 1; i++)
         {
             Transform t = hardDesc.FindChild(i + string.Empty);
