@@ -64,6 +64,8 @@ public class GUIRanking : GUIWindow
 
     private int scrollCount;
 
+    private List<GameObject> rankItems = new List<GameObject>();
+
     /// <summary>
     /// With debug set, the window shows itself on wake and skips the base initialisation, so it can
     /// be opened in a scene on its own without the window manager.
@@ -112,6 +114,11 @@ public class GUIRanking : GUIWindow
         }
         else
         {
+            // Leaving PVPRuntime makes CurrPanelType reload the saved category.
+            if (currType == EPanelType.PVPRuntime)
+            {
+                currType = EPanelType.Invalid;
+            }
             InitLeftRankItem();
         }
 
@@ -248,10 +255,20 @@ public class GUIRanking : GUIWindow
         // example, ends up at the template position minus 134 on y.
         var span = -67f;
 
+        foreach (var oldItem in rankItems)
+        {
+            if (oldItem != null)
+            {
+                GameObject.Destroy(oldItem);
+            }
+        }
+        rankItems.Clear();
+
         int index = 0;
         Action<EPanelType> initItemFunc = (panelType) =>
             {
                 var item = GameObject.Instantiate(itemGo) as GameObject;
+                rankItems.Add(item);
                 item.gameObject.SetActive(true);
                 item.transform.parent = itemGo.transform.parent;
                 item.transform.localScale = Vector3.one;
