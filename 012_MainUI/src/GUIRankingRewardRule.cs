@@ -149,7 +149,7 @@ public class GUIRankingRewardRule : GUIWindow {
 
                 List<object> dataList = new List<object>();
                 dataList = Json.Deserialize(arr[i].reward) as List<object>;
-                for (int j = 0; j < dataList.Count; j++) {
+                for (int j = 0; j < dataList.Count && j < 3; j++) {
                     var splitData = dataList[j] as List<object>;
                     int id = System.Convert.ToInt32(splitData[0]);
                     var reward = LocalConfigManager.Instance.GetDicItem(id);
@@ -317,12 +317,14 @@ public class GUIRankingRewardRule : GUIWindow {
     }
 
     /// <summary>
-    /// Destroy is deferred to the end of the frame, so childCount stays the same during the loop
-    /// and every row is removed.
+    /// Destroy is deferred to the end of the frame, so rows are hidden and detached first to keep
+    /// them out of the next Reposition; the loop runs backwards as detaching shrinks childCount.
     /// </summary>
     private void ClearScrollList() {
-        for (int i = 0; i < grid.transform.childCount; i++) {
+        for (int i = grid.transform.childCount - 1; i >= 0; i--) {
             var trans = grid.transform.GetChild(i);
+            trans.gameObject.SetActive(false);
+            trans.parent = null;
             Destroy(trans.gameObject);
         }
     }
