@@ -71,9 +71,8 @@ public class GUISetting : GUIWindow {
 			label.GetComponent<UILabel>().text = LocalConfigManager.Instance.GetScriptWordByID(80000842, "查看公告");
 			
 			UIButton btn = noticeBtn.GetComponent<UIButton>();
-			// Each Show adds another onClick handler, so after several opens one click fires
-			// several announcement requests.
-			EventDelegate.Add(btn.onClick, delegate {
+			// Each Show replaces the onClick handler, so one click fires one announcement request.
+			EventDelegate.Set(btn.onClick, delegate {
 				GUINotice gNotice = GUIManager.Instance.GetWindow<GUINotice>();
 				// An already open notice window is not requested again.
 				if(gNotice != null && gNotice.IsShow) {
@@ -178,7 +177,7 @@ public class GUISetting : GUIWindow {
 			if(item.gameObject.name == "SliderMusic") {
 				sliderMusic = item;
 				sliderMusic.value = SoundManager.Instance.MusicVolume;
-				// Like the notice button, each Show adds another onChange handler.
+				// Each Show adds another onChange handler.
 				EventDelegate.Add(sliderMusic.onChange, delegate {
 					Debug.Log(sliderMusic.value);
 					if(!debug) {
