@@ -340,16 +340,17 @@ public class GUISocial : GUIWindow
 
         int createdCount = friendDataItems.Count > 10 ? 10 : friendDataItems.Count;
 
-        for (int i = 0; i < createdCount; i++)
+        for (int i = 0; i < friendDataItems.Count; i++)
         {
             ItemSocialData newOne = new ItemSocialData();
             newOne.FriendDataItem = friendDataItems[i];
+            listItemDatas.Add(newOne);
+            if (i >= createdCount) continue;
             ItemListFriend friendItem = ItemListFriend.Create(newOne, this);
             Transform transform = friendItem.transform;
             transform.parent = grid.transform;
             transform.localPosition = Vector3.zero;
             transform.localScale = Vector3.one;
-            listItemDatas.Add(newOne);
         }
 
 
@@ -367,8 +368,7 @@ public class GUISocial : GUIWindow
     /// </summary>
     public void OnInitializeItem(GameObject go, int wrapIndex, int realIndex)
     {
-        // Indices past the end are possible because listItemDatas holds only the created rows
-        // after a full rebuild.
+        // Indices past the end are possible while the wrap range and listItemDatas differ.
         if (realIndex > 0 || realIndex < 1 - listItemDatas.Count) return;
 
         ItemSocialData data = listItemDatas[Mathf.Abs(realIndex)];
