@@ -447,7 +447,7 @@ public class GUIStrategic : GUIWindow
                     if (mDicAddPoints.TryGetValue(strategicID, out addLevel))
                     {
                         rennotia.DicStrategic targetDicStrategic = LocalConfigManager.Instance.GetDicStrategic(strategicID, GameDataManager.Instance.strategicData.GetStrategicLevel(strategicID) + addLevel + 1);
-                        if (targetDicStrategic != null)
+                        if (CanUpgrade(targetDicStrategic, true))
                         {
                             addLevel++;
                         }
