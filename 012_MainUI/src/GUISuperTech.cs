@@ -22,16 +22,21 @@ public class GUISuperTech : GUIWindow
         RegisterNotify(true);
     }
 
+    public override void Hide()
+    {
+        RegisterNotify(false);
+        base.Hide();
+    }
+
     void InitView()
     {
-        HelpUtil.ClearChild(grid.transform);
-        HelpUtil.ClearChild(gridOwn.transform);
-
         // The rows are rebuilt only after the server reply; any earlier build coroutine is
         // stopped, so two builds never interleave.
         BlackTechData.Instance.UpdateListFromServer(delegate()
         {
             StopAllCoroutines();
+            HelpUtil.ClearChild(grid.transform);
+            HelpUtil.ClearChild(gridOwn.transform);
             StartCoroutine(InitListItem());
         });
     
