@@ -661,7 +661,7 @@ public class GUITask : GUIWindow
             var center = UIRoot.list[0].transform.InverseTransformVector(Vector3.Lerp(
                 uiscrollView.panel.worldCorners[0],  uiscrollView.panel.worldCorners[2], 0.5f));
             // The target is already visible when it lies within half the panel width minus 20 of
-            // the centre. The stop test inside the loop uses the panel height instead.
+            // the centre. The stop test inside the loop uses the same distance.
             if (Vector3.Distance(pos1, center) > uiscrollView.panel.width / 2 - 20)
             {
                 // The direction is reduced to the sign, +1 or -1, so only currV sets the speed.
@@ -678,7 +678,7 @@ public class GUITask : GUIWindow
                     pos1 = UIRoot.list[0].transform.InverseTransformVector(target.transform.position);//2 3
                     center = UIRoot.list[0].transform.InverseTransformVector(Vector3.Lerp(
                         uiscrollView.panel.worldCorners[0], uiscrollView.panel.worldCorners[2], 0.5f));
-                    if (Vector3.Distance(pos1, center) < uiscrollView.panel.height / 2 - 20)
+                    if (Vector3.Distance(pos1, center) < uiscrollView.panel.width / 2 - 20)
                     {
                         isScrolling = false;
                         break;
@@ -697,7 +697,7 @@ public class GUITask : GUIWindow
             var targetIndex = listItemData.FindIndex(t =>{return t.mTask.taskID == taskID;});
             var currIndex = listItemData.FindIndex(t =>{return t.mTask.taskID == currtaskID;});
             currtaskID = taskID;
-            var fixDir = (currIndex - targetIndex);
+            var fixDir = (targetIndex - currIndex);
             if (!isScrolling && fixDir != 0)
             {
                 fixDir /= Mathf.Abs(fixDir);
