@@ -117,7 +117,10 @@ public class GUITaskItem : MonoBehaviour
                 if (_dictask == null || _dictask.stage != mTask.stage)
                 {
                     _dictask = LocalConfigManager.Instance.GetTask(mTask.taskID, mTask.stage);
-                    stageMax = LocalConfigManager.Instance.GetTaskStageMax(_dictask.taskID);
+                    if (_dictask != null)
+                    {
+                        stageMax = LocalConfigManager.Instance.GetTaskStageMax(_dictask.taskID);
+                    }
                 }
                 return _dictask;
             }
@@ -329,8 +332,9 @@ public class GUITaskItem : MonoBehaviour
         {
             mTaskData.mTask = temp;
 
-            mTaskData.Charge_Log_Info=GameDataManager.Instance.mMalldata.HaveBuyDiamondList.opcardChargeList;
-            SetData(new ItemTaskData(currType, temp));
+            ItemTaskData newData = new ItemTaskData(currType, temp);
+            newData.Charge_Log_Info=GameDataManager.Instance.mMalldata.HaveBuyDiamondList.opcardChargeList;
+            SetData(newData);
             UpdateUI();
         }
 		Root.ScrollToAwradable();
