@@ -18,7 +18,7 @@ public class GUITaskOnLevel : GUIWindow
 
     /// <summary>
     /// Always shows the next battle mode the player has not yet unlocked; GetNextTaskOnLevel
-    /// returns null once every mode is unlocked, and Initialize would then fail.
+    /// returns null once every mode is unlocked, and Initialize is then skipped.
     /// </summary>
     public override void Show(object data = null)
     {
@@ -26,7 +26,8 @@ public class GUITaskOnLevel : GUIWindow
 
         TaskOnLevelItemBase Item = TaskOnLevelListContrl.Instance.GetNextTaskOnLevel();
 
-        Initialize(Item);
+        if (Item != null)
+            Initialize(Item);
     }
 
 }
