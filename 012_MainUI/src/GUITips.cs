@@ -584,6 +584,13 @@ public class GUITips : GUIWindow
 	
     }
 
+    void OnDisable()
+    {
+		// 窗口失活会中断战斗力提示协程，重置状态以便下次提示
+		executionNum = 0;
+		isshow = true;
+    }
+
 
     //提示信息
     public void ShowMessageOverHeadOf(Transform worldTarget, string msg, int distance = 100, UIUtil.Color32Define color = UIUtil.Color32Define.Green)
