@@ -298,13 +298,13 @@ public class GUIVipInfo : GUIWindow {
     {
         base.Show(data);
         // Without VIP data the level is treated as 0. Only the page level falls back here; the
-        // progress bar still reads playerVipData directly.
+        // progress bar reads playerVipData and is hidden without it.
         int vipLevel = GameDataManager.Instance.vipData.playerVipData == null ? 0 : GameDataManager.Instance.vipData.playerVipData.level; 
         //所需要的钻石数
         rennotia.DicVipInfo currentVipInfo = LocalConfigManager.Instance.GetDicVipInfo(vipLevel + 1);
         // If there is no config for the next level, the player is at the top level, so the
         // progress bar area is hidden.
-        if (currentVipInfo != null)
+        if (currentVipInfo != null && GameDataManager.Instance.vipData.playerVipData != null)
         {
             needDiamond.text = string.Format("{0}/{1}", GameDataManager.Instance.vipData.playerVipData.amount, GameDataManager.Instance.vipData.playerVipData.nextLevelAmount);
 
