@@ -343,8 +343,8 @@ public class GUIdeStepListForDefendMine : BaseGuideStepListContr<GuideNewBaseIte
 			return;
 		}
 
-		// Reports the step value itself, whereas TryToShowThisStep reports index + 1.
-		NetSender.Instance.Guide_Prompt_Finish_Req(TypeId,(int)step,
+		// Reports the step value plus one, as TryToShowThisStep reports index + 1.
+		NetSender.Instance.Guide_Prompt_Finish_Req(TypeId,(int)step+1,
 			(arg) =>
 			{
 				Debug.Log("fkhdlk");
