@@ -76,15 +76,19 @@ public class GameStartTaskControl
             return;
         }
 
+        bool excuted = false;
         foreach (ETaskType type in listTask)
         {
             if (DoExcuteThisTask(type) == true)
             {
                 // Removing inside foreach only works because break follows at once.
                 listTask.Remove(type);
+                excuted = true;
                 break;
             }
         }
+        if (!excuted)
+            RunCallback();
     }
 
     private System.Action sucessCallback;
@@ -127,7 +131,6 @@ public class GameStartTaskControl
                 });
                 return true;
             }
-            RunCallback();
             // False keeps it queued and lets the loop try the next task.
             return false;
         }
