@@ -284,7 +284,7 @@ public class Guanka3DControl : MonoBehaviour
 		public void show()
 		{
 				gameObject.SetActive(true);
-				updateData();
+				updateData(mData);
 		}
 		
 		public void hide()
