@@ -648,8 +648,8 @@ public class GuiGuide : GUIWindow
     #endregion
     #region 接收和引导无关的参数
     /// <summary>
-    /// Entry point for custom steps. Returns without effect when the target window must be shown
-    /// first but is not, or when TryShow is false after the first callback has run.
+    /// Entry point for custom steps. Returns without effect when the step checks for pop-up windows
+    /// and one is shown over the target, or when TryShow is false after the first callback has run.
     /// </summary>
     public void show(BaseGuideStepDescForCustom stepDesc)
     {
@@ -1132,7 +1132,15 @@ public class GuiGuide : GUIWindow
         {
             if (lineText[currLength] == '[')
             {
-                int lastChar = lineText.IndexOf("]", currLength + 8);
+                int lastChar = lineText.IndexOf("]", Math.Min(currLength + 8, lineText.Length));
+                if (lastChar < 0)
+                {
+                    lastChar = lineText.IndexOf("]", currLength);
+                }
+                if (lastChar < 0)
+                {
+                    lastChar = currLength;
+                }
                 infoLabel.text = lineText.Substring(0, lastChar + 1);
                 currLength = lastChar + 1;
             }
