@@ -1050,6 +1050,8 @@ public class GuideManager : MonoBehaviour
                     else
                     {
                         Debug.Log("guidemanage rceive error ,client is " + clientStepId);
+                        GUIRadar.Instance.Hide();
+                        lastClientId = -1;
                     }
 
                 });
