@@ -62,8 +62,8 @@ public class GuidePopTaskListContrl
 		{
 			return;
 		}
-		// Indexing here throws when the list is empty, even for a non-null obj.
-		if (popTaskList[popTaskList.Count - 1] == obj)
+		// An empty list skips the top check and falls through to the append.
+		if (popTaskList.Count > 0 && popTaskList[popTaskList.Count - 1] == obj)
 		{
 			return;
 		}
