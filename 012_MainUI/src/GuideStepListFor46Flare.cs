@@ -238,7 +238,7 @@ public class GuideStepListFor46Flare : BaseGuideStepListContr<GuideNewBaseItem>
 					{
 						Debug.Log("fkhdlk");
 					});
-					clientStepId = (int)pStep;
+					clientStepId = (int)pStep + 1;
 					showThisStep(guideStepFor4Flare);
 				}
 				else

@@ -279,7 +279,7 @@ public class GuideStepListForArena : BaseGuideStepListContr<GuideNewBaseItem>
             if (step.canForceShow)
             {
                 NetSender.Instance.Guide_Prompt_Finish_Req(TypeId, (int)pStep + 1, (Packet p) => { Debug.Log("fkhdlk"); });
-                clientStepId = (int)pStep;
+                clientStepId = (int)pStep + 1;
                 showThisStep(step);
             }
             else

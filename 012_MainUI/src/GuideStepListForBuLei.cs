@@ -352,7 +352,7 @@ public class GuideStepListForBuLei : BaseGuideStepListContr<GuideNewBaseItem>
 
         // subStep is the distance from the next expected step to the requested one. With
         // clientStepId 1 and ShowClickStartFight (index 3), subStep is 2; that step can
-        // force-show, so id 4 is reported and clientStepId becomes 3. At 0, the expected step is
+        // force-show, so id 4 is reported and clientStepId becomes 4. At 0, the expected step is
         // reported and shown, and clientStepId advances by one.
         int subStep = ((int)pStep) - clientStepId;
         Debug.Log(clientStepId + "======" + subStep);
@@ -377,7 +377,7 @@ public class GuideStepListForBuLei : BaseGuideStepListContr<GuideNewBaseItem>
                 {
                     Debug.Log("fkhdlk");
                 });
-                clientStepId = (int)pStep;
+                clientStepId = (int)pStep + 1;
                 showThisStep(tempT);
             }
             else

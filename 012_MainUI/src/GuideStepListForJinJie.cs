@@ -195,7 +195,7 @@ public class GuideStepListForJinJie : BaseGuideStepListContr<GuideNewBaseItem>
                             // A forward jump reports the target step as done, not the steps it
                             // passes over.
                             NetSender.Instance.Guide_Prompt_Finish_Req(this.TypeId, (int) pStep + 1, (NetManager.RevCallBackWithPacket) (p => Debug.Log((object) "fkhdlk")));
-                            this.clientStepId = (int) pStep;
+                            this.clientStepId = (int) pStep + 1;
                             this.showThisStep((GuideNewBaseItem) pCurrentItem1);
                         }
                         else

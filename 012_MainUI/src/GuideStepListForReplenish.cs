@@ -196,13 +196,13 @@ public class GuideStepListForReplenish : BaseGuideStepListContr<GuideNewBaseItem
             if ((int) pStep > this.clientStepId)
             {
                 // A step marked canForceShow may be shown ahead of the current progress; the
-                // server is told it is done and progress jumps to it.
+                // server is told it is done and progress jumps past it.
                 if (pCanSkipStep.canForceShow)
                 {
 					NetSender.Instance.Guide_Prompt_Finish_Req(TypeId, ((int)pStep) + 1, delegate(Packet p) {
 						Debug.Log("fkhdlk");
 					});
-                    this.clientStepId = (int) pStep;
+                    this.clientStepId = (int) pStep + 1;
                     this.showThisStep(pCanSkipStep);
                     return;
                 }

@@ -154,7 +154,7 @@ public class GuideStepListForStarBox : BaseGuideStepListContr<GuideNewBaseItem>
 				    NetSender.Instance.Guide_Prompt_Finish_Req(TypeId, ((int)pStep) + 1, delegate(Packet p) {
 						Debug.Log("fkhdlk");
 					});
-                    this.clientStepId = (int) pStep;
+                    this.clientStepId = (int) pStep + 1;
                     this.showThisStep(pCanSkipStep);
                     return;
                 }

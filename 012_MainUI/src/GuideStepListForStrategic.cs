@@ -150,14 +150,14 @@ public class GuideStepListForStrategic : BaseGuideStepListContr<GuideNewBaseItem
         else if ((int)pStep > clientStepId)
         {
             // A step ahead of the current one shows only if it allows forcing. clientStepId then
-            // jumps straight to it, and the server gets pStep+1.
+            // jumps past it, and the server gets pStep+1.
             if (hasFin.canForceShow)
             {
                 NetSender.Instance.Guide_Prompt_Finish_Req(TypeId, (int)pStep + 1, (Packet p) =>
                 {
                     Debug.Log("fkhdlk");
                 });
-                clientStepId = (int)pStep;
+                clientStepId = (int)pStep + 1;
                 showThisStep(hasFin);
                 return;
             }

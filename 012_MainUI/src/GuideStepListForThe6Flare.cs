@@ -198,14 +198,14 @@ public class GuideStepListForThe6Flare : BaseGuideStepListContr<GuideNewBaseItem
         else if ( pStep > (GuideStepFor6Flare.StepEnum)clientStepId)
         {
             // A step ahead of the current one shows only if it allows forcing. The server gets
-            // pStep+1, and clientStepId jumps to pStep.
+            // pStep+1, and clientStepId jumps past pStep.
             if (hasFin.canForceShow)
             {
                 NetSender.Instance.Guide_Prompt_Finish_Req(TypeId, (int)pStep + 1, (Packet p) =>
                 {
                     Debug.Log("fkhdlk");
                 });
-                clientStepId = (int)pStep;
+                clientStepId = (int)pStep + 1;
                 showThisStep(hasFin);
                 return;
             }

@@ -157,9 +157,8 @@ public class GuidestepListForUpStar : BaseGuideStepListContr<GuideNewBaseItem>
                     if (tStep.canForceShow)
                     {
                         NetSender.Instance.Guide_Prompt_Finish_Req(TypeId, ((int)pStep + 1), (p) => { Debug.Log("fkhdlk"); });
-                        // Progress is set to the forced step itself while the server is sent
-                        // pStep+1, so a later equal request repeats it.
-                        clientStepId = (int)pStep;
+                        // Progress moves past the forced step, as the server is sent pStep+1.
+                        clientStepId = (int)pStep + 1;
                         showThisStep(tStep);
                     }
                     else
