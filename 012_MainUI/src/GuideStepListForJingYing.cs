@@ -171,6 +171,7 @@ public class GuideStepListForJingYing : BaseGuideStepListContr<GuideNewBaseItem>
                             NetSender.Instance.Guide_Prompt_Finish_Req(this.TypeId, (int) pStep + 1, (NetManager.RevCallBackWithPacket) (p => Debug.Log((object) "fkhdlk")));
                             this.clientStepId = (int) pStep;
                             this.showThisStep((GuideNewBaseItem) pCurrentItem1);
+                            ++this.clientStepId;
                         }
                         else
                             this.TryToShowThisStep(GuideStepForJingYing.StepEnum.Guide_IterateAll);
