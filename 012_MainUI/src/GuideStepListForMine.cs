@@ -734,12 +734,14 @@ public class GuideStepListForMine : BaseGuideStepListContr<GuideNewBaseItem>
 	{
 		if(data is GUIMine)
 		{
-			// This reads _mTemp.building without checking for null, so mine 101's data must be
-			// loaded before GUIMine is shown.
+			// When mine 101's data is not loaded yet, no target is set for the step.
 			ResourceMineData.MineBuildingData _mTemp = ResourceMineData.Instance.GetMineBuildingData (101);
 			// Index 3 matches the NewStepId of the step that asks for a tap on the 3D gold field.
 			// That step is pointed at mine 101's building object.
-			setDicForGuideStepAndTrans(3, _mTemp.building.gameObject);
+			if (_mTemp != null)
+			{
+				setDicForGuideStepAndTrans(3, _mTemp.building.gameObject);
+			}
 		}
 	}
 
