@@ -692,7 +692,7 @@ public class GuideStepListForMine : BaseGuideStepListContr<GuideNewBaseItem>
 		else
 		{
 			// 通知服务器
-			NetSender.Instance.Guide_Prompt_Finish_Req (TypeId, (int)step, (p) => {
+			NetSender.Instance.Guide_Prompt_Finish_Req (TypeId, (int)step + 1, (p) => {
 				Debug.Log("fkhdlk");
 			});
 

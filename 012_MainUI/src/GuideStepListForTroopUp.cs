@@ -257,8 +257,8 @@ public class GuideStepListForTroopUp : BaseGuideStepListContr<GuideNewBaseItem>
             Debug.Log("finishThisStep return " + clientStepId);
             return;
         }
-        // Unlike TryToShowThisStep, the finish request here sends the zero-based step value.
-        NetSender.Instance.Guide_Prompt_Finish_Req(TypeId, (int)step, p => Debug.Log("fkhdlk"));
+        // As in TryToShowThisStep, the finish request here sends the one-based step number.
+        NetSender.Instance.Guide_Prompt_Finish_Req(TypeId, (int)step + 1, p => Debug.Log("fkhdlk"));
         Debug.Log("finishThisStep  " + clientStepId);
         showThisStep(NewBaseItem);
         clientStepId += 1;
