@@ -383,6 +383,8 @@ public class LSNetManager : NetManager
                     else
                     {
                         Debug.Log("connect gameserver fail");
+                        GUIRadar.Instance.Hide();
+                        fail();
                     }
                 });
             }
