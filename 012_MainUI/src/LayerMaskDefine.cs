@@ -22,7 +22,7 @@ public class LayerMaskDefine
 	/// <summary>
 	/// LayerMaskEverything
 	/// </summary>
-	public static int LayerMaskEverything = -2;
+	public static int LayerMaskEverything = -1;
 	/// <summary>
 	/// 所有层除了GUI
 	/// </summary>
