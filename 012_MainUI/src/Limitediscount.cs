@@ -191,10 +191,14 @@ public class Limitediscount : MonoBehaviour
                                 GUIRadar.Instance.Show();
                                 NetSender.Instance.Sale_Limit_Buy(transitem.id, delegate (Packet pd)
                                 {
-                                    // The spend is reported and the success tip shown without
-                                    // checking errorCode in the reply.
-                                    ThirdSDKManager.Instance.DoCountPlayerResource(0, 0, 0, 0, -1 * transitem.saleAmount, "Limitediscount");
-                                    GUITips.ShowMessage(LocalConfigManager.Instance.GetScriptWordByID(80001209, "购买成功，请到仓库查收！"), UIUtil.Color32Define.Green);
+                                    // The spend is reported and the success tip shown only when
+                                    // the reply's errorCode is Success.
+                                    var buyRes = pd.data as rennotia.Sale_Limit_Buy_Res;
+                                    if (buyRes != null && buyRes.errorCode == (int)rennotia.GameErrorCode.Success)
+                                    {
+                                        ThirdSDKManager.Instance.DoCountPlayerResource(0, 0, 0, 0, -1 * transitem.saleAmount, "Limitediscount");
+                                        GUITips.ShowMessage(LocalConfigManager.Instance.GetScriptWordByID(80001209, "购买成功，请到仓库查收！"), UIUtil.Color32Define.Green);
+                                    }
                                     GUIRadar.Instance.Hide();
                                     // Refetching rebuilds every row and restarts the countdown
                                     // from the server's value.
