@@ -30,6 +30,7 @@ public class LuckyslotMachine : MonoBehaviour
     /// </summary>
     private bool isAskServerFinish;
     private bool isSuccessAskServer;
+    private bool isWaitTimeout;
     private int currentCostDiamond;
 
     public TimeManager.Timer mTimer;
@@ -227,14 +228,19 @@ public class LuckyslotMachine : MonoBehaviour
         yield return new WaitForSeconds(1);
 
         var temp = 0;
-        // Waits up to about 10 seconds in 0.1 s steps; on timeout it exits with the reels hidden
-        // and isLuckySloting still true.
+        // Waits up to about 10 seconds in 0.1 s steps; on timeout it restores the reels, keeps
+        // isLuckySloting true and leaves the reply to show the result.
         while (!isAskServerFinish)
         {
             temp++;
             yield return new WaitForSeconds(0.1f);
             if (temp > 100)
+            {
+                SetViewAfterSlot();
+                isLuckySloting = true;
+                isWaitTimeout = true;
                 yield break;
+            }
         }
         if (isAskServerFinish)
         {
@@ -394,6 +400,14 @@ public class LuckyslotMachine : MonoBehaviour
             }
             // Set last, after currentResult and rewardList are ready for the waiting coroutine.
             isAskServerFinish = true;
+            if (isWaitTimeout)
+            {
+                isWaitTimeout = false;
+                if (isSuccessAskServer)
+                    StartCoroutine("ShowRewardItem");
+                else
+                    isLuckySloting = false;
+            }
         });
     }
 
