@@ -228,15 +228,17 @@ public class MailContent : MonoBehaviour
                     List<object> sdi = lis[i] as List<object>;
                     if (sdi != null)
                     {
-                        GameObject goItem = UnityEngine.Object.Instantiate(mailItem) as GameObject;
-                        goItem.transform.parent = ugrid.transform;
-                        goItem.transform.localScale = Vector3.one;
-                        goItem.transform.localPosition = Vector3.zero;
-
                         // Element 0 is the item id and element 1 the count, both parsed from their
                         // string form, so numbers and numeric strings both work.
                         DicItem sdids = LocalConfigManager.Instance.GetDicItem(int.Parse(sdi[0].ToString()));
                         Debug.Log(sdi[0].ToString() + "  |   ");
+                        if (sdids == null)
+                            continue;
+
+                        GameObject goItem = UnityEngine.Object.Instantiate(mailItem) as GameObject;
+                        goItem.transform.parent = ugrid.transform;
+                        goItem.transform.localScale = Vector3.one;
+                        goItem.transform.localPosition = Vector3.zero;
                         goItem.GetComponent<ItemInMail>().init(sdids, sdids.icon + string.Empty, LocalConfigManager.Instance.GetWordByID(sdids.itemIndex), sdids.rare, int.Parse(sdi[1].ToString()));
 
                         rewardList.Add(addAllReward(int.Parse(sdi[1].ToString()), LocalConfigManager.Instance.GetWordByID(sdids.itemIndex), sdids.icon + string.Empty, sdids.itemId));
