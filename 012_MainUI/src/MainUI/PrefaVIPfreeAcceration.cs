@@ -75,7 +75,7 @@ namespace MainUI
         }
 
         /// <summary>
-        /// Never called in this class, so depth stays as in the prefab and Root3D is set only here.
+        /// Never called in this class, so depth stays as in the prefab.
         /// </summary>
         private void SetIcon()
         {
@@ -96,10 +96,18 @@ namespace MainUI
         }
 
         /// <summary>
-        /// Relies on Root3D, which only SetIcon assigns, so it cannot work until SetIcon has run.
+        /// Relies on Root3D, which is taken from the building when it has not been set yet.
         /// </summary>
         public override void RepositionCompenent()
         {
+            if (Root3D == null)
+            {
+                if (buildingControl == null)
+                {
+                    return;
+                }
+                Root3D = buildingControl.transform;
+            }
             float distance = Vector3.Distance(Root3D.position, Camera.main.transform.position);
             transform.localScale = Vector3.one * (BaseCameraControl.Instance.cameraAxisControl.shortSight * 2) / distance;
 
