@@ -74,7 +74,8 @@ public class MedalData : GameData
             float leftTime = 0;
             foreach(MedalProduce produce in queueMedals)
             {
-                leftTime += produce.LeftTime;
+                if (produce.IsProducing)
+                    leftTime += produce.LeftTime;
             }
             return leftTime;
         }
@@ -88,8 +89,7 @@ public class MedalData : GameData
     { 
         get 
         {
-            // constructRemainTime adds up LeftTime for every entry, not only the active one, so
-            // with several queued entries this value can go below zero.
+            // constructRemainTime adds up LeftTime for the active entry only, not the paused ones.
             Debug.Log("constructPassedTime" + constructTimer.continueTime + " " + constructRemainTime);
             // constructTimer is null when no entry is producing, so this getter must be read only
             // while something is being forged.
@@ -258,7 +258,7 @@ public class MedalData : GameData
         {
             if (minLeftTime > 0)
             {
-                minLeftTime = UnityEngine.Mathf.Min(minLeftTime, med.leftTime);
+                minLeftTime = med.leftTime > 0 ? UnityEngine.Mathf.Min(minLeftTime, med.leftTime) : minLeftTime;
             }
             else
             {
@@ -289,10 +289,18 @@ public class MedalData : GameData
             rennotia.Medal_List_Res.Medal_Queue_Mes queue = res.queueMes.Find(f => { return f.medalID == produce.Medal_Queue_Mes.medalID; });
             if(queue == null)
             {
-                // Entries the server no longer lists are completed through OnTickDone. That stops
+                // Entries the server no longer lists are dropped if they have no timer; running ones
+                // are completed through OnTickDone. That stops
                 // the timer, sends a finish request, plays the effect and refreshes the building
                 // state.
-                produce.OnTickDone();
+                if (produce.mTimer == null)
+                {
+                    queueMedals.RemoveAt(i);
+                }
+                else
+                {
+                    produce.OnTickDone();
+                }
             }
         }
         bool producingTimerStarted = false;
@@ -617,8 +625,8 @@ public class MedalData : GameData
         /// </summary>
         public void FinishWithDiamond(NetManager.RevCallBack callBack)
         {
-            // The diamond cost is based on the whole queue's remaining time, not only this
-            // entry's, and is truncated to whole seconds.
+            // The diamond cost is based on the active entry's remaining time, not the whole
+            // queue's, and is truncated to whole seconds.
             int time = (int)MedalData.Instance.constructRemainTime;
             int diamond = GameDataManager.Instance.playerData.GetConsumeDiamond(time);
             string content = string.Format(LocalConfigManager.Instance.GetScriptWordByID(80001002, "是否花费[cccccc]{0}[-]蓝钻，立即完成{1}!"), diamond, LocalConfigManager.Instance.GetWordByID(DicMedal.medalName));
