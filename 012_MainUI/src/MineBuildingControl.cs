@@ -75,8 +75,7 @@ public class MineBuildingControl : MonoBehaviour
         data.building = this;
         ResourceMineData.Instance.InitBuildingDataByBuildingControl(data);
         this.gameObject.layer = LayerMaskDefine.Building;
-        // Registered here and removed only in Destroy(), so other teardown paths keep the callback
-        // alive.
+        // Registered here and removed in Destroy() and when the component is destroyed.
         ObserverManager.Instance.Register(ObserverManager.EType.UnlockResourceIsland, unlock);
     }
 
@@ -244,6 +243,12 @@ public class MineBuildingControl : MonoBehaviour
         }
         Destroy(this.gameObject);
         // Unregistering guards against ObserverManager being gone during shutdown.
+        if (ObserverManager.Instance != null)
+            ObserverManager.Instance.UnRegister(ObserverManager.EType.UnlockResourceIsland, unlock);
+    }
+
+    private void OnDestroy()
+    {
         if (ObserverManager.Instance != null)
             ObserverManager.Instance.UnRegister(ObserverManager.EType.UnlockResourceIsland, unlock);
     }

@@ -153,6 +153,12 @@ public class ZoneBuildingControl : MonoBehaviour {
         }
     }
     
+    private void OnDestroy() {
+        if(ObserverManager.Instance!=null){
+            ObserverManager.Instance.UnRegister(ObserverManager.EType.UnlockResourceIsland,unlock);
+        }
+    }
+    
     //播放成功动画
     private IEnumerator playSuceessAnimation() {
         //拷贝一份动画实例出来
@@ -182,7 +188,7 @@ public class ZoneBuildingControl : MonoBehaviour {
 
         gameObject.layer = LayerMaskDefine.Building;
 
-        // Registered for the lifetime; only Destroy() removes it.
+        // Registered here and removed in Destroy() and when the component is destroyed.
         ObserverManager.Instance.Register(ObserverManager.EType.UnlockResourceIsland,unlock);
     }
 }
