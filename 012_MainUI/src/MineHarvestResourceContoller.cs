@@ -176,6 +176,8 @@ public class MineHarvestResourceContoller : MonoBehaviour
 			{
 				// Resetting to 0 lifts the 0.5 s click guard after a failed harvest.
 				lastHavstTime = 0;
+				if (mUIHandler != null)
+					mUIHandler.gameObject.SetActive(true);
 			}
 			item.UpdateDelay(1.2f);
 		});
