@@ -11,6 +11,7 @@ public class MineLogList : MonoBehaviour
     public GUIMine guiMine;
     public UIGrid grid;
     public UIMine.MineLogItem itemPrefabLog;
+    int logRequestId;
 
     public ToggleSlider toggleSlider;
 
@@ -92,9 +93,10 @@ public class MineLogList : MonoBehaviour
 
     void CreateLogType(int itemLogType)
     {
-        // The prefab is made active before cloning so the rows come out active; it stays active
-        // inside the grid afterwards.
+        // The prefab is made active before cloning so the rows come out active; it sits outside
+        // the grid, so clearing the grid leaves it alone.
         itemPrefabLog.gameObject.SetActive(true);
+        int requestId = ++logRequestId;
         // Old rows are cleared straight away, before the server answers, so a tab switch never
         // shows the previous tab's rows.
         HelpUtil.ClearChild(grid.transform);
@@ -107,6 +109,7 @@ public class MineLogList : MonoBehaviour
         {
             NetSender.Instance.Mine_Battle_Log(p =>
             {
+                if (requestId != logRequestId) return;
                 rennotia.Mine_Battle_Log_Res resultData = p.data as rennotia.Mine_Battle_Log_Res;
                 // 10000 is the success code; any other reply leaves the grid empty with no notice
                 // shown.
@@ -136,6 +139,7 @@ public class MineLogList : MonoBehaviour
         {
             NetSender.Instance.Zone_Battle_Log(p =>
             {
+                if (requestId != logRequestId) return;
                 rennotia.Zone_Battle_Log_Res resultData = p.data as rennotia.Zone_Battle_Log_Res;
                 if (resultData.errorCode == 10000)
                 {
