@@ -388,10 +388,10 @@ public partial class NetSender
 	}
 
 	/// <summary>
-	/// The attribute declares Pvp_Sync_Tactics_Res as the response type for the command sync
+	/// The attribute declares Pvp_Sync_Command_Res as the response type for the command sync
 	/// opcode.
 	/// </summary>
-	[PacketHandler(PacketOpcode.PVP_SYNC_COMMAND_RES, typeof(Pvp_Sync_Tactics_Res))]
+	[PacketHandler(PacketOpcode.PVP_SYNC_COMMAND_RES, typeof(Pvp_Sync_Command_Res))]
 	public void PVPRuntimeSyncInstruction(int commandId, long time, NetManager.RevCallBackWithPacket del = null)
 	{
 		Packet packet                  = new Packet();
