@@ -709,9 +709,9 @@ public partial class NetSender
     {
         rennotia.FactionBattle_Collect_Get_Req req = new rennotia.FactionBattle_Collect_Get_Req();
         req.isCollectAll = isCollectAll;
-        // cityID is written only when isCollectAll is true; when it is false the request carries
+        // cityID is written only when isCollectAll is false; when it is true the request carries
         // only the flag, and the cityId argument is not sent.
-        if(isCollectAll)
+        if(!isCollectAll)
             req.cityID = cityId;
         Packet packet = new Packet();
         packet.opcode = PacketOpcode.FACTIONBATTLE_COLLECT_GET_REQ;
