@@ -97,8 +97,8 @@ public class ObjectRotate : MonoBehaviour
     /// <param name="isStart"></param>
     public void SetStartToRotate(bool isStart)
     {
-        // The argument is ignored; this always turns auto-spin on.
-        isStartToRotate = true;        
+        // Turns auto-spin on or off according to the argument.
+        isStartToRotate = isStart;        
     }
 
 
