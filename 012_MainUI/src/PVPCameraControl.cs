@@ -94,6 +94,8 @@ public class PVPCameraControl : MonoBehaviour
     private void RegisterGestureRecognizer() {
         TapRecognizer ignoreRecognizer = NGUITools.AddMissingComponent<TapRecognizer>(this.gameObject);
         DragRecognizer dragRecognizer = NGUITools.AddMissingComponent<DragRecognizer>(this.gameObject);
+        PinchRecognizer pinchRecognizer = NGUITools.AddMissingComponent<PinchRecognizer>(this.gameObject);
+        TwistRecognizer twistRecognizer = NGUITools.AddMissingComponent<TwistRecognizer>(this.gameObject);
 
     }
 
