@@ -77,7 +77,7 @@ public class PVPData : GameData
     //返回要显示哪一个关卡的索引
     public string guankaIndexToFight {
         get {
-            if (pvpInfoData != null) {
+            if (pvpInfoData != null && pvpInfoData.pointList.Count > 0) {
                 //先按点位从小到大排序,这个点必然是本层的最后一个点
                 pvpInfoData.pointList.Sort(Comparison);
                 int maxValue = pvpInfoData.pointList [pvpInfoData.pointList.Count - 1].positionID;
