@@ -81,6 +81,10 @@ public class PVPMapControl : MonoBehaviour
 		
 		public void updateMapData(Semiautomatic_Info_Res res)
 		{		
+				if (PVPData.Instance.pvpInfoData == null || PVPData.Instance.pvpInfoData.pointList == null)
+				{
+						return;
+				}
 				// Releases existing markers without destroying their root objects.
 				guankaList = guankaCollections.GetComponentsInChildren<Guanka3DControl>();
 				foreach (Guanka3DControl item in guankaList) {
@@ -96,8 +100,7 @@ public class PVPMapControl : MonoBehaviour
 				}
 
                 List<int> listPoints = LocalConfigManager.Instance.getAllDicPointId();
-				// Throws if pvpInfoData or its pointList is null, since only the sort above is
-				// guarded.
+				// pvpInfoData and its pointList are checked before the markers are released.
 				foreach (Semiautomatic_Info_Res.Point_Mes item in PVPData.Instance.pvpInfoData.pointList)
 				{
 						GameObject go = GameObject.Instantiate(guanka3D) as GameObject;
