@@ -92,6 +92,7 @@ public class PVPRuntimeData : GameData
     {
         if (BattleData.Instance.IsBattleTypePVPRuntime&&BattleData.Instance.isBattleOn)
         {
+            bool wasPVPRuntimeBattleOn = isPVPRuntimeBattleOn;
             Release();
             GUIManager.Instance.HideAllWindows();
             GUIDialog.Info info = new GUIDialog.Info();
@@ -113,7 +114,7 @@ public class PVPRuntimeData : GameData
             };
             info.type = GUIDialog.EType.OK;
             GUIManager.Instance.ShowWindowAsync<GUIDialog>(info);
-            if (isPVPRuntimeBattleOn)
+            if (wasPVPRuntimeBattleOn)
             {
                 BattleData.Instance.battleType = BattleData.EBattleType.Invalid;
                 BattleStatus.Instance.BeforeBattleFinished(BattleData.EBattleResult.Failure);
@@ -1166,13 +1167,13 @@ public class PVPRuntimeData : GameData
     void UpdateTaskDispatchCached()
     {
         var now = TimeManager.ServerTimestamp;
-        for (int i = listTaskInfoCached.Count - 1; i >= 0; i--)
+        for (int i = 0; i < listTaskInfoCached.Count; i++)
         {
             var task = listTaskInfoCached[i];
             long delta = task.executeServerTime - now;
             if (delta < Time.deltaTime * 1000)
             {
-                listTaskInfoCached.RemoveAt(i);
+                listTaskInfoCached.RemoveAt(i--);
                 DispatchTaskSyncFromServer(task);
             }
         }
@@ -1181,7 +1182,7 @@ public class PVPRuntimeData : GameData
     void UpdateInstructionCached()
     {
         long now = TimeManager.ServerTimestamp;
-        for (int i = listInstructionCached.Count-1;  i>= 0; i--)
+        for (int i = 0; i < listInstructionCached.Count; i++)
         {
             var tactic = listInstructionCached[i];
             long delta = tactic.serverTime - now;
@@ -1189,7 +1190,7 @@ public class PVPRuntimeData : GameData
             {
                 BattleInstructionManager.Instance.
                     PVPRuntimeDefenderInstructionFromServer(tactic);
-                listInstructionCached.RemoveAt(i);
+                listInstructionCached.RemoveAt(i--);
             }
         }
     }
