@@ -11,8 +11,8 @@ public class PVPCommand
 }
 
 /// <summary>
-/// Turn clock: the local wanted turn advances about every 0.05 s, and queued commands run when
-/// their handle turn equals currTurnIndex.
+/// Turn clock: the local wanted turn advances about every 0.05 s, and queued commands run once
+/// currTurnIndex has reached their handle turn.
 /// </summary>
 public class PVPTurnManager : MonoBehaviour{
 	
@@ -66,9 +66,8 @@ public class PVPTurnManager : MonoBehaviour{
 				// Iterates backwards so RemoveAt keeps the remaining indices valid.
 				for(int i=listCommandsForHandle.Count-1;i>=0;i--){
 						PVPCommand command = listCommandsForHandle[i];
-						// Only an exact match runs; commands whose turn has passed stay queued
-						// forever.
-						if(command.handleTurnIndex == currTurnIndex){
+						// Commands whose handle turn is current or already passed run now.
+						if(command.handleTurnIndex <= currTurnIndex){
 								listCommandsForHandle.RemoveAt(i);
 								Try2HandleCommand(command);
 						}
