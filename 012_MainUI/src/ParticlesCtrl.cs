@@ -46,6 +46,7 @@ public class ParticlesCtrl : MonoBehaviour
 
 	public void Play() {
 		foreach(ParticleSystem ps in particles) {
+			ps.enableEmission = true;
 			ps.Play();
 		}
 	}
@@ -60,7 +61,7 @@ public class ParticlesCtrl : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The static helpers add the component when it is missing; its Start then applies the default
+	/// The static helpers add the component when it is missing; its Start then applies the stored
 	/// queue and speed again.
 	/// </summary>
 	public static ParticlesCtrl SetRenderQueue(GameObject particleGo, int renderQueue) {
@@ -68,6 +69,7 @@ public class ParticlesCtrl : MonoBehaviour
 		if (ctrl == null) {
 			ctrl = particleGo.AddComponent<ParticlesCtrl>();
 		}
+		ctrl.renderQueue = renderQueue;
 		ctrl.SetRenderQueue(renderQueue);
 
 		return ctrl;
@@ -78,6 +80,7 @@ public class ParticlesCtrl : MonoBehaviour
 		if (ctrl == null) {
 			ctrl = particleGo.AddComponent<ParticlesCtrl>();
 		}
+		ctrl.speedTimes = speedTimes;
 		ctrl.ChangeSpeed(speedTimes);
 		
 		return ctrl;
