@@ -316,9 +316,9 @@ public class PartsData : GameData
         // checked only on the reply to the last batch.
         if (foods != null && eaterPID != 0L && foods.Count>0)
         {
-            // Later batches pass a null callback, which leaves the callback stored from the first
+            // Later batches pass the stored callback on, which keeps the callback from the first
             // call in place until the final reply.
-            Parts_Admix(eaterPID, foods, null);
+            Parts_Admix(eaterPID, foods, callbackAdmix);
         }
         else
         {
@@ -760,7 +760,7 @@ public class PartsData : GameData
                 fun.info.text = LocalConfigManager.Instance.GetScriptWordByID(80000143, "改装中心"); //改装中心
                 // Depth comes from the camera distance, so nearer buildings draw on top. For
                 // example, a distance of 12.6 gives depth -12 and the text depth -9.
-                float distance = Vector3.Distance(t.position, Camera.main.transform.position);
+                float distance = Vector3.Distance(moduleGameObject.transform.position, Camera.main.transform.position);
                 int deepth = (int)distance * -1;
                 fun.backGround.depth = deepth;
                 fun.info.depth = deepth + 3;
