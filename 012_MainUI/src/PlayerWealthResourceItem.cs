@@ -70,8 +70,8 @@ public class PlayerWealthResourceItem : MonoBehaviour
 	{
 		if (pross != null)
 		{
-			// A limit of 0 makes this a division by zero in floats, giving NaN or Infinity.
-			pross.fillAmount = (float)newNum / limit;
+			// A limit of 0 would divide by zero, so the bar is shown full instead.
+			pross.fillAmount = limit > 0 ? (float)newNum / limit : 1f;
 		}
 	}
 
