@@ -80,6 +80,7 @@ public class PutInStaffContrl : MonoBehaviour
 		if (_caseNum > MaxCount) {
 			yield break;
 		}
+		count = Mathf.Min (count, MaxCount);
 		for (int i = 0; i < count - _caseNum; i++) {
 			yield return new WaitForSeconds (1.0f);
 			var temp = ResourceManager.Instance.LoadObjectWithTypeInArtResources<PutInStaffAnimContrl> (AnimPath);
