@@ -611,7 +611,7 @@ public class ResourceMineData : GameData
                 {
                     // An online owner blocks the attack with a message; the battle starts only
                     // while the owner is offline.
-                    if (!mMineInfo.otherIsOnline)
+                    if (mMineInfo == null || !mMineInfo.otherIsOnline)
                     {
                         BattleData.Instance.battleType = BattleData.EBattleType.ResourceMine;
                         BattleData.Instance.formationType = BattleData.EFormationType.BattleFormation;
