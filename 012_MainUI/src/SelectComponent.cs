@@ -85,6 +85,7 @@ public class SelectComponent : MonoBehaviour {
 		for(int count=0;count<currData.Count;count++){
 			if(currData[count]==selectedStr){
 				currentIndex=count;
+				currentContent = currData[currentIndex];
 				content.text = currData[currentIndex];
 				if(currentIndex>0&&currentIndex<currData.Count-1){
 					setPicColor(leftBTN.transform,true);
