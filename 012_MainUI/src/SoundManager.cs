@@ -93,7 +93,7 @@ public class SoundManager : MonoBehaviour
 			foreach (AudioItem item in listAudioItem) {
 				if(item.type == AudioItem.EType.Music)
 				{
-					item.audioSource.volume = musicVolume;
+					item.audioSource.volume = MusicVolumeOn ? musicVolume : 0;
 				}
 			}
 		}
@@ -112,7 +112,7 @@ public class SoundManager : MonoBehaviour
 			foreach (AudioItem item in listAudioItem) {
 				if(item.type == AudioItem.EType.Sound)
 				{
-					item.audioSource.volume = soundVolume;
+					item.audioSource.volume = SoundVolumeOn ? soundVolume : 0;
 				}
 			}
 		}
@@ -183,15 +183,15 @@ public class SoundManager : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Writes the cached fields as they are, so if a getter was never read they can still be -1
-	/// when saved.
+	/// Writes the current settings through the getters, so values never read are loaded before
+	/// they are saved.
 	/// </summary>
 	public void SaveVolume()
 	{
-		PlayerPrefs.MusicVolume = musicVolume;
-		PlayerPrefs.SoundVolume = soundVolume;
-		PlayerPrefs.SetInt("musicVolumeOn", musicVolumeOn);
-		PlayerPrefs.SetInt("soundVolumeOn", soundVolumeOn);
+		PlayerPrefs.MusicVolume = MusicVolume;
+		PlayerPrefs.SoundVolume = SoundVolume;
+		PlayerPrefs.SetInt("musicVolumeOn", MusicVolumeOn ? 1 : 0);
+		PlayerPrefs.SetInt("soundVolumeOn", SoundVolumeOn ? 1 : 0);
 		PlayerPrefs.Save();
 	}
 
