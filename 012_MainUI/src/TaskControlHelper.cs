@@ -153,9 +153,9 @@ public class TaskControlHelper {
                 list = BattleData.Instance.listArmyControlDefender;
             }
             
-            // Unlike the view-field checks, this walks the full enemy list and does not skip dead
-            // units.
+            // Unlike the view-field checks, this walks the full enemy list, skipping dead units.
             foreach(var one in list) {
+                if(!one.isAlive) continue;
                 if(IsInSmokeBomb(one)) continue;
                 if(!IsThisUnitCanAttackThisEnemy(battleArmyControl, one)) continue;
                 float currDis = BattleHelpUtil.DistanceSquare(battleArmyControl.transform.position, one.transform.position);
@@ -334,6 +334,7 @@ public class TaskControlHelper {
         }
 
         result.isInFireRange = true;
+        result.isBeyondOutRange = false;
         return result;
     }
 }
