@@ -84,7 +84,7 @@ public class TaskData : GameData
 				IsAllCompelete=true;
 			}
 			
-			if(IsTaskExcutable)
+			if(IsTaskExcutable && DicPrompt != null)
 			{
 				// reachType 1 targets a building (assignId is a building type) and reachType 2
 				// targets a copy (assignId is a copy id).
@@ -118,6 +118,9 @@ public class TaskData : GameData
 		{
 			// Does nothing while the guide is active.
 			if(GuideManager.Instance.ableGuide)
+				return;
+			
+			if(DicPrompt == null)
 				return;
 			
 			if(DicPrompt.reachType == 1)
@@ -247,11 +250,13 @@ public class TaskData : GameData
 	/// </summary>
 	public bool IsAnyTaskReceiveAble()
 	{
+		if(TaskData.Instance.playerTaskList != null)
 		foreach(Task_List_Res.Player_Task_List ptk in TaskData.Instance.playerTaskList)
 		{
 			if(ptk.isFinish && !ptk.isReceive)
 				return true;
 		}
+		if(TaskData.Instance.dailyTaskList != null)
 		foreach(Task_List_Res.Player_Task_List ptk in TaskData.Instance.dailyTaskList)
 		{
 			if(ptk.isFinish && !ptk.isReceive)
