@@ -573,8 +573,9 @@ public class ThirdSDKManager : MonoBehaviour
             {
                 // The 8880000xx codes map to resources in this order: 01 gold, 04 iron, 03 oil, 02
                 // stone, 05 diamond, which matches the parameter order of DoCountPlayerResource.
-                DoCountPlayerResource(itemId == 888000001 ? num : 0, itemId == 888000004 ? num : 0, 
-                    itemId == 888000003 ? num : 0, itemId == 888000002 ? num : 0, itemId == 888000005 ? num : 0, place);
+                int signedNum = isConsume ? -Mathf.Abs(num) : num;
+                DoCountPlayerResource(itemId == 888000001 ? signedNum : 0, itemId == 888000004 ? signedNum : 0, 
+                    itemId == 888000003 ? signedNum : 0, itemId == 888000002 ? signedNum : 0, itemId == 888000005 ? signedNum : 0, place);
                 hasCount = true;
             }
             else if(itemId == 888000010)
