@@ -64,7 +64,9 @@ public class TweenMultiAlpha : UITweener
 	static public TweenMultiAlpha Begin (GameObject go, float duration, float alpha)
 	{
 		TweenMultiAlpha comp = UITweener.Begin<TweenMultiAlpha>(go, duration);
-		comp.from = comp.value;
+		if (comp.cachedRects == null || comp.cachedRects.Length == 0)
+			comp.cachedRects = go.GetComponentsInChildren<UIWidget>();
+		comp.from = (comp.cachedRects.Length > 0) ? comp.cachedRects[0].alpha : comp.value;
 		comp.to = alpha;
 
 		if (duration <= 0f)
