@@ -64,7 +64,11 @@ public class TweenMultiPanelAlpha : UITweener
 	static public TweenMultiPanelAlpha Begin (GameObject go, float duration, float alpha)
 	{
 		TweenMultiPanelAlpha comp = UITweener.Begin<TweenMultiPanelAlpha>(go, duration);
-		comp.from = comp.value;
+		if (comp.cachedRects == null || comp.cachedRects.Length == 0)
+		{
+			comp.cachedRects = comp.GetComponentsInChildren<UIPanel>();
+		}
+		comp.from = (comp.cachedRects.Length > 0) ? comp.cachedRects[0].alpha : comp.value;
 		comp.to = alpha;
 		
 		if (duration <= 0f)
