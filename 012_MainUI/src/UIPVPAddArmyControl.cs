@@ -39,11 +39,13 @@ public class UIPVPAddArmyControl : MonoBehaviour {
 			beInit = true;
 			init();
 		}
-		// Destroy is deferred to the end of the frame, so the old rows are still children while
-		// the new ones are added, and Reposition runs with them in place.
-		for(int i = 0;i<gridTrans.childCount;i++)
+		// Destroy is deferred to the end of the frame, so the old rows are detached first and
+		// Reposition lays out only the new ones.
+		for(int i = gridTrans.childCount - 1;i>=0;i--)
 		{
-			Destroy(gridTrans.GetChild(i).gameObject);
+			Transform oldRow = gridTrans.GetChild(i);
+			oldRow.parent = null;
+			Destroy(oldRow.gameObject);
 		}
 		
 		List<BattleData.BattleUnitDeadForUI> battleList = PVPData.Instance.battleUnitDeadListForPvpUI; 
