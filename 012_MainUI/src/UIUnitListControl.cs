@@ -108,7 +108,7 @@ public class UIUnitListControl : MonoBehaviour {
 			
 		}
 		
-		// Flipped before the move: open slides +133 on y, closed slides -133.
+		// Flipped before the move: open slides to the open anchor, closed slides to the closed anchor.
 		isBattleListOpen = !isBattleListOpen;
 		ChangeBtnHandle();
 		
@@ -117,10 +117,10 @@ public class UIUnitListControl : MonoBehaviour {
 		if(isBattleListOpen)
 		{
 			startPos = transform.localPosition;
-			endPos = transform.localPosition + new Vector3(0,133,0);
+			endPos = ListAnchorOpen.localPosition;
 		}
 		else {
-			endPos = transform.localPosition - new Vector3(0,133,0);
+			endPos = ListAnchorClose.localPosition;
 			startPos = transform.localPosition;
 		}
 		transform.localPosition = startPos;
