@@ -278,7 +278,7 @@ public class UIUtil
                 // and viewSize is how far it extends past the far edge. Both are measured along
                 // the axis.
                 scrollValue = viewMin - scrollValue;
-                viewSize = viewMax - viewSize;
+                viewSize = viewSize - viewMax;
 
                 // When the content is smaller than the view, the overhangs are negative, so the
                 // signs are flipped before dividing. Both fractions are clamped to 0..1.
