@@ -202,10 +202,11 @@ public class UnitAnimationControl : MonoBehaviour
                     }
                 }
 
-                // When neither loop idle exists, isIdleTypeRandom stays true and nothing plays.
+                // When neither loop idle exists, isIdleTypeRandom is cleared and nothing plays.
                 // The next call then goes back to a random clip, if there is one.
                 if (currAnimState == null)
                 {
+                    isIdleTypeRandom = false;
                     return;
                 }
 
