@@ -201,8 +201,8 @@ public class UnitMoveControl : MonoBehaviour
 		if (isObstacle)
 		{
 			// The previously marked area is made walkable first. Without this, the old footprint
-			// would stay blocked after the unit moved. guo is reused, so the walkable branch
-			// restores exactly the last area that was marked.
+			// would stay blocked after the unit moved. guo holds the last marked area, so the
+			// walkable branch restores exactly the last area that was marked.
 			UpdateGridGraph(false);
 			var bounds = battleArmyControl.unitPointControl.UnitBounds;
 			Vector3 size = bounds.size;
@@ -216,7 +216,7 @@ public class UnitMoveControl : MonoBehaviour
 			}
 			else
 			{
-				guo.bounds = bounds;
+				guo = new GraphUpdateObject(bounds);
 			}
 			guo.modifyWalkability = true;
 			guo.setWalkability = false;
