@@ -115,7 +115,7 @@ public class UnitPointControl : MonoBehaviour
 		{
 			var list = PointFirePositions;
 			// A building fires from the point nearest its current attackTarget, which must be set.
-			// It returns null when no fire point is active. Other units use the first point.
+			// Other units use the first point.
 			if ((int)battleArmyControl.armyData.unitData.type == (int)ArmyData.EType.BlockHouse)
 			{
 				//最近原则
@@ -160,8 +160,8 @@ public class UnitPointControl : MonoBehaviour
 
 				foreach (var g in listFirePoint)
 				{
-					// Inactive points are skipped, so the result can be empty when every fire
-					// point is inactive.
+					// Inactive points are skipped; when every fire point is inactive the
+					// fallback below applies.
 					if (!g.activeInHierarchy)
 					{
 						continue;
@@ -172,9 +172,9 @@ public class UnitPointControl : MonoBehaviour
 					result.Add(p);
 				} 
 			}
-			else
+			if (result.Count == 0)
 			{
-				// With no FirePoint children at all, the unit's own transform is the single fire
+				// With no active FirePoint child, the unit's own transform is the single fire
 				// point.
 				PointFire p = new PointFire();
 				p.point = battleArmyControl.transform;
