@@ -29,6 +29,6 @@ public class UnitRotationAdjust : MonoBehaviour
 			currEuler.x = 340;
 		}
 		currRotation.eulerAngles = currEuler;
-        this.transform.rotation = currRotation; 
+        this.transform.localRotation = currRotation; 
 	}
 }
