@@ -46,13 +46,15 @@ public class UnitTouchControl : MonoBehaviour
 
     public void HideAttackRange()
     {
-        attackRangeControl.Hide();
+        if (attackRangeControl != null)
+            attackRangeControl.Hide();
     }
 
     public void UnitSelected()
     {
         SetShowBlockHouseLevel();
-        attackRangeControl.FadeOut();
+        if (attackRangeControl != null)
+            attackRangeControl.FadeOut();
         unitDragArrow.Selected();
         ObserverManager.Instance.Notify(ObserverManager.EType.BattleUnitFormationChange, "UnitSelected");
     }
@@ -99,7 +101,8 @@ public class UnitTouchControl : MonoBehaviour
     public void UnitUnSelect()
     {
         SetShowBlockHouseLevel(false);
-        unitDragArrow.UnSelected();
+        if (unitDragArrow != null)
+            unitDragArrow.UnSelected();
         ObserverManager.Instance.Notify(ObserverManager.EType.BattleUnitFormationChange);
     }
     #endregion
