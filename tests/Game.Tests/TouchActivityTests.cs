@@ -230,7 +230,15 @@ public class TouchActivityTests : IClassFixture<TouchActivityFixture>
         game.Touch("Tab1");
         Assert.True(game.RunUntil(() => GameSession.Texts(carnival.grid, "titleDesc").Length == 2, 10f), "day 1's first tab was not listed again");
         CarnivalElement first = carnival.grid.GetComponentsInChildren<CarnivalElement>()[0];
-        game.Touch(first.transform.FindChild("Btn_lingqu").gameObject);
+        GameObject claim = first.transform.FindChild("Btn_lingqu").gameObject;
+        Color color = claim.GetComponent<UISprite>().color;
+        // A claim the server refuses takes the radar down and gives the button back its colour.
+        game.SetAnswer("Carnival_Task_Reward", JObject.Parse("{ 'errorCode': 1 }"));
+        game.Touch(claim);
+        Assert.True(game.RunUntil(() => !GUIRadar.Instance.IsShow, 10f), "the refused claim left the radar up");
+        Assert.Equal(color, claim.GetComponent<UISprite>().color);
+        game.ResetAnswers();
+        game.Touch(claim);
         RewardShown(2);
         // Day 3 is not open yet.
         game.Touch("selectday3");
