@@ -390,6 +390,13 @@ public class TouchBloodDefenderTests
                     if (!again)
                         game.Touch("Normal/BtnDelete");
                 }
+                // One placed unit, touched, is the only one the delete button takes back; then it is placed again.
+                GameSession.Tap(ground, new Vector3(-60, 0, 0));
+                game.Touch("Normal/BtnDelete");
+                Assert.Equal("1", num.text);
+                Assert.Equal(2, BattleData.Instance.listArmyControlAttacker.Count);
+                GameSession.Tap(ground, new Vector3(-60, 0, 0));
+                Assert.Equal("0", num.text);
                 Assert.Equal(new[] { 110210011, 110210011, 110210011 }, BattleData.Instance.listArmyControlAttacker.Select(a => (int)a.armyData.unitData.battleUnitID));
             });
             Assert.True(result.rootWin.activeSelf);
