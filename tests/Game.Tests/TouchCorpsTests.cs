@@ -350,6 +350,7 @@ public class TouchCorpsInviteTests
             game.Touch(invite.transform.Find("BtnOK").gameObject);
             game.Tipped("word 80000237");
             Assert.True(game.RunUntil(() => CorpsData.Instance.GetPlayerFaction() != null, 10f), "the corps was not taken in");
+            Assert.False(invite.IsShow);
         }
     }
 }
