@@ -279,9 +279,15 @@ public class TouchStartTests
             game.RunUntil(() => false, 0.5f);
             Assert.Equal("", game.Find("TapAvatar/inputName").GetComponent<UIInput>().value);
             Assert.False(game.Shown("TapAvatar/button_random"));
+            // Back to the camps and on again: the first (male) portrait is chosen anew, with its gender.
+            game.Touch("createPlayer/button_back");
+            Assert.True(game.RunUntil(() => game.Shown("TapCamp/button_ok"), 10f), "the camp page was not shown again");
+            game.Touch("TapCamp/button_ok");
+            Assert.True(game.RunUntil(() => game.Shown("TapAvatar/button_selAvatar"), 10f), "the name page was not shown again");
             game.Type("TapAvatar/inputName", "recruit 5");
             game.Touch("TapAvatar/button_selAvatar");
             game.In(GameStatusManager.EGameState.Base, null, 20f);
+            Assert.Equal(1, game.Request<rennotia.Create_Player_Req>(rennotia.PacketOpcode.CREATE_PLAYER_RES).gender);
             Assert.Equal("SovietUnion", Application.loadedLevelName);
             Assert.Equal("recruit 5", (string)PlayerData.Instance.playerRoleBase.name);
             // The base's opening cutscene (no daily reward waiting: the reward train is gone), played
