@@ -150,6 +150,13 @@ public class TouchMineMapTests : IClassFixture<TouchMineMapFixture>
         game.Shows("MineLogDetail/labelName", "raider 11");
         game.Touch("BtnCloseLog");
         Assert.True(game.RunUntil(() => !GUIManager.Instance.GetWindow<GUIMine>().GetComponentInChildren<MineLogList>(true).gameObject.activeSelf, 10f), "the log stayed open");
+        // Opened again and its zone tab touched before the mine tab's answer is in: only the zone's
+        // reports are listed.
+        game.Touch("BtnLog");
+        game.Touch("BtnLogTabZone");
+        game.Shows("grid/itemPrefabLog/labelName", "raider 11");
+        game.RunUntil(() => false, 0.5f);
+        Assert.Equal(new[] { "raider 11" }, GameSession.Texts(GUIManager.Instance.GetWindow<GUIMine>().GetComponentInChildren<MineLogList>(true).grid, "labelName"));
     }
 
     [Fact]
