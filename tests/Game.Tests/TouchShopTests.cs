@@ -426,3 +426,33 @@ public class TouchVipTests : IClassFixture<TouchVipFixture>
         Assert.Equal(2, factory.buildingData.buildingLevel);
     }
 }
+
+/// <summary>The airdrop job with more cases than the base's three landing slots, each case in a session of its own.</summary>
+[Collection("Game")]
+public class TouchAirdropTests
+{
+    [Fact]
+    public void Airdrop_of_more_cases_than_the_three_slots_lands_three_and_each_tapped_shows_its_goods()
+    {
+        using (GameSession game = GameSession.EnterBase(JObject.Parse(@"{
+            'AIRDROP_GOODS_QUERY_REQ': { 'goodsNum': 4 },
+            'AIRDROP_GOODS_GET_REQ': { 'partsId': 2, 'goodsNum': 5000, 'goodsType': 2 } }")))
+        {
+            Func<GameObject[]> cases = () => UnityEngine.Object.FindObjectsOfType<Transform>()
+                .Where(t => t.name == "JiangLidanyaoxiang" && t.gameObject.activeInHierarchy && t.parent != null && t.parent.name == "BaoXiang").Select(t => t.gameObject).ToArray();
+            Assert.True(game.RunUntil(() => cases().Length >= 3, 10f), "the planes did not bring three cases");
+            // A fourth plane would come a second after the third.
+            game.RunUntil(() => false, 2f);
+            GameObject[] boxes = cases();
+            Assert.Equal(3, boxes.Length);
+            foreach (GameObject box in boxes)
+            {
+                Transform drop = box.transform.parent;
+                Assert.True(game.RunUntil(() => drop.Cast<Transform>().All(t => t == box.transform || !t.gameObject.activeSelf), 10f), "the case did not land");
+                GameSession.Tap(box);
+                Assert.Equal(new[] { "5000" }, game.RewardAmounts());
+                game.CloseReward();
+            }
+        }
+    }
+}
