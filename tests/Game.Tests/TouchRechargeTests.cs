@@ -101,6 +101,27 @@ public class TouchFirstRechargeTests : IClassFixture<TouchFirstRechargeFixture>
     }
 
     [Fact]
+    public void Limited_discount_the_server_refuses_is_not_told_bought()
+    {
+        GUIActivity gui = game.OpenTab("btnActivity_limitdiscount");
+        Limitediscount sale = null;
+        Assert.True(game.RunUntil(() => (sale = gui.GetComponentInChildren<Limitediscount>()) != null && sale.grid.transform.childCount == 1, 10f), "the sale was not shown");
+        string bought = LocalConfigManager.Instance.GetScriptWordByID(80001209, null);
+        Assert.True(game.RunUntil(() => !GUITips.Instance.GetComponentsInChildren<UILabel>().Any(l => l.text == bought), 10f), "an earlier purchase's tip stayed");
+        game.SetAnswer("Sale_Limit_Buy", JObject.Parse("{ 'errorCode': 1 }"));
+        try
+        {
+            game.Touch(sale.grid.transform.GetChild(0).Find("rechargeBtn").gameObject);
+            game.Confirm("word 80001208 300 " + LocalConfigManager.Instance.GetWordByID(150300001) + " 3");
+            Assert.False(game.TipShown(80001209, 2f), "the refused purchase was told bought");
+        }
+        finally
+        {
+            game.ResetAnswers();
+        }
+    }
+
+    [Fact]
     public void Slot_machine_spin_wins_the_server_s_diamonds()
     {
         GUIActivity gui = game.OpenTab("btnActivity_slot");
