@@ -22,7 +22,7 @@ namespace UnityEngine
     {
         internal static volatile bool s_QuitRequested;
 
-        /// <summary>The game's resources folder; when null, $GAME_RESOURCES or the "012_MainUI/Resources" found walking up from the current directory.</summary>
+        /// <summary>The game's resources folder; when null, $GAME_RESOURCES or the "Assembly-CSharp/Resources" found walking up from the current directory.</summary>
         public static string ResourcesPath { get; set; }
 
         /// <summary>Every message that Debug writes: (text, stack trace, type).</summary>

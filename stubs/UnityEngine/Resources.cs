@@ -12,7 +12,7 @@ namespace UnityEngine
 {
     /// <summary>
     /// Reads the game's resources folder: EngineHost.ResourcesPath if set, else $GAME_RESOURCES, else the first
-    /// "012_MainUI/Resources" found walking up from the current directory (then from the program's folder).
+    /// "Assembly-CSharp/Resources" found walking up from the current directory (then from the program's folder).
     /// Load(path, type):
     ///   - a prefab (GameObject, or a component type: that component of the prefab's root) from
     ///     "&lt;path&gt;.prefab.json" (format: see PrefabLoader);
@@ -41,11 +41,11 @@ namespace UnityEngine
             {
                 for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
                 {
-                    string candidate = Path.Combine(Path.Combine(d.FullName, "012_MainUI"), "Resources");
+                    string candidate = Path.Combine(Path.Combine(d.FullName, "Assembly-CSharp"), "Resources");
                     if (Directory.Exists(candidate)) return candidate;
                 }
             }
-            return Path.Combine(Path.Combine(Environment.CurrentDirectory, "012_MainUI"), "Resources");
+            return Path.Combine(Path.Combine(Environment.CurrentDirectory, "Assembly-CSharp"), "Resources");
         }
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
