@@ -37,7 +37,7 @@ public sealed class TouchActivityFixture : GameFixture
     }
 }
 
-/// <summary>Tasks, the activity centre and each activity's claim, the carnival (jobs 52-60) from the base by touches.</summary>
+/// <summary>Tasks, the activity centre and each activity's claim, the carnival from the base by touches.</summary>
 [Collection("Game")]
 public class TouchActivityTests : IClassFixture<TouchActivityFixture>
 {

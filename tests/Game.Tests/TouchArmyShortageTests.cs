@@ -25,7 +25,7 @@ public sealed class TouchArmyShortageFixture : GameFixture
 }
 
 /// <summary>
-/// The army jobs (maps/own-missing.md §4, jobs 11 and 12) of a player short of papers and troop
+/// The army jobs of a player short of papers and troop
 /// room, from the base by touches: the elite factory's locked unit, short of papers, leads to its
 /// papers' exchange; a unit order beyond the troop limit is refused.
 /// </summary>

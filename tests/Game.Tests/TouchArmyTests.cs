@@ -32,7 +32,7 @@ public sealed class TouchArmyFixture : GameFixture
 }
 
 /// <summary>
-/// The army jobs (maps/own-missing.md §4: 11 production, 12 units, 13 troop supply), from the base
+/// The army jobs (production, units, troop supply), from the base
 /// by touches.
 /// </summary>
 [Collection("Game")]

@@ -28,8 +28,8 @@ public sealed class TouchBaseFixture : GameFixture
 }
 
 /// <summary>
-/// The building jobs (maps/own-missing.md §4, job 9), the harvest and the diamond purchase of
-/// resources (10) and the mines' harvest that their trucks bring to the base (36), from the base by touches.
+/// The building jobs, the harvest and the diamond purchase of
+/// resources and the mines' harvest that their trucks bring to the base, from the base by touches.
 /// </summary>
 [Collection("Game")]
 public class TouchBaseTests : IClassFixture<TouchBaseFixture>

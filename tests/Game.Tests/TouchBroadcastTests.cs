@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Broadcasts and pop-up tips in the base (maps/own-missing.md §4, job 75), as the server pushes them.
+/// Broadcasts and pop-up tips in the base, as the server pushes them.
 /// </summary>
 [Collection("Game")]
 public class TouchBroadcastTests

@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Connection upkeep from the base (maps/own-missing.md §4, job 5): the heartbeat's time sync, the
+/// Connection upkeep from the base: the heartbeat's time sync, the
 /// reconnection after a lost connection, the network-error dialog and restart when the server is
 /// gone, and the kicks the server pushes.
 /// </summary>

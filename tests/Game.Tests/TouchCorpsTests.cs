@@ -355,7 +355,7 @@ public class TouchCorpsInviteTests
     }
 }
 
-/// <summary>One session for the corps' services (jobs 42-45): a member of corps 7 with the answers of donation, its ranking, technology, help, shop and ranking.</summary>
+/// <summary>One session for the corps' services: a member of corps 7 with the answers of donation, its ranking, technology, help, shop and ranking.</summary>
 public sealed class TouchCorpsServiceFixture : GameFixture
 {
     public TouchCorpsServiceFixture() : base(Corps.Enter(true, @"{

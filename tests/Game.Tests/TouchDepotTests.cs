@@ -17,7 +17,7 @@ public sealed class TouchDepotFixture : GameFixture
     }
 }
 
-/// <summary>The depot (job 22) and the equipment it holds (job 21), from the base by touches.</summary>
+/// <summary>The depot and the equipment it holds, from the base by touches.</summary>
 [Collection("Game")]
 public class TouchDepotTests : IClassFixture<TouchDepotFixture>
 {

@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The base's HUD (maps/own-missing.md §4, job 8): every entry that the main window's click handler
+/// The base's HUD: every entry that the main window's click handler
 /// serves, touched from the base, opens its window or leads to its mode.
 /// </summary>
 [Collection("Game")]

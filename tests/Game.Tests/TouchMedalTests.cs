@@ -34,7 +34,7 @@ public sealed class TouchMedalFixture : GameFixture
     }
 }
 
-/// <summary>Medals (job 17) and the medal machine (job 18), and each producer's speed-up and cancel from its ring (jobs 11, 12, 14, 15, 17), from the base by touches.</summary>
+/// <summary>Medals and the medal machine, and each producer's speed-up and cancel from its ring, from the base by touches.</summary>
 [Collection("Game")]
 public class TouchMedalTests : IClassFixture<TouchMedalFixture>
 {

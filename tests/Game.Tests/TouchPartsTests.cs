@@ -22,7 +22,7 @@ public sealed class TouchPartsFixture : GameFixture
     }
 }
 
-/// <summary>Parts (job 19) and the parts draw (job 20), from the base by touches.</summary>
+/// <summary>Parts and the parts draw, from the base by touches.</summary>
 [Collection("Game")]
 public class TouchPartsTests : IClassFixture<TouchPartsFixture>
 {

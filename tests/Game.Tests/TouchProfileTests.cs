@@ -20,7 +20,7 @@ public sealed class TouchProfileFixture : GameFixture
     }
 }
 
-/// <summary>Buffs (job 23), strategic points (24) and the profile (25), from the base by touches (settings, 26: TouchSettingsTests).</summary>
+/// <summary>Buffs, strategic points and the profile, from the base by touches (settings: TouchSettingsTests).</summary>
 [Collection("Game")]
 public class TouchProfileTests : IClassFixture<TouchProfileFixture>
 {

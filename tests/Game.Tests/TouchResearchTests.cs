@@ -18,7 +18,7 @@ public sealed class TouchResearchFixture : GameFixture
     }
 }
 
-/// <summary>Tech research (job 14), tactics (15) and black tech (16), from the base by touches.</summary>
+/// <summary>Tech research, tactics and black tech, from the base by touches.</summary>
 [Collection("Game")]
 public class TouchResearchTests : IClassFixture<TouchResearchFixture>
 {
@@ -151,7 +151,7 @@ public sealed class TouchUnlockFixture : GameFixture
     }
 }
 
-/// <summary>The notice of the tactics that a tactics center's new level unlocks (jobs 9 and 15).</summary>
+/// <summary>The notice of the tactics that a tactics center's new level unlocks.</summary>
 [Collection("Game")]
 public class TouchUnlockTests : IClassFixture<TouchUnlockFixture>
 {

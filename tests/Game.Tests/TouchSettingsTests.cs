@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The settings from the base's HUD by touches (maps/own-missing.md §4, jobs 26 and 76): sound, the
+/// The settings from the base's HUD by touches: sound, the
 /// announcement, logging out.
 /// </summary>
 [Collection("Game")]

@@ -41,7 +41,7 @@ public sealed class TouchSocialFixture : GameFixture
     }
 }
 
-/// <summary>Chat, friends and blacklist, mail and rankings (jobs 48-51) from the base by touches.</summary>
+/// <summary>Chat, friends and blacklist, mail and rankings from the base by touches.</summary>
 [Collection("Game")]
 public class TouchSocialTests : IClassFixture<TouchSocialFixture>
 {

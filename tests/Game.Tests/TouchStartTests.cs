@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The start by touches (maps/own-missing.md §4, jobs 1-4 and 6-8): the login with its notice,
+/// The start by touches: the login with its notice,
 /// version check and activation code, the server list, a new player's camp, avatar and name, the
 /// scripted first battle, up to the base and its guide, against the stand-in server.
 /// </summary>
