@@ -190,13 +190,19 @@ public class GUISuperTechItem : MonoBehaviour
         }
     }
     /// <summary>
-    /// Unregisters the callbacks so the shared timer does not call back into a destroyed row.
+    /// Unregisters the callbacks so the shared timer does not call back into a destroyed row, and
+    /// gives the model's rig back.
     /// </summary>
     void OnDestroy()
     {
         if (_Item != null && _Item.IsProducing())
         {
             destroyTimer();
+        }
+        if (tPrefabInstance != null)
+        {
+            UIRoot3DControl.Instance.ReturnPrefabInstance(tPrefabInstance);
+            tPrefabInstance = null;
         }
     }
 

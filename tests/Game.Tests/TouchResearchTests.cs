@@ -131,12 +131,19 @@ public class TouchResearchTests : IClassFixture<TouchResearchFixture>
         GUISuperTech window = game.Shown<GUISuperTech>();
         GUISuperTechItem row = null;
         Assert.True(game.RunUntil(() => (row = window.grid.GetComponentInChildren<GUISuperTechItem>()) != null, 5f), "the black tech was not listed");
+        Func<int> rigsInUse = () => UIRoot3DControl.Instance.transform.Cast<Transform>().Count(t => t.gameObject.activeSelf);
+        int rigs = rigsInUse();
         game.Touch(row.produceBtn.gameObject);
         Assert.True(game.RunUntil(() => BlackTechData.Instance.GetSingleBlackTech(911010001).IsProducing(), 10f), "the production did not start");
         Assert.False(row.produceBtn.gameObject.activeSelf);
         Assert.Equal("00:10:00", row.produceTime.text);
         game.Touch("GUISuperTech/CloseBtn");
         Assert.False(window.IsShow);
+        // Opened again, the row's model takes the rig that the closed list gave back.
+        game.Touch("BtnSuperTech");
+        window = game.Shown<GUISuperTech>();
+        Assert.True(game.RunUntil(() => window.grid.GetComponentInChildren<GUISuperTechItem>() != null, 5f), "the black tech was not listed again");
+        Assert.Equal(rigs, rigsInUse());
     }
 }
 
