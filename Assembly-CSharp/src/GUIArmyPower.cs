@@ -238,17 +238,16 @@ public class GUIArmyPower : GUIWindow
     }
 
     /// <summary>
-    /// Returns true when the unit's refunded gold and oil still fit under storage limits. Otherwise
-    /// it asks the player to confirm, dismisses one unit only if they confirm, and returns false,
-    /// so callers must not dismiss again on false.
+    /// Returns true when the refunded gold and oil of num units still fit under storage limits.
+    /// Otherwise it asks the player to confirm, dismisses the num units only if they confirm, and
+    /// returns false, so callers must not dismiss again on false.
     /// </summary>
-    private bool IsDispatchAble(DicBattleUnit dicb = null)
+    private bool IsDispatchAble(DicBattleUnit dicb = null, int num = 1)
     {
         if (dicb == null) return false;
-        // Current stock plus this unit's cost, meaning the stock after a refund of one unit's
-        // cost.
-        int consumeGold = dicb.consumeGold + (int)PlayerData.Instance.GetResourceNum(BuildingData.EBuildingFunctionType.GoldFactory);
-        int consumeOil = dicb.consumeOil + (int)PlayerData.Instance.GetResourceNum(BuildingData.EBuildingFunctionType.OilFactory);
+        // Current stock plus num units' cost, meaning the stock after a refund of num units' cost.
+        int consumeGold = dicb.consumeGold * num + (int)PlayerData.Instance.GetResourceNum(BuildingData.EBuildingFunctionType.GoldFactory);
+        int consumeOil = dicb.consumeOil * num + (int)PlayerData.Instance.GetResourceNum(BuildingData.EBuildingFunctionType.OilFactory);
 
         int limitGold = PlayerData.Instance.GetResourceLimit(BuildingData.EBuildingFunctionType.GoldFactory);
         int limitOil = PlayerData.Instance.GetResourceLimit(BuildingData.EBuildingFunctionType.OilFactory);
@@ -256,7 +255,7 @@ public class GUIArmyPower : GUIWindow
         if (consumeGold > limitGold || consumeOil > limitOil)
         {
             GUIConfirm.Confirm(LocalConfigManager.Instance.GetScriptWordByID(80000054,"提示"), LocalConfigManager.Instance.GetScriptWordByID(80000927,"资源达到上限，已不能存储遣散退回的资源，是否继续遣散")
-            , delegate { ArmyData.Instance.DisPatchUnit(dicb.battleUnitID, dicb.unitLevel, 1); }
+            , delegate { ArmyData.Instance.DisPatchUnit(dicb.battleUnitID, dicb.unitLevel, num); }
             , null
             , 0
             , LocalConfigManager.Instance.GetScriptWordByID(80000142, "遣散")
@@ -511,8 +510,8 @@ public class GUIArmyPower : GUIWindow
         {
             // At the storage limit the press is ended at once. isPressHandled is set first so the
             // release call skips the batch request, because IsDispatchAble has already handled any
-            // confirmed dismissal itself.
-            if (!Root.IsDispatchAble(BattleUnit.DicBattleUnitData))
+            // confirmed dismissal itself: for owned units the batch so far plus this step.
+            if (!Root.IsDispatchAble(BattleUnit.DicBattleUnitData, IsProducing ? 1 : BattleUnit.sgUnitInfo.storageNum - BattleUnit.storageNum + 1))
             {
                 isPressHandled = true;
                 OnUIitemPress(listener.gameObject, false);

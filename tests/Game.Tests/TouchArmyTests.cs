@@ -234,6 +234,29 @@ public class TouchArmyTests : IClassFixture<TouchArmyFixture>
         Assert.True(game.RunUntil(() => !supply.IsShow, 10f), "the refill answer did not close the window");
     }
 
+    [Fact]
+    public void Units_held_to_dismiss_ask_first_when_their_refund_passes_the_gold_limit()
+    {
+        // 25 gold below the limit: one unit's refund (10 gold) fits, three do not.
+        JObject role = (JObject)game.Data["SEND_PLAYER_ROLE"].DeepClone();
+        role.Merge(JObject.Parse("{ 'playerRole': { 'playerRoleWealth': { 'roleGold': 19975 } } }"));
+        game.Push(rennotia.PacketOpcode.SEND_PLAYER_ROLE, role.ToObject<rennotia.Send_Player_Role>());
+        game.Touch("Button_UnitDispatch");
+        GUIArmyPower power = game.Shown<GUIArmyPower>();
+        Transform row = null;
+        Assert.True(game.RunUntil(() => (row = power.grid.transform.Cast<Transform>().FirstOrDefault(t => t.Find("Label_Num") != null)) != null, 5f), "no unit was listed");
+        UILabel num = row.Find("Label_Num").GetComponent<UILabel>();
+        string left = (int.Parse(num.text) - 3).ToString();
+        int sent = game.Server.Requests.Count;
+        game.Hold(row.Find("BtnRemove").gameObject, () => GUIManager.Instance.GetWindow<GUIConfirm>() != null && GUIManager.Instance.GetWindow<GUIConfirm>().IsShow || num.text == left);
+        game.Touch(game.Shown<GUIConfirm>(1f).tBtnOK.gameObject);
+        Assert.True(game.RunUntil(() => game.Server.Requests.Skip(sent).Any(r => r.Key == rennotia.PacketOpcode.Battle_Unit_Dispath), 10f), "no dismissal was sent");
+        Assert.Equal(3, game.Request<rennotia.Battle_Unit_Dispatch_Req>(rennotia.PacketOpcode.Battle_Unit_Dispath).unitNum);
+        game.Push(rennotia.PacketOpcode.SEND_PLAYER_ROLE, game.Data["SEND_PLAYER_ROLE"].ToObject<rennotia.Send_Player_Role>());
+        game.Touch("GUIArmyPower/BtnBack");
+        Assert.False(power.IsShow);
+    }
+
     /// <summary>The unit info window, opened by the HUD's unit list button, showing the unit touched in its list.</summary>
     GUIBattleUnitInfo UnitInfo(int unitId)
     {
