@@ -65,10 +65,8 @@ public class CorpsInviteItem : MonoBehaviour
                             {
                                 AddFriendBtn.gameObject.SetActive(false);
                                 ObserverManager.Instance.Notify(ObserverManager.EType.CorpsAddFriendFinsh);
+                                GUITips.ShowMessage(LocalConfigManager.Instance.GetScriptWordByID(80000891, "添加[00ff00]") + currData.name+LocalConfigManager.Instance.GetScriptWordByID(80000961, "[-]成功"), UIUtil.Color32Define.Green);
                             }
-                            // The success tip is shown whatever errorCode came back, not only on
-                            // 10000.
-                            GUITips.ShowMessage(LocalConfigManager.Instance.GetScriptWordByID(80000891, "添加[00ff00]") + currData.name+LocalConfigManager.Instance.GetScriptWordByID(80000961, "[-]成功"), UIUtil.Color32Define.Green);
 
                         });
                     }));

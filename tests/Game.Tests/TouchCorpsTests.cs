@@ -321,6 +321,27 @@ public class TouchCorpsInviteTests
     }
 
     [Fact]
+    public void Adding_a_listed_player_the_server_refuses_tells_no_success()
+    {
+        using (GameSession game = Corps.Enter(true, @"{
+            'FACTION_MEMBER_INFO': { 'factionMember': " + Corps.Member(1) + @" },
+            'Faction_Invite_List': { 'invite': [ { 'level': 12, 'fight': 500, 'name': 'recruit 3', 'avatar': 'avatar 3', 'roleId': 3 } ] },
+            'ADD_FRIEND_REQ': { 'errorCode': 1 } }"))
+        {
+            Corps.Open(game);
+            game.Touch("Btn_InviteItem");
+            game.Shows("itemprefab(Clone)/corpsName", "recruit 3");
+            game.Touch("itemprefab(Clone)/AddFriendBtn");
+            GUIDialog dialog = game.Shown<GUIDialog>();
+            Assert.Equal("word 80001033 recruit 3", dialog.labelContent.text);
+            game.Touch(dialog.btnOK.gameObject);
+            game.Tipped("1");
+            Assert.False(game.TipShown("word 80000891recruit 3word 80000961", 1f), "the refused add was told a success");
+            Assert.True(game.Shown("itemprefab(Clone)/AddFriendBtn"), "the add button was taken away");
+        }
+    }
+
+    [Fact]
     public void Invitation_received_in_the_base_is_accepted()
     {
         using (GameSession game = Corps.Enter(false, "{ 'FACTION_MEMBER_INFO': { 'factionMember': " + Corps.Member(5) + " } }"))
