@@ -46,6 +46,7 @@ public class DepotItemPropPartsRandom : BaseDepotItem, IDepotProp, IDepotUseDesc
 	/// </summary>
 	private void Init(DicItem item, int num)
 	{
+		Desc = LocalConfigManager.Instance.GetWordByID(item.desc);
 		BgIcon = PartsData.GetItemBGName(item.rare);
 		ColorForName = GetColorForName(item.rare);
 		// Set again by the Num setter two lines later, so the count alone decides it.

@@ -124,6 +124,25 @@ public class TouchDepotTests : IClassFixture<TouchDepotFixture>
     }
 
     [Fact]
+    public void A_random_part_bundle_in_the_depot_is_described()
+    {
+        game.ChangeAnswer("Item_Player_Own", JObject.Parse("{ 'item': [ { 'itemId': 320080001, 'num': 2 } ] }"));
+        try
+        {
+            GUIDepot depot = OpenDepot();
+            game.Touch(Cell(depot, "Tab1", 320080001).gameObject);
+            GUIDepotItemDesc desc = depot.GUICurrentDepotItemDesc;
+            Assert.Equal("[CDCDCD]word 320080001", desc.GUICurrentItemName.text);
+            Assert.Equal("word 320080001", desc.GUIPropDesc.DepotDesc.text);
+        }
+        finally
+        {
+            game.ResetAnswers();
+        }
+        game.Touch("GUIDepot/CloseBtn");
+    }
+
+    [Fact]
     public void A_use_the_server_refuses_leaves_the_item()
     {
         GUIDepot depot = OpenDepot();
