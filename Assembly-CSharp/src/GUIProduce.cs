@@ -267,6 +267,7 @@ public class GUIProduce : GUIWindow
         }
         InitLockUnlockData();
         UpdateUnitUnlockStatus();
+        UpdateProduceQuene();
     }
 
     public void Update()
@@ -983,6 +984,7 @@ public class GUIProduce : GUIWindow
         // 类型过滤器发生变化, 刷新当前界面
         InitLockUnlockData();
         UpdateUnitUnlockStatus();
+        UpdateProduceQuene();
     }
 
     private void FilterType(int type2Filter)

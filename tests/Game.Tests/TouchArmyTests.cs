@@ -92,6 +92,27 @@ public class TouchArmyTests : IClassFixture<TouchArmyFixture>
     }
 
     [Fact]
+    public void A_type_tab_touched_keeps_one_queue_row_for_a_unit_queued_again()
+    {
+        game.Command(120232001, "CommandFunction");
+        GUIProduce factory = game.Shown<GUIProduce>();
+        Func<GameObject> car = () => factory.grid.GetComponentsInChildren<ItemUnitProduce>().Single(c => c.name == "Add:110210003").gameObject;
+        Assert.True(game.RunUntil(() => factory.grid.GetComponentsInChildren<ItemUnitProduce>().Any(c => c.name == "Add:110210003"), 10f), "the car factory's car was not shown");
+        game.ChangeAnswer("PLAYER_QUEUE_REQ", JObject.Parse("{ 'roleBattleUnitList': [ { 'battleUnitID': 110210003, 'unitLevel': 20, 'leftTime': 1500000, 'produceNum': 1, 'buildingID': 120232001, 'consumeTime': 600 } ] }"));
+        game.Touch(car());
+        Assert.True(game.RunUntil(() => Queued(factory, 110210003) != null && ArmyData.Instance.GetProducingBattleUnit(120232001).Any(p => p.leftTime > 100), 10f), "the server's queue did not hold the car");
+        // The tanks' tab lists the car again; the car queued once more joins its row.
+        game.Touch("GUIProduce/gridTabs/TabTank");
+        game.Touch(car());
+        ItemUnitProduce[] rows = factory.removeGrid.GetComponentsInChildren<ItemUnitProduce>().Where(r => r.mUnit.battleUnitId == 110210003).ToArray();
+        Assert.Equal(new[] { "2" }, rows.Select(r => r.LabelNum.text));
+        game.RunUntil(() => Sending<rennotia.Battle_Unit_Construct_Req>().Length == 0 && !GUIRadar.Instance.IsShow, 10f);
+        game.ResetAnswers();
+        game.Touch("GUIProduce/BG_Half/CloseBtn");
+        Assert.True(game.RunUntil(() => !factory.IsShow, 10f), "the production window was not closed");
+    }
+
+    [Fact]
     public void Produce_speed_up_marches_the_queued_units_out()
     {
         Transform ground = UnityEngine.Object.FindObjectOfType<BaseUnitSquareControl>().transform.Find("ground");
