@@ -587,10 +587,12 @@ public class GUIProduce : GUIWindow
             {
                 if (itemdata.isUnlocked == true)
                 {
-                    // This searches only the first twin row for the button named "Add:<id>".
+                    // This searches only the first twin row for the button named "Add:<id>", which
+                    // holds the first unlocked unit, so the guide points at that one.
                     Transform ItemAddChildrenTran = grid.transform.GetChild(0).FindChild("Add:" + itemdata.unitData.battleUnitId);
                     GuideManager.Instance.setDicForGuideStepAndTrans(BaseGuide.guideStep.GUIMain_GuideDevelop_ClickJingYingPaiji, ItemAddChildrenTran.gameObject);
                     GuideManager.Instance.triggerThisStep(BaseGuide.guideStep.GUIMain_GuideDevelop_ClickSpecial3D);
+                    break;
                 }
             }
         }

@@ -253,6 +253,48 @@ public class TouchStartTests
     }
 
     [Fact]
+    public void The_elite_factory_lesson_with_three_elite_units_unlocked_points_at_the_first_one()
+    {
+        // A player back at the develop lesson's elite factory step (point 61 finished), the elite
+        // factory built, three elite units unlocked.
+        JObject answers = JObject.Parse("{ 'Guide_Status_REQ': { 'currentPointId': 61 }, " + GameSession.Units + " }");
+        JObject start = JObject.Parse(System.IO.File.ReadAllText(GameSession.StartData()));
+        JArray unlocked = (JArray)start["PLAYER_BATTLE_UNIT_REQ"]["unlockBattleUnitList"];
+        foreach (int unit in new[] { 110400012, 110400013, 110210002 })
+            unlocked.Add(JObject.Parse("{ 'battleUnitID': " + unit + ", 'unitLevel': 1, 'buildingID': 120236001 }"));
+        answers["PLAYER_BATTLE_UNIT_REQ"]["unlockBattleUnitList"] = unlocked;
+        foreach (string role in new[] { "ENTER_GAME_RES", "SEND_PLAYER_ROLE" })
+        {
+            JObject player = (JObject)start[role]["playerRole"];
+            ((JArray)player["roleBuildingList"]).Add(JObject.Parse("{ 'buildingID': 120236001, 'buildingLevel': 1 }"));
+            answers[role] = new JObject { { "playerRole", player } };
+        }
+        using (GameSession game = GameSession.EnterBase(answers))
+        {
+            Assert.True(game.RunUntil(() => GuideManager.Instance.clientStepId == (int)BaseGuide.guideStep.GUIMain_GuideDevelop_ClickSpecial3D, 10f), "the guide did not come back to the elite factory");
+            Talk(game, 10000028);
+            BuildingControl factory = BuildingData.Instance.GetBuildingByBuildingIdWithCamp(BuildingData.EBuildingFunctionType.EliteFactory);
+            Assert.Same(factory.gameObject, Arrow(game));
+            string fault = null;
+            System.Action<string, string, LogType> log = (text, trace, kind) => { if (kind == LogType.Exception) fault = fault ?? text; };
+            EngineHost.LogMessage += log;
+            try
+            {
+                GameSession.Tap(factory.transform.Find("Cube").gameObject);
+                GUIProduce produce = game.Shown<GUIProduce>();
+                At(game, BaseGuide.guideStep.GUIMain_GuideDevelop_ClickJingYingPaiji);
+                GameObject target = Arrow(game);
+                Assert.Null(fault);
+                Assert.Same(produce.grid.transform.GetChild(0).GetComponentsInChildren<ItemUnitProduce>()[0].gameObject, target);
+            }
+            finally
+            {
+                EngineHost.LogMessage -= log;
+            }
+        }
+    }
+
+    [Fact]
     public void A_new_player_chooses_a_camp_an_avatar_and_a_name_by_touches_and_enters_the_base()
     {
         // The server makes the new player's role: the start's base, named as typed, of the chosen
