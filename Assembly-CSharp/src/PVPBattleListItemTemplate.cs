@@ -57,9 +57,7 @@ public class PVPBattleListItemTemplate : MonoBehaviour
 		// A class level of 0 is shown with the level 1 background.
 		UIAtlasData.Instance.AssemBleAtlas(transform.GetComponent<UISprite>(),ArmyData.GetUnitClassLVBG(data.classLevel == 0 ? 1 : data.classLevel,false));
 		count.text = data.storageNum + string.Empty;
-		// This reads dic, which only UpdateData sets, so UpdateData must have run on this item
-		// first.
-		name.text = LocalConfigManager.Instance.GetWordByID(dic.nameInCh);
+		name.text = LocalConfigManager.Instance.GetWordByID(data.nameInCh);
 	}
 	
 	public void Release()

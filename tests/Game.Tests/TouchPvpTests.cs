@@ -64,13 +64,17 @@ public class TouchSemiPvpTests
     [Fact]
     public void Map_point_fights_its_enemy_to_a_win_and_returns_to_the_next_map()
     {
-        using (GameSession game = PvpTouch.Enter(Map + ", 'SEMIAUTOMATIC_FIGHTING_START_REQ': { 'enemyUnitList': [ " + PvpTouch.Enemy + " ] }"))
+        using (GameSession game = PvpTouch.Enter(Map + ", 'SEMIAUTOMATIC_FIGHTING_START_REQ': { 'enemyUnitList': [ " + PvpTouch.Enemy + " ] }, 'Semiautomatic_Enemy_Info': { 'enemyUnitList': [ " + PvpTouch.Enemy + " ] }"))
         {
             GUIPVP pvp = EnterMap(game);
             Assert.Equal(new[] { 101, 102, 103 }, UnityEngine.Object.FindObjectsOfType<Guanka3DControl>().Where(g => g.mData != null).Select(g => g.mData.positionID).OrderBy(i => i));
             PvpTouch.TapMap(PvpTouch.Point(103).v_guanka);
             GUIPvpPreview preview = game.Shown<GUIPvpPreview>();
             Assert.Equal("enemy 103", preview.roleName.text);
+            // The enemy's units, asked of the server: the tank's row shows its name and count.
+            Assert.True(game.RunUntil(() => preview.uiGrid.transform.childCount == 1, 10f), "the enemy's units were not listed");
+            PVPBattleListItemTemplate row = preview.uiGrid.GetComponentInChildren<PVPBattleListItemTemplate>();
+            Assert.Equal(new[] { "word 110210001", "1" }, new[] { row.name.text, row.count.text });
             game.Touch("btnHandle");
             game.Shown<GUIBattleFormation>(60f);
             game.FightToTheEnd(null, () =>
