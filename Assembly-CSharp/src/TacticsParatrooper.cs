@@ -63,15 +63,14 @@ public class TacticsParatrooper : MonoBehaviour
 		SetFOWRevealer();
 	}
 	/// <summary>
-	/// Unlike the other tactics, this revealer always uses the attacker's fog system, whatever
-	/// isDefender is.
+	/// The aircraft's revealer lifts the fog of the casting side's fog system.
 	/// </summary>
 	private void SetFOWRevealer()
 	{
 		FOWRevealer fc = aircraftParatrooper.aircraft.AddComponent(typeof(FOWRevealer)) as FOWRevealer;
 		fc.range = new Vector2(0, 5);
 		fc.lineOfSightCheck = FOWSystem.LOSChecks.EveryUpdate;
-		fc.fowSystem = FOWManager.Instance.FOWSystemAttacker;
+		fc.fowSystem = isDefender ? FOWManager.Instance.FOWSystemDefender : FOWManager.Instance.FOWSystemAttacker;
 	}
 	
 	/// <summary>

@@ -174,8 +174,8 @@ public class TouchSemiPvpTests
 /// <summary>
 /// Job 33, real-time PVP ("warlord"), from the base by touches: the warlord ranking, the match that
 /// turns to an NPC opponent after its wait and that battle on a PVP map to its end animation and
-/// result, a friend's invitation accepted into the synced battle with the other player's units,
-/// and the refusals.
+/// result, a friend's invitation accepted into the synced battle with the other player's units
+/// and tactics, and the refusals.
 /// </summary>
 [Collection("Game")]
 public class TouchRuntimePvpTests
@@ -192,6 +192,39 @@ public class TouchRuntimePvpTests
         GUIRanking ranking = game.Shown<GUIRanking>();
         Assert.True(game.RunUntil(() => ranking.transform.Find("Left/Warlord/BtnMatch").gameObject.activeInHierarchy, 10f), "the match button was not shown");
         return ranking;
+    }
+
+    /// <summary>A friend's invitation accepted, the match laid out by the auto formation and the synced battle started by the server with the friend's tank (instance 1001).</summary>
+    static void EnterFriendsBattle(GameSession game)
+    {
+        rennotia.Pvp_Rank_Info friend = new rennotia.Pvp_Rank_Info { roleId = 10, roleName = "friend 10", honor = 30, avatar = "avatar 10", campId = 3 };
+        game.Push(rennotia.PacketOpcode.PVP_FRIEND_NOTIFY_RES, new rennotia.Pvp_Friend_Notify_Res { pvpMessage = rennotia.PvpMessageEnum.RECEIVE, playerRoleRank = friend });
+        GUIDialog dialog = game.Shown<GUIDialog>();
+        Assert.Equal("word 80000250 friend 10", dialog.labelContent.text);
+        game.Touch("btnOK");
+        Assert.True(game.RunUntil(() => PVPRuntimeData.Instance.warlordMatchType == PVPRuntimeData.EWarlordMatchType.ReceiveFriendInvitation, 10f), "the invitation was not accepted");
+        // The server matches the two.
+        game.Push(rennotia.PacketOpcode.PVP_START_RES, new rennotia.Pvp_Start_Res
+        {
+            playerRoleRank = new rennotia.Pvp_Rank_Info { roleId = 1, roleName = "player 1", honor = 10 },
+            otherPlayerRoleRank = friend, isLauncher = true, pvpMap = "Pvp_3", deployEndTime = TimeManager.ServerTimestamp + 60000
+        });
+        game.Shown<GUIPVPRuntime>();
+        Assert.Equal("friend 10", game.Text("Player_right/name"));
+        game.Shown<GUIBattleFormation>(20f);
+        Assert.Equal("Pvp_3", Application.loadedLevelName);
+        Assert.Equal(BattleData.EBattleType.WarlordWithPlayer, BattleData.Instance.battleType);
+        game.Shown<GUIBattlePVPMoji>();
+        game.Touch("BtnAutoFormationBattle");
+        game.Touch("BtnStartBattle");
+        Assert.True(game.RunUntil(() => PVPRuntimeData.Instance.isWarlordFormationDeployOK, 10f), "the lineup was not sent");
+        // Both have laid out: the server starts the battle with the friend's units.
+        rennotia.Pvp_Battle_Start_Res start = new rennotia.Pvp_Battle_Start_Res { otherPlayerRoleId = 10, otherRoleName = "friend 10", battleStartTime = TimeManager.ServerTimestamp };
+        start.otherBattleUnitList.Add(new rennotia.Battle_Unit { battleUnitID = 110210001, unitLevel = 1, storageNum = 1, campID = 3, type = 1, subType = 1, health = 1, attackDamage = 1,
+            modelAmount = 1, model = "Prefab/Battle/Unit110210001", nameInCh = 110210001, nameInEn = 110210001, attackFrequency = 1, attackRange = 50, sightRange = 60, accurateRate = 1,
+            speedOnRoad = 1, rotationSpeed = 90, cannonType = 1, effectID = 1 });
+        start.otherBattleUnitPosition.Add(new rennotia.Battle_Unit_Position { battleUnitID = 110210001, unitLevel = 1, battleUnitInstanceID = 1001, xPosition = 1500, zPosition = 0 });
+        game.Push(rennotia.PacketOpcode.PVP_BATTLE_START_RES, start);
     }
 
     [Fact]
@@ -228,40 +261,29 @@ public class TouchRuntimePvpTests
     {
         using (GameSession game = PvpTouch.Enter(Room))
         {
-            rennotia.Pvp_Rank_Info friend = new rennotia.Pvp_Rank_Info { roleId = 10, roleName = "friend 10", honor = 30, avatar = "avatar 10", campId = 3 };
-            game.Push(rennotia.PacketOpcode.PVP_FRIEND_NOTIFY_RES, new rennotia.Pvp_Friend_Notify_Res { pvpMessage = rennotia.PvpMessageEnum.RECEIVE, playerRoleRank = friend });
-            GUIDialog dialog = game.Shown<GUIDialog>();
-            Assert.Equal("word 80000250 friend 10", dialog.labelContent.text);
-            game.Touch("btnOK");
-            Assert.True(game.RunUntil(() => PVPRuntimeData.Instance.warlordMatchType == PVPRuntimeData.EWarlordMatchType.ReceiveFriendInvitation, 10f), "the invitation was not accepted");
-            // The server matches the two.
-            game.Push(rennotia.PacketOpcode.PVP_START_RES, new rennotia.Pvp_Start_Res
-            {
-                playerRoleRank = new rennotia.Pvp_Rank_Info { roleId = 1, roleName = "player 1", honor = 10 },
-                otherPlayerRoleRank = friend, isLauncher = true, pvpMap = "Pvp_3", deployEndTime = TimeManager.ServerTimestamp + 60000
-            });
-            game.Shown<GUIPVPRuntime>();
-            Assert.Equal("friend 10", game.Text("Player_right/name"));
-            game.Shown<GUIBattleFormation>(20f);
-            Assert.Equal("Pvp_3", Application.loadedLevelName);
-            Assert.Equal(BattleData.EBattleType.WarlordWithPlayer, BattleData.Instance.battleType);
-            game.Shown<GUIBattlePVPMoji>();
-            game.Touch("BtnAutoFormationBattle");
-            game.Touch("BtnStartBattle");
-            Assert.True(game.RunUntil(() => PVPRuntimeData.Instance.isWarlordFormationDeployOK, 10f), "the lineup was not sent");
-            // Both have laid out: the server starts the battle with the friend's units.
-            rennotia.Pvp_Battle_Start_Res start = new rennotia.Pvp_Battle_Start_Res { otherPlayerRoleId = 10, otherRoleName = "friend 10", battleStartTime = TimeManager.ServerTimestamp };
-            start.otherBattleUnitList.Add(new rennotia.Battle_Unit { battleUnitID = 110210001, unitLevel = 1, storageNum = 1, campID = 3, type = 1, subType = 1, health = 1, attackDamage = 1,
-                modelAmount = 1, model = "Prefab/Battle/Unit110210001", nameInCh = 110210001, nameInEn = 110210001, attackFrequency = 1, attackRange = 50, sightRange = 60, accurateRate = 1,
-                speedOnRoad = 1, rotationSpeed = 90, cannonType = 1, effectID = 1 });
-            start.otherBattleUnitPosition.Add(new rennotia.Battle_Unit_Position { battleUnitID = 110210001, unitLevel = 1, battleUnitInstanceID = 1001, xPosition = 1500, zPosition = 0 });
-            game.Push(rennotia.PacketOpcode.PVP_BATTLE_START_RES, start);
+            EnterFriendsBattle(game);
             // The server hands each side's orders to both, as they come.
             int relayed = game.Server.Requests.Count;
             Assert.True(game.RunUntil(() => { relayed = Relay(game, relayed); return BattleData.Instance.isBattleFinish; }, 90f), "the battle did not end");
             Assert.Equal(BattleData.EBattleResult.Success, BattleData.Instance.battleResult);
             Assert.Equal(1001, (int)BattleData.Instance.listArmyControlDefenderDead.Single().armyData.instanceID);
             game.Shown<GUIBattleResult>(20f);
+        }
+    }
+
+    [Fact]
+    public void Friends_paratrooper_aircraft_leaves_the_players_fog()
+    {
+        using (GameSession game = PvpTouch.Enter(Room))
+        {
+            EnterFriendsBattle(game);
+            Assert.True(game.RunUntil(() => BattleData.Instance.isBattleOn, 10f), "the battle did not start");
+            // The friend drops paratroopers at x 60, out of the sight of the player's tanks.
+            game.Push(rennotia.PacketOpcode.PVP_SYNC_TACTICS_NOTIFY_RES, new rennotia.Pvp_Sync_Tactics_Notify_Res { tacticsId = 140200001, tacticsLevel = 1, tacticsxPosition = 6000, serverTime = TimeManager.ServerTimestamp });
+            TacticsParatrooper drop = null;
+            Assert.True(game.RunUntil(() => (drop = UnityEngine.Object.FindObjectOfType<TacticsParatrooper>()) != null, 10f), "no paratroopers came");
+            Vector3 aircraft = drop.transform.Find("SanBingAnimation/Aircraft").position;
+            Assert.False(FOWManager.Instance.FOWSystemAttacker.IsVisible(aircraft), "the friend's aircraft lifted the player's fog");
         }
     }
 
